@@ -1,0 +1,13 @@
+namespace quaviVia.Extract.Events
+{
+    /// <summary>
+    /// Destination of an event conversion.
+    /// </summary>
+    enum ConvertType
+    {
+        Export, 
+        Email,
+        Backup,
+        Server
+    }
+}

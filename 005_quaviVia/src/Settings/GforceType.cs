@@ -1,0 +1,12 @@
+namespace quaviVia.Settings
+{
+    /// <summary>
+    /// Accelerometer axis.
+    /// </summary>
+    public enum GforceType
+    {
+        X, 
+        Y, 
+        Z
+    }
+}

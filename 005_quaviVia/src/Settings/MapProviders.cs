@@ -1,0 +1,11 @@
+namespace quaviVia.Settings
+{
+    /// <summary>
+    /// Map service used for display.
+    /// </summary>
+    public enum MapProviders
+    {
+        Bing,
+        Google
+    }
+}

@@ -1,0 +1,12 @@
+namespace telbeZo
+{
+    /// <summary>
+    /// Values are explicit from 0 to 2, so Vehicles is the default.
+    /// </summary>
+    enum FleetType
+    {
+        Vehicles = 0,
+        Drivers = 1,
+        Devices = 2
+    }
+}

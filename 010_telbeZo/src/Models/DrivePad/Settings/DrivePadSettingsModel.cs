@@ -1,0 +1,76 @@
+using System.Data;
+using quaviVia.Settings;
+using telbeZo.Models.Settings;
+
+namespace telbeZo.Models.DrivePad.Settings
+{
+    /// <summary>
+    /// Edits the DrivePad settings through a single-row "Settings" table in the DrivePad data set.
+    /// </summary>
+    public class DrivePadSettingsModel : Base.DrivePadBaseModel
+    {
+        internal DataTable SettingsSource => this.DataSource.Tables["Settings"];
+
+        /// <summary>
+        /// Valid only after LoadingData has added the row; before that, Rows[0] throws.
+        /// </summary>
+        private DataRow SettingsLine => this.SettingsSource.Rows[0];
+
+        public DrivePadSettingsModel()
+        {
+            this.DataSource = new DataSets.DrivePad();
+        }
+
+        protected override bool LoadingData(object param = null)
+        {
+            // Clearing first and adding one new row keeps SettingsLine on the only row, even on
+            // reload.
+            this.SettingsSource.Clear();
+            this.SettingsSource.Rows.Add(this.SettingsSource.NewRow());
+
+            this.SettingsLine["server_ip"] = DrivePadSettings.ServerIP;
+            this.SettingsLine["mask"] = DrivePadSettings.Mask;
+            this.SettingsLine["listen_port"] = DrivePadSettings.ListenPort;
+            this.SettingsLine["base_station_ip"] = DrivePadSettings.BaseStationIP;
+            this.SettingsLine["base_station_mask"] = DrivePadSettings.BaseStationMask;
+            this.SettingsLine["ap_connection_ip"] = DrivePadSettings.ApConnectionIP;
+            this.SettingsLine["ap_connection_port"] = DrivePadSettings.ApConnectionPort;
+            // 1 means miles and 2 means not miles; SaveData treats every value other than 1 as not
+            // miles.
+            this.SettingsLine["cc_use_miles"] = MainSettings.UseMilesPerHour ? 1 : 2;
+
+            return true;
+        }
+
+        internal void SaveData()
+        {
+            // Each field falls back to its current static value. All statics are assigned before
+            // any database write.
+            DrivePadSettings.ServerIP = SettingsLine.GetText("server_ip", DrivePadSettings.ServerIP);
+            DrivePadSettings.Mask = SettingsLine.GetText("mask", DrivePadSettings.Mask);
+            DrivePadSettings.ListenPort = SettingsLine.GetValue<int>("listen_port", DrivePadSettings.ListenPort).Value;
+            DrivePadSettings.BaseStationIP = SettingsLine.GetText("base_station_ip", DrivePadSettings.BaseStationIP);
+            DrivePadSettings.BaseStationMask = SettingsLine.GetText("base_station_mask", DrivePadSettings.BaseStationMask);
+            DrivePadSettings.ApConnectionIP = SettingsLine.GetText("ap_connection_ip", DrivePadSettings.ApConnectionIP);
+            DrivePadSettings.ApConnectionPort = SettingsLine.GetValue<int>("ap_connection_port", DrivePadSettings.ApConnectionPort).Value;
+            // The fallback 1 means miles.
+            MainSettings.UseMilesPerHour = SettingsLine.GetValue<int>("cc_use_miles", 1).Value == 1;
+            // Only the last local write passes true as its third argument.
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_SERVER_IP, DrivePadSettings.ServerIP, false);
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_SUBNET_MASK, DrivePadSettings.Mask, false);
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_LISTEN_PORT, DrivePadSettings.ListenPort.ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_BASE_STATION_IP, DrivePadSettings.BaseStationIP, false);
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_BASE_STATION_MASK, DrivePadSettings.BaseStationMask, false);
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_AP_CONNECTION_IP, DrivePadSettings.ApConnectionIP, false);
+            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_AP_CONNECTION_PORT, DrivePadSettings.ApConnectionPort.ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.WELVOVIA_USE_MILES, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString(), true);
+            // The miles flag is stored both locally and in the server settings.
+            DbSettings.UpdateSettingsServer(SettingsTypeServer.USE_MILES, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString());
+        }
+
+        internal void LaunchBrivedorSettings()
+        {
+            OpenSubModule(MainModule.SettingsBrivedor, null);
+        }
+    }
+}

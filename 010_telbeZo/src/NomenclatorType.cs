@@ -1,0 +1,11 @@
+namespace telbeZo
+{
+    /// <summary>
+    /// Starts at zero, so an unset value is Department.
+    /// </summary>
+    enum NomenclatorType
+    {
+        Department,
+        VehicleType
+    }
+}
