@@ -7,6 +7,7 @@ namespace telbeZo.Models.Terminal.Main
     {
         ValidateLicense = 0,
         ConfigRequire,
-        OK
+        OK,
+        NoLicense
     }
 }

@@ -1,0 +1,25 @@
+using System;
+
+namespace telbeZo
+{
+    static class Program
+    {
+        /// <summary>
+        /// Loads the local settings, then runs the single-instance application, which creates the
+        /// main window.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            MainSettings.LoadXmlSettings();
+
+            SingleAppInstance app = new SingleAppInstance();
+            // WMI (Win32_Process) exists on Windows only.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                app.KillAppInstanceDifferentUser();
+            }
+            app.Run(args);
+        }
+    }
+}
