@@ -1,0 +1,181 @@
+// Stand-in for the commercial DevExpress suite, written from this project's callers (005_quaviVia, 010_telbeZo):
+// base classes of the editors and forms, each on a plain WinForms Control, UserControl or Form.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+  /// <summary>Something that lends its look to controls (the layout control).</summary>
+  public interface IStyleController { }
+
+  /// <summary>A control with the suite's common settings.</summary>
+  public class BaseControl : Control
+  {
+    public IStyleController StyleController { get; set; }
+    public ToolTipController ToolTipController { get; set; }
+    public string ToolTip { get; set; }
+    public string ToolTipTitle { get; set; }
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+  }
+
+  /// <summary>A control with an Appearance that is applied to it.</summary>
+  public class BaseStyleControl : BaseControl
+  {
+    public BaseStyleControl()
+    {
+      Appearance = new AppearanceObject();
+      Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
+    }
+    public AppearanceObject Appearance { get; private set; }
+    public BorderStyles BorderStyle { get; set; }
+  }
+
+  /// <summary>
+  /// Base of the editors: an EditValue shown by an inner plain WinForms control, settings in Properties,
+  /// and the EditValueChanging/EditValueChanged events (shared with Properties) that callers handle.
+  /// </summary>
+  public class BaseEdit : BaseControl
+  {
+    RepositoryItem properties;
+    object editValue;
+    bool updating;
+
+    public BaseEdit()
+    {
+      properties = CreateRepositoryItem();
+      properties.OwnerEdit = this;
+      SetStyle(ControlStyles.Selectable, true);
+    }
+
+    protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    public RepositoryItem Properties { get { return properties; } }
+
+    public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
+    public event ChangingEventHandler EditValueChanging { add { properties.EditValueChanging += value; } remove { properties.EditValueChanging -= value; } }
+    public event ConvertEditValueEventHandler ParseEditValue { add { properties.ParseEditValue += value; } remove { properties.ParseEditValue -= value; } }
+    public event ConvertEditValueEventHandler FormatEditValue { add { properties.FormatEditValue += value; } remove { properties.FormatEditValue -= value; } }
+
+    /// <summary>The edited value; setting it raises EditValueChanging (cancellable) then EditValueChanged.</summary>
+    [Bindable(true)]
+    public virtual object EditValue
+    {
+      get { return editValue; }
+      set { SetEditValue(value, true); }
+    }
+
+    public bool IsModified { get; set; }
+    public string ErrorText { get; set; }
+    public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
+
+    /// <summary>Text shown for the current value.</summary>
+    public virtual string DisplayText { get { return properties.GetDisplayText(editValue); } }
+
+    /// <summary>Changes the value; returns false when a handler cancelled it.</summary>
+    protected bool SetEditValue(object value, bool refreshInner)
+    {
+      if (updating) return false;
+      if (Equals(editValue, value)) return true;
+      ChangingEventArgs args = new ChangingEventArgs(editValue, value);
+      properties.RaiseEditValueChanging(this, args);
+      if (args.Cancel)
+      {
+        updating = true;
+        try { UpdateInner(); } finally { updating = false; }
+        return false;
+      }
+      editValue = args.NewValue;
+      if (refreshInner)
+      {
+        updating = true;
+        try { UpdateInner(); } finally { updating = false; }
+      }
+      IsModified = true;
+      OnEditValueChanged();
+      return true;
+    }
+
+    /// <summary>The inner control changed the value (user input).</summary>
+    protected void InnerValueChanged(object value)
+    {
+      if (updating) return;
+      ConvertEditValueEventArgs parse = new ConvertEditValueEventArgs(value);
+      properties.RaiseParseEditValue(this, parse);
+      SetEditValue(parse.Value, !parse.Handled ? false : true);
+    }
+
+    protected virtual void OnEditValueChanged()
+    {
+      properties.RaiseEditValueChanged(this);
+      foreach (Binding binding in DataBindings)
+        if (binding.PropertyName == "EditValue" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+          binding.WriteValue();
+    }
+
+    /// <summary>Shows the current value and settings in the inner control.</summary>
+    protected virtual void UpdateInner() { Invalidate(); }
+
+    /// <summary>Properties changed: show them.</summary>
+    protected internal virtual void OnPropertiesChanged()
+    {
+      updating = true;
+      try { UpdateInner(); } finally { updating = false; }
+    }
+
+    /// <summary>True while the stand-in itself writes to the inner control.</summary>
+    protected bool Updating { get { return updating; } }
+
+    /// <summary>Puts a plain WinForms control inside the editor and passes its input events on.</summary>
+    protected void HostInner(Control inner)
+    {
+      inner.Dock = DockStyle.Fill;
+      Controls.Add(inner);
+      inner.KeyDown += (s, e) => OnKeyDown(e);
+      inner.KeyUp += (s, e) => OnKeyUp(e);
+      inner.KeyPress += (s, e) => OnKeyPress(e);
+      inner.Click += (s, e) => OnClick(e);
+      inner.DoubleClick += (s, e) => OnDoubleClick(e);
+      inner.MouseDown += (s, e) => OnMouseDown(e);
+      inner.MouseUp += (s, e) => OnMouseUp(e);
+      inner.MouseEnter += (s, e) => OnMouseEnter(e);
+      inner.MouseLeave += (s, e) => OnMouseLeave(e);
+      inner.MouseMove += (s, e) => OnMouseMove(e);
+      inner.Enter += (s, e) => OnEnter(e);
+      inner.Leave += (s, e) => OnLeave(e);
+    }
+
+    protected override void OnGotFocus(EventArgs e)
+    {
+      base.OnGotFocus(e);
+      if (Controls.Count > 0) Controls[0].Focus();
+    }
+
+    public void Reset() { EditValue = null; }
+    public virtual bool DoValidate() { return Validate(); }
+    bool Validate() { CancelEventArgs args = new CancelEventArgs(); OnValidating(args); if (!args.Cancel) OnValidated(EventArgs.Empty); return !args.Cancel; }
+    public virtual void SelectAll() { }
+  }
+
+  /// <summary>A user control of the suite: a plain UserControl.</summary>
+  public class XtraUserControl : UserControl
+  {
+    public XtraUserControl() { Appearance = new AppearanceObject(); }
+    public AppearanceObject Appearance { get; private set; }
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+  }
+
+  /// <summary>A form of the suite: a plain Form.</summary>
+  public class XtraForm : Form
+  {
+    public XtraForm() { Appearance = new AppearanceObject(); Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+    public AppearanceObject Appearance { get; private set; }
+    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+    public bool AllowFormGlass { get; set; }
+  }
+}
