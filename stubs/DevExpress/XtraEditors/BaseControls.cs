@@ -14,8 +14,11 @@ namespace DevExpress.XtraEditors
   public interface IStyleController { }
 
   /// <summary>A control with the suite's common settings.</summary>
-  public class BaseControl : Control
+  public class BaseControl : Control, ISupportInitialize
   {
+    public void BeginInit() { }
+    public void EndInit() { }
+
     public IStyleController StyleController { get; set; }
     public ToolTipController ToolTipController { get; set; }
     public string ToolTip { get; set; }

@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors.Repository
   public enum CalendarSelectionMode { Single, Multiple }
 
   /// <summary>Base of every editor's settings; an editor or column reads them.</summary>
-  public class RepositoryItem : Component
+  public class RepositoryItem : Component, ISupportInitialize
   {
     bool readOnly;
     string nullText = "";
@@ -64,6 +64,9 @@ namespace DevExpress.XtraEditors.Repository
     public FormatInfo DisplayFormat { get; private set; }
     public FormatInfo EditFormat { get; private set; }
     public object Tag { get; set; }
+
+    public void BeginInit() { }
+    public void EndInit() { OnPropertiesChanged(); }
 
     /// <summary>The text shown for a value (formatted, NullText for no value).</summary>
     public virtual string GetDisplayText(object editValue)
