@@ -1,7 +1,5 @@
 using System;
-using DevExpress.LookAndFeel;
 using System.Drawing;
-using System.Windows.Media;
 
 namespace quaviVia.Settings
 {
