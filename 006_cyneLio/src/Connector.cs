@@ -2924,7 +2924,7 @@ namespace cyneLio
         /// </summary>
         private void WriteDeadlock()
         {
-            var tipo = SettingsType.SyncDataDeadlocks.ToString();
+            var tipo = SettingsType.SyncDeadlock.ToString();
 
             var parameters = new List<object>();
             parameters.Add(tipo);

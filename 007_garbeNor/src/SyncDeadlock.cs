@@ -32,7 +32,7 @@ namespace garbeNor
 
         private static bool FoundDeadlock()
         {
-            string settingsName = quaviVia.Settings.SettingsType.REMOTE_SYNC_DEADLOCK.ToString();
+            string settingsName = quaviVia.Settings.SettingsType.SyncDeadlock.ToString();
             List<object> parameters = new List<object>();
             parameters.Add(settingsName);
             parameters.Add(DBNull.Value);
@@ -81,7 +81,7 @@ namespace garbeNor
 
         private static void DeadlockSolved()
         {
-            string settingsName = quaviVia.Settings.SettingsType.REMOTE_SYNC_DEADLOCK.ToString();
+            string settingsName = quaviVia.Settings.SettingsType.SyncDeadlock.ToString();
             List<object> parameters = new List<object>();
             parameters.Add(settingsName);
             parameters.Add("0");

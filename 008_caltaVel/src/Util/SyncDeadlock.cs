@@ -28,7 +28,7 @@ namespace caltaVel.Util
 
         private static bool FoundDeadlock()
         {
-            string name = SettingsType.SharesGroup.ToString();
+            string name = SettingsType.SyncDeadlock.ToString();
             List<object> parameters = new List<object>();
             parameters.Add(name);
             parameters.Add(DBNull.Value);
@@ -50,7 +50,7 @@ namespace caltaVel.Util
 
         private static void DeadlockSolved()
         {
-            string name = SettingsType.SharesGroup.ToString();
+            string name = SettingsType.SyncDeadlock.ToString();
             List<object> parameters = new List<object>();
             parameters.Add(name);
             // Writing "0" resets the flag; a failed write is swallowed, so the flag may stay set
