@@ -1,0 +1,132 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using telbeZo;
+
+namespace quaviVia.Controls
+{
+    /// <summary>
+    /// Button bar at the bottom of a screen. Buttons are addressed by their ButtonInfo name. A
+    /// button disabled for lack of permission stays disabled through EnableAll.
+    /// </summary>
+    public class PanelBottom : PanelControl
+    {
+        const int buttonHeight = 30;
+        const int buttonSpacing = 10;
+
+        readonly Dictionary<string, SimpleButton> buttons = new Dictionary<string, SimpleButton>();
+        readonly HashSet<string> permissionDisabled = new HashSet<string>();
+
+        public void InitializePanel(List<ButtonInfo> buttonInfos)
+        {
+            InitializePanel(buttonInfos, 200, true);
+        }
+
+        public void InitializePanel(List<ButtonInfo> buttonInfos, int buttonWidth)
+        {
+            InitializePanel(buttonInfos, buttonWidth, true);
+        }
+
+        public void InitializePanel(List<ButtonInfo> buttonInfos, bool enabled)
+        {
+            InitializePanel(buttonInfos, 200, enabled);
+        }
+
+        /// <summary>
+        /// Replaces the buttons with the given ones, left to right, and shows the panel.
+        /// </summary>
+        public void InitializePanel(List<ButtonInfo> buttonInfos, int buttonWidth, bool enabled)
+        {
+            foreach (var button in buttons.Values)
+            {
+                Controls.Remove(button);
+                button.Dispose();
+            }
+            buttons.Clear();
+            permissionDisabled.Clear();
+
+            int x = buttonSpacing;
+            foreach (var info in buttonInfos)
+            {
+                var button = new SimpleButton();
+                button.Text = info.Text;
+                button.Name = info.Name;
+                button.Size = new Size(buttonWidth, buttonHeight);
+                button.Location = new Point(x, (Height - buttonHeight) / 2);
+                button.Anchor = AnchorStyles.Left;
+                button.Visible = info.Visible;
+                button.Enabled = enabled;
+                if (info.MouseEventHandler != null)
+                {
+                    button.MouseClick += info.MouseEventHandler;
+                }
+                Controls.Add(button);
+                if (info.Name != null) buttons[info.Name] = button;
+                x += buttonWidth + buttonSpacing;
+            }
+            Visible = true;
+        }
+
+        public void EnableButton(string name)
+        {
+            SimpleButton button;
+            if (!buttons.TryGetValue(name, out button)) return;
+            permissionDisabled.Remove(name);
+            button.Visible = true;
+            button.Enabled = true;
+        }
+
+        public void DisableButton(string name)
+        {
+            DisableButton(name, DisableScope.None);
+        }
+
+        /// <summary>
+        /// Hide removes the button from view; Permission keeps it disabled through EnableAll.
+        /// </summary>
+        public void DisableButton(string name, DisableScope scope)
+        {
+            SimpleButton button;
+            if (!buttons.TryGetValue(name, out button)) return;
+            button.Enabled = false;
+            if (scope == DisableScope.Hide) button.Visible = false;
+            if (scope == DisableScope.Permission) permissionDisabled.Add(name);
+        }
+
+        public void EnableDisableButton(string name, bool enable, DisableScope scope)
+        {
+            if (enable)
+            {
+                EnableButton(name);
+            }
+            else
+            {
+                DisableButton(name, scope);
+            }
+        }
+
+        public void ChangeText(string name, string text)
+        {
+            SimpleButton button;
+            if (buttons.TryGetValue(name, out button)) button.Text = text;
+        }
+
+        public void EnableAll()
+        {
+            foreach (var pair in buttons.Where(p => !permissionDisabled.Contains(p.Key)))
+            {
+                pair.Value.Enabled = true;
+            }
+        }
+
+        public void DisableAll()
+        {
+            foreach (var button in buttons.Values)
+            {
+                button.Enabled = false;
+            }
+        }
+    }
+}
