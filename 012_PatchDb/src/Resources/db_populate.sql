@@ -57,7 +57,67 @@
 -- ==== desk: 010 desktop ====
 -- (only helper 'desk' edits between this line and its end marker)
 
+-- desk: the company, its location and the administrator who logs in to the desktop
+-- (admin@brivedor.local / brivedor), with full permission on every section there; a few vehicles,
+-- devices and events for the dashboard counts.
 
+INSERT INTO company (company_id, company_name, company_highlighted) VALUES (1, 'Brivedor Demo Fleet', 0)
+GO
+
+INSERT INTO locations (location_id, location_guid, location_name, company_id, is_download_point, latitude, longitude, radius)
+   VALUES (1, '6f1c2a8e-2b57-4d0e-9a43-0c1f6b7e2d11', 'Main Depot', 1, 0, 40.4168, -3.7038, 500)
+GO
+
+INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, read_eula)
+   VALUES (1, 'a3d5e9f0-7c1b-4f6e-8b2a-5d4c3b2a1f00', 'admin@brivedor.local', 'brivedor', 'Fleet Administrator', 2, 1, 1, 1)
+GO
+
+INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, driver_key_id)
+   VALUES (2, 'b4e6f0a1-8d2c-4a7f-9c3b-6e5d4c3b2a11', NULL, NULL, 'John Driver', 5, 2, 1, 7)
+GO
+
+INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id)
+   VALUES (3, 'c5f7a1b2-9e3d-4b8a-8d4c-7f6e5d4c3b22', NULL, NULL, 'Mary Driver', 5, 2, 1)
+GO
+
+INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES
+   (1, 'EventsPlayer', 1, 1), (1, 'EventsReview', 1, 1), (1, 'EventsExport', 1, 1), (1, 'EventsImport', 1, 1),
+   (1, 'GpsTracker', 1, 1), (1, 'FleetManager', 1, 1), (1, 'Alerts', 1, 1), (1, 'Reports', 1, 1),
+   (1, 'Settings', 1, 1), (1, 'AdminSettings', 1, 1)
+GO
+
+INSERT INTO events_types (type_id, type_name) VALUES
+   (1, 'Door'), (2, 'Shock'), (4, 'Power Off'), (8, 'Panic'), (16, 'Wire'), (32, 'Alarm'),
+   (130, 'Periodic'), (131, 'Speed'), (132, 'Super Speed'), (133, 'Continuous Recording')
+GO
+
+INSERT INTO scores (score_value, score_name) VALUES (0, 'None'), (1, 'Low'), (2, 'Medium'), (3, 'High'), (4, 'Critical')
+GO
+
+INSERT INTO vehicles (vehicle_id, vehicle_name, location_id, show_alert_overdue_days, overdue_days, last_event_date) VALUES
+   (1, 'Truck 01', 1, 1, 30, NOW() - INTERVAL 45 DAY),
+   (2, 'Truck 02', 1, 1, 30, NOW() - INTERVAL 2 DAY),
+   (3, 'Van 01', 1, 0, 0, NULL)
+GO
+
+INSERT INTO devices (serial_number, vehicle_id, location_id, device_status, last_connection) VALUES
+   ('X1-0000000001', 1, 1, 1, NOW()),
+   ('X1-0000000002', 2, 1, 1, NULL),
+   ('X1-0000000003', NULL, 1, 3, NULL),
+   ('X1-0000000004', NULL, 1, 2, NULL)
+GO
+
+INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status, last_connection) VALUES
+   ('D4-0000000001', 3, 1, 1, NOW()),
+   ('D4-0000000002', NULL, 1, 3, NULL)
+GO
+
+INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, record_date_local, event_status, event_score) VALUES
+   ('X1-0000000001_20261201_080000_2.evt', 1, 1, '2026-12-01 08:00:00', '2026-12-01 09:00:00', 1, 4),
+   ('X1-0000000001_20261202_090000_2.evt', 1, 1, '2026-12-02 09:00:00', '2026-12-02 10:00:00', 5, 3),
+   ('X1-0000000002_20261203_100000_8.evt', 2, 2, '2026-12-03 10:00:00', '2026-12-03 11:00:00', 4, 0),
+   ('X1-0000000002_20261204_110000_1.evt', 2, 2, '2026-12-04 11:00:00', '2026-12-04 12:00:00', 1, 2)
+GO
 
 
 -- ==== end desk ====
