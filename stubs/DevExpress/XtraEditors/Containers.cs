@@ -79,7 +79,6 @@ namespace DevExpress.XtraEditors
       Appearance = new AppearanceObject();
       AppearanceCaption = new AppearanceObject();
       Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
-      AppearanceCaption.Changed += (s, e) => { if (AppearanceCaption.Options.UseFont) Font = AppearanceCaption.Font; };
     }
     public AppearanceObject Appearance { get; private set; }
     public AppearanceObject AppearanceCaption { get; private set; }
@@ -88,13 +87,6 @@ namespace DevExpress.XtraEditors
     public BorderStyles BorderStyle { get; set; }
     public void BeginInit() { }
     public void EndInit() { }
-
-    // Controls placed by the designer keep the regular font, not the caption's.
-    protected override void OnControlAdded(ControlEventArgs e)
-    {
-      base.OnControlAdded(e);
-      if (AppearanceCaption.Options.UseFont && Parent != null && e.Control.Font == Font) e.Control.Font = Parent.Font;
-    }
   }
 
   /// <summary>A panel.</summary>
