@@ -23,7 +23,6 @@ namespace DevExpress.XtraEditors
     public ToolTipController ToolTipController { get; set; }
     public string ToolTip { get; set; }
     public string ToolTipTitle { get; set; }
-    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
   }
 
   /// <summary>A control with an Appearance that is applied to it.</summary>
@@ -170,7 +169,6 @@ namespace DevExpress.XtraEditors
   {
     public XtraUserControl() { Appearance = new AppearanceObject(); }
     public AppearanceObject Appearance { get; private set; }
-    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
   }
 
   /// <summary>A form of the suite: a plain Form.</summary>
@@ -178,7 +176,6 @@ namespace DevExpress.XtraEditors
   {
     public XtraForm() { Appearance = new AppearanceObject(); Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
     public AppearanceObject Appearance { get; private set; }
-    public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     public bool AllowFormGlass { get; set; }
   }
 }
