@@ -2953,7 +2953,7 @@ namespace cyneLio
             mapProvider = serverMapProvider;
 
             var parameters = new List<object>();
-            parameters.Add(SettingsType.SyncDataMapProvider.ToString());
+            parameters.Add(SettingsType.MapProvider.ToString());
             parameters.Add(mapProvider);
             parameters.Add(DBNull.Value);
 

@@ -163,7 +163,7 @@ namespace InstallBaseStation.Patch
          string version = string.Empty;
 
          List<object> objParams = new List<object>();
-         objParams.Add(SettingsType.DEVICE_VERSION.ToString());
+         objParams.Add(SettingsType.SoftwareVersionCC.ToString());
          objParams.Add(DBNull.Value);
 
          try
@@ -180,7 +180,7 @@ namespace InstallBaseStation.Patch
       private static void SaveVersion(string version)
       {
          List<object> objParams = new List<object>();
-         objParams.Add(SettingsType.DEVICE_VERSION.ToString());
+         objParams.Add(SettingsType.SoftwareVersionCC.ToString());
          objParams.Add(version);
          objParams.Add(DBNull.Value);
 

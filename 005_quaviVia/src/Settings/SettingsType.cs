@@ -272,6 +272,10 @@ namespace quaviVia.Settings
         FaceRecognitionServerPort,
         FaceRecognitionServerAdminPort,
 
-        ActivateFaceExtractEvents
+        ActivateFaceExtractEvents,
+
+        ActivateFaceRecognition,
+        ActivateFaceRecognitionDemo,
+        MinimumFacesTraining
     }
 }

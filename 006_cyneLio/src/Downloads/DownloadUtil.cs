@@ -468,14 +468,14 @@ namespace cyneLio.Downloads
                 // nothing is stored for Software.
                 if (forceInstall)
                 {
-                    if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersion, serverVersion, out error)) return false;
+                    if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersionCCNew, serverVersion, out error)) return false;
                 }
             }
             else if (downloadType == DownloadType.SoftwareT)
             {
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersionT, serverVersion, out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersionTerminal, serverVersion, out error)) return false;
                 // The force flag is stored as an integer string.
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeTerminals, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallTerminal, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.ImageLoginCC)
             {
@@ -483,32 +483,32 @@ namespace cyneLio.Downloads
             }
             else if (downloadType == DownloadType.ImageLoginT)
             {
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.LoginImageVersionT, serverVersion, out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.LoginImageVersionTerminal, serverVersion, out error)) return false;
             }
             else if (downloadType == DownloadType.Firmware)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.FirmwareVersion, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeFirmware, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallFirmwareVersion, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.FirmwareX2)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.FirmwareVersionX2, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeFirmwareX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallFirmwareVersionX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.KernelX2)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.KernelVersionX2, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeKernelX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallKernelVersionX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.FirmwareX3)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.FirmwareVersionX3, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeFirmwareX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallFirmwareVersionX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.AospX3)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.AospVersionX3, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeAospX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallAospVersionX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
 
             return true;

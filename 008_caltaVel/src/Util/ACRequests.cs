@@ -167,7 +167,7 @@ namespace caltaVel.Util {
 
         private static void WriteDeadlock()
         {
-            string settingsType = SettingsType.AC_Request_Services.ToString();
+            string settingsType = SettingsType.TerminalDeadlock.ToString();
 
             DbConnector.WriteDeadlock(new List<object>() {
                 settingsType, "1", DBNull.Value

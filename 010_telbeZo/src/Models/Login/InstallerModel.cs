@@ -47,7 +47,7 @@ namespace telbeZo.Models.Login {
             String strVersion = String.Empty;
 
             try {
-                strVersion = Conversion.ToString(Models.Settings.DbSettings.GetSettings(SettingsType.NEW_VER_BASE_STATION, false));
+                strVersion = Conversion.ToString(Models.Settings.DbSettings.GetSettings(SettingsType.SoftwareVersionCCNew, false));
             }
             catch {
                 strVersion = String.Empty;

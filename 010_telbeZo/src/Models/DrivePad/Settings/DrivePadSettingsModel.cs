@@ -56,16 +56,16 @@ namespace telbeZo.Models.DrivePad.Settings
             // The fallback 1 means miles.
             MainSettings.UseMilesPerHour = SettingsLine.GetValue<int>("cc_use_miles", 1).Value == 1;
             // Only the last local write passes true as its third argument.
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_SERVER_IP, DrivePadSettings.ServerIP, false);
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_SUBNET_MASK, DrivePadSettings.Mask, false);
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_LISTEN_PORT, DrivePadSettings.ListenPort.ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_BASE_STATION_IP, DrivePadSettings.BaseStationIP, false);
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_BASE_STATION_MASK, DrivePadSettings.BaseStationMask, false);
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_AP_CONNECTION_IP, DrivePadSettings.ApConnectionIP, false);
-            DbSettings.UpdateSettings(SettingsType.DRIVEPAD_AP_CONNECTION_PORT, DrivePadSettings.ApConnectionPort.ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.WELVOVIA_USE_MILES, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString(), true);
+            DbSettings.UpdateSettings(SettingsType.DrivePadServerIP, DrivePadSettings.ServerIP, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadMask, DrivePadSettings.Mask, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadListenPort, DrivePadSettings.ListenPort.ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadBaseStationIP, DrivePadSettings.BaseStationIP, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadBaseStationMask, DrivePadSettings.BaseStationMask, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadApConnectionIP, DrivePadSettings.ApConnectionIP, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadApConnectionPort, DrivePadSettings.ApConnectionPort.ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.UseMilesPerHour, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString(), true);
             // The miles flag is stored both locally and in the server settings.
-            DbSettings.UpdateSettingsServer(SettingsTypeServer.USE_MILES, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString());
+            DbSettings.UpdateSettingsServer(SettingsTypeServer.UseMilesPerHour, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString());
         }
 
         internal void LaunchBrivedorSettings()

@@ -73,9 +73,9 @@ namespace telbeZo.Models.Settings.Standard
             // MainSettings is updated first, because these writes read the new values back from
             // it. The speed unit is written to both the local settings and the server settings.
             DbSettings.UpdateSettings(SettingsType.Skin, TemplateManager.Skin, true);
-            DbSettings.UpdateSettings(SettingsType.UseLocalTimes, Conversion.ToIntFromBool(MainSettings.UseLocalTime).ToString(), true);
+            DbSettings.UpdateSettings(SettingsType.UseLocalTime, Conversion.ToIntFromBool(MainSettings.UseLocalTime).ToString(), true);
             DbSettings.UpdateSettings(SettingsType.UseMilesPerHour, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString(), true);
-            DbSettings.UpdateSettingsServer(SettingsTypeServer.SpeedSetting, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString());
+            DbSettings.UpdateSettingsServer(SettingsTypeServer.UseMilesPerHour, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString());
             DbSettings.UpdateSettings(SettingsType.AllowTransitionEffect, Conversion.ToIntFromBool(MainSettings.AllowTransitionEffect).ToString(), true);
             DbSettings.UpdateSettings(SettingsType.AutoPlayEvents, Conversion.ToIntFromBool(MainSettings.AutoPlayEvents).ToString(), true);
         }

@@ -332,9 +332,9 @@ namespace telbeZo.Models.Settings.Admin.Backup
 
             // A missing or unparsable setting becomes 0, which is read as keep. Stored 0 means
             // keep, so the bool is inverted.
-            int _KeepIncidents = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.KeepIncidents, false), 0);
-            int _KeepLockedEvents = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.KeepLockedEvents, false), 0);
-            int _KeepScoredEvents = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.KeepScoredEvents, false), 0);
+            int _KeepIncidents = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.DeleteIncidents, false), 0);
+            int _KeepLockedEvents = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.DeleteLockedEvents, false), 0);
+            int _KeepScoredEvents = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.DeleteScoredEvents, false), 0);
 
             EventLine["keep_incidents"] = _KeepIncidents == 0;
             EventLine["keep_locked_events"] = _KeepLockedEvents == 0;
@@ -494,9 +494,9 @@ namespace telbeZo.Models.Settings.Admin.Backup
                     _KeepScored = 2;
                 }
 
-                DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.KeepIncidents, _KeepIncidents.ToString(), false);
-                DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.KeepLockedEvents, _KeepLocked.ToString(), false);
-                DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.KeepScoredEvents, _KeepScored.ToString(), false);
+                DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.DeleteIncidents, _KeepIncidents.ToString(), false);
+                DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.DeleteLockedEvents, _KeepLocked.ToString(), false);
+                DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.DeleteScoredEvents, _KeepScored.ToString(), false);
             }
         }
 

@@ -137,44 +137,44 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             MainSettings.SnapshotGraphic = Line.GetValue<bool>("include_graphic_snapshot").Value;
 
             //Update to DB
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__DOOR, pSettings.GetInsideMovie(X1EventType.Door).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieDoor, pSettings.GetInsideMovie(X1EventType.Door).ToIntFromBool().ToString(), false);
             // Every flag is stored as the text of its ToIntFromBool result. applyToUser is false,
             // so DbSettings sends DBNull as the user ID.
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SHOCK, pSettings.GetInsideMovie(X1EventType.Shock).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__PANIC, pSettings.GetInsideMovie(X1EventType.Panic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__ALARM, pSettings.GetInsideMovie(X1EventType.Alarm).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__PERIODIC, pSettings.GetInsideMovie(X1EventType.Periodic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SPEED, pSettings.GetInsideMovie(X1EventType.Speed).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__CONTINUOS_RECORDING, pSettings.GetInsideMovie(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__TELEMATICS, pSettings.GetInsideMovie(X1EventType.Telematics).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SDWATCH, pSettings.GetInsideMovie(X1EventType.SDWatch).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__FACE_UNRECOGNIZED, pSettings.GetInsideMovie(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__FACE_RECOGNIZED, pSettings.GetInsideMovie(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__DISTRACTIONS, pSettings.GetInsideMovie(X1EventType.Distractions).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__COVERED_CAMERA, pSettings.GetInsideMovie(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SEATBELT,  pSettings.GetInsideMovie(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieShock, pSettings.GetInsideMovie(X1EventType.Shock).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMoviePanic, pSettings.GetInsideMovie(X1EventType.Panic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieAlarm, pSettings.GetInsideMovie(X1EventType.Alarm).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMoviePeriodic, pSettings.GetInsideMovie(X1EventType.Periodic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSpeed, pSettings.GetInsideMovie(X1EventType.Speed).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieContRecording, pSettings.GetInsideMovie(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieTelematics, pSettings.GetInsideMovie(X1EventType.Telematics).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSdw, pSettings.GetInsideMovie(X1EventType.SDWatch).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieFaceUnrecognized, pSettings.GetInsideMovie(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieFaceRecognized, pSettings.GetInsideMovie(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieDistractions, pSettings.GetInsideMovie(X1EventType.Distractions).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieCoveredCamera, pSettings.GetInsideMovie(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSeatbelt,  pSettings.GetInsideMovie(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
 
             // Each UpdateSettings call is a separate procedure call, and its result is not
             // checked. A failing write does not stop the writes after it, and the earlier ones
             // stay stored.
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__DOOR, pSettings.GetPlayerSound(X1EventType.Door).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__SHOCK, pSettings.GetPlayerSound(X1EventType.Shock).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__PANIC, pSettings.GetPlayerSound(X1EventType.Panic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__ALARM, pSettings.GetPlayerSound(X1EventType.Alarm).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__PERIODIC, pSettings.GetPlayerSound(X1EventType.Periodic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__SPEED, pSettings.GetPlayerSound(X1EventType.Speed).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__CONTINUOS_RECORDING, pSettings.GetPlayerSound(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__TELEMATICS, pSettings.GetPlayerSound(X1EventType.Telematics).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__FACE_UNRECOGNIZED, pSettings.GetPlayerSound(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__FACE_RECOGNIZED, pSettings.GetPlayerSound(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__DISTRACTIONS, pSettings.GetPlayerSound(X1EventType.Distractions).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__COVERED_CAMERA, pSettings.GetPlayerSound(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__SEATBELT, pSettings.GetPlayerSound(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundDoor, pSettings.GetPlayerSound(X1EventType.Door).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundShock, pSettings.GetPlayerSound(X1EventType.Shock).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundPanic, pSettings.GetPlayerSound(X1EventType.Panic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundAlarm, pSettings.GetPlayerSound(X1EventType.Alarm).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundPeriodic, pSettings.GetPlayerSound(X1EventType.Periodic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundSpeed, pSettings.GetPlayerSound(X1EventType.Speed).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundContRecording, pSettings.GetPlayerSound(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundTelematics, pSettings.GetPlayerSound(X1EventType.Telematics).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundFaceUnrecognized, pSettings.GetPlayerSound(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundFaceRecognized, pSettings.GetPlayerSound(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundDistractions, pSettings.GetPlayerSound(X1EventType.Distractions).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundCoveredCamera, pSettings.GetPlayerSound(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundSeatbelt, pSettings.GetPlayerSound(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
 
             // Read back from MainSettings after the assignment above, so the database gets the
             // value just taken from the row.
-            DbSettings.UpdateSettings(SettingsType.SNAPSHOT__MAP, MainSettings.SnapshotMap.ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.SNAPSHOT__GRAPH, MainSettings.SnapshotGraphic.ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.SnapshotMap, MainSettings.SnapshotMap.ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.SnapshotGraphic, MainSettings.SnapshotGraphic.ToIntFromBool().ToString(), false);
         }
     }
 }

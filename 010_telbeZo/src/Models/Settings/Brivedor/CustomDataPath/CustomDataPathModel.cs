@@ -33,7 +33,7 @@ namespace telbeZo.Models.Settings.Brivedor.CustomDataPath
             // The trimmed path is set in memory before the database write, so it stays changed
             // even if UpdateSettings returns false.
             PathSettingsExt.DataFolder = this.LineData.GetText("custom_path").Trim();
-            return DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.SetConfigDataPath, PathSettingsExt.DataFolder);
+            return DbSettings.UpdateSettings(quaviVia.Settings.SettingsType.DataPathCustom, PathSettingsExt.DataFolder);
         }
     }
 }

@@ -20,9 +20,9 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
         /// </summary>
         public static bool UpdateAmazonSettings(string bucketName, string regionName)
         {
-            bool result = DbSettings.UpdateSettings(SettingsType.SetS3BucketName, bucketName);
+            bool result = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketDownloadPoint, bucketName);
             if (result)
-                result = DbSettings.UpdateSettings(SettingsType.SetAmazonRegion, regionName);
+                result = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketDownloadPointRegion, regionName);
 
             return result;
         }
@@ -32,11 +32,11 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
         /// </summary>
         public static bool UpdateFtpSettings(string ftpHost, string ftpUser, string ftpPassword)
         {
-            bool result = DbSettings.UpdateSettings(SettingsType.SetFTPServer, ftpHost);
+            bool result = DbSettings.UpdateSettings(SettingsType.FtpHostDowloadPoint, ftpHost);
             if (result)
-                result = DbSettings.UpdateSettings(SettingsType.SetFTPUser, ftpUser);
+                result = DbSettings.UpdateSettings(SettingsType.FtpUserDownloadPoint, ftpUser);
             if (result)
-                result = DbSettings.UpdateSettings(SettingsType.SetFTPPassword, ftpPassword);
+                result = DbSettings.UpdateSettings(SettingsType.FtpPasswordDownloadPoint, ftpPassword);
 
             return result;
         }
@@ -44,11 +44,11 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
         public static bool UpdateSettings(bool useS3DownloadPoint, int connections, bool deleteData)
         {
             // Booleans are stored as "1" or "0" text through Conversion.ToIntFromBool.
-            bool result = DbSettings.UpdateSettings(SettingsType.UseDownloadPoint, Conversion.ToIntFromBool(useS3DownloadPoint).ToString());
+            bool result = DbSettings.UpdateSettings(SettingsType.UseAmazonS3DownloadPoint, Conversion.ToIntFromBool(useS3DownloadPoint).ToString());
             if (result)
-                result = DbSettings.UpdateSettings(SettingsType.ConnectionsDownload, connections.ToString());
+                result = DbSettings.UpdateSettings(SettingsType.SyncDownloadPointConnections, connections.ToString());
             if (result)
-                DbSettings.UpdateSettings(SettingsType.EraseData, Conversion.ToIntFromBool(deleteData).ToString());
+                DbSettings.UpdateSettings(SettingsType.SyncDownloadPointDeleteData, Conversion.ToIntFromBool(deleteData).ToString());
 
             return result;
         }

@@ -68,14 +68,14 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
 			// cannot be converted.
 			if (!MainSettings.RunAsDrivePad)
 			{
-				DrivePadSettings.ShowFileExplorer = DbSettings.GetSettings (SettingsType.ShowFileExplorer).ToBool (DrivePadSettings.ShowFileExplorer);
-				DrivePadSettings.ApName = DbSettings.GetSettings (SettingsType.ApName).ToString (DrivePadSettings.ApName);
+				DrivePadSettings.ShowFileExplorer = DbSettings.GetSettings (SettingsType.DrivePadShowFileExplorer).ToBool (DrivePadSettings.ShowFileExplorer);
+				DrivePadSettings.ApName = DbSettings.GetSettings (SettingsType.DrivePadApName).ToString (DrivePadSettings.ApName);
 
 				DrivePadSettings.FaceRecognitionServerHost = DbSettings.GetSettings (SettingsType.FaceRecognitionServerHost).ToString (DrivePadSettings.FaceRecognitionServerHost);
 				DrivePadSettings.FaceRecognitionServerPort = DbSettings.GetSettings (SettingsType.FaceRecognitionServerPort).ToInteger (DrivePadSettings.FaceRecognitionServerPort);
 				DrivePadSettings.FaceRecognitionServerAdminPort = DbSettings.GetSettings (SettingsType.FaceRecognitionServerAdminPort).ToInteger (DrivePadSettings.FaceRecognitionServerAdminPort);
-				DrivePadSettings.S3FaceRecognitionBucket = DbSettings.GetSettings (SettingsType.S3FaceRecognitionBucket).ToString (DrivePadSettings.S3FaceRecognitionBucket);
-				DrivePadSettings.S3FaceRecognitionRegion = DbSettings.GetSettings (SettingsType.S3FaceRecognitionRegion).ToString (DrivePadSettings.S3FaceRecognitionRegion);
+				DrivePadSettings.S3FaceRecognitionBucket = DbSettings.GetSettings (SettingsType.AmazonS3BucketFaceRecognition).ToString (DrivePadSettings.S3FaceRecognitionBucket);
+				DrivePadSettings.S3FaceRecognitionRegion = DbSettings.GetSettings (SettingsType.AmazonS3BucketFaceRecognitionRegion).ToString (DrivePadSettings.S3FaceRecognitionRegion);
 			}
 
 			// The DrivePad row is rebuilt from DrivePadSettings on every load. Any edits made in
@@ -121,10 +121,10 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
 
 			// Each save stops at the first write that fails, so later settings stay unchanged in
 			// the database.
-			bool result = DbSettings.UpdateSettings (SettingsType.S3FaceRecognitionBucket, DrivePadSettings.S3FaceRecognitionBucket);
+			bool result = DbSettings.UpdateSettings (SettingsType.AmazonS3BucketFaceRecognition, DrivePadSettings.S3FaceRecognitionBucket);
 
 			if (result)
-				result = DbSettings.UpdateSettings (SettingsType.S3FaceRecognitionRegion, DrivePadSettings.S3FaceRecognitionRegion);
+				result = DbSettings.UpdateSettings (SettingsType.AmazonS3BucketFaceRecognitionRegion, DrivePadSettings.S3FaceRecognitionRegion);
 
 			return result;
 		}
@@ -162,10 +162,10 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
 			DrivePadSettings.ShowFileExplorer = LineDataDrivePad.GetValue<bool> ("show_file_explorer", DrivePadSettings.ShowFileExplorer).Value;
 			DrivePadSettings.ApName = LineDataDrivePad.GetText ("ap_name", DrivePadSettings.ApName);
 
-			bool result = DbSettings.UpdateSettings (SettingsType.ShowFileExplorer, Conversion.ToIntFromBool (DrivePadSettings.ShowFileExplorer).ToString ());
+			bool result = DbSettings.UpdateSettings (SettingsType.DrivePadShowFileExplorer, Conversion.ToIntFromBool (DrivePadSettings.ShowFileExplorer).ToString ());
 
 			if (result)
-				result = DbSettings.UpdateSettings (SettingsType.ApName, DrivePadSettings.ApName);
+				result = DbSettings.UpdateSettings (SettingsType.DrivePadApName, DrivePadSettings.ApName);
 
 			return result;
 		}

@@ -39,44 +39,44 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterConnections
             // skips the rest and returns false, and settings already written stay saved.
             bool retorno = true;
 
-            retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbHost, mySqlHost, false);
+            retorno = DbSettings.UpdateSettings(SettingsType.MySqlHost, mySqlHost, false);
 
             if (retorno)
             {
                 // The port is stored as its decimal string, so 3306 becomes "3306".
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbPort, mySqlPort.ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlPort, mySqlPort.ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbUser, mySqlUser, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlUser, mySqlUser, false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbPassword, mySqlPassword, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlPassword, mySqlPassword, false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbDatabase, mySqlDatabase, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlDatabase, mySqlDatabase, false);
             }
 
             if (retorno)
             {
                 // Booleans are stored as the string form of the integer that
                 // Conversion.ToIntFromBool returns.
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbPooling, Conversion.ToIntFromBool(mySqlPooling).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlPooling, Conversion.ToIntFromBool(mySqlPooling).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbConnectWithoutSsl, Conversion.ToIntFromBool(mySqlConnectWithoutSsl).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlConnectWithoutSsl, Conversion.ToIntFromBool(mySqlConnectWithoutSsl).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnMySqlDbPreventDeadlock, Conversion.ToIntFromBool(mySqlPreventDeadlock).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.MySqlPreventDeadlock, Conversion.ToIntFromBool(mySqlPreventDeadlock).ToString(), false);
             }
 
             return retorno;
@@ -100,58 +100,58 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterConnections
             // FtpType value needs its own branch here, or it silently returns true.
             if (ftpType == FtpType.Upload)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpUploadHost, ftpHost, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.FtpHostEvents, ftpHost, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpUploadUser, ftpUser, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpUserEvents, ftpUser, false);
                 }
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpUploadPassword, ftpPassword, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpPasswordEvents, ftpPassword, false);
                 }
             }
             else if (ftpType == FtpType.Download)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpDownloadHost, ftpHost, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.FtpHostDowload, ftpHost, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpDownloadUser, ftpUser, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpUserDownload, ftpUser, false);
                 }
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpDownloadPassword, ftpPassword, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpPasswordDownload, ftpPassword, false);
                 }
             }
             else if (ftpType == FtpType.UploadDatabase)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpUploadDatabaseHost, ftpHost, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.FtpHostUploadDatabase, ftpHost, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpUploadDatabaseUser, ftpUser, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpUserUploadDatabase, ftpUser, false);
                 }
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpUploadDatabasePassword, ftpPassword, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpPasswordUploadDatabase, ftpPassword, false);
                 }
             }
             else if (ftpType == FtpType.Attachments)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpAttachmentsHost, ftpHost, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.FtpHostAttachments, ftpHost, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpAttachmentsUser, ftpUser, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpUserAttachments, ftpUser, false);
                 }
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnFtpAttachmentsPassword, ftpPassword, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.FtpPasswordAttachments, ftpPassword, false);
                 }
             }
 
@@ -174,36 +174,36 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterConnections
             // The seven flags are written in parameter order, stopping at the first failure.
             // uploadDatabase and uploadAttachments go to the CcGcConnUploadDatabase and
             // CcGcConnUploadAttachments keys.
-            bool retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUseAmazonS3ForEvents, Conversion.ToIntFromBool(useS3Event).ToString(), false);
+            bool retorno = DbSettings.UpdateSettings(SettingsType.UseAmazonS3Events, Conversion.ToIntFromBool(useS3Event).ToString(), false);
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUseAmazonS3ForDownload, Conversion.ToIntFromBool(useS3Download).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.UseAmazonS3Download, Conversion.ToIntFromBool(useS3Download).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUseAmazonS3ForUpload, Conversion.ToIntFromBool(useS3Upload).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.UseAmazonS3UploadDatabase, Conversion.ToIntFromBool(useS3Upload).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUseAmazonS3ForAttachments, Conversion.ToIntFromBool(useS3Attachments).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.UseAmazonS3Attachments, Conversion.ToIntFromBool(useS3Attachments).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUploadDatabase, Conversion.ToIntFromBool(uploadDatabase).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.UploadDatabase, Conversion.ToIntFromBool(uploadDatabase).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUploadAttachments, Conversion.ToIntFromBool(uploadAttachments).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.UploadAttachments, Conversion.ToIntFromBool(uploadAttachments).ToString(), false);
             }
 
             if (retorno)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnUseHttpForAmazonS3, Conversion.ToIntFromBool(useS3Http).ToString(), false);
+                retorno = DbSettings.UpdateSettings(SettingsType.UseAmazonS3Http, Conversion.ToIntFromBool(useS3Http).ToString(), false);
             }
 
             return retorno;
@@ -225,38 +225,38 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterConnections
 
             if (ftpType == FtpType.Upload)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3UploadBucketName, bucketName, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketEvents, bucketName, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3UploadBucketRegion, regionName, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketEventsRegion, regionName, false);
                 }
             }
             else if (ftpType == FtpType.Download)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3DownloadBucketName, bucketName, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketDownload, bucketName, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3DownloadBucketRegion, regionName, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketDownloadRegion, regionName, false);
                 }
             }
             else if (ftpType == FtpType.UploadDatabase)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3UploadDatabaseBucketName, bucketName, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketUploadDatabase, bucketName, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3UploadDatabaseBucketRegion, regionName, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketUploadDatabaseRegion, regionName, false);
                 }
             }
             else if (ftpType == FtpType.Attachments)
             {
-                retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3AttachmentsBucketName, bucketName, false);
+                retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketAttachments, bucketName, false);
 
                 if (retorno)
                 {
-                    retorno = DbSettings.UpdateSettings(SettingsType.CcGcConnS3AttachmentsBucketRegion, regionName, false);
+                    retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketAttachmentsRegion, regionName, false);
                 }
             }
 

@@ -56,29 +56,29 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterUploads
             Source.Rows.Add(Source.NewRow());
 
             // Load values
-            Line["upload_shock"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadShock), 1) == 1);
-            Line["upload_door"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadDoor), 1) == 1);
-            Line["upload_panic"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadPanic), 1) == 1);
-            Line["upload_alarm"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadAlarm), 1) == 1);
-            Line["upload_periodic"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadPeriodic), 1) == 1);
-            Line["upload_speed"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSpeed), 1) == 1);
-            Line["upload_super_speed"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSuperSpeed), 1) == 1);
-            Line["upload_wire"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadWire), 1) == 1);
-            Line["upload_power_off"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadPowerOff), 1) == 1);
-            Line["upload_cont_recording"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadContinuousRecording), 1) == 1);
-            Line["upload_telematics"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadTelematics), 1) == 1);
+            Line["upload_shock"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadShockEvents), 1) == 1);
+            Line["upload_door"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadDoorEvents), 1) == 1);
+            Line["upload_panic"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadPanicEvents), 1) == 1);
+            Line["upload_alarm"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadAlarmEvents), 1) == 1);
+            Line["upload_periodic"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadPeriodicEvents), 1) == 1);
+            Line["upload_speed"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSpeedEvents), 1) == 1);
+            Line["upload_super_speed"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSuperSpeedEvents), 1) == 1);
+            Line["upload_wire"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadWirePanicEvents), 1) == 1);
+            Line["upload_power_off"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadPowerOffEvents), 1) == 1);
+            Line["upload_cont_recording"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadContRecordingEvents), 1) == 1);
+            Line["upload_telematics"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadTelematicsEvents), 1) == 1);
 
-            Line["upload_sdw"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSdw), 1) == 1);
-            Line["upload_face_unrecognized"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadFaceUnrecognized), 1) == 1);
-            Line["upload_face_recognized"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadFaceRecognized), 1) == 1);
-            Line["upload_distractions"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadDistractions), 1) == 1);
-            Line["upload_covered_camera"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadCoveredCamera), 1) == 1);
-            Line["upload_seatbelt"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSeatbelt), 1) == 1);
-            Line["upload_gps"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadGps), 1) == 1);
+            Line["upload_sdw"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSdwEvents), 1) == 1);
+            Line["upload_face_unrecognized"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadFaceUnrecognizedEvents), 1) == 1);
+            Line["upload_face_recognized"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadFaceRecognizedEvents), 1) == 1);
+            Line["upload_distractions"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadDistractionsEvents), 1) == 1);
+            Line["upload_covered_camera"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadCoveredCameraEvents), 1) == 1);
+            Line["upload_seatbelt"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadSeatbeltEvents), 1) == 1);
+            Line["upload_gps"] = (Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadGpsFiles), 1) == 1);
 
             // The GPS rate is copied as the raw integer, defaulting to 2 when the setting is
             // missing or not numeric.
-            Line["gps_frequency"] = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.GpsFrequency), 2);
+            Line["gps_frequency"] = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.UploadGpsListModuloN), 2);
             return true;
         }
 
@@ -117,97 +117,97 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterUploads
             {
                 // Booleans are stored as integer text, the same form LoadingData parses back with
                 // the 1 check.
-                res = DbSettings.UpdateSettings(SettingsType.UploadShock, Conversion.ToIntFromBool(uploadShock).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadShockEvents, Conversion.ToIntFromBool(uploadShock).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadDoor, Conversion.ToIntFromBool(uploadDoor).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadDoorEvents, Conversion.ToIntFromBool(uploadDoor).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadPanic, Conversion.ToIntFromBool(uploadPanic).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadPanicEvents, Conversion.ToIntFromBool(uploadPanic).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadAlarm, Conversion.ToIntFromBool(uploadAlarm).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadAlarmEvents, Conversion.ToIntFromBool(uploadAlarm).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadPeriodic, Conversion.ToIntFromBool(uploadPeriodic).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadPeriodicEvents, Conversion.ToIntFromBool(uploadPeriodic).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadSpeed, Conversion.ToIntFromBool(uploadSpeed).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadSpeedEvents, Conversion.ToIntFromBool(uploadSpeed).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadSuperSpeed, Conversion.ToIntFromBool(uploadSuperSpeed).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadSuperSpeedEvents, Conversion.ToIntFromBool(uploadSuperSpeed).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadWire, Conversion.ToIntFromBool(uploadWire).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadWirePanicEvents, Conversion.ToIntFromBool(uploadWire).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadPowerOff, Conversion.ToIntFromBool(uploadPowerOff).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadPowerOffEvents, Conversion.ToIntFromBool(uploadPowerOff).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadContinuousRecording, Conversion.ToIntFromBool(uploadContinuousRecording).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadContRecordingEvents, Conversion.ToIntFromBool(uploadContinuousRecording).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadTelematics, Conversion.ToIntFromBool(uploadTelematics).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadTelematicsEvents, Conversion.ToIntFromBool(uploadTelematics).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadSdw, Conversion.ToIntFromBool(uploadSdw).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadSdwEvents, Conversion.ToIntFromBool(uploadSdw).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadFaceUnrecognized, Conversion.ToIntFromBool(uploadFaceUnrecognized).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadFaceUnrecognizedEvents, Conversion.ToIntFromBool(uploadFaceUnrecognized).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadFaceRecognized, Conversion.ToIntFromBool(uploadFaceRecognized).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadFaceRecognizedEvents, Conversion.ToIntFromBool(uploadFaceRecognized).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadDistractions, Conversion.ToIntFromBool(uploadDistractions).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadDistractionsEvents, Conversion.ToIntFromBool(uploadDistractions).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadCoveredCamera, Conversion.ToIntFromBool(uploadCoveredCamera).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadCoveredCameraEvents, Conversion.ToIntFromBool(uploadCoveredCamera).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadSeatbelt, Conversion.ToIntFromBool(uploadSeatbelt).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadSeatbeltEvents, Conversion.ToIntFromBool(uploadSeatbelt).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.UploadGps, Conversion.ToIntFromBool(uploadGps).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadGpsFiles, Conversion.ToIntFromBool(uploadGps).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.GpsFrequency, gpsFrequency.ToString());
+                res = DbSettings.UpdateSettings(SettingsType.UploadGpsListModuloN, gpsFrequency.ToString());
             }
 
             return res;

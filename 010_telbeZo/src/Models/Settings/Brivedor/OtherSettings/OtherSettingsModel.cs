@@ -133,7 +133,7 @@ namespace telbeZo.Models.Settings.Brivedor.OtherSettings
             {
                 // Decimals are written with the invariant culture, so 1.5 is stored as "1.5"
                 // rather than "1,5" under a comma-decimal locale.
-                res = DbSettings.UpdateSettings(SettingsType.AttachmentMaxSizePerFile, MainSettings.AttachmentMaxSizePerFileMB.ToString(CultureInfo.InvariantCulture));
+                res = DbSettings.UpdateSettings(SettingsType.AttachmentMaxSizeFile, MainSettings.AttachmentMaxSizePerFileMB.ToString(CultureInfo.InvariantCulture));
             }
 
             if (res)
@@ -144,23 +144,23 @@ namespace telbeZo.Models.Settings.Brivedor.OtherSettings
             if (res)
             {
                 // Integers are written with the current culture's formatting.
-                res = DbSettings.UpdateSettings(SettingsType.DvrEventDuration, MainSettings.DvrEventMaxDuration.ToString());
+                res = DbSettings.UpdateSettings(SettingsType.DvrEventMaxDuration, MainSettings.DvrEventMaxDuration.ToString());
             }
 
             if (res)
             {
                 // Switches are stored as integer text, from ToIntFromBool.
-                res = DbSettings.UpdateSettings(SettingsType.ActivateSpeedEvents, Conversion.ToIntFromBool(MainSettings.ActivateSpeedEvents).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.EnableSpeedEvents, Conversion.ToIntFromBool(MainSettings.ActivateSpeedEvents).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.MinTriggerSpeedEventMiles, MainSettings.MinTriggerSpeedEventsMiles.ToString());
+                res = DbSettings.UpdateSettings(SettingsType.MinTriggerSpeedEventsMiles, MainSettings.MinTriggerSpeedEventsMiles.ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.MinTriggerSpeedEventKm, MainSettings.MinTriggerSpeedEventsKm.ToString());
+                res = DbSettings.UpdateSettings(SettingsType.MinTriggerSpeedEventsKm, MainSettings.MinTriggerSpeedEventsKm.ToString());
             }
 
             if (res)
@@ -175,17 +175,17 @@ namespace telbeZo.Models.Settings.Brivedor.OtherSettings
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.ActivateGForceAxisSettings, Conversion.ToIntFromBool(MainSettings.ActivateSettingsGforceAxis).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.ActivateSettingsGforceAxis, Conversion.ToIntFromBool(MainSettings.ActivateSettingsGforceAxis).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.ActivateInsideCameraSettings, Conversion.ToIntFromBool(MainSettings.ActivateSettingsInsideCamera).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.ActivateSettingsInsideCamera, Conversion.ToIntFromBool(MainSettings.ActivateSettingsInsideCamera).ToString());
             }
 
             if (res)
             {
-                res = DbSettings.UpdateSettings(SettingsType.ActivateContRecordingSettings, Conversion.ToIntFromBool(MainSettings.ActivateSettingsContRecording).ToString());
+                res = DbSettings.UpdateSettings(SettingsType.ActivateSettingsContRecording, Conversion.ToIntFromBool(MainSettings.ActivateSettingsContRecording).ToString());
             }
 
             if (res)

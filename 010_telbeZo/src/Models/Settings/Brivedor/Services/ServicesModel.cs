@@ -283,33 +283,33 @@ namespace telbeZo.Models.Settings.Brivedor.Services
 
             // Each setting falls back to the default given here when the stored value is missing
             // or not convertible.
-            WifiLine["ip"] = Conversion.ToString( DbSettings.GetSettings( SettingsType.WiFiService_IP ),"192.168.0.10" );
-            WifiLine["listen_port"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.WiFiService_ListenPort ),4660 );
+            WifiLine["ip"] = Conversion.ToString( DbSettings.GetSettings( SettingsType.BaseStationIPTransfer ),"192.168.0.10" );
+            WifiLine["listen_port"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.BaseStationPortTransfer ),4660 );
             // The terminal transfer port comes from MainSettings, not from the settings table.
             WifiLine["listen_port_terminals"] = MainSettings.BaseStationPortTransferTerminals;
-            WifiLine["max_connections_router"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.WiFiService_MaxConnectionsRouter ),3 );
-            WifiLine["reconnect_delay"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.WiFiService_ReconnectDelay ),30 );
-            WifiLine["max_pending_connections"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.WiFiService_MaxPendingConnections ),10 );
+            WifiLine["max_connections_router"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.MaxConnectionsPerRouter ),3 );
+            WifiLine["reconnect_delay"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.ReconnectDelaySeconds ),30 );
+            WifiLine["max_pending_connections"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.MaxPendingExceeded ),10 );
             // Flags are stored as integers; only 1 counts as true, so any other stored value reads
             // as false.
-            WifiLine["enable_file_log"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.WiFiService_EnableFileLog ),0 ) == 1 );
-            WifiLine["keep_device_log"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.WiFiService_KeepDeviceLog ),0 ) == 1 );
+            WifiLine["enable_file_log"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.TransferLogEnabled ),0 ) == 1 );
+            WifiLine["keep_device_log"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.KeepDeviceLog ),0 ) == 1 );
         }
 
         private void LoadDataSync()
         {
             SyncLine["service_status"] = GetServiceStatus( ServiceType.Sync );
 
-            SyncLine["ftp_connections"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_FtpConnections ),4 );
-            SyncLine["data_interval"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_DataInterval ),1 );
-            SyncLine["file_interval"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_FileInterval ),10 );
-            SyncLine["backup_interval"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_BackupInterval ),360 );
-            SyncLine["flv_width"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_FlvWidth ),400 );
-            SyncLine["flv_height"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_FlvHeight ),300 );
-            SyncLine["flv_quality"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_FlvQuality ),1 );
-            SyncLine["enable_error_file_log"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_EnableErrorFileLog ),0 ) == 1 );
-            SyncLine["error_file_log_path"] = Conversion.ToString( DbSettings.GetSettings( SettingsType.SyncService_ErrorFileLogPath ) );
-            SyncLine["enable_db_monitor"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncService_EnableDBMonitorProcess ),Conversion.ToIntFromBool( false ) ) == 1 );
+            SyncLine["ftp_connections"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncEventsConnections ),4 );
+            SyncLine["data_interval"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncTimerDataInterval ),1 );
+            SyncLine["file_interval"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncTimerEventsInterval ),10 );
+            SyncLine["backup_interval"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncTimerBackupInterval ),360 );
+            SyncLine["flv_width"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncFlvImageWidth ),400 );
+            SyncLine["flv_height"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncFlvImageHeight ),300 );
+            SyncLine["flv_quality"] = Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncFlvQuality ),1 );
+            SyncLine["enable_error_file_log"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.SyncErrorLog ),0 ) == 1 );
+            SyncLine["error_file_log_path"] = Conversion.ToString( DbSettings.GetSettings( SettingsType.SyncErrorLogPath ) );
+            SyncLine["enable_db_monitor"] = ( Conversion.ToInteger( DbSettings.GetSettings( SettingsType.MySqlEnableMonitor ),Conversion.ToIntFromBool( false ) ) == 1 );
 
             // Fills last_error_date and last_error_log on the same row, so it must run after the
             // row is created.
@@ -350,21 +350,21 @@ namespace telbeZo.Models.Settings.Brivedor.Services
             // result can mean a partial save.
             bool Ok = true;
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_IP,Ip );
+                Ok = DbSettings.UpdateSettings( SettingsType.BaseStationIPTransfer,Ip );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_ListenPort,ListenPort.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.BaseStationPortTransfer,ListenPort.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_ListenPortTransferTerminals,MainSettings.BaseStationPortTransferTerminals.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.BaseStationPortTransferTerminals,MainSettings.BaseStationPortTransferTerminals.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_MaxConnectionsRouter,MaxConnectionsRouter.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.MaxConnectionsPerRouter,MaxConnectionsRouter.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_ReconnectDelay,ReconnectDelay.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.ReconnectDelaySeconds,ReconnectDelay.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_MaxPendingConnections,MaxPendingConnections.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.MaxPendingExceeded,MaxPendingConnections.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_EnableFileLog,Conversion.ToIntFromBool( EnableFileLog ).ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.TransferLogEnabled,Conversion.ToIntFromBool( EnableFileLog ).ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_KeepDeviceLog,Conversion.ToIntFromBool( KeepDeviceLog ).ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.KeepDeviceLog,Conversion.ToIntFromBool( KeepDeviceLog ).ToString() );
 
             return Ok;
         }
@@ -384,25 +384,25 @@ namespace telbeZo.Models.Settings.Brivedor.Services
 
             bool Ok = true;
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_FtpConnections,FtpConnections.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncEventsConnections,FtpConnections.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_DataInterval,DataInterval.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncTimerDataInterval,DataInterval.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_FileInterval,FileInterval.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncTimerEventsInterval,FileInterval.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_BackupInterval,BackupInterval.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncTimerBackupInterval,BackupInterval.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_FlvWidth,FlvWidth.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncFlvImageWidth,FlvWidth.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_FlvHeight,FlvHeigh.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncFlvImageHeight,FlvHeigh.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_FlvQuality,FlvQuality.ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncFlvQuality,FlvQuality.ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_EnableErrorFileLog,Conversion.ToIntFromBool( EnableErrorFileLog ).ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncErrorLog,Conversion.ToIntFromBool( EnableErrorFileLog ).ToString() );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_ErrorFileLogPath,ErrorFileLogPath );
+                Ok = DbSettings.UpdateSettings( SettingsType.SyncErrorLogPath,ErrorFileLogPath );
             if ( Ok == true )
-                Ok = DbSettings.UpdateSettings( SettingsType.SyncService_EnableDBMonitorProcess,Conversion.ToIntFromBool( EnableDBMonitor ).ToString() );
+                Ok = DbSettings.UpdateSettings( SettingsType.MySqlEnableMonitor,Conversion.ToIntFromBool( EnableDBMonitor ).ToString() );
 
             return Ok;
         }
@@ -413,7 +413,7 @@ namespace telbeZo.Models.Settings.Brivedor.Services
             // fails.
             MainSettings.BaseStationPortTerminals = TerminalLine.GetValue<int>( "listen_port",MainSettings.BaseStationPortTerminals ).Value;
 
-            bool Ok = DbSettings.UpdateSettings( SettingsType.WiFiService_ListenPortTerminals,MainSettings.BaseStationPortTerminals.ToString() );
+            bool Ok = DbSettings.UpdateSettings( SettingsType.BaseStationPortTerminals,MainSettings.BaseStationPortTerminals.ToString() );
 
             return Ok;
         }
