@@ -135,23 +135,23 @@ namespace garbeNor
 
             if (cmd == ClientCommands.GetEventFile)
             {
-                basePath = PathSettingsExt.GetSettings(PathSettings.EVENT_FILE_SAVE_PATH);
+                basePath = PathSettingsExt.GetSettings(PathSettings.EventsFolder);
             }
             else if (cmd == ClientCommands.GetOtherEventFile)
             {
-                basePath = PathSettingsExt.GetSettings(PathSettings.OTHER_EVENT_FILE_SAVE_PATH);
+                basePath = PathSettingsExt.GetSettings(PathSettings.EventsOtherFolder);
             }
             else if (cmd == ClientCommands.GetDvrEventFile)
             {
-                basePath = PathSettingsExt.GetSettings(PathSettings.DVR_EVENT_FILE_SAVE_PATH);
+                basePath = PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder);
             }
             else if (cmd == ClientCommands.GetDocumentFile)
             {
-                basePath = PathSettingsExt.GetSettings(PathSettings.DOCUMENT_FILE_SAVE_PATH);
+                basePath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
             }
             else
             {
-                basePath = PathSettingsExt.GetSettings(PathSettings.GPS_FILE_SAVE_PATH);
+                basePath = PathSettingsExt.GetSettings(PathSettings.GpsFolder);
             }
 
             string pathAndFileName = basePath + requestFileName;
@@ -260,7 +260,7 @@ namespace garbeNor
 
             // create directory
 
-            string savePath = PathSettingsExt.GetSettings(PathSettings.DOCUMENT_FILE_SAVE_PATH);
+            string savePath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
 
             if (!Directory.Exists(savePath))
             {
@@ -348,7 +348,7 @@ namespace garbeNor
             ServerCmd serverCmd = new ServerCmd();
             serverCmd.dataLen = 0;
 
-            string savePath = PathSettingsExt.GetSettings(PathSettings.DOCUMENT_FILE_SAVE_PATH);
+            string savePath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
             string pathAndFileName = savePath + clientCmd.data;
 
             if (!IsInsideFolder(savePath, pathAndFileName))

@@ -195,7 +195,7 @@ namespace cyteTec
             #endregion
 
             #region temp folder
-            string tempFolder = PathSettingsExt.GetSettings(PathSettings.TEMP_FOLDER);
+            string tempFolder = PathSettingsExt.GetSettings(PathSettings.TempFiles);
 
             // Check if folder exists
             if (!Directory.Exists(tempFolder))
@@ -214,7 +214,7 @@ namespace cyteTec
             #endregion
 
             #region sd card folder
-            string sdCardFilesFolder = PathSettingsExt.GetSettings(PathSettings.SD_CARD_FILES);
+            string sdCardFilesFolder = PathSettingsExt.GetSettings(PathSettings.EventsFolder);
 
             // Check if folder exists
             if (!Directory.Exists(sdCardFilesFolder))
@@ -233,7 +233,7 @@ namespace cyteTec
             #endregion            
 
             #region sd card (others) folder
-            string sdCardFilesOthersFolder = PathSettingsExt.GetSettings(PathSettings.SD_CARD_FILES_OTHERS);
+            string sdCardFilesOthersFolder = PathSettingsExt.GetSettings(PathSettings.EventsOtherFolder);
 
             // Check if folder exists
             if (!Directory.Exists(sdCardFilesOthersFolder))

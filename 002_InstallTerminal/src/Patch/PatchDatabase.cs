@@ -12,7 +12,7 @@ namespace InstallTerminal.Patch
         /// </summary>
         public static bool Patch(out bool foundLicense)
         {
-            var dbFile = PathSettingsExt.GetSettings(PathSettings.DB_FILE);
+            var dbFile = PathSettingsExt.GetSettings(PathSettings.DbAccessPathTerminal);
             foundLicense = true;
             return File.Exists(dbFile);
         }

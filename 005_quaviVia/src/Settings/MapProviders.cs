@@ -6,6 +6,9 @@ namespace quaviVia.Settings
     public enum MapProviders
     {
         Bing,
-        Google
+        Google,
+        OpenStreetMaps,
+        MapQuest,
+        Here
     }
 }

@@ -238,6 +238,20 @@ namespace quaviVia.Settings
         /// A model file at the root, used for vehicle detection.
         /// </summary>
         [PathSettingsAttribute(true, "hog_model_vehicles.yaml")]
-        HogModelVehicles
+        HogModelVehicles,
+
+        /// <summary>
+        /// The data folder itself.
+        /// </summary>
+        [PathSettingsAttribute(true, "")]
+        DATA,
+        [PathSettingsAttribute(true, "TempFiles\\")]
+        TempFiles,
+        [PathSettingsAttribute(true, "UploadBackup\\")]
+        UploadBackup,
+        [PathSettingsAttribute(true, "DataInfobuzz\\")]
+        Infobuzz,
+        [PathSettingsAttribute(true, "Thumbnails\\")]
+        ThumbnailsPath
     }
 }

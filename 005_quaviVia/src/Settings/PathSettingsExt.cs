@@ -28,7 +28,7 @@ namespace quaviVia.Settings
         /// Full path of a setting: its relative name under the data folder (or the default folder).
         /// Folder entries keep their trailing separator.
         /// </summary>
-        public static string GetSettings(PathSettings setting)
+        public static string GetSettings(this PathSettings setting)
         {
             var field = typeof(PathSettings).GetField(setting.ToString());
             PathSettingsAttribute attr = Reflection.GetAttribute<PathSettingsAttribute>(field);
@@ -36,7 +36,11 @@ namespace quaviVia.Settings
             string basePath = (attr.InDataFolder && DataFolder.Trim() != String.Empty) ? DataFolder.Trim() : DefaultFolder;
             string relative = attr.Path.Replace('\\', Path.DirectorySeparatorChar);
 
-            return Path.Combine(basePath, relative);
+            string path = Path.Combine(basePath, relative);
+            if (relative == String.Empty && !path.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                path += Path.DirectorySeparatorChar;
+
+            return path;
         }
     }
 }

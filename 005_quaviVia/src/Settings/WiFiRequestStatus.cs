@@ -24,6 +24,26 @@ namespace quaviVia.Settings
         /// <summary>
         /// Used when transfer has timed out
         /// </summary>
-        Failed = 4
+        Failed = 4,
+
+        /// <summary>
+        /// Used when the request could not be sent to the device or its event was not found
+        /// </summary>
+        NotOk = 5,
+
+        /// <summary>
+        /// Used when the device did not find the requested file
+        /// </summary>
+        FileNotFound = 6,
+
+        /// <summary>
+        /// Used when the file was found and its event is already processed
+        /// </summary>
+        AvailableProccesed = 7,
+
+        /// <summary>
+        /// Used when the device found the file and it has to be downloaded
+        /// </summary>
+        FileFoundByDate = 8
     }
 }

@@ -24,6 +24,28 @@ namespace quaviVia.Settings
         FaceRecognized,
         Distractions,
         CoveredCamera,
-        Seatbelt
+        Seatbelt,
+
+        /// <summary>
+        /// DVR and device status events (no code in AllEventsType).
+        /// </summary>
+        PowerOn,
+        WakeUp,
+        SyncRequest,
+        SyncStopped,
+        Custom,
+        HDDCheckOK,
+        HDDAlertWarn,
+        HDDAlertUrgent,
+        HDDCheckRequest,
+        HDDCheckScheduled,
+        HDDFormatRequest,
+        HDDFormatSucces,
+        HDDMechanicalCopy,
+        HDDTemperatureAllert,
+        MaintenanceOperation,
+        ConnectedAC,
+        OFFLOAD,
+        UPLOADED
     }
 }

@@ -165,36 +165,36 @@ namespace cyneLio.Downloads
                 // Setting values are concatenated directly with the version, so they are expected
                 // to end in a path separator; for example a version of 5.2 gives "<backup
                 // root>5.2\".
-                path = PathSettingsExt.GetSettings(PathSettings.SoftwareControlCenterDownloadBackup) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + version + "\\";
             }
             else if (downloadType == DownloadType.SoftwareT)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.SoftwareTerminalDownload);
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderTerminal);
             }
             else if (downloadType == DownloadType.Firmware)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackup) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmware) + version + "\\";
             }
             else if (downloadType == DownloadType.FirmwareX2)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX2) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX2) + version + "\\";
             }
             else if (downloadType == DownloadType.KernelX2)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.KernelDownloadBackupX2) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderKernelX2) + version + "\\";
             }
             else if (downloadType == DownloadType.FirmwareX3)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX3) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX3) + version + "\\";
             }
             else if (downloadType == DownloadType.AospX3)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.AospDownloadBackupX3) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3) + version + "\\";
             }            
             else
             {
                 // Both login image types share one flat folder, with no version subfolder.
-                path = PathSettingsExt.GetSettings(PathSettings.ImageDownload);
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderMainImages);
             }
 
             // A failure to create the folder is reported through error, not thrown.
@@ -348,23 +348,23 @@ namespace cyneLio.Downloads
                 string backPathRoot = string.Empty;
                 if (downloadType == DownloadType.Firmware)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackup);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmware);
                 }
                 else if (downloadType == DownloadType.FirmwareX2)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX2);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX2);
                 }
                 else if (downloadType == DownloadType.KernelX2)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.KernelDownloadBackupX2);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderKernelX2);
                 }
                 else if (downloadType == DownloadType.FirmwareX3)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX3);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX3);
                 }
                 else if (downloadType == DownloadType.AospX3)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.AospDownloadBackupX3);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3);
                 }
 
                 string localFolder = backPathRoot + version + "\\";

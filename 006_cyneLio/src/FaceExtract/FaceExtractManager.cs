@@ -137,7 +137,7 @@ namespace cyneLio.FaceExtract
         {
             DataTable tableEvents = DataSource.Tables["EventsScheduler"];
 
-            string templatesFolder = PathSettingsExt.GetSettings(PathSettings.C_FILES_FACES_UPLOAD);
+            string templatesFolder = PathSettingsExt.GetSettings(PathSettings.BiometricFolder);
 
             // Deleting the whole folder drops files left by an earlier run, so they are not
             // uploaded with a new event's template.
@@ -270,7 +270,7 @@ namespace cyneLio.FaceExtract
             if (EventSource.Count == 0)
                 return true;
 
-            string templatesFolder = PathSettingsExt.GetSettings(PathSettings.C_FILES_FACES_UPLOAD) + taskCounter.ToString() + "\\";
+            string templatesFolder = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + taskCounter.ToString() + "\\";
 
             if (!Directory.Exists(templatesFolder))
             {
@@ -398,7 +398,7 @@ namespace cyneLio.FaceExtract
 
             // The cached video path is the cache base, then the serial_number subfolder, then
             // event_filename.
-            string eventFilepath = PathSettingsExt.GetSettings(PathSettings.C_FILES_CACHE_BASE)
+            string eventFilepath = PathSettingsExt.GetSettings(PathSettings.EventsFolder)
                 + EventLine.GetText("serial_number")
                 + "\\"
                 + EventLine.GetText("event_filename");

@@ -329,7 +329,7 @@ namespace cyneLio.Sync
                     if (!ToGuid(row["driver_uid"], out sDriverGuid, out error))
                         throw new Exception(error);
 
-                    string driverFolder = quaviVia.Settings.PathSettingsExt.GetSettings(PathSettings.LocalFaces) + sDriverGuid;
+                    string driverFolder = quaviVia.Settings.PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + sDriverGuid;
                     string thumbnailPath = driverFolder + "\\" + quaviVia.Settings.DataRowExt.GetText(row, "thumbnail");
                     // The thumbnail name comes from the server, so the file is only touched when
                     // its full path stays inside the driver's folder.
@@ -382,7 +382,7 @@ namespace cyneLio.Sync
             if (SyncSource.Rows.Count == 0)
                 return true;
 
-            string localFacesPath = PathSettingsExt.GetSettings(PathSettings.LocalFaces);
+            string localFacesPath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder);
             if (!Directory.Exists(localFacesPath))
             {
                 try { Directory.CreateDirectory(localFacesPath); }

@@ -128,7 +128,7 @@ namespace caltaVel.Import {
             // DriveCam startup events are always type 133; other events take their type from the
             // numeric file extension, or 0 if it is not numeric.
             int eventType = 133;
-            if (x1EventType != X1EventType.DriveCamStartup) eventType = Conversion.ToInteger(fileExtension, 0);
+            if (x1EventType != X1EventType.ContinuousRecording) eventType = Conversion.ToInteger(fileExtension, 0);
             objs.Add(eventType);
 
             if (headerEvent.IsX1Event) objs.Add(1);

@@ -100,7 +100,7 @@ namespace caltaVel.Import {
             // The database returns the stored file name, so the insert must run before the copy.
             if (!SaveGps(headerGps, out gpsFileName)) return false;
 
-            string path = PathSettingsExt.GetSettings(PathSettings.DataFolder_Terminal) + serialNumber;
+            string path = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber;
             if (!Directory.Exists(path)) {
                 try {
                     Directory.CreateDirectory(path);

@@ -186,39 +186,39 @@ namespace caltaVel.Server {
             string fileName = string.Empty;
             if (cmd == ClientCommands.GetEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.GetOtherEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.OTHER_EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsOtherFolder), requestFileName);
             }
             else if (cmd == ClientCommands.GetDvrEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.DVR_EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder), requestFileName);
             }
             else if (cmd == ClientCommands.GetDocumentFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.DOCUMENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.DocumentsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.GetGpsFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.GPS_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.GpsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.GetTerminalInstallFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.TERMINAL_INSTALLER_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.PatchFolderTerminal), requestFileName);
             }
             else if (cmd == ClientCommands.GetTerminalLoginImage)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.TERMINAL_LOGIN_IMAGE_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.PatchFolderMainImages), requestFileName);
             }
             else if (cmd == ClientCommands.GetFaceThumbnail)
             {                
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.FACE_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.BiometricFolder), requestFileName);
             }
             else if (cmd == ClientCommands.GetFaceTemplate)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.FACE_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.BiometricFolder), requestFileName);
             }
 
             ServerCmd serverCmd = new ServerCmd();
@@ -298,7 +298,7 @@ namespace caltaVel.Server {
             string relativePath = string.Empty;
             if (clientCmd.cmd == (UInt16)ClientCommands.SendDocumentFile) {
                 // Event document
-                destinationDir = PathSettingsExt.GetSettings(PathSettings.DOCUMENT_FILES_PATH);
+                destinationDir = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
             }
             else if (clientCmd.cmd == (UInt16)ClientCommands.SendFaceThumbnail ||
                 clientCmd.cmd == (UInt16)ClientCommands.SendFaceTemplate ||
@@ -318,15 +318,15 @@ namespace caltaVel.Server {
 
                     if (clientCmd.cmd == (UInt16)ClientCommands.SendFaceThumbnail || 
                         clientCmd.cmd == (UInt16)ClientCommands.SendFaceTemplate) {
-                            destinationDir = PathSettingsExt.GetSettings(PathSettings.FACE_FILES_PATH);
+                            destinationDir = PathSettingsExt.GetSettings(PathSettings.BiometricFolder);
                     }
                     else if (clientCmd.cmd == (UInt16)ClientCommands.SendEventFile) {
                         // Event file
-                        destinationDir = PathSettingsExt.GetSettings(PathSettings.EVENT_FILES_PATH);
+                        destinationDir = PathSettingsExt.GetSettings(PathSettings.EventsFolder);
                     }
                     else if (clientCmd.cmd == (UInt16)ClientCommands.SendGpsFile) {
                         // GPS file
-                        destinationDir = PathSettingsExt.GetSettings(PathSettings.GPS_FILES_PATH);
+                        destinationDir = PathSettingsExt.GetSettings(PathSettings.GpsFolder);
                     }
             }
 
@@ -406,27 +406,27 @@ namespace caltaVel.Server {
             string fileName = string.Empty;
             if (cmd == ClientCommands.DeleteEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.DeleteDvrEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.DVR_EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder), requestFileName);
             }
             else if (cmd == ClientCommands.DeleteGpsFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.GPS_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.GpsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.DeleteDocumentFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.DOCUMENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.DocumentsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.DeleteFaceThumbnail)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.FACE_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.BiometricFolder), requestFileName);
             }
             else if (cmd == ClientCommands.DeleteFaceTemplate)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.FACE_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.BiometricFolder), requestFileName);
             }
 
             ServerCmd serverCmd = new ServerCmd();
@@ -460,7 +460,7 @@ namespace caltaVel.Server {
             string fileName = string.Empty;
             if (cmd == ClientCommands.FoundEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsFolder), requestFileName);
                 found = File.Exists(fileName);
             }
 
@@ -483,11 +483,11 @@ namespace caltaVel.Server {
             string fileName = string.Empty;
             if (cmd == ClientCommands.ImportEventFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EVENT_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.EventsFolder), requestFileName);
             }
             else if (cmd == ClientCommands.ImportGpsFile)
             {
-                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.GPS_FILES_PATH), requestFileName);
+                fileName = CombineInsideBase(PathSettingsExt.GetSettings(PathSettings.GpsFolder), requestFileName);
             }
 
             ServerCmd serverCmd = new ServerCmd();
@@ -538,7 +538,7 @@ namespace caltaVel.Server {
         private void SendBackupEventsState() {
             // Get flag in settings.xml file
             bool flag = false;
-            string filePath = PathSettingsExt.GetSettings(PathSettings.INSTALL_PATH);
+            string filePath = PathSettingsExt.GetSettings(PathSettings.LocalSettings);
             if (File.Exists(filePath)) {
                 try {
                     // Found settings.xml file: Open it

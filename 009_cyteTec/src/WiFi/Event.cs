@@ -203,7 +203,7 @@ namespace cyteTec.WiFi
                 else if (fileNameUpper == "DRIVEEYE.LOG") // internal log
                 {
                     //check if directory exists
-                    string internalLogsDirectory = PathSettingsExt.GetSettings(PathSettings.DriveEyeLogs) + serialNumber;
+                    string internalLogsDirectory = PathSettingsExt.GetSettings(PathSettings.DevicesLogs) + serialNumber;
                     // An internal log is kept only when a folder already exists for this serial;
                     // otherwise it is deleted.
                     if (!Directory.Exists(internalLogsDirectory))
@@ -542,7 +542,7 @@ namespace cyteTec.WiFi
             // set wifi request status (communication with web using unexpected disconnections)
             if (wifiRequests != null)
             {
-                wifiRequests.requestStatus = WiFiRequestStatus.Completed;
+                wifiRequests.requestStatus = WiFiRequestStatus.Transferred;
                 wifiRequests.SaveRequest(logger, eventID);
             }
         }

@@ -40,7 +40,7 @@ namespace cyteTec.WiFi
             requestedFileSize = 0;
             // Only a request that arrived with a file name counts as requested by event.
             requestByEvent = (requestedFile != string.Empty);
-            requestStatus = WiFiRequestStatus.RUNNING;
+            requestStatus = WiFiRequestStatus.Pending;
             RelatedRequests = new List<WifiRequests>();
         }
 
@@ -79,7 +79,7 @@ namespace cyteTec.WiFi
             this.requestedFileSize = requestedFileSize;
             this.requestedFile = requestedFile;
 
-            WiFiRequestStatus result = WiFiRequestStatus.RUNNING;
+            WiFiRequestStatus result = WiFiRequestStatus.FileFoundByDate;
             // A request that already has an event keeps RUNNING and makes no database call.
             if (eventID == 0)
             {
@@ -106,15 +106,15 @@ namespace cyteTec.WiFi
                 // error text was.
                 if (eventID == 0)
                 {
-                    result = WiFiRequestStatus.GENERR;
+                    result = WiFiRequestStatus.NotOk;
                 }
                 else if (!isProcessed)
                 {
-                    result = WiFiRequestStatus.RUNNING;
+                    result = WiFiRequestStatus.FileFoundByDate;
                 }
                 else
                 {
-                    result = WiFiRequestStatus.PROCESSED;
+                    result = WiFiRequestStatus.AvailableProccesed;
                 }
             }
             return result;

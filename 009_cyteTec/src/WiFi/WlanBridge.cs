@@ -1259,7 +1259,7 @@ namespace cyteTec.WiFi
             if (EventListTransfer.Count > 0)
             {
                 // create events folder
-                string gpsFolder = PathSettingsExt.GetSettings(PathSettings.Events) + transferObj.serialNumber;
+                string gpsFolder = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + transferObj.serialNumber;
                 // If the folder cannot be created, the error is swallowed and the later GetFile
                 // into it fails for each event.
                 if (!Directory.Exists(gpsFolder))
@@ -1360,11 +1360,11 @@ namespace cyteTec.WiFi
                             string tempLogsFolder;
                             if (transferEvent.FileType == Event.EventFileType.BrivedorLog)
                             {
-                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBeta) + transferObj.serialNumber + "\\Log\\";
+                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadFolder) + transferObj.serialNumber + "\\Log\\";
                             }
                             else
                             {
-                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.LogInternalUserUserFolder) + transferObj.serialNumber + "\\";
+                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.DevicesLogs) + transferObj.serialNumber + "\\";
                             }
                             
                             
@@ -1412,7 +1412,7 @@ namespace cyteTec.WiFi
                         }
                         else if (transferEvent.FileType == Event.EventFileType.CustomFile)
                         {
-                            string customFilesFolder = PathSettingsExt.GetSettings(PathSettings.CustomFilesPath) + transferObj.serialNumber;
+                            string customFilesFolder = PathSettingsExt.GetSettings(PathSettings.CustomFilesFolder) + transferObj.serialNumber;
                             if (!Directory.Exists(customFilesFolder))
                             {
                                 try
@@ -1614,7 +1614,7 @@ namespace cyteTec.WiFi
                         {
                             transferObj.transferLog = "inspecting gps...";
                             string inputPath = PathSettingsExt.GetSettings(PathSettings.TempFiles);
-                            string outputPath = PathSettingsExt.GetSettings(PathSettings.GpsPath) +
+                            string outputPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) +
                                 transferObj.serialNumber + "\\";
 
                             // GPS totals and the start and end dates are collected by ref across
@@ -1965,24 +1965,24 @@ namespace cyteTec.WiFi
                     {
                         if (transferObj.deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
                         {
-                            tmpPath = PathSettingsExt.GetSettings(PathSettings.FirmwareBetaEye) + transferObj.serialNumber;
+                            tmpPath = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX1Folder) + transferObj.serialNumber;
                         }
                         else if (transferObj.deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
                         {
-                            tmpPath = PathSettingsExt.GetSettings(PathSettings.FirmwareBetaPlus) + transferObj.serialNumber;
+                            tmpPath = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX2Folder) + transferObj.serialNumber;
                         }
                         else
                         {
-                            tmpPath = PathSettingsExt.GetSettings(PathSettings.FirmwareBetaVirtual) + transferObj.serialNumber;
+                            tmpPath = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX3Folder) + transferObj.serialNumber;
                         }
                     }
                     else if (uploadType == UploadType.Kernel)
                     {
-                        tmpPath = PathSettingsExt.GetSettings(PathSettings.KernelBeta) + transferObj.serialNumber;
+                        tmpPath = PathSettingsExt.GetSettings(PathSettings.BetaKernelUploadAllX2Folder) + transferObj.serialNumber;
                     }
                     else if (uploadType == UploadType.Aosp)
                     {
-                        tmpPath = PathSettingsExt.GetSettings(PathSettings.AospBeta) + transferObj.serialNumber;
+                        tmpPath = PathSettingsExt.GetSettings(PathSettings.BetaAospUploadAllX3Folder) + transferObj.serialNumber;
                     }
                     logger.WriteLog("- Create folder " + tmpPath, false);
                     try
@@ -2780,7 +2780,7 @@ namespace cyteTec.WiFi
             var uploadModeType = UploadModeType.Standard;
 
             // inspect beta firmware upload
-            string tmpFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBeta) +
+            string tmpFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadFolder) +
                         transferObj.serialNumber;
             if (uploadType == UploadType.Firmware)
             {
@@ -2828,24 +2828,24 @@ namespace cyteTec.WiFi
                 {
                     if (transferObj.deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
                     {
-                        tmpFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBetaEye);
+                        tmpFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX1Folder);
                     }
                     else if (transferObj.deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
                     {
-                        tmpFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBetaPlus);
+                        tmpFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX2Folder);
                     }
                     else if (transferObj.deviceType == (int)GenericDevicesTypes.DeviceTypes.VirtualDevice)
                     {
-                        tmpFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBetaVirtual);
+                        tmpFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX3Folder);
                     }
                 }
                 else if (uploadType == UploadType.Kernel)
                 {
-                    tmpFolder = PathSettingsExt.GetSettings(PathSettings.KernelBeta);
+                    tmpFolder = PathSettingsExt.GetSettings(PathSettings.BetaKernelUploadAllX2Folder);
                 }
                 else if (uploadType == UploadType.Aosp)
                 {
-                    tmpFolder = PathSettingsExt.GetSettings(PathSettings.AospBeta);
+                    tmpFolder = PathSettingsExt.GetSettings(PathSettings.BetaAospUploadAllX3Folder);
                 }
 
                 if (Directory.Exists(tmpFolder))

@@ -90,7 +90,7 @@ namespace cyteTec.WiFi
 			// file.
 			if (applyLogFile)
 			{
-				string logFolder = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.WifiServiceClientLogs);
+				string logFolder = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.WiFiTransferLogs);
 
 				if (!System.IO.Directory.Exists(logFolder))
 				{
@@ -104,7 +104,7 @@ namespace cyteTec.WiFi
 					}
 				}
 
-				logFile = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.WifiServiceClientLogs) + transferObj.deviceIP + ".txt";
+				logFile = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.WiFiTransferLogs) + transferObj.deviceIP + ".txt";
 			}
 
 			Logger logger = new Logger(applyLogFile, logFile);
@@ -220,7 +220,7 @@ namespace cyteTec.WiFi
 			// setting.
 			if (deviceType == 1)
 			{
-				String basePath = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.BasePath);
+				String basePath = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.DATA);
 				inspectFirmwareOk = this.wlanBridge.InspectFirmwareOld(basePath, out firmwareVersion, logger);
 			}
 			else

@@ -141,7 +141,7 @@ namespace telbeZo.Common
             {
                 return MainSettings.EventTypePanic;
             }
-            else if (eventType == X1EventType.Wire)
+            else if (eventType == X1EventType.WirePanic)
             {
                 return MainSettings.EventTypeWire;
             }
@@ -149,11 +149,11 @@ namespace telbeZo.Common
             {
                 return MainSettings.EventTypeAlarm;
             }
-            else if (eventType == X1EventType.Speed90)
+            else if (eventType == X1EventType.Speed)
             {
                 return MainSettings.EventTypeSpeed;
             }
-            else if (eventType == X1EventType.Speed105)
+            else if (eventType == X1EventType.SuperSpeed)
             {
                 return MainSettings.EventTypeSuperSpeed;
             }
@@ -169,7 +169,7 @@ namespace telbeZo.Common
             {
                 return MainSettings.EventTypeTelematics;
             }
-            else if (eventType == X1EventType.SdWarning)
+            else if (eventType == X1EventType.Sdw)
             {
                 return MainSettings.EventTypeSdw;
             }
@@ -189,7 +189,7 @@ namespace telbeZo.Common
             {
                 return MainSettings.EventTypeCoveredCamera;
             }
-            else if (eventType == X1EventType.SeatBelt)
+            else if (eventType == X1EventType.Seatbelt)
             {
                 return MainSettings.EventTypeSeatbelt;
             }

@@ -78,7 +78,7 @@ namespace telbeZo.GpsTracker
                 {
                     string gpsFileName = Conversion.ToString(gpsFilesDR["file_name"]);
                     string serialNumber = Conversion.ToString(gpsFilesDR["serial_number"]);
-                    string localFolder = PathSettingsExt.GetSettings(PathSettings.C_DIR_CTRLR_COPY_GPS) + serialNumber + "\\";
+                    string localFolder = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber + "\\";
                     string localFullName = localFolder + gpsFileName;
 
                     localFullName = System.IO.Path.GetFullPath(localFullName);
@@ -125,7 +125,7 @@ namespace telbeZo.GpsTracker
             foreach (DataRow gpsFilesDR in gpsFilesDRs)
             {
                 //GPS FOLDER + DEVICE FOLDER + FILENAME
-                string gpsFileName = PathSettingsExt.GetSettings(PathSettings.C_DIR_CTRLR_COPY_GPS) + Conversion.ToString(gpsFilesDR["serial_number"]) + "\\" + Conversion.ToString(gpsFilesDR["file_name"]);
+                string gpsFileName = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + Conversion.ToString(gpsFilesDR["serial_number"]) + "\\" + Conversion.ToString(gpsFilesDR["file_name"]);
                 gpsFileName = System.IO.Path.GetFullPath(gpsFileName);
                 if (System.IO.File.Exists(gpsFileName))
                 {

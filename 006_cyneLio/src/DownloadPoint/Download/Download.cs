@@ -157,7 +157,7 @@ namespace cyneLio.DownloadPoint.Download
 
             // The whole work folder is cleared first so files left over from an earlier run are
             // not imported again. If the delete fails, the old folder is reused.
-            string workPath = PathSettingsExt.GetSettings(PathSettings.DownloadPointWorkFolder);
+            string workPath = PathSettingsExt.GetSettings(PathSettings.TempSyncDownloadPoint);
             if (Directory.Exists(workPath))
             {
                 try
@@ -246,7 +246,7 @@ namespace cyneLio.DownloadPoint.Download
 
             // Each task gets its own subfolder named after its index, so parallel downloads of
             // files with the same name never collide.
-            string localFolder = PathSettingsExt.GetSettings(PathSettings.DownloadPointWorkFolder) + taskCounter.ToString() + "\\";
+            string localFolder = PathSettingsExt.GetSettings(PathSettings.TempSyncDownloadPoint) + taskCounter.ToString() + "\\";
             if (!Directory.Exists(localFolder))
             {
                 try

@@ -139,7 +139,7 @@ namespace cyneLio.DownloadPoint.Download
             }
 
             int fileType;
-            if (x1EventType != X1EventType.Sentinel)
+            if (x1EventType != X1EventType.ContinuousRecording)
             {
                 fileType = fileExtension.ToInteger(0);
             }

@@ -81,7 +81,7 @@ namespace cyneLio.DownloadPoint.Download
 
             // The settings value is concatenated directly with the serial number, so it must
             // already end with a path separator.
-            string targetFolder = PathSettingsExt.GetSettings(PathSettings.DOWNLOAD_POINT_LOCAL_FOLDER_GPS) + serialNumber;
+            string targetFolder = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber;
             if (!Directory.Exists(targetFolder))
             {
                 try { Directory.CreateDirectory(targetFolder); }

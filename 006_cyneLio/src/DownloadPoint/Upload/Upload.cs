@@ -189,9 +189,9 @@ namespace cyneLio.DownloadPoint.Upload
 
                 string localPath = string.Empty;
                 if (isEvent)
-                    localPath = PathSettingsExt.GetSettings(PathSettings.DOWNLOAD_POINT_LOCAL_FOLDER_ZIP) + serialNumber + "\\" + fileName;
+                    localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\" + fileName;
                 else
-                    localPath = PathSettingsExt.GetSettings(PathSettings.DOWNLOAD_POINT_LOCAL_FOLDER_GPS) + serialNumber + "\\" + fileName;
+                    localPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber + "\\" + fileName;
 
                 // When the local file is missing, the row is only marked in the local database,
                 // with no upload and no delete.

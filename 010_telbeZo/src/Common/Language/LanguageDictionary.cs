@@ -178,7 +178,7 @@ namespace telbeZo.Common.Language
 
         public static List<LanguageDescriptor> GetLanguages()
         {
-            string LANGUAGE_FOLDER = PathSettingsExt.GetSettings(PathSettings.L_path_Language);
+            string LANGUAGE_FOLDER = PathSettingsExt.GetSettings(PathSettings.LanguageFolder);
             List<LanguageDescriptor> languages = new List<LanguageDescriptor>();
             try
             {

@@ -536,7 +536,7 @@ namespace telbeZo.Events.Reviews {
         /// </summary>
         private void ExtractReport_X1() {
             SpeedSource.Clear();
-            string eventPath = PathSettingsExt.GetSettings(PathSettings.ClientMediaPath)
+            string eventPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder)
                 + EventLine.GetText("serial_number") + "\\"
                 + EventLine.GetText("event_filename");
             Task.Factory.StartNew<bool>(() => {

@@ -230,7 +230,7 @@ namespace telbeZo.Models.Attachments
             else
             {
                 //Copying to the local folder specified in global settings
-                string folderPath = PathSettingsExt.GetSettings(PathSettings.Attachments);
+                string folderPath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
                 if (!Directory.Exists(folderPath))
                 {
                     try
@@ -429,7 +429,7 @@ namespace telbeZo.Models.Attachments
                         return false;
                     }
                 }
-                string serverPath = PathSettingsExt.GetSettings(PathSettings.Attachments) + serverFile;
+                string serverPath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder) + serverFile;
                 // localFolder must end with a separator, because it is concatenated with the file
                 // name as-is.
                 string localPath = localFolder + localFileName;
@@ -586,7 +586,7 @@ namespace telbeZo.Models.Attachments
             Image imageRet = null;
 
             //Finding the image to dwonload
-            string localFilePath = PathSettingsExt.GetSettings(PathSettings.Attachments) + imageFileName;
+            string localFilePath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder) + imageFileName;
             if (!System.IO.File.Exists(localFilePath))
                 return imageRet;
 
@@ -633,7 +633,7 @@ namespace telbeZo.Models.Attachments
         private bool DeleteLocalAttachment(string attachmentName)
         {
             //Validate the file.
-            string folderPath = PathSettingsExt.GetSettings(PathSettings.Attachments);
+            string folderPath = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
             string filePath = folderPath + attachmentName;
             // Returns false for a missing file, so a caller cannot tell a missing file from a
             // failed delete.

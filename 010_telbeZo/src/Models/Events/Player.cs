@@ -225,10 +225,10 @@ namespace telbeZo.Models.Events
 		{  
 			// The recording is expected at the X1 root plus serial number plus file name, for
 			// example root + "123\ev.avi".
-			string eventPath = PathSettingsExt.GetSettings(PathSettings.X1_Path) + serialNumber + "\\" + eventName;
+			string eventPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\" + eventName;
 			string backupEventPath = string.Empty;
 			if (!string.IsNullOrEmpty(backupEventName))
-				backupEventPath = PathSettingsExt.GetSettings(PathSettings.X1_Path) + serialNumber + "\\" + backupEventName;
+				backupEventPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\" + backupEventName;
 
 			// May clear backupEventPath when the backup file is still absent after the transfer,
 			// so the player then loads without a backup.
@@ -284,7 +284,7 @@ namespace telbeZo.Models.Events
 		#region PlayerD4
 		public bool LoadEvent_D4(string eventName, string serialNumber, string vehicleName, string driverName, DateTime eventDate, out string error)
 		{
-			string eventPath = PathSettingsExt.GetSettings(PathSettings.DVR_Path) + serialNumber + "\\" + eventName;
+			string eventPath = PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder) + serialNumber + "\\" + eventName;
 
 			if (!CheckAndTransferEvent(TransferType.D4, eventPath, eventName, serialNumber, out error))
 				return false;
@@ -324,7 +324,7 @@ namespace telbeZo.Models.Events
 		public bool LoadEvent_Vedr(string eventName, out string error)
 		{
 			// VEDR files are kept directly under the VEDR path, with no serial number folder.
-			string eventPath = PathSettingsExt.GetSettings(PathSettings.VEDR_Path) + eventName;
+			string eventPath = PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder) + eventName;
 
 			if (!CheckAndTransferEvent(TransferType.Vedr, eventPath, eventName, string.Empty, out error))
 				return false;
@@ -506,7 +506,7 @@ namespace telbeZo.Models.Events
 			
 			if (transferType == TransferType.X1)
 			{
-				string sourceEventFolder = PathSettingsExt.GetSettings(PathSettings.X1_Path) + serialNumber + "\\";
+				string sourceEventFolder = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\";
 
                 TransferInfoFile tif = new TransferInfoFile(serialNumber + "\\" + fileName, sourceEventFolder, fileName, FileTransferType.Event, true);
 				transfersList.Add(tif);
@@ -541,14 +541,14 @@ namespace telbeZo.Models.Events
 			}
 			else if (transferType == TransferType.D4)
 			{
-				string sourceEventDVRFolder = PathSettingsExt.GetSettings(PathSettings.DVR_Path) + serialNumber + "\\";
+				string sourceEventDVRFolder = PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder) + serialNumber + "\\";
 
                 TransferInfoFile tif = new TransferInfoFile(serialNumber + "\\" + fileName, sourceEventDVRFolder, fileName, FileTransferType.DvrEvent, true);
 				transfersList.Add(tif);
 			}
 			else
 			{
-				string sourceEventVedrFolder = PathSettingsExt.GetSettings(PathSettings.VEDR_Path);
+				string sourceEventVedrFolder = PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder);
 
                 TransferInfoFile tif = new TransferInfoFile(fileName, sourceEventVedrFolder, fileName, FileTransferType.OtherEvent, true);
 				transfersList.Add(tif);

@@ -245,7 +245,7 @@ namespace telbeZo.Models.Events
 
 			// The file path is the images folder, then the device serial number, then the image
 			// file name.
-			string imageFilePath = PathSettings.ImagesPath.GetSettings() + EventLine.GetText(eventColumns.deviceSerialNumber) + "\\" + imagePath;
+			string imageFilePath = PathSettings.EventsFolder.GetSettings() + EventLine.GetText(eventColumns.deviceSerialNumber) + "\\" + imagePath;
             
             #endregion
 			

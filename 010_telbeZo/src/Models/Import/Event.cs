@@ -203,7 +203,7 @@ namespace telbeZo.Models.Import
                     fileType = FileType.BrivedorEvent;
 
                     bool x1Event = false;
-                    if (x1EventType == X1EventType.DriverIdChange)
+                    if (x1EventType == X1EventType.ContinuousRecording)
                     {
                         // This event type always gets type id 133 and a different size rule; every
                         // other event takes its type id from the numeric file extension.

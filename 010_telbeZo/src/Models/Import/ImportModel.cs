@@ -196,7 +196,7 @@ namespace telbeZo.Models.Import
                         else if (currentEvent.GetFileType == Event.FileType.CustomFile)
                             path = PathSettingsExt.GetSettings(PathSettings.CustomFilesFolder) + currentEvent.SerialNumber;
                         else
-                            path = PathSettingsExt.GetSettings(PathSettings.CountermeasureEventsFolder);
+                            path = PathSettingsExt.GetSettings(PathSettings.EventsOtherFolder);
 
                         try
                         {
@@ -261,7 +261,7 @@ namespace telbeZo.Models.Import
                         {
                             WriteLog(@"OK");
 
-                            path = PathSettingsExt.GetSettings(PathSettings.OrgGpsFilesFolder) + currentEvent.SerialNumber;
+                            path = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + currentEvent.SerialNumber;
 
                             try
                             {
@@ -402,7 +402,7 @@ namespace telbeZo.Models.Import
             {
                 ++deviceTransferInfo.totalEvents;
 
-                if (currentEvent.GetX1EventType == X1EventType.Impact)
+                if (currentEvent.GetX1EventType == X1EventType.Shock)
                     ++deviceTransferInfo.shockEvents;
                 else if (currentEvent.GetX1EventType == X1EventType.Door)
                     ++deviceTransferInfo.doorEvents;
@@ -418,17 +418,17 @@ namespace telbeZo.Models.Import
                     ++deviceTransferInfo.speedEvents;
                 else if (currentEvent.GetX1EventType == X1EventType.SuperSpeed)
                     ++deviceTransferInfo.superSpeedEvents;
-                else if (currentEvent.GetX1EventType == X1EventType.Continuous)
+                else if (currentEvent.GetX1EventType == X1EventType.ContinuousRecording)
                     ++deviceTransferInfo.continuousEvents;
                 else if (currentEvent.GetX1EventType == X1EventType.Telematics)
                     ++deviceTransferInfo.telematicsEvents;
-                else if (currentEvent.GetX1EventType == X1EventType.SDW)
+                else if (currentEvent.GetX1EventType == X1EventType.Sdw)
                     ++deviceTransferInfo.sdwEvents;
                 else if (currentEvent.GetX1EventType == X1EventType.FaceUnrecognized)
                     ++deviceTransferInfo.faceUnrecognizedEvents;
                 else if (currentEvent.GetX1EventType == X1EventType.FaceRecognized)
                     ++deviceTransferInfo.faceRecognizedEvents;
-                else if (currentEvent.GetX1EventType == X1EventType.Distraction)
+                else if (currentEvent.GetX1EventType == X1EventType.Distractions)
                     ++deviceTransferInfo.distractionEvents;
                 else if (currentEvent.GetX1EventType == X1EventType.CoveredCamera)
                     ++deviceTransferInfo.coveredCameraEvents;
@@ -452,7 +452,7 @@ namespace telbeZo.Models.Import
                     if (!currentEvent.EventValidGps)
                         ++deviceTransferInfo.eventsWithoutGps;
 
-                    if (currentEvent.GetX1EventType == X1EventType.Impact)
+                    if (currentEvent.GetX1EventType == X1EventType.Shock)
                         ++deviceTransferInfo.shockEventsTransferred;
                     else if (currentEvent.GetX1EventType == X1EventType.Door)
                         ++deviceTransferInfo.doorEventsTransferred;
@@ -468,17 +468,17 @@ namespace telbeZo.Models.Import
                         ++deviceTransferInfo.speedEventsTransferred;
                     else if (currentEvent.GetX1EventType == X1EventType.SuperSpeed)
                         ++deviceTransferInfo.superSpeedEventsTransferred;
-                    else if (currentEvent.GetX1EventType == X1EventType.Continuous)
+                    else if (currentEvent.GetX1EventType == X1EventType.ContinuousRecording)
                         ++deviceTransferInfo.continuousEventsTransferred;
                     else if (currentEvent.GetX1EventType == X1EventType.Telematics)
                         ++deviceTransferInfo.telematicsEventsTransferred;
-                    else if (currentEvent.GetX1EventType == X1EventType.SDW)
+                    else if (currentEvent.GetX1EventType == X1EventType.Sdw)
                         ++deviceTransferInfo.sdwEventsTransferred;
                     else if (currentEvent.GetX1EventType == X1EventType.FaceUnrecognized)
                         ++deviceTransferInfo.faceUnrecognizedEventsTransferred;
                     else if (currentEvent.GetX1EventType == X1EventType.FaceRecognized)
                         ++deviceTransferInfo.faceRecognizedEventsTransferred;
-                    else if (currentEvent.GetX1EventType == X1EventType.Distraction)
+                    else if (currentEvent.GetX1EventType == X1EventType.Distractions)
                         ++deviceTransferInfo.distractionEventsTransferred;
                     else if (currentEvent.GetX1EventType == X1EventType.CoveredCamera)
                         ++deviceTransferInfo.coveredCameraEventsTransferred;

@@ -143,7 +143,7 @@ namespace telbeZo.Models.Login {
 
             KillFFMpeg();
             string systemDir = Environment.GetFolderPath(Environment.SpecialFolder.System);
-            string msiPath = PathSettingsExt.GetSettings(PathSettings.BRIVEDOR_PATCH) + newVersion + "\\brivedorSetupBaseStation.msi";
+            string msiPath = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + newVersion + "\\brivedorSetupBaseStation.msi";
             Process process = new Process();
             process.EnableRaisingEvents = false;
             process.StartInfo.FileName = systemDir + @"\msiexec.exe";
@@ -169,7 +169,7 @@ namespace telbeZo.Models.Login {
         private static bool CheckPatchFolder(string newVersion) {
             // The patch setting is used as a prefix with no separator added, so it must end with a
             // backslash.
-            string patch = PathSettingsExt.GetSettings(PathSettings.BRIVEDOR_PATCH) + newVersion + "\\";
+            string patch = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + newVersion + "\\";
             if (!Directory.Exists(patch)) {
                 return false;
             }

@@ -145,51 +145,51 @@ namespace telbeZo.Models.Login
                 // the current provider unchanged.
                 switch (row.GetValue<int>("map_provider", (int)MainSettings.MapProvider).Value)
                 {
-                    case (int)MapProviders.GoogleMaps: MainSettings.MapProvider = MapProviders.GoogleMaps; break;
+                    case (int)MapProviders.Google: MainSettings.MapProvider = MapProviders.Google; break;
                     case (int)MapProviders.OpenStreetMaps: MainSettings.MapProvider = MapProviders.OpenStreetMaps; break;
                 }
                 // If the embedded browser version cannot be set, the map provider falls back to
                 // Google Maps, whatever the database said.
-                if (!WebBrowserManager.SetLastIEVersion()) { MainSettings.MapProvider = MapProviders.GoogleMaps; }
+                if (!WebBrowserManager.SetLastIEVersion()) { MainSettings.MapProvider = MapProviders.Google; }
 
                 //Ajustes del reproductor por tipo de evento
                 PlayerSettingsEvents playerSettings = MainSettings.PlayerSettings;
                 playerSettings.SetInsideMovie(row["show_inside_movie_door"], X1EventType.Door);
-                playerSettings.SetInsideMovie(row["show_inside_movie_shock"], X1EventType.ShockSensor);
+                playerSettings.SetInsideMovie(row["show_inside_movie_shock"], X1EventType.Shock);
                 playerSettings.SetInsideMovie(row["show_inside_movie_panic"], X1EventType.Panic);
                 // WireSignal has no column of its own and takes its setting from the panic column.
-                playerSettings.SetInsideMovie(row["show_inside_movie_panic"], X1EventType.WireSignal);
+                playerSettings.SetInsideMovie(row["show_inside_movie_panic"], X1EventType.WirePanic);
                 playerSettings.SetInsideMovie(row["show_inside_movie_alarm"], X1EventType.Alarm);
                 playerSettings.SetInsideMovie(row["show_inside_movie_periodic"], X1EventType.Periodic);
-                playerSettings.SetInsideMovie(row["show_inside_movie_speed"], X1EventType.SpeedLimit);
+                playerSettings.SetInsideMovie(row["show_inside_movie_speed"], X1EventType.Speed);
                 // SuperSpeedLimit shares the speed column with SpeedLimit.
-                playerSettings.SetInsideMovie(row["show_inside_movie_speed"], X1EventType.SuperSpeedLimit);
+                playerSettings.SetInsideMovie(row["show_inside_movie_speed"], X1EventType.SuperSpeed);
                 playerSettings.SetInsideMovie(row["show_inside_movie_cont_recording"], X1EventType.ContinuousRecording);
                 playerSettings.SetInsideMovie(row["show_inside_movie_telematics"], X1EventType.Telematics);
-                playerSettings.SetInsideMovie(row["show_inside_movie_sdw"], X1EventType.SeriousDrivingWarning);
-                playerSettings.SetInsideMovie(row["show_inside_movie_face_unrecognized"], X1EventType.FaceRecognitionUnrecognized);
-                playerSettings.SetInsideMovie(row["show_inside_movie_face_recognized"], X1EventType.FaceRecognitionRecognized);
+                playerSettings.SetInsideMovie(row["show_inside_movie_sdw"], X1EventType.Sdw);
+                playerSettings.SetInsideMovie(row["show_inside_movie_face_unrecognized"], X1EventType.FaceUnrecognized);
+                playerSettings.SetInsideMovie(row["show_inside_movie_face_recognized"], X1EventType.FaceRecognized);
                 playerSettings.SetInsideMovie(row["show_inside_movie_distractions"], X1EventType.Distractions);
                 playerSettings.SetInsideMovie(row["show_inside_movie_covered_camera"], X1EventType.CoveredCamera);
-                playerSettings.SetInsideMovie(row["show_inside_movie_seatbelt"], X1EventType.SeatbeltWarning);
+                playerSettings.SetInsideMovie(row["show_inside_movie_seatbelt"], X1EventType.Seatbelt);
                 playerSettings.SetPlayerSound(row["enable_player_sound_door"], X1EventType.Door);
-                playerSettings.SetPlayerSound(row["enable_player_sound_shock"], X1EventType.ShockSensor);
+                playerSettings.SetPlayerSound(row["enable_player_sound_shock"], X1EventType.Shock);
                 playerSettings.SetPlayerSound(row["enable_player_sound_panic"], X1EventType.Panic);
                 // The same sharing applies to sound: WireSignal follows panic.
-                playerSettings.SetPlayerSound(row["enable_player_sound_panic"], X1EventType.WireSignal);
+                playerSettings.SetPlayerSound(row["enable_player_sound_panic"], X1EventType.WirePanic);
                 playerSettings.SetPlayerSound(row["enable_player_sound_alarm"], X1EventType.Alarm);
                 playerSettings.SetPlayerSound(row["enable_player_sound_periodic"], X1EventType.Periodic);
-                playerSettings.SetPlayerSound(row["enable_player_sound_speed"], X1EventType.SpeedLimit);
+                playerSettings.SetPlayerSound(row["enable_player_sound_speed"], X1EventType.Speed);
                 // SuperSpeedLimit sound follows the speed column.
-                playerSettings.SetPlayerSound(row["enable_player_sound_speed"], X1EventType.SuperSpeedLimit);
+                playerSettings.SetPlayerSound(row["enable_player_sound_speed"], X1EventType.SuperSpeed);
                 playerSettings.SetPlayerSound(row["enable_player_sound_cont_recording"], X1EventType.ContinuousRecording);
                 playerSettings.SetPlayerSound(row["enable_player_sound_telematics"], X1EventType.Telematics);
-                playerSettings.SetPlayerSound(row["enable_player_sound_sdw"], X1EventType.SeriousDrivingWarning);
-                playerSettings.SetPlayerSound(row["enable_player_sound_face_unrecognized"], X1EventType.FaceRecognitionUnrecognized);
-                playerSettings.SetPlayerSound(row["enable_player_sound_face_recognized"], X1EventType.FaceRecognitionRecognized);
+                playerSettings.SetPlayerSound(row["enable_player_sound_sdw"], X1EventType.Sdw);
+                playerSettings.SetPlayerSound(row["enable_player_sound_face_unrecognized"], X1EventType.FaceUnrecognized);
+                playerSettings.SetPlayerSound(row["enable_player_sound_face_recognized"], X1EventType.FaceRecognized);
                 playerSettings.SetPlayerSound(row["enable_player_sound_distractions"], X1EventType.Distractions);
                 playerSettings.SetPlayerSound(row["enable_player_sound_covered_camera"], X1EventType.CoveredCamera);
-                playerSettings.SetPlayerSound(row["enable_player_sound_seatbelt"], X1EventType.SeatbeltWarning);
+                playerSettings.SetPlayerSound(row["enable_player_sound_seatbelt"], X1EventType.Seatbelt);
 
                 MainSettings.ActivateSpeedEvents = row.GetValue<bool>("enable_speed_events", MainSettings.ActivateSpeedEvents).Value;
                 MainSettings.MinTriggerSpeedEventsMiles = row.GetValue<int>("min_trigger_speed_events_miles", MainSettings.MinTriggerSpeedEventsMiles).Value;

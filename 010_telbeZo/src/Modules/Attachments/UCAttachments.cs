@@ -240,7 +240,7 @@ namespace telbeZo.Modules.Attachments {
                     if (saveLocation.Length > 0 && saveLocation[saveLocation.Length - 1] != '\\') saveLocation = saveLocation + "\\";
                 } else {
 
-                    saveLocation = PathSettingsExt.GetSettings(PathSettings.attachmentTempFolder);
+                    saveLocation = PathSettingsExt.GetSettings(PathSettings.TempDocumentsFolder);
                 }
                 #endregion
 

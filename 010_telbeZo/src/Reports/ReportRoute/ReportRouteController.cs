@@ -148,7 +148,7 @@ namespace telbeZo.Reports.ReportRoute {
                 foreach (DataRow dataRow in gpsFilesArray) {
                     string gpsFileName = Conversion.ToString(dataRow["file_name"]);
                     string serialNumber = Conversion.ToString(dataRow["serial_number"]);
-                    string localFolder = PathSettingsExt.GetSettings(PathSettings.RemoteGpsReports) + serialNumber + @"\";
+                    string localFolder = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber + @"\";
                     string localPath = localFolder + gpsFileName;
                     localPath = System.IO.Path.GetFullPath(localPath);
                     if (!System.IO.File.Exists(localPath)) {
@@ -183,7 +183,7 @@ namespace telbeZo.Reports.ReportRoute {
             #region Load GPS log
             List<GpsLineExt> GpsListAll = new List<GpsLineExt>();
             foreach (DataRow dataRow in gpsFilesArray) {
-                string gpsReportPath = PathSettingsExt.GetSettings(PathSettings.RemoteGpsReports) +
+                string gpsReportPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) +
                     Conversion.ToString(dataRow["serial_number"]) + @"\" + Conversion.ToString(dataRow["file_name"]);
                 gpsReportPath = System.IO.Path.GetFullPath(gpsReportPath);
                 if (System.IO.File.Exists(gpsReportPath)) {

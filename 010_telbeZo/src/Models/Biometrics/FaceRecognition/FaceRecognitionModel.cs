@@ -94,7 +94,7 @@ namespace telbeZo.Models.Biometrics.FaceRecognition {
         /// </summary>
         private static Image GetDriverThumbnail(DataRow driverRow) {
             try {
-                string filePath = PathSettingsExt.GetSettings(PathSettings.FACE_TEMPLATE_FOLDER) + driverRow.GetText("user_guid") + @"\" + driverRow.GetText("image_file_name");
+                string filePath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + driverRow.GetText("user_guid") + @"\" + driverRow.GetText("image_file_name");
                 if (!File.Exists(filePath)) {
                     throw new Exception();
                 }
@@ -115,7 +115,7 @@ namespace telbeZo.Models.Biometrics.FaceRecognition {
         /// </summary>
         private static Image GetDriverThumbnailTerminal(DataRow driverRow) {
             ClientSocket socket;
-            string str = PathSettingsExt.GetSettings(PathSettings.FACE_TEMPLATE_FOLDER) + driverRow.GetText("user_guid") + @"\" + driverRow.GetText("image_file_name");
+            string str = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + driverRow.GetText("user_guid") + @"\" + driverRow.GetText("image_file_name");
             if (File.Exists(str)) {
                 return GetDriverThumbnail(driverRow);
             }
@@ -127,7 +127,7 @@ namespace telbeZo.Models.Biometrics.FaceRecognition {
                 return null;
             }
             // The user folder must exist before the download writes the image into it.
-            str = PathSettingsExt.GetSettings(PathSettings.FACE_TEMPLATE_FOLDER) + driverRow.GetText("user_guid") + @"\";
+            str = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + driverRow.GetText("user_guid") + @"\";
             if (!Directory.Exists(str)) {
                 try {
                     Directory.CreateDirectory(str);
@@ -156,7 +156,7 @@ namespace telbeZo.Models.Biometrics.FaceRecognition {
         private List<string> GetTemplateFiles() {
             List<string> list = new List<string>();
             foreach (DataRow row in this.FacesSource.Rows) {
-                string filePath = PathSettingsExt.GetSettings(PathSettings.FACE_TEMPLATE_FOLDER) + row.GetText("user_guid") + @"\" + row.GetText("template_file_name");
+                string filePath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + row.GetText("user_guid") + @"\" + row.GetText("template_file_name");
                 if (File.Exists(filePath)) {
                     list.Add(filePath);
                 }
@@ -172,7 +172,7 @@ namespace telbeZo.Models.Biometrics.FaceRecognition {
             WaitManager.CloseForm();
             List<TransferInfoFile> filesTransfer = new List<TransferInfoFile>();
             foreach (DataRow row in this.FacesSource.Rows) {
-                folderPath = PathSettingsExt.GetSettings(PathSettings.FACE_TEMPLATE_FOLDER) + row.GetText("user_guid") + @"\";
+                folderPath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + row.GetText("user_guid") + @"\";
                 fileName = row.GetText("template_file_name");
                 if (!File.Exists(folderPath + fileName)) {
                     sourceFile = row.GetText("user_guid") + @"\" + row.GetText("template_file_name");
@@ -256,7 +256,7 @@ namespace telbeZo.Models.Biometrics.FaceRecognition {
             // background; deletion errors are ignored.
             if (!GlobalSettings.C_IS_BASE_STATION) {
                 Action action = null;
-                string templatesFolder = PathSettingsExt.GetSettings(PathSettings.FACE_TEMPLATE_FOLDER);
+                string templatesFolder = PathSettingsExt.GetSettings(PathSettings.BiometricFolder);
                 if (Directory.Exists(templatesFolder)) {
                     TaskFactory factory = Task.Factory;
                     if (action == null) {

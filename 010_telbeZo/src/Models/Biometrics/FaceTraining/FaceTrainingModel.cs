@@ -252,7 +252,7 @@ namespace telbeZo.Models.Biometrics.FaceTraining
 			// Se a estação não for uma estação base, exclui arquivos temporários gerados no local de destino dos templates.
 			if (GlobalSettings.C_IS_BASE_STATION == false)
 			{
-				string templatesFolder = PathSettings.Faces.GetSettings();
+				string templatesFolder = PathSettings.BiometricFolder.GetSettings();
 				if (Directory.Exists(templatesFolder))
 				{
 					Task.Factory.StartNew(() =>
@@ -281,7 +281,7 @@ namespace telbeZo.Models.Biometrics.FaceTraining
 			if (faceTemplates.Count == 0) { return false; }
 			// The settings path is concatenated directly, so it must already end with a separator.
 			// For example, "C:\Faces\" plus "AB12" gives "C:\Faces\AB12\".
-			string driverFolder = PathSettings.Faces.GetSettings() + driverGuid.ToUpper() + "\\";
+			string driverFolder = PathSettings.BiometricFolder.GetSettings() + driverGuid.ToUpper() + "\\";
 			if (!Directory.Exists(driverFolder))
 			{
 				try

@@ -413,7 +413,7 @@ namespace telbeZo.Models.DrivePad.DriverEdit
         private static void DeleteFace(string userUid, string templateFileName, string imageFileName)
         {
             //templates
-            string dirTemplates = PathSettings.FaceRecognition.GetSettings() + userUid + "\\" + templateFileName;
+            string dirTemplates = PathSettings.BiometricFolder.GetSettings() + userUid + "\\" + templateFileName;
 
             if (File.Exists(dirTemplates))
             {
@@ -425,7 +425,7 @@ namespace telbeZo.Models.DrivePad.DriverEdit
             }
 
             //images
-            string dirImage = PathSettings.FaceRecognition.GetSettings() + userUid + "\\" + imageFileName;
+            string dirImage = PathSettings.BiometricFolder.GetSettings() + userUid + "\\" + imageFileName;
 
             if (File.Exists(dirImage))
             {

@@ -134,7 +134,7 @@ namespace telbeZo.Models.DrivePad.EventsExplorer
 				return;
 			}
 
-			String tmpDownloadPath = PathSettingsExt.GetSettings(PathSettings.DrivePadEventsPath);
+			String tmpDownloadPath = PathSettingsExt.GetSettings(PathSettings.TempDrivePadFolder);
 			UCEventsExplorerDownloadImport tmpDownload = new UCEventsExplorerDownloadImport();
 			tmpDownload.EventsManager = eventsManager;
 			tmpDownload.DownloadPath = tmpDownloadPath;
@@ -221,7 +221,7 @@ namespace telbeZo.Models.DrivePad.EventsExplorer
 			}
 
 			// remove playing cache
-			String PlayingPath = PathSettingsExt.GetSettings(PathSettings.DrivePadEventsPath);
+			String PlayingPath = PathSettingsExt.GetSettings(PathSettings.TempDrivePadFolder);
 			if (System.IO.Directory.Exists(PlayingPath))
 			{
 				try
@@ -240,7 +240,7 @@ namespace telbeZo.Models.DrivePad.EventsExplorer
 				return;
 			}
 
-			String DownloadPath = PathSettingsExt.GetSettings(PathSettings.DrivePadEventsPath);
+			String DownloadPath = PathSettingsExt.GetSettings(PathSettings.TempDrivePadFolder);
 
 			UCEventsExplorerPlay tmpPlayer = new UCEventsExplorerPlay();
 			tmpPlayer.EventsManager = eventsManager;

@@ -244,7 +244,7 @@ namespace telbeZo.Models.DrivePad.FaceLearning
             // Templates are grouped per driver in a folder named after the upper-cased driver uid
             // under the configured template root, ending with a backslash, so file names can be
             // appended directly.
-            string driverPath = PathSettingsExt.GetSettings(PathSettings.BiometricsTemplateDriverPath) + driverGuid.ToUpper() + "\\";
+            string driverPath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + driverGuid.ToUpper() + "\\";
 
             if (!System.IO.Directory.Exists(driverPath))
             {

@@ -390,7 +390,7 @@ namespace telbeZo.Models.DrivePad.FaceRecognition
             if (!Guid.TryParse(driverUid, out driverGuid)) return null;
 
             string faceFilePath =
-                quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.FaceRecognition) +
+                quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.BiometricFolder) +
                 driverGuid.ToString() + @"\" + faceGuid.ToString() + ".jpg";
             if (!File.Exists(faceFilePath))
                 return null;

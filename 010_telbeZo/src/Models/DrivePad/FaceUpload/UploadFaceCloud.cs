@@ -125,7 +125,7 @@ namespace telbeZo.Models.DrivePad.FaceUpload
         {
             get
             {
-                return PathSettingsExt.GetSettings(PathSettings.FILES_CAMERABACKUP) + driverUid + "\\" + thumbnailFileName;
+                return PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + driverUid + "\\" + thumbnailFileName;
             }
         }
 
@@ -133,7 +133,7 @@ namespace telbeZo.Models.DrivePad.FaceUpload
         {
             get
             {
-                return PathSettingsExt.GetSettings(PathSettings.FILES_CAMERABACKUP) + driverUid + "\\" + templateFileName;
+                return PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + driverUid + "\\" + templateFileName;
             }
         }
 

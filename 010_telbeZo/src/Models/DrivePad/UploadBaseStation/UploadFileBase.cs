@@ -167,7 +167,7 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
                 item.fileType = UploadFileType.Event;
                 // The path is the setting value followed directly by serial number and file name,
                 // so the setting is expected to end with a backslash.
-                item.localPath = PathSettingsExt.GetSettings(PathSettings.DIR_PATH_UPLOAD_TO_BASE_STATION) + item.serialNumber + "\\" + item.fileName;
+                item.localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + item.serialNumber + "\\" + item.fileName;
 
                 eventTypeString = string.Empty;
                 // When the event type cannot be read from the name, fileDescription keeps its
@@ -180,7 +180,7 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
             else
             {
                 item.fileType = UploadFileType.Gps;
-                item.localPath = PathSettingsExt.GetSettings(PathSettings.DIR_PATH_UPLOAD_TO_BASE_STATION_GPS) + item.serialNumber + "\\" + item.fileName;
+                item.localPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + item.serialNumber + "\\" + item.fileName;
                 item.fileDescription = "Gps";
             }
 

@@ -125,7 +125,7 @@ namespace telbeZo.Models.Events.EventEditor {
             if (this.loadParams.hasOriginalEvent && !string.IsNullOrEmpty(this.loadParams.originalFileName)) {
                 // copy the name of the original event
                 if (clientSocket == null) {
-                    string originalEventPath = PathSettingsExt.GetSettings(PathSettings.EVENT_PATH) + this.loadParams.serialNumber
+                    string originalEventPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + this.loadParams.serialNumber
                                              + "\\" + this.loadParams.originalFileName;
                     foundOriginalEvent = File.Exists(originalEventPath);
                 } else {
@@ -161,7 +161,7 @@ namespace telbeZo.Models.Events.EventEditor {
                 //  copy the original event
                 string originalFullPath;
                 if (clientSocket == null) {
-                    originalFullPath = PathSettingsExt.GetSettings(PathSettings.EVENT_PATH)
+                    originalFullPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder)
                                      + this.loadParams.serialNumber + "\\" + originalFileName;
                     try {
                         // Overwrites any backup of the same name.
@@ -182,7 +182,7 @@ namespace telbeZo.Models.Events.EventEditor {
 
                     // The local copy is kept best effort; a failure here does not fail the save
                     // once the station has the file.
-                    originalFullPath = PathSettingsExt.GetSettings(PathSettings.EVENT_PATH) + originalPath;
+                    originalFullPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + originalPath;
                     try {
                         File.Copy(this.loadParams.eventPath, originalFullPath, true);
                     } catch { }
@@ -195,7 +195,7 @@ namespace telbeZo.Models.Events.EventEditor {
             if (this.loadParams.hasOriginalEvent && !string.IsNullOrEmpty(this.loadParams.originalFileName)) {
                 if (clientSocket == null) {
                     //  delete the original event on the local computer
-                    string originalFullPath = PathSettingsExt.GetSettings(PathSettings.EVENT_PATH) + this.loadParams.serialNumber
+                    string originalFullPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + this.loadParams.serialNumber
                                             + "\\" + this.loadParams.originalFileName;
                     if (File.Exists(originalFullPath)) {
                         try {
@@ -217,7 +217,7 @@ namespace telbeZo.Models.Events.EventEditor {
                     }
 
                     // delete the original event on the local computer
-                    originalPath = PathSettingsExt.GetSettings(PathSettings.EVENT_PATH) + originalPath;
+                    originalPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + originalPath;
                     if (File.Exists(originalPath)) {
                         try {
                             File.Delete(originalPath);
@@ -251,7 +251,7 @@ namespace telbeZo.Models.Events.EventEditor {
                 }
 
                 // The station copy is authoritative; the local copy failing is ignored.
-                eventFullPath = PathSettingsExt.GetSettings(PathSettings.EVENT_PATH) + eventPath;
+                eventFullPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + eventPath;
                 try {
                     File.Copy(this.loadParams.editedEventPath, eventFullPath, true);
                 } catch { }

@@ -207,7 +207,7 @@ namespace telbeZo.Models.Events.Reviews
         {
             // The event file is found under the events folder, in a subfolder named by the serial
             // number.
-            string eventPath = PathSettingsExt.GetSettings(PathSettings.Events) + EventLine.GetText("serial_number") + "\\" + EventLine.GetText("event_filename");
+            string eventPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + EventLine.GetText("serial_number") + "\\" + EventLine.GetText("event_filename");
             // LongRunning keeps the file extraction off the UI thread.
             Task<bool> tsk = Task.Factory.StartNew(
                 () => {

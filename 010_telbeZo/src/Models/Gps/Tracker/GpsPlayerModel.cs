@@ -335,7 +335,7 @@ namespace telbeZo.Models.Gps.Tracker
 			if (GlobalSettings.C_IS_BASE_STATION)
 			{
 				// BASE STATION
-				String evPathFolder = PathSettingsExt.GetSettings(PathSettings.EventPath);
+				String evPathFolder = PathSettingsExt.GetSettings(PathSettings.EventsFolder);
 
 				String evFullPathImage = evPathFolder + EventX1.serialNumber + "\\" + EventX1.eventImageFileName;
 				if (!File.Exists(evFullPathImage))
@@ -484,7 +484,7 @@ namespace telbeZo.Models.Gps.Tracker
 
 				String tmpFileName = tmpParts[tmpParts.Length - 1];
 				String tmpFolderName = tmpParts[tmpParts.Length - 2];
-				String tmpDestPath = PathSettingsExt.GetSettings(PathSettings.GpsPath) + tmpFolderName + "\\";
+				String tmpDestPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + tmpFolderName + "\\";
 				if (!Directory.Exists(tmpDestPath))
 				{
 					try

@@ -242,7 +242,7 @@ namespace telbeZo.Models.Gps.Tracker {
         int GpsID = Line.GetValue<int>("gps_id").Value;
         // GPS files sit under the device path in a folder named by serial number; here that is the
         // fleet name passed in.
-        string GpsPath = PathSettings.VelnonorDevicePath.GetSettings() + serialNumber + @"\" + Line.GetText("gps_file_name");
+        string GpsPath = PathSettings.GpsFolder.GetSettings() + serialNumber + @"\" + Line.GetText("gps_file_name");
         int? VehicleID = Line.GetValue<int>("vehicle_id").Value;
         // A vehicle id of 0 means no vehicle and is passed as null.
         if (VehicleID == 0) { VehicleID = null; };
@@ -263,7 +263,7 @@ namespace telbeZo.Models.Gps.Tracker {
         int GpsID = Line.GetValue<int>("gps_id").Value;
         int? DeviceID = Line.GetValue<int>("device_id");
         string SerialNumber = Line.GetText("device_serial_number");
-        string GpsPath = PathSettings.VelnonorDevicePath.GetSettings() + SerialNumber + @"\" + Line.GetText("gps_file_name");
+        string GpsPath = PathSettings.GpsFolder.GetSettings() + SerialNumber + @"\" + Line.GetText("gps_file_name");
         vehicleInput.AddDeviceLine(GpsPath, DeviceID, SerialNumber);
         DriversSource.AsEnumerable().Where(DriverLine => DriverLine.GetValue<int>("gps_id").Value == GpsID).ToList().ForEach(DriverLine => {
           int DriverID = DriverLine.GetValue<int>("driver_id").Value;
@@ -290,7 +290,7 @@ namespace telbeZo.Models.Gps.Tracker {
         }
         string SerialNumber = Line.GetText("device_serial_number");
         string VehicleName = Line.GetText("vehicle_name");
-        string FilePath = PathSettings.VelnonorDevicePath.GetSettings() + SerialNumber + @"\" + Line.GetText("gps_file_name");
+        string FilePath = PathSettings.GpsFolder.GetSettings() + SerialNumber + @"\" + Line.GetText("gps_file_name");
 
         driverInput.AddDeviceVehicleLine(FilePath, DeviceID, VehicleID, SerialNumber, VehicleName);
       }

@@ -35,21 +35,21 @@ namespace telbeZo.Models.Terminal.Events
 
 
             // Preparation
-            string eventsPath = PathSettings.Events.GetSettings();
+            string eventsPath = PathSettings.EventsFolder.GetSettings();
             // Events get 80% of the limit and every other folder 5%, so only 100% of the limit is
             // ever used. For example, 1000 MB gives 800 MB for events.
             long eventsCacheSize = GetSize(this.cacheSizeMB, 80);
 
-            string dvrPath = PathSettings.Dvr.GetSettings();
+            string dvrPath = PathSettings.EventsDvrFolder.GetSettings();
             long dvrCacheSize = GetSize(this.cacheSizeMB, 5);
 
-            string otherPath = PathSettings.Other.GetSettings();
+            string otherPath = PathSettings.EventsOtherFolder.GetSettings();
             long otherCacheSize = GetSize(this.cacheSizeMB, 5);
 
             string infobuzzPath = PathSettings.Infobuzz.GetSettings();
             long othercomCacheSize = GetSize(this.cacheSizeMB, 5);
 
-            string documentsPath = PathSettings.Documents.GetSettings();
+            string documentsPath = PathSettings.DocumentsFolder.GetSettings();
             long documentsCacheSize = GetSize(this.cacheSizeMB, 5);
 
             // Events

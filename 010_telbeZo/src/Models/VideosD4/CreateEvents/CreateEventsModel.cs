@@ -161,9 +161,9 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 
 					//Verifying the extraction process
 					if (!ExtractAvi.SplitAviFile(
-						PathSettings.DvrExePath.GetSettings(),
+						PathSettings.FFMpegPath.GetSettings(),
 						loadParams.videoPath,
-						PathSettings.TemporaryEvRootFold.GetSettings(),
+						PathSettings.TempDvrSplitFolder.GetSettings(),
 						eventName,
 						startSecond, endSecond,
 						OnWriteProgress))
@@ -180,8 +180,8 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 					WriteProgress(0);
 					WriteLog("Copy event file....................");
 
-					FileInfo sourceFile = new FileInfo(PathSettings.TemporaryEvRootFold.GetSettings() + eventName);
-					String saveEventPath = PathSettings.EvRootFold.GetSettings() + loadParams.serialNumber;
+					FileInfo sourceFile = new FileInfo(PathSettings.TempDvrSplitFolder.GetSettings() + eventName);
+					String saveEventPath = PathSettings.EventsFolder.GetSettings() + loadParams.serialNumber;
 
 					//Verifying the folder path
 					if (!Directory.Exists(saveEventPath))
@@ -270,11 +270,11 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 			// the row is added and listeners notified.
 			Creating.ContinueWith(task =>
 				{
-					if (File.Exists(PathSettings.TemporaryEvRootFold.GetSettings() + eventName))
+					if (File.Exists(PathSettings.TempDvrSplitFolder.GetSettings() + eventName))
 					{
 						try
 						{
-							File.Delete(PathSettings.TemporaryEvRootFold.GetSettings() + eventName);
+							File.Delete(PathSettings.TempDvrSplitFolder.GetSettings() + eventName);
 						}
 						catch { };
 					}
@@ -315,7 +315,7 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 			if (ret)
 			{
 				//delete video file as it's no longer assigned
-				string fullPathVideo = PathSettings.EvRootFold.GetSettings() + loadParams.serialNumber + "\\" + EventLine.GetText("event_name");
+				string fullPathVideo = PathSettings.EventsFolder.GetSettings() + loadParams.serialNumber + "\\" + EventLine.GetText("event_name");
 				if (File.Exists(fullPathVideo))
 					try
 					{
@@ -336,7 +336,7 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 
 		private void AddEvent2Source(int eventID, string eventName, DateTime startDateEvent, int durationEvent)
 		{
-			string fullPathVideo = PathSettings.EvRootFold.GetSettings() + loadParams.serialNumber + "\\" + eventName;
+			string fullPathVideo = PathSettings.EventsFolder.GetSettings() + loadParams.serialNumber + "\\" + eventName;
 			if (File.Exists(fullPathVideo))
 			{
 				DataRow newRow = EventsSource.NewRow();

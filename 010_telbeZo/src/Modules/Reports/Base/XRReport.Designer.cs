@@ -45,7 +45,7 @@ namespace telbeZo.Modules.Reports.Base
         {
             InitializeComponent();
 
-            this.ExportOptions.PrintPreview.DefaultDirectory = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.Reports);
+            this.ExportOptions.PrintPreview.DefaultDirectory = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.ExportFolder);
             this.ExportOptions.PrintPreview.ActionAfterExport = DevExpress.XtraPrinting.ActionAfterExport.Open;
             this.ExportOptions.PrintPreview.ShowOptionsBeforeExport = false;
 

@@ -50,7 +50,7 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
       string ImageFile = DriverLine.GetText(this.columns.thumbnailName);
       // The path is the face image folder, then the driver UID, then the file name; it assumes the
       // configured folder ends with a separator.
-      string FilePath = PathSettingsExt.GetSettings(PathSettings.FaceImage) + DriverLine.GetText(this.columns.driverUid) + @"\" + ImageFile;
+      string FilePath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + DriverLine.GetText(this.columns.driverUid) + @"\" + ImageFile;
       if (System.IO.File.Exists(FilePath))
       {
         if (!this.Images.Contains(ImageFile))

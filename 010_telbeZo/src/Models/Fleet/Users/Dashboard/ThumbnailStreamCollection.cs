@@ -172,7 +172,7 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
       {
         return null;
       }
-      var FullPath = PathSettingsExt.GetSettings(PathSettings.FaceImage) + StreamFile;
+      var FullPath = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + StreamFile;
       if (File.Exists(FullPath))
       {
         return null;

@@ -945,8 +945,8 @@ namespace telbeZo.Models.Fleet.Users.Edit
         {
             // Face files are stored at the users path, followed by the user uid, followed by the
             // file name. For example: users path + "abc\\t1.dat".
-            string file1 = PathSettings.Users.GetSettings() + userUid + "\\" + templateFileName;
-            string file2 = PathSettings.Users.GetSettings() + userUid + "\\" + imageFileName;
+            string file1 = PathSettings.BiometricFolder.GetSettings() + userUid + "\\" + templateFileName;
+            string file2 = PathSettings.BiometricFolder.GetSettings() + userUid + "\\" + imageFileName;
 
             if (File.Exists(file1))
             {

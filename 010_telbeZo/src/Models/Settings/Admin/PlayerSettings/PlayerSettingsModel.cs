@@ -52,9 +52,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             Line["show_inside_movie_alarm"] = pSettings.GetInsideMovie(X1EventType.Alarm);
             Line["show_inside_movie_periodic"] = pSettings.GetInsideMovie(X1EventType.Periodic);
             Line["show_inside_movie_speed"] = pSettings.GetInsideMovie(X1EventType.Speed);
-            Line["show_inside_movie_cont_recording"] = pSettings.GetInsideMovie(X1EventType.ContinousRecording);
+            Line["show_inside_movie_cont_recording"] = pSettings.GetInsideMovie(X1EventType.ContinuousRecording);
             Line["show_inside_movie_telematics"] = pSettings.GetInsideMovie(X1EventType.Telematics);
-            Line["show_inside_movie_sdw"] = pSettings.GetInsideMovie(X1EventType.SDWatch);
+            Line["show_inside_movie_sdw"] = pSettings.GetInsideMovie(X1EventType.Sdw);
             Line["show_inside_movie_face_unrecognized"] = pSettings.GetInsideMovie(X1EventType.FaceUnrecognized);
             Line["show_inside_movie_face_recognized"] = pSettings.GetInsideMovie(X1EventType.FaceRecognized);
             Line["show_inside_movie_distractions"] = pSettings.GetInsideMovie(X1EventType.Distractions);
@@ -69,9 +69,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             Line["enable_player_sound_alarm"] = pSettings.GetPlayerSound(X1EventType.Alarm);
             Line["enable_player_sound_periodic"] = pSettings.GetPlayerSound(X1EventType.Periodic);
             Line["enable_player_sound_speed"] = pSettings.GetPlayerSound(X1EventType.Speed);
-            Line["enable_player_sound_cont_recording"] = pSettings.GetPlayerSound(X1EventType.ContinousRecording);
+            Line["enable_player_sound_cont_recording"] = pSettings.GetPlayerSound(X1EventType.ContinuousRecording);
             Line["enable_player_sound_telematics"] = pSettings.GetPlayerSound(X1EventType.Telematics);
-            Line["enable_player_sound_sdw"] = pSettings.GetPlayerSound(X1EventType.SDWatch);
+            Line["enable_player_sound_sdw"] = pSettings.GetPlayerSound(X1EventType.Sdw);
             Line["enable_player_sound_face_unrecognized"] = pSettings.GetPlayerSound(X1EventType.FaceUnrecognized);
             Line["enable_player_sound_face_recognized"] = pSettings.GetPlayerSound(X1EventType.FaceRecognized);
             Line["enable_player_sound_distractions"] = pSettings.GetPlayerSound(X1EventType.Distractions);
@@ -105,9 +105,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             pSettings.SetInsideMovie(Line["show_inside_movie_alarm"], X1EventType.Alarm);
             pSettings.SetInsideMovie(Line["show_inside_movie_periodic"], X1EventType.Periodic);
             pSettings.SetInsideMovie(Line["show_inside_movie_speed"], X1EventType.Speed);
-            pSettings.SetInsideMovie(Line["show_inside_movie_cont_recording"], X1EventType.ContinousRecording);
+            pSettings.SetInsideMovie(Line["show_inside_movie_cont_recording"], X1EventType.ContinuousRecording);
             pSettings.SetInsideMovie(Line["show_inside_movie_telematics"], X1EventType.Telematics);
-            pSettings.SetInsideMovie(Line["show_inside_movie_sdw"], X1EventType.SDWatch);
+            pSettings.SetInsideMovie(Line["show_inside_movie_sdw"], X1EventType.Sdw);
             pSettings.SetInsideMovie(Line["show_inside_movie_face_unrecognized"], X1EventType.FaceUnrecognized);
             pSettings.SetInsideMovie(Line["show_inside_movie_face_recognized"], X1EventType.FaceRecognized);
             pSettings.SetInsideMovie(Line["show_inside_movie_distractions"], X1EventType.Distractions);
@@ -122,9 +122,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             pSettings.SetPlayerSound(Line["enable_player_sound_alarm"], X1EventType.Alarm);
             pSettings.SetPlayerSound(Line["enable_player_sound_periodic"], X1EventType.Periodic);
             pSettings.SetPlayerSound(Line["enable_player_sound_speed"], X1EventType.Speed);
-            pSettings.SetPlayerSound(Line["enable_player_sound_cont_recording"], X1EventType.ContinousRecording);
+            pSettings.SetPlayerSound(Line["enable_player_sound_cont_recording"], X1EventType.ContinuousRecording);
             pSettings.SetPlayerSound(Line["enable_player_sound_telematics"], X1EventType.Telematics);
-            pSettings.SetPlayerSound(Line["enable_player_sound_sdw"], X1EventType.SDWatch);
+            pSettings.SetPlayerSound(Line["enable_player_sound_sdw"], X1EventType.Sdw);
             pSettings.SetPlayerSound(Line["enable_player_sound_face_unrecognized"], X1EventType.FaceUnrecognized);
             pSettings.SetPlayerSound(Line["enable_player_sound_face_recognized"], X1EventType.FaceRecognized);
             pSettings.SetPlayerSound(Line["enable_player_sound_distractions"], X1EventType.Distractions);
@@ -145,9 +145,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             DbSettings.UpdateSettings(SettingsType.ShowInsideMovieAlarm, pSettings.GetInsideMovie(X1EventType.Alarm).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.ShowInsideMoviePeriodic, pSettings.GetInsideMovie(X1EventType.Periodic).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSpeed, pSettings.GetInsideMovie(X1EventType.Speed).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieContRecording, pSettings.GetInsideMovie(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieContRecording, pSettings.GetInsideMovie(X1EventType.ContinuousRecording).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.ShowInsideMovieTelematics, pSettings.GetInsideMovie(X1EventType.Telematics).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSdw, pSettings.GetInsideMovie(X1EventType.SDWatch).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSdw, pSettings.GetInsideMovie(X1EventType.Sdw).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.ShowInsideMovieFaceUnrecognized, pSettings.GetInsideMovie(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.ShowInsideMovieFaceRecognized, pSettings.GetInsideMovie(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.ShowInsideMovieDistractions, pSettings.GetInsideMovie(X1EventType.Distractions).ToIntFromBool().ToString(), false);
@@ -163,7 +163,7 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundAlarm, pSettings.GetPlayerSound(X1EventType.Alarm).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundPeriodic, pSettings.GetPlayerSound(X1EventType.Periodic).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundSpeed, pSettings.GetPlayerSound(X1EventType.Speed).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundContRecording, pSettings.GetPlayerSound(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundContRecording, pSettings.GetPlayerSound(X1EventType.ContinuousRecording).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundTelematics, pSettings.GetPlayerSound(X1EventType.Telematics).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundFaceUnrecognized, pSettings.GetPlayerSound(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
             DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundFaceRecognized, pSettings.GetPlayerSound(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);

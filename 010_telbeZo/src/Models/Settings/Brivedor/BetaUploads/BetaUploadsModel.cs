@@ -44,26 +44,26 @@ namespace telbeZo.Models.Settings.Brivedor.BetaUploads
                     // FirmwareX2 maps to the X1 beta setting and FirmwareX3 to the X2 one; the
                     // names are offset by one.
                     if (betaUploadType == BetaUploadType.FirmwareX2)
-                        dataFolder = PathSettingsExt.GetSettings(PathSettings.pathFirmwareX1pbeta);
+                        dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX2Folder);
                     else
-                        dataFolder = PathSettingsExt.GetSettings(PathSettings.pathFirmwareX2pbeta);
+                        dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadAllX3Folder);
                 }
                 else
-                    dataFolder = PathSettingsExt.GetSettings(PathSettings.pathLogBase) + serialNumber + @"\Firmware\";
+                    dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadFolder) + serialNumber + @"\Firmware\";
             }
             else if (betaUploadType == BetaUploadType.KernelX2)
             {
                 if (serialNumber == string.Empty)
-                    dataFolder = PathSettingsExt.GetSettings(PathSettings.pathKernelX1beta);
+                    dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaKernelUploadAllX2Folder);
                 else
-                    dataFolder = PathSettingsExt.GetSettings(PathSettings.pathLogBase) + serialNumber + @"\Kernel\";
+                    dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadFolder) + serialNumber + @"\Kernel\";
             }
             else if (betaUploadType == BetaUploadType.AospX3)
             {
                 if (serialNumber == string.Empty)
-                    dataFolder = PathSettingsExt.GetSettings(PathSettings.pathAospX2beta);
+                    dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaAospUploadAllX3Folder);
                 else
-                    dataFolder = PathSettingsExt.GetSettings(PathSettings.pathLogBase) + serialNumber + @"\Aosp\";
+                    dataFolder = PathSettingsExt.GetSettings(PathSettings.BetaUploadFolder) + serialNumber + @"\Aosp\";
             }
 
             // A type not matched above leaves dataFolder empty; Directory.Exists is false for an
