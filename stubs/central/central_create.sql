@@ -17,6 +17,86 @@
 -- ==== db: settings and common ====
 -- (only helper 'db' edits between this line and its end marker)
 
+-- Locations (base stations) known to the central server, with their sync state.
+CREATE TABLE locations (
+   location_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL UNIQUE,
+   location_name VARCHAR(100) NOT NULL DEFAULT '',
+   software_version VARCHAR(20) NULL,
+   sync_state INT NOT NULL DEFAULT 1,
+   in_maintenance TINYINT NOT NULL DEFAULT 0,
+   last_state CHAR(1) NULL,
+   last_state_date DATETIME NULL
+)
+GO
+
+-- Server-side settings a location takes at its sync ("S" state); NULL keeps the location's own value.
+CREATE TABLE locations_sync_settings (
+   location_id INT NOT NULL PRIMARY KEY,
+   SyncDataInterval INT NULL,
+   SyncFilesInterval INT NULL,
+   EventsBackupInterval INT NULL,
+   EventsSimultaneousUploads INT NULL,
+   EventsSimultaneousDownloads INT NULL,
+   FlvWidth INT NULL,
+   FlvHeight INT NULL,
+   FlvQuality INT NULL,
+   StorageTypeEvents TINYINT NULL,
+   BucketNameEvents VARCHAR(255) NULL,
+   RegionNameEvents VARCHAR(255) NULL,
+   PasswordEvents VARCHAR(255) NULL,
+   StorageTypePatches TINYINT NULL,
+   BucketNamePatches VARCHAR(255) NULL,
+   RegionNamePatches VARCHAR(255) NULL,
+   PasswordPatches VARCHAR(255) NULL,
+   StorageTypeAttachments TINYINT NULL,
+   BucketNameAttachments VARCHAR(255) NULL,
+   RegionNameAttachments VARCHAR(255) NULL,
+   PasswordAttachments VARCHAR(255) NULL,
+   StorageTypeDBBackup TINYINT NULL,
+   BucketNameDBBackup VARCHAR(255) NULL,
+   RegionNameDBBackup VARCHAR(255) NULL,
+   PasswordDBBackup VARCHAR(255) NULL,
+   StorageTypeDownloadPoint TINYINT NULL,
+   BucketNameDownloadPoint VARCHAR(255) NULL,
+   RegionNameDownloadPoint VARCHAR(255) NULL,
+   PasswordDownloadPoint VARCHAR(255) NULL,
+   MapType INT NULL,
+   FOREIGN KEY (location_id) REFERENCES locations (location_id)
+)
+GO
+
+-- Event types; the desktop's connection test reads this table.
+CREATE TABLE events_type (
+   event_type_id INT NOT NULL PRIMARY KEY,
+   event_type_name VARCHAR(50) NOT NULL
+)
+GO
+
+-- CC_Sync_State(locationUid, version, state): records the location's version and sync step
+-- ("M" start, "S" sync, "F" finished). "M" returns 1 when the location is in maintenance;
+-- "S" returns the location's sync state and its server-side settings.
+CREATE PROCEDURE CC_Sync_State(IN p_location_uid CHAR(32), IN p_version VARCHAR(20), IN p_state CHAR(1))
+BEGIN
+   UPDATE locations SET software_version = p_version, last_state = p_state, last_state_date = NOW()
+      WHERE location_uid = p_location_uid;
+
+   IF p_state = 'M' THEN
+      SELECT in_maintenance FROM locations WHERE location_uid = p_location_uid;
+   ELSEIF p_state = 'S' THEN
+      SELECT l.sync_state AS SyncState, s.SyncDataInterval, s.SyncFilesInterval, s.EventsBackupInterval,
+             s.EventsSimultaneousUploads, s.FlvWidth, s.FlvHeight, s.FlvQuality, s.EventsSimultaneousDownloads,
+             s.StorageTypeEvents, s.BucketNameEvents, s.RegionNameEvents, s.PasswordEvents,
+             s.StorageTypePatches, s.BucketNamePatches, s.RegionNamePatches, s.PasswordPatches,
+             s.StorageTypeAttachments, s.BucketNameAttachments, s.RegionNameAttachments, s.PasswordAttachments,
+             s.StorageTypeDBBackup, s.BucketNameDBBackup, s.RegionNameDBBackup, s.PasswordDBBackup,
+             s.StorageTypeDownloadPoint, s.BucketNameDownloadPoint, s.RegionNameDownloadPoint, s.PasswordDownloadPoint,
+             s.MapType
+         FROM locations l LEFT JOIN locations_sync_settings s ON s.location_id = l.location_id
+         WHERE l.location_uid = p_location_uid;
+   END IF;
+END
+GO
 
 
 

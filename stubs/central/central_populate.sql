@@ -15,6 +15,18 @@
 -- ==== db: settings and common ====
 -- (only helper 'db' edits between this line and its end marker)
 
+-- The event types (quaviVia.Settings.AllEventsType).
+INSERT INTO events_type (event_type_id, event_type_name) VALUES
+   (1, 'Door'), (2, 'Shock'), (4, 'PowerOff'), (8, 'Panic'), (16, 'WirePanic'), (32, 'Alarm'),
+   (100, 'Dvr'), (101, 'DvrVideo'), (102, 'Vedr'), (103, 'Gps'), (104, 'Incident'),
+   (130, 'Periodic'), (131, 'Speed'), (132, 'SuperSpeed'), (133, 'ContinuousRecording'), (134, 'Telematics'),
+   (135, 'Sdw'), (136, 'FaceUnrecognized'), (137, 'FaceRecognized'), (138, 'Distractions'),
+   (139, 'CoveredCamera'), (140, 'Seatbelt')
+GO
+
+-- The base station on this machine (its LocationUid, without dashes).
+INSERT INTO locations (location_uid, location_name) VALUES ('0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Base station')
+GO
 
 
 

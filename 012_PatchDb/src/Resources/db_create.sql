@@ -15,6 +15,39 @@
 -- ==== db: settings and common ====
 -- (only helper 'db' edits between this line and its end marker)
 
+-- Settings: one value per name, global (user_id 0, the callers pass NULL) or for one user.
+CREATE TABLE settings (
+   setting_name VARCHAR(100) NOT NULL,
+   user_id INT NOT NULL DEFAULT 0,
+   setting_value TEXT NULL,
+   PRIMARY KEY (setting_name, user_id)
+)
+GO
+
+-- Common_Settings_Get(name, userId): the value stored under the name for the user (NULL: global).
+CREATE PROCEDURE Common_Settings_Get(IN p_name VARCHAR(100), IN p_user_id INT)
+BEGIN
+   SELECT setting_value FROM settings WHERE setting_name = p_name AND user_id = IFNULL(p_user_id, 0);
+END
+GO
+
+-- Common_Settings_Insert(name, value, userId): stores the value, replacing the one stored before.
+CREATE PROCEDURE Common_Settings_Insert(IN p_name VARCHAR(100), IN p_value TEXT, IN p_user_id INT)
+BEGIN
+   INSERT INTO settings (setting_name, user_id, setting_value) VALUES (p_name, IFNULL(p_user_id, 0), p_value)
+      ON DUPLICATE KEY UPDATE setting_value = p_value;
+END
+GO
+
+-- Common_Execute_Sql(sql): runs the statement typed by the user and returns what it selects.
+CREATE PROCEDURE Common_Execute_Sql(IN p_sql TEXT)
+BEGIN
+   SET @common_execute_sql = p_sql;
+   PREPARE common_execute_sql_stmt FROM @common_execute_sql;
+   EXECUTE common_execute_sql_stmt;
+   DEALLOCATE PREPARE common_execute_sql_stmt;
+END
+GO
 
 
 

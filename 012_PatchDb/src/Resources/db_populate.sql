@@ -15,6 +15,10 @@
 -- ==== db: settings and common ====
 -- (only helper 'db' edits between this line and its end marker)
 
+-- The schema version a fresh install holds (GlobalSettings.C_BRIVEDOR_VERSION_BASE_STATION), so the
+-- installer's next run finds the database current.
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DEVICE_VERSION', 0, '2.2.1')
+GO
 
 
 

@@ -1,0 +1,32 @@
+#!/usr/bin/env bash
+# Creates, on this machine's MariaDB (started by scripts/start-servers.sh), the user the programs log in
+# with, the catalog names the given SQL reads (database "master", view sys.databases), and both databases,
+# each dropped first and filled by PatchDb.exe from its embedded scripts:
+#   brivedor          local database   (db_create.sql, db_populate.sql)
+#   brivedor_central  central server   (central_create.sql, central_populate.sql)
+set -u
+cd "$(dirname "$0")/.."
+patchdb=012_PatchDb/bin/Debug/PatchDb.exe
+dotnet build 012_PatchDb/PatchDb.csproj -v q -nologo >/dev/null || { echo "PatchDb did not build" >&2; exit 1; }
+
+mariadb <<'SQL' || exit 1
+CREATE USER IF NOT EXISTS 'brivedor'@'localhost' IDENTIFIED BY 'brivedor';
+CREATE USER IF NOT EXISTS 'brivedor'@'%' IDENTIFIED BY 'brivedor';
+GRANT ALL PRIVILEGES ON *.* TO 'brivedor'@'localhost';
+GRANT ALL PRIVILEGES ON *.* TO 'brivedor'@'%';
+CREATE DATABASE IF NOT EXISTS master;
+CREATE DATABASE IF NOT EXISTS sys;
+CREATE OR REPLACE SQL SECURITY INVOKER VIEW sys.databases AS SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA;
+DROP DATABASE IF EXISTS brivedor;
+CREATE DATABASE brivedor;
+DROP DATABASE IF EXISTS brivedor_central;
+CREATE DATABASE brivedor_central;
+SQL
+
+for step in "brivedor db_create.sql" "brivedor db_populate.sql" \
+            "brivedor_central central_create.sql" "brivedor_central central_populate.sql"; do
+  set -- $step
+  out=$(mono "$patchdb" "Data Source=127.0.0.1,3306;Initial Catalog=$1;User ID=brivedor;Password=brivedor" "$2")
+  [ "$out" = "OK" ] || { echo "PatchDb $1 $2: $out" >&2; exit 1; }
+done
+echo "databases brivedor and brivedor_central created"
