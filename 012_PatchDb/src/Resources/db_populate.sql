@@ -17,7 +17,7 @@
 
 -- The schema version a fresh install holds (GlobalSettings.C_BRIVEDOR_VERSION_BASE_STATION), so the
 -- installer's next run finds the database current.
-INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DEVICE_VERSION', 0, '2.2.1')
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('SoftwareVersionCC', 0, '2.2.1')
 GO
 
 
