@@ -173,34 +173,41 @@ namespace quaviVia.Events
             }
             else
             {
-                MemoryStream stream = null;
+                // The WPF types are only touched in a method of their own, so the GDI path
+                // also runs where WPF cannot be loaded (Mono).
+                return GetImageGDIFromWpf(image, width, height);
+            }
+        }
 
-                try
-                {
-                    //Crea stream
-                    stream = new MemoryStream();
-                    //Guarda imagen en stream
-                    JpegBitmapEncoder encoder = new JpegBitmapEncoder();
-                    // When every frame failed, the WPF path returns a BitmapImage instead. This
-                    // cast then throws and the catch returns a black image.
-                    RenderTargetBitmap image2 = (RenderTargetBitmap)image;
-                    encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(image2));
-                    encoder.Save(stream);
-                    //Abre imagen del stream
-                    Image wpfImageToImageGdi = new Bitmap(Image.FromStream(stream, true, false), new Size(width, height));
-                    return wpfImageToImageGdi;
-                }
-                catch(Exception ex)
-                {
-                    Console.WriteLine(ex.Message);
-                    //Imagen vacia
-                    return AddEmptyImage(width, height);
-                }
-                finally
-                {
-                    //Cerrar stream
-                    CloseStream(stream, true);
-                }
+        private Image GetImageGDIFromWpf(object image, int width, int height)
+        {
+            MemoryStream stream = null;
+
+            try
+            {
+                //Crea stream
+                stream = new MemoryStream();
+                //Guarda imagen en stream
+                JpegBitmapEncoder encoder = new JpegBitmapEncoder();
+                // When every frame failed, the WPF path returns a BitmapImage instead. This
+                // cast then throws and the catch returns a black image.
+                RenderTargetBitmap image2 = (RenderTargetBitmap)image;
+                encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(image2));
+                encoder.Save(stream);
+                //Abre imagen del stream
+                Image wpfImageToImageGdi = new Bitmap(Image.FromStream(stream, true, false), new Size(width, height));
+                return wpfImageToImageGdi;
+            }
+            catch(Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                //Imagen vacia
+                return AddEmptyImage(width, height);
+            }
+            finally
+            {
+                //Cerrar stream
+                CloseStream(stream, true);
             }
         }
 
@@ -485,7 +492,7 @@ namespace quaviVia.Events
             //Add empty image
             if (frameType == FrameType.WPF)
             {
-                return AddEmptyBitmapImage(width, height);
+                return AddEmptyWpfImage(width, height);
             }
             else
             {
@@ -539,7 +546,16 @@ namespace quaviVia.Events
             return image;
         }
 
-        private static System.Windows.Media.Imaging.RenderTargetBitmap GetImgWpf(Stream stream, int width, int height)
+        /// <summary>
+        /// This and GetImgWpf return object, so that GetImage and GetImg name no WPF type and the
+        /// GDI path runs where WPF cannot be loaded (Mono).
+        /// </summary>
+        private static object AddEmptyWpfImage(int width, int height)
+        {
+            return AddEmptyBitmapImage(width, height);
+        }
+
+        private static object GetImgWpf(Stream stream, int width, int height)
         {
             System.Windows.Media.Imaging.BitmapImage srcImage;
             try
