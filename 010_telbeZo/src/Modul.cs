@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using telbeZo.Dal;
 using DevExpress.XtraEditors;
 
 

@@ -1,5 +1,4 @@
 using quaviVia.Settings;
-using quaviVia.XtraMessageBoxEx;
 using DevExpress.XtraBars.Alerter;
 
 namespace telbeZo.Common

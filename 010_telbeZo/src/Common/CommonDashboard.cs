@@ -1,10 +1,5 @@
-using DevExpress.XtraCharts;
-using quaviVia.Encryption;
 using quaviVia.Settings;
-using quaviVia.Windows;
 using quaviVia.Win32;
-using telbeZo.Forms;
-using telbeZo.Models.BaseStation;
 using System.Windows.Forms;
 
 using quaviVia.Installer;

@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using System;
-using DevExpress.Mvvm.DataAnnotations;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using DevExpress.Mvvm;
 using telbeZo.Services;
 
@@ -9,29 +8,30 @@ namespace telbeZo.Models
     /// Model of the main window: selects the screen shown in it and holds the services the screens
     /// ask for (module locator and activator, transitions, logout).
     /// </summary>
-    public class MainModel
+    public class MainModel : ISupportServices
     {
         public event EventHandler ModuleAdded;
         public event EventHandler ModuleRemoved;
         public event EventHandler ModuleTransitionCompleted;
 
-        private readonly ModuleServices services;
         private object previousModule;
+
+        public IServiceContainer ServiceContainer { get; private set; }
 
         public object SelectedModule { get; private set; }
 
         public MainModel(MainForm mainForm)
         {
-            services = new ModuleServices();
-            services.RegisterService<IModuleActivator>(new ModuleActivator());
-            services.RegisterService<IModuleLocator>(new ModuleLocator(services));
-            services.RegisterService<ITransitionService>(new TransitionService(mainForm));
-            services.RegisterService<ILogout>(new LogoutService(mainForm));
+            ServiceContainer = new ServiceContainer(this);
+            ServiceContainer.RegisterService(new ModuleActivator());
+            ServiceContainer.RegisterService(new ModuleLocator(ServiceContainer));
+            ServiceContainer.RegisterService(new TransitionService(mainForm));
+            ServiceContainer.RegisterService(new LogoutService(mainForm));
         }
 
         public T GetService<T>() where T : class
         {
-            return services.GetService<T>();
+            return ServiceContainer.GetService<T>();
         }
 
         public void SelectModule(MainModule module)
@@ -100,26 +100,6 @@ namespace telbeZo.Models
             if (ModuleTransitionCompleted != null)
             {
                 ModuleTransitionCompleted(module, EventArgs.Empty);
-            }
-        }
-
-        /// <summary>
-        /// One service per interface type.
-        /// </summary>
-        class ModuleServices : IServiceContainer
-        {
-            private readonly Dictionary<Type, object> registered = new Dictionary<Type, object>();
-
-            public void RegisterService<T>(T service) where T : class
-            {
-                registered[typeof(T)] = service;
-            }
-
-            public T GetService<T>() where T : class
-            {
-                object service;
-                registered.TryGetValue(typeof(T), out service);
-                return service as T;
             }
         }
     }

@@ -2,7 +2,6 @@ using DevExpress.Utils.Animation;
 using DevExpress.Utils.Win;
 using quaviVia.Controls;
 using quaviVia.DevExpressEx.Dpi;
-using quaviVia.Models;
 using quaviVia.Settings;
 using telbeZo.Models;
 using telbeZo.Services;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.DataSets;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using telbeZo.Class.Settings;
 using quaviVia.Settings;
 
 namespace telbeZo.Models.Login

@@ -7,7 +7,6 @@ using quaviVia;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Editors;
 using telbeZo.Models.Login;
 using telbeZo.Models.Terminal.Main;
 

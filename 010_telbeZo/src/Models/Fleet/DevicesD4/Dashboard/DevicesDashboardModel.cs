@@ -9,7 +9,6 @@ using quaviVia.Settings;
 
 using telbeZo.Common;
 using telbeZo.DataSets;
-using telbeZo.Settings.Common;
 
 namespace telbeZo.Models.Fleet.DevicesD4.Dashboard
 {

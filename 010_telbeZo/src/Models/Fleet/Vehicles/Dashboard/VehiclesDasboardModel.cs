@@ -10,7 +10,6 @@ using telbeZo.Models.Fleet.Vehicles.Edit;
 using telbeZo.Models.Fleet.Vehicles.Details;
 using telbeZo.Models.Fleet.Vehicles.PrintList;
 using telbeZo.Models.Fleet.Vehicles.MassEdit;
-using quaviVia.Devart.MySql;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Modules.Fleet.Vehicles.Edit;
