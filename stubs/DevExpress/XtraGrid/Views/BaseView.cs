@@ -1,0 +1,565 @@
+// Stand-in for the commercial DevExpress suite, written from this project's callers (005_quaviVia, 010_telbeZo):
+// the data side of a grid view: rows of the grid's data source as row handles (filtered, sorted, grouped),
+// cell values (bound or unbound), focus and selection, and the events the callers handle.
+// Only the members the callers use; no vendor source was recalled.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+  public enum ScrollVisibility { Never, Auto, Always }
+
+  /// <summary>A view of a GridControl: what the grid shows its data with.</summary>
+  public abstract class BaseView : Component
+  {
+    int updateCount;
+
+    /// <summary>The grid the view shows its data in.</summary>
+    public GridControl GridControl { get; internal set; }
+    public string Name { get; set; }
+    public string ViewCaption { get; set; }
+    public object Tag { get; set; }
+
+    public event EventHandler Click;
+    public event EventHandler DoubleClick;
+    public event MouseEventHandler MouseDown;
+    public event MouseEventHandler MouseUp;
+    public event MouseEventHandler MouseMove;
+    public event EventHandler MouseLeave;
+
+    /// <summary>The control that draws the view inside the grid, made on first use.</summary>
+    internal abstract Control DisplayControl { get; }
+
+    /// <summary>Forwards the mouse events of the drawing control as the view's own.</summary>
+    protected void HookMouse(Control control)
+    {
+      control.Click += (s, e) => Click?.Invoke(this, e);
+      control.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+      control.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+      control.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
+      control.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
+      control.MouseLeave += (s, e) => MouseLeave?.Invoke(this, e);
+    }
+
+    protected bool IsUpdateLocked { get { return updateCount > 0; } }
+
+    public void BeginUpdate() { updateCount++; }
+    public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
+    public void BeginDataUpdate() { BeginUpdate(); }
+    public void EndDataUpdate() { EndUpdate(); }
+
+    /// <summary>Reads the rows from the data source again and shows them.</summary>
+    public abstract void RefreshData();
+
+    /// <summary>Called by the grid when its data source changes.</summary>
+    internal virtual void OnDataSourceChanged() { RefreshData(); }
+  }
+
+  /// <summary>A view with columns over the rows of the grid's data source.</summary>
+  public abstract class ColumnView : BaseView
+  {
+    IList list;
+    PropertyDescriptorCollection properties;
+    readonly List<int> rows = new List<int>();        // row handle -> list source index
+    readonly HashSet<int> selection = new HashSet<int>(); // selected list source indexes
+    int focusedRowHandle = GridControl.InvalidRowHandle;
+    string activeFilterString = "";
+    string findFilterText = "";
+    bool activeFilterEnabled = true;
+    bool refreshing;
+
+    public ColumnView()
+    {
+      Columns = new GridColumnCollection(this);
+      SortInfo = new GridColumnSortInfoCollection(this);
+    }
+
+    public GridColumnCollection Columns { get; private set; }
+    public GridColumnSortInfoCollection SortInfo { get; private set; }
+    public int GroupCount { get { return SortInfo.GroupCount; } }
+    public GridColumn[] SortedColumns { get { return SortInfo.Select(i => i.Column).ToArray(); } }
+
+    public event FocusedRowChangedEventHandler FocusedRowChanged;
+    public event SelectionChangedEventHandler SelectionChanged;
+    public event CustomColumnDataEventHandler CustomUnboundColumnData;
+    public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+    public event CustomColumnSortEventHandler CustomColumnSort;
+    public event RowFilterEventHandler CustomRowFilter;
+    public event EventHandler ColumnFilterChanged;
+
+    /// <summary>Shown columns in their visible order.</summary>
+    public virtual List<GridColumn> VisibleColumns
+    {
+      get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
+    }
+
+    internal virtual void OnColumnsChanged() { }
+
+    #region Rows
+
+    internal IList DataList { get { return list; } }
+
+    /// <summary>Number of data rows shown (after filtering).</summary>
+    public virtual int RowCount { get { return rows.Count; } }
+    public int DataRowCount { get { return rows.Count; } }
+
+    public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
+    public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
+    public virtual bool IsGroupRow(int rowHandle) { return false; }
+
+    /// <summary>Index in the data source of a row handle, or -1.</summary>
+    public int GetDataSourceRowIndex(int rowHandle) { return IsDataRow(rowHandle) ? rows[rowHandle] : -1; }
+
+    /// <summary>Row handle of a data source index, or InvalidRowHandle when it is not shown.</summary>
+    public int GetRowHandle(int listSourceIndex)
+    {
+      int handle = rows.IndexOf(listSourceIndex);
+      return handle < 0 ? GridControl.InvalidRowHandle : handle;
+    }
+
+    /// <summary>The data source object of a row (a DataRowView for a DataTable).</summary>
+    public object GetRow(int rowHandle) { return IsDataRow(rowHandle) ? list[rows[rowHandle]] : null; }
+
+    public DataRow GetDataRow(int rowHandle)
+    {
+      DataRowView view = GetRow(rowHandle) as DataRowView;
+      return view == null ? null : view.Row;
+    }
+
+    public object GetFocusedRow() { return GetRow(focusedRowHandle); }
+    public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
+
+    /// <summary>Reads the data source again: filters, sorts and keeps the focused row where it can.</summary>
+    public override void RefreshData()
+    {
+      if (IsUpdateLocked || refreshing) return;
+      refreshing = true;
+      try
+      {
+        int focusedListIndex = GetDataSourceRowIndex(focusedRowHandle);
+        list = GridControl == null ? null : GridControl.GetDataList();
+        properties = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+        rows.Clear();
+        if (list != null)
+        {
+          HashSet<int> filtered = EvaluateActiveFilter();
+          for (int i = 0; i < list.Count; i++)
+            if (IsRowShown(i, filtered)) rows.Add(i);
+          if (SortInfo.Count > 0) rows.Sort(CompareRows);
+        }
+        selection.RemoveWhere(i => !rows.Contains(i));
+        OnRowsChanged();
+        int handle = focusedListIndex >= 0 ? GetRowHandle(focusedListIndex) : GridControl.InvalidRowHandle;
+        if (!IsDataRow(handle)) handle = rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
+        SetFocusedRowHandle(handle, true);
+      }
+      finally { refreshing = false; }
+    }
+
+    /// <summary>Lets the drawing side show the new rows.</summary>
+    internal virtual void OnRowsChanged() { }
+
+    /// <summary>Redraws one row.</summary>
+    public virtual void RefreshRow(int rowHandle) { }
+
+    bool IsRowShown(int listIndex, HashSet<int> filtered)
+    {
+      RowFilterEventArgs args = new RowFilterEventArgs(listIndex);
+      CustomRowFilter?.Invoke(this, args);
+      if (args.Handled) return args.Visible;
+      if (filtered != null && !filtered.Contains(listIndex)) return false;
+      if (!string.IsNullOrEmpty(findFilterText))
+      {
+        string text = findFilterText.Trim();
+        return VisibleColumns.Any(c => GetListSourceDisplayText(listIndex, c).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+      }
+      return true;
+    }
+
+    /// <summary>The rows that pass ActiveFilterString, read as a DataView row filter; null for all.</summary>
+    HashSet<int> EvaluateActiveFilter()
+    {
+      if (!activeFilterEnabled || string.IsNullOrEmpty(activeFilterString) || list.Count == 0) return null;
+      DataRowView first = list[0] as DataRowView;
+      if (first == null) return null;
+      string filter = activeFilterString;
+      foreach (GridColumn column in Columns)
+        if (!string.IsNullOrEmpty(column.Name) && column.Name != column.FieldName)
+          filter = filter.Replace("[" + column.Name + "]", "[" + column.FieldName + "]");
+      HashSet<DataRow> passing;
+      try
+      {
+        DataView dataView = new DataView(first.Row.Table, filter, "", DataViewRowState.CurrentRows);
+        passing = new HashSet<DataRow>(dataView.Cast<DataRowView>().Select(v => v.Row));
+      }
+      catch (Exception) { return null; }
+      HashSet<int> result = new HashSet<int>();
+      for (int i = 0; i < list.Count; i++)
+      {
+        DataRowView row = list[i] as DataRowView;
+        if (row != null && passing.Contains(row.Row)) result.Add(i);
+      }
+      return result;
+    }
+
+    int CompareRows(int a, int b)
+    {
+      foreach (GridColumnSortInfo info in SortInfo)
+      {
+        int result = CompareValues(info.Column, a, b);
+        if (result != 0) return info.SortOrder == ColumnSortOrder.Descending ? -result : result;
+      }
+      return a.CompareTo(b);
+    }
+
+    int CompareValues(GridColumn column, int a, int b)
+    {
+      object value1 = GetListSourceRowCellValue(a, column), value2 = GetListSourceRowCellValue(b, column);
+      if (column.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
+      {
+        CustomColumnSortEventArgs args = new CustomColumnSortEventArgs(column, value1, value2, list[a], list[b], a, b, column.SortOrder);
+        CustomColumnSort(this, args);
+        if (args.Handled) return args.Result;
+      }
+      if (column.SortMode == ColumnSortMode.DisplayText)
+        return string.Compare(GetListSourceDisplayText(a, column), GetListSourceDisplayText(b, column), StringComparison.CurrentCulture);
+      bool null1 = value1 == null || value1 == DBNull.Value, null2 = value2 == null || value2 == DBNull.Value;
+      if (null1 || null2) return null1 == null2 ? 0 : null1 ? -1 : 1;
+      try { return Comparer.Default.Compare(value1, value2); }
+      catch (ArgumentException) { return string.Compare(value1.ToString(), value2.ToString(), StringComparison.CurrentCulture); }
+    }
+
+    #endregion
+
+    #region Cell values
+
+    PropertyDescriptor FindProperty(string fieldName)
+    {
+      return properties == null || string.IsNullOrEmpty(fieldName) ? null : properties.Find(fieldName, true);
+    }
+
+    /// <summary>Value of a column for a data source row: the field, or what CustomUnboundColumnData gives.</summary>
+    public object GetListSourceRowCellValue(int listSourceIndex, GridColumn column)
+    {
+      if (list == null || column == null || listSourceIndex < 0 || listSourceIndex >= list.Count) return null;
+      object row = list[listSourceIndex];
+      if (column.UnboundType != UnboundColumnType.Bound)
+      {
+        CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, listSourceIndex, row, null, true);
+        CustomUnboundColumnData?.Invoke(this, args);
+        return args.Value;
+      }
+      PropertyDescriptor property = FindProperty(column.FieldName);
+      return property == null ? null : property.GetValue(row);
+    }
+
+    public object GetListSourceRowCellValue(int listSourceIndex, string fieldName)
+    {
+      GridColumn column = Columns.ColumnByFieldName(fieldName);
+      if (column != null) return GetListSourceRowCellValue(listSourceIndex, column);
+      PropertyDescriptor property = FindProperty(fieldName);
+      return property == null || listSourceIndex < 0 || listSourceIndex >= list.Count ? null : property.GetValue(list[listSourceIndex]);
+    }
+
+    public object GetRowCellValue(int rowHandle, GridColumn column) { return GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), column); }
+    public object GetRowCellValue(int rowHandle, string fieldName) { return GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName); }
+    public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
+    public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
+
+    /// <summary>Writes a cell: into the data source field, or through CustomUnboundColumnData.</summary>
+    public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+    {
+      int listIndex = GetDataSourceRowIndex(rowHandle);
+      if (listIndex < 0 || column == null) return;
+      object row = list[listIndex];
+      if (column.UnboundType != UnboundColumnType.Bound)
+        CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, listIndex, row, value, false));
+      else
+      {
+        PropertyDescriptor property = FindProperty(column.FieldName);
+        if (property == null) return;
+        property.SetValue(row, value ?? DBNull.Value);
+        (row as DataRowView)?.EndEdit();
+      }
+      RefreshRow(rowHandle);
+    }
+
+    public void SetRowCellValue(int rowHandle, string fieldName, object value)
+    {
+      GridColumn column = Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName };
+      SetRowCellValue(rowHandle, column, value);
+    }
+
+    public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
+    public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRowHandle, fieldName, value); }
+
+    /// <summary>Text of a cell: formatted by the column, then changed by CustomColumnDisplayText.</summary>
+    internal string GetListSourceDisplayText(int listSourceIndex, GridColumn column)
+    {
+      object value = GetListSourceRowCellValue(listSourceIndex, column);
+      string text = column.ColumnEdit != null && column.DisplayFormat.FormatType == FormatType.None
+        ? column.ColumnEdit.GetDisplayText(value) : column.DisplayFormat.GetDisplayText(value);
+      if (CustomColumnDisplayText != null)
+      {
+        CustomColumnDisplayTextEventArgs args = new CustomColumnDisplayTextEventArgs(column, value, text, listSourceIndex);
+        CustomColumnDisplayText(this, args);
+        text = args.DisplayText;
+      }
+      return text ?? "";
+    }
+
+    public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+    {
+      int listIndex = GetDataSourceRowIndex(rowHandle);
+      return listIndex < 0 || column == null ? "" : GetListSourceDisplayText(listIndex, column);
+    }
+
+    public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName)); }
+
+    #endregion
+
+    #region Filter
+
+    public string ActiveFilterString
+    {
+      get { return activeFilterString; }
+      set { activeFilterString = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public bool ActiveFilterEnabled
+    {
+      get { return activeFilterEnabled; }
+      set { activeFilterEnabled = value; RefreshData(); }
+    }
+
+    /// <summary>Text searched in every shown column; rows without it are hidden.</summary>
+    public string FindFilterText
+    {
+      get { return findFilterText; }
+      set { findFilterText = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public void ApplyFindFilter(string text) { FindFilterText = text; }
+
+    #endregion
+
+    #region Focus and selection
+
+    public int FocusedRowHandle
+    {
+      get { return focusedRowHandle; }
+      set { SetFocusedRowHandle(value, false); }
+    }
+
+    void SetFocusedRowHandle(int value, bool force)
+    {
+      if (!IsValidRowHandle(value)) value = GridControl.InvalidRowHandle;
+      int previous = focusedRowHandle;
+      if (previous == value && !force) return;
+      focusedRowHandle = value;
+      if (!MultiSelectEnabled)
+      {
+        selection.Clear();
+        if (IsDataRow(value)) selection.Add(rows[value]);
+      }
+      OnFocusedRowChangedCore();
+      if (previous != value)
+        FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, value));
+    }
+
+    /// <summary>Moves the drawing side's focus to the focused row.</summary>
+    internal virtual void OnFocusedRowChangedCore() { }
+
+    internal virtual bool MultiSelectEnabled { get { return false; } }
+
+    public void MoveFirst() { FocusedRowHandle = rows.Count > 0 ? 0 : GridControl.InvalidRowHandle; }
+    public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
+    public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }
+    public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
+
+    /// <summary>Handles of the selected data rows, in row order.</summary>
+    public int[] GetSelectedRows()
+    {
+      return Enumerable.Range(0, rows.Count).Where(h => selection.Contains(rows[h])).ToArray();
+    }
+
+    public bool IsRowSelected(int rowHandle) { return IsDataRow(rowHandle) && selection.Contains(rows[rowHandle]); }
+    public int SelectedRowsCount { get { return selection.Count; } }
+
+    public void SelectRow(int rowHandle)
+    {
+      if (!IsDataRow(rowHandle) || !selection.Add(rows[rowHandle])) return;
+      OnSelectionChangedCore();
+      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
+    }
+
+    public void UnselectRow(int rowHandle)
+    {
+      if (!IsDataRow(rowHandle) || !selection.Remove(rows[rowHandle])) return;
+      OnSelectionChangedCore();
+      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
+    }
+
+    public void ClearSelection()
+    {
+      if (selection.Count == 0) return;
+      selection.Clear();
+      OnSelectionChangedCore();
+      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+    }
+
+    public void SelectAll()
+    {
+      foreach (int index in rows) selection.Add(index);
+      OnSelectionChangedCore();
+      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+    }
+
+    /// <summary>Sets the selection from the drawing side (the user's clicks).</summary>
+    internal void SetSelectionFromDisplay(IEnumerable<int> rowHandles)
+    {
+      HashSet<int> indexes = new HashSet<int>(rowHandles.Where(IsDataRow).Select(h => rows[h]));
+      if (indexes.SetEquals(selection)) return;
+      selection.Clear();
+      selection.UnionWith(indexes);
+      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+    }
+
+    internal virtual void OnSelectionChangedCore() { }
+
+    /// <summary>Removes the selected rows (or the focused one) from the data source.</summary>
+    public void DeleteSelectedRows()
+    {
+      int[] handles = GetSelectedRows();
+      if (handles.Length == 0 && IsDataRow(focusedRowHandle)) handles = new[] { focusedRowHandle };
+      List<object> items = handles.Select(GetRow).ToList();
+      foreach (object item in items)
+      {
+        if (item is DataRowView) ((DataRowView)item).Delete();
+        else if (list != null && !list.IsReadOnly && !list.IsFixedSize) list.Remove(item);
+      }
+      RefreshData();
+    }
+
+    public void DeleteRow(int rowHandle)
+    {
+      object item = GetRow(rowHandle);
+      if (item is DataRowView) ((DataRowView)item).Delete();
+      else if (item != null && !list.IsReadOnly && !list.IsFixedSize) list.Remove(item);
+      RefreshData();
+    }
+
+    #endregion
+
+    /// <summary>The shown rows as text lines (captions first), for exporting.</summary>
+    internal List<string[]> GetExportLines()
+    {
+      List<GridColumn> columns = VisibleColumns;
+      List<string[]> lines = new List<string[]> { columns.Select(c => c.GetCaption()).ToArray() };
+      for (int handle = 0; handle < rows.Count; handle++)
+        lines.Add(columns.Select(c => GetRowCellDisplayText(handle, c)).ToArray());
+      return lines;
+    }
+  }
+
+  public class CustomColumnDataEventArgs : EventArgs
+  {
+    public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
+    {
+      Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGetData;
+    }
+    public GridColumn Column { get; private set; }
+    public int ListSourceRowIndex { get; private set; }
+    public object Row { get; private set; }
+    public object Value { get; set; }
+    public bool IsGetData { get; private set; }
+    public bool IsSetData { get { return !IsGetData; } }
+  }
+
+  public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+
+  public class CustomColumnDisplayTextEventArgs : EventArgs
+  {
+    public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex)
+    {
+      Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex;
+    }
+    public GridColumn Column { get; private set; }
+    public object Value { get; private set; }
+    public string DisplayText { get; set; }
+    public int ListSourceRowIndex { get; private set; }
+  }
+
+  public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+  public class FocusedRowChangedEventArgs : EventArgs
+  {
+    public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+    {
+      PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
+    }
+    public int PrevFocusedRowHandle { get; private set; }
+    public int FocusedRowHandle { get; private set; }
+  }
+
+  public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+  public class CustomColumnSortEventArgs : EventArgs
+  {
+    public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, object rowObject1, object rowObject2,
+      int listSourceRowIndex1, int listSourceRowIndex2, ColumnSortOrder sortOrder)
+    {
+      Column = column; Value1 = value1; Value2 = value2; RowObject1 = rowObject1; RowObject2 = rowObject2;
+      ListSourceRowIndex1 = listSourceRowIndex1; ListSourceRowIndex2 = listSourceRowIndex2; SortOrder = sortOrder;
+    }
+    public GridColumn Column { get; private set; }
+    public object Value1 { get; private set; }
+    public object Value2 { get; private set; }
+    public object RowObject1 { get; private set; }
+    public object RowObject2 { get; private set; }
+    public int ListSourceRowIndex1 { get; private set; }
+    public int ListSourceRowIndex2 { get; private set; }
+    public ColumnSortOrder SortOrder { get; private set; }
+    public int Result { get; set; }
+    public bool Handled { get; set; }
+  }
+
+  public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
+
+  public class RowCellCustomDrawEventArgs : EventArgs
+  {
+    public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, GridColumn column, int rowHandle, object cellValue, string displayText)
+    {
+      Graphics = graphics; Bounds = bounds; Appearance = appearance; Column = column; RowHandle = rowHandle; CellValue = cellValue; DisplayText = displayText;
+    }
+    public Graphics Graphics { get; private set; }
+    public Rectangle Bounds { get; private set; }
+    public AppearanceObject Appearance { get; private set; }
+    public GridColumn Column { get; private set; }
+    public int RowHandle { get; private set; }
+    public object CellValue { get; private set; }
+    public string DisplayText { get; set; }
+    public bool Handled { get; set; }
+  }
+
+  public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+  public class RowFilterEventArgs : EventArgs
+  {
+    public RowFilterEventArgs(int listSourceRow) { ListSourceRow = listSourceRow; Visible = true; }
+    public int ListSourceRow { get; private set; }
+    public bool Visible { get; set; }
+    public bool Handled { get; set; }
+  }
+
+  public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
+}
