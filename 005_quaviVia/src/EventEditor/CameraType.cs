@@ -2,15 +2,9 @@ using System.Xml.Serialization;
 
 using quaviVia.Extract.Events;
 using quaviVia.Extract;
-using quaviVia.Base.DataBase;
 using quaviVia.EventEditor.PlayerActions;
 using quaviVia.Events;
-using quaviVia.Converter.BusinessObjects;
 using quaviVia.Settings;
-using quaviVia.Common;
-using quaviVia.Converter;
-using quaviVia.Converter.Common;
-using quaviVia.Converter.Objects;
 
 namespace quaviVia.EventEditor
 {

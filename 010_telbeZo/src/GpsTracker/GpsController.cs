@@ -202,9 +202,9 @@ namespace telbeZo.GpsTracker
                 if (minTime == DateTime.MinValue || maxTime == DateTime.MinValue)
                 {
                     rowFilter += " and record_date >= '#" + UtilsDateTime.ToString(
-                        selectedDate, UtilsDateTime.DateTimePart.DefaultStart) + "#'";
+                        selectedDate, UtilsDateTime.DateTimePart.Begin) + "#'";
                     rowFilter += " and record_date <= '#" + UtilsDateTime.ToString(
-                        selectedDate, UtilsDateTime.DateTimePart.DefaultEnd) + "#'";
+                        selectedDate, UtilsDateTime.DateTimePart.End) + "#'";
                 }
                 else
                 {

@@ -53,7 +53,7 @@ namespace telbeZo.Models.ImportViewer
             {
                 // The dates keep their time of day; these two widen them to the start and end of
                 // the day for range queries.
-                return quaviVia.Settings.UtilsDateTime.ToDateMinute(startDate, UtilsDateTime.DateTimePart.StartTime);
+                return quaviVia.Settings.UtilsDateTime.ToDateMinute(startDate, UtilsDateTime.DateTimePart.Begin);
             }
         }
 
@@ -61,7 +61,7 @@ namespace telbeZo.Models.ImportViewer
         {
             get
             {
-                return quaviVia.Settings.UtilsDateTime.ToDateMinute(endDate, UtilsDateTime.DateTimePart.EndTime);
+                return quaviVia.Settings.UtilsDateTime.ToDateMinute(endDate, UtilsDateTime.DateTimePart.End);
             }
         }
 

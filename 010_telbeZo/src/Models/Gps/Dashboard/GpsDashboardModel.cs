@@ -44,7 +44,7 @@ namespace telbeZo.Models.Gps.Dashboard
         {
             get
             {
-                return quaviVia.Settings.UtilsDateTime.ToDateMinute(startDate, quaviVia.Settings.UtilsDateTime.DateTimePart.dayStarts);
+                return quaviVia.Settings.UtilsDateTime.ToDateMinute(startDate, quaviVia.Settings.UtilsDateTime.DateTimePart.Begin);
             }
         }
 
@@ -52,7 +52,7 @@ namespace telbeZo.Models.Gps.Dashboard
         {
             get
             {
-                return quaviVia.Settings.UtilsDateTime.ToDateMinute(endDate, quaviVia.Settings.UtilsDateTime.DateTimePart.dayEnds);
+                return quaviVia.Settings.UtilsDateTime.ToDateMinute(endDate, quaviVia.Settings.UtilsDateTime.DateTimePart.End);
             }
         }
 

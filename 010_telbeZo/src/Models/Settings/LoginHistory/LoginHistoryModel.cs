@@ -106,7 +106,7 @@ namespace telbeZo.Models.Settings.LoginHistory
             bool Today = SearchLine.GetValue<bool>( "today" ).Value;
             if ( Today )
             {
-                StartDateTime = UtilsDateTime.ToDateMinute( DateTime.Now,UtilsDateTime.DateTimePart.Start );
+                StartDateTime = UtilsDateTime.ToDateMinute( DateTime.Now,UtilsDateTime.DateTimePart.Begin );
                 EndDateTime = UtilsDateTime.ToDateMinute( DateTime.Now,UtilsDateTime.DateTimePart.End );
             }
             else
@@ -118,7 +118,7 @@ namespace telbeZo.Models.Settings.LoginHistory
 
                     // Last week covers seven calendar days including today: on a Friday, it runs
                     // from the start of the previous Saturday to the end of today.
-                    StartDateTime = UtilsDateTime.ToDateMinute( Date.AddDays( -6 ),UtilsDateTime.DateTimePart.Start );
+                    StartDateTime = UtilsDateTime.ToDateMinute( Date.AddDays( -6 ),UtilsDateTime.DateTimePart.Begin );
                     EndDateTime = UtilsDateTime.ToDateMinute( DateTime.Now,UtilsDateTime.DateTimePart.End );
                 }
                 else
@@ -126,7 +126,7 @@ namespace telbeZo.Models.Settings.LoginHistory
                     bool LastMonth = SearchLine.GetValue<bool>( "last_month" ).Value;
                     if ( LastMonth )
                     {
-                        StartDateTime = UtilsDateTime.ToDateMinute( DateTime.Now.AddMonths( -1 ),UtilsDateTime.DateTimePart.Start );
+                        StartDateTime = UtilsDateTime.ToDateMinute( DateTime.Now.AddMonths( -1 ),UtilsDateTime.DateTimePart.Begin );
                         EndDateTime = UtilsDateTime.ToDateMinute( DateTime.Now,UtilsDateTime.DateTimePart.End );
                     }
                     else
@@ -134,7 +134,7 @@ namespace telbeZo.Models.Settings.LoginHistory
                         DateTime Date1 = SearchLine.GetValue<DateTime>( "start_date" ).Value;
                         DateTime Date2 = SearchLine.GetValue<DateTime>( "end_date" ).Value;
 
-                        StartDateTime = UtilsDateTime.ToDateMinute( Date1,UtilsDateTime.DateTimePart.Start );
+                        StartDateTime = UtilsDateTime.ToDateMinute( Date1,UtilsDateTime.DateTimePart.Begin );
                         EndDateTime = UtilsDateTime.ToDateMinute( Date2,UtilsDateTime.DateTimePart.End );
                     }
                 }

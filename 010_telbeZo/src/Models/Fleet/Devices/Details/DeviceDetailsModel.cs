@@ -211,8 +211,8 @@ namespace telbeZo.Models.Fleet.Devices.Details
             param.Add(loadParams.deviceID);
             // Widened to whole days. Run on the 10th at 14:30, the window is 00:00 on the 4th to
             // the end of the 10th.
-            DateTime fromLocal = quaviVia.Settings.UtilsDateTime.ToDateMinute(DateTime.Now.AddDays(-6), quaviVia.Settings.UtilsDateTime.DateTimePart.StartDay);
-            DateTime toLocal = quaviVia.Settings.UtilsDateTime.ToDateMinute(DateTime.Now, quaviVia.Settings.UtilsDateTime.DateTimePart.EndDay);
+            DateTime fromLocal = quaviVia.Settings.UtilsDateTime.ToDateMinute(DateTime.Now.AddDays(-6), quaviVia.Settings.UtilsDateTime.DateTimePart.Begin);
+            DateTime toLocal = quaviVia.Settings.UtilsDateTime.ToDateMinute(DateTime.Now, quaviVia.Settings.UtilsDateTime.DateTimePart.End);
             param.Add(fromLocal);
             param.Add(toLocal);
             param.Add(MainSettings.UseLocalTime);

@@ -215,8 +215,8 @@ namespace telbeZo.Models.Fleet.Users.Details
 
             // Today plus the six days before gives a seven-day window, e.g. run on the 10th it
             // covers the 4th through the 10th.
-            DateTime StartDate = (DateTime.Now.AddDays(-6)).ToDateMinute(UtilsDateTime.DateTimePart.Minute1);
-            DateTime FinishDate = (DateTime.Now).ToDateMinute(UtilsDateTime.DateTimePart.Minute2);
+            DateTime StartDate = (DateTime.Now.AddDays(-6)).ToDateMinute(UtilsDateTime.DateTimePart.Begin);
+            DateTime FinishDate = (DateTime.Now).ToDateMinute(UtilsDateTime.DateTimePart.End);
 
             DbList.Add(StartDate);
             DbList.Add(FinishDate);

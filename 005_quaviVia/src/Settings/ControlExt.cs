@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+
+namespace quaviVia.Settings
+{
+    public static class ControlExt
+    {
+        /// <summary>
+        /// Runs the action on the control's UI thread; asynchronous posts it (BeginInvoke) instead of waiting.
+        /// Nothing runs on a disposed control.
+        /// </summary>
+        public static void SafeInvoke(this Control control, Action action, bool asynchronous = false)
+        {
+            if (control == null || control.IsDisposed || control.Disposing)
+                return;
+
+            if (!control.InvokeRequired)
+            {
+                action();
+                return;
+            }
+
+            try
+            {
+                if (asynchronous)
+                    control.BeginInvoke(action);
+                else
+                    control.Invoke(action);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+                // the handle went away while the call was pending
+            }
+        }
+    }
+}
