@@ -22,7 +22,7 @@ namespace telbeZo.Models.Events
 
             // D4Video shares the D4 view; any type not matched here, including ones with no view
             // of their own, falls through to the GPS view.
-            if (searchEventType == SearchEventType.X1Event)
+            if (searchEventType == SearchEventType.X1)
                 storedProcedure = "CC_Event__X1_View";
             else if (searchEventType == SearchEventType.D4Event || searchEventType == SearchEventType.D4Video)
                 storedProcedure = "CC_Event__D4_View";
@@ -45,7 +45,7 @@ namespace telbeZo.Models.Events
 
             // Only X1 and D4 events have their own totals; every other type, including D4Video and
             // Vedr, uses the GPS totals.
-            if (searchEventType == SearchEventType.X1Event)
+            if (searchEventType == SearchEventType.X1)
                 storedProcedure = "CC_Event__X1_View_Totals";
             else if (searchEventType == SearchEventType.D4Event)
                 storedProcedure = "CC_Event__D4_View_Totals";

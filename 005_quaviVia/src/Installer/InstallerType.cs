@@ -1,0 +1,20 @@
+namespace quaviVia.Installer
+{
+    /// <summary>
+    /// Kind of installation written to the installer log.
+    /// </summary>
+    public enum InstallerType
+    {
+        Install = 1,
+        Patch = 2
+    }
+
+    /// <summary>
+    /// Outcome written to the installer log.
+    /// </summary>
+    public enum InstallerStatus
+    {
+        Success = 1,
+        Failure = 2
+    }
+}
