@@ -80,7 +80,7 @@ namespace DevExpress.Utils
     public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
     public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
     public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
-    public Font Font { get { return font ?? Control.DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
+    public Font Font { get { return font ?? System.Windows.Forms.Control.DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
     public Image Image { get { return image; } set { image = value; Options.UseImage = value != null; OnChanged(); } }
 
     /// <summary>Copies every value of another appearance.</summary>
@@ -118,8 +118,6 @@ namespace DevExpress.Utils
       using (StringFormat format = TextOptions.GetStringFormat())
         graphics.DrawString(text, Font, brush, bounds, format);
     }
-
-    static class Control { public static Font DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } } }
   }
 
   /// <summary>Display format of a value: kind and .NET format string.</summary>

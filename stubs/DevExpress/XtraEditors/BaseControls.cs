@@ -56,6 +56,14 @@ namespace DevExpress.XtraEditors
 
     protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
 
+    /// <summary>Edits with a repository item's settings (shared with the item, events included).</summary>
+    internal void AttachProperties(RepositoryItem item)
+    {
+      properties = item;
+      item.OwnerEdit = this;
+      OnPropertiesChanged();
+    }
+
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
     public RepositoryItem Properties { get { return properties; } }
 
@@ -72,6 +80,8 @@ namespace DevExpress.XtraEditors
       set { SetEditValue(value, true); }
     }
 
+    /// <summary>The value before the last change.</summary>
+    public object OldEditValue { get; private set; }
     public bool IsModified { get; set; }
     public string ErrorText { get; set; }
     public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
@@ -92,6 +102,7 @@ namespace DevExpress.XtraEditors
         try { UpdateInner(); } finally { updating = false; }
         return false;
       }
+      OldEditValue = editValue;
       editValue = args.NewValue;
       if (refreshInner)
       {
@@ -148,9 +159,11 @@ namespace DevExpress.XtraEditors
       inner.MouseEnter += (s, e) => OnMouseEnter(e);
       inner.MouseLeave += (s, e) => OnMouseLeave(e);
       inner.MouseMove += (s, e) => OnMouseMove(e);
-      inner.Enter += (s, e) => OnEnter(e);
-      inner.Leave += (s, e) => OnLeave(e);
     }
+
+    protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); properties.RaiseKeyDown(this, e); }
+    protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); properties.RaiseKeyUp(this, e); }
+    protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
 
     protected override void OnGotFocus(EventArgs e)
     {

@@ -46,6 +46,24 @@ namespace DevExpress.XtraEditors.Repository
     public event ConvertEditValueEventHandler ParseEditValue;
     public event ConvertEditValueEventHandler FormatEditValue;
 
+    public event System.Windows.Forms.KeyEventHandler KeyDown;
+    public event System.Windows.Forms.KeyEventHandler KeyUp;
+    public event EventHandler Enter;
+
+    internal void RaiseKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
+    internal void RaiseKeyUp(object sender, System.Windows.Forms.KeyEventArgs e) { KeyUp?.Invoke(sender, e); }
+    internal void RaiseEnter(object sender) { Enter?.Invoke(sender, EventArgs.Empty); }
+
+    /// <summary>A new editor that edits with these settings (shared, events included), e.g. in a grid cell.</summary>
+    public BaseEdit CreateEditor()
+    {
+      BaseEdit editor = CreateEditorCore();
+      editor.AttachProperties(this);
+      return editor;
+    }
+
+    protected virtual BaseEdit CreateEditorCore() { return new BaseEdit(); }
+
     internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
     internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
     internal void RaiseParseEditValue(object sender, ConvertEditValueEventArgs e) { ParseEditValue?.Invoke(sender, e); }
@@ -83,6 +101,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemTextEdit : RepositoryItem
   {
+    protected override BaseEdit CreateEditorCore() { return new TextEdit(); }
     int maxLength;
     char passwordChar;
 
@@ -99,6 +118,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemMemoEdit : RepositoryItemTextEdit
   {
+    protected override BaseEdit CreateEditorCore() { return new MemoEdit(); }
     public RepositoryItemMemoEdit() { ScrollBars = System.Windows.Forms.ScrollBars.Vertical; WordWrap = true; }
     public System.Windows.Forms.ScrollBars ScrollBars { get; set; }
     public bool WordWrap { get; set; }
@@ -106,6 +126,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemButtonEdit : RepositoryItemTextEdit
   {
+    protected override BaseEdit CreateEditorCore() { return new ButtonEdit(); }
     TextEditStyles textEditStyle;
     public RepositoryItemButtonEdit() { Buttons = new EditorButtonCollection(); }
     public EditorButtonCollection Buttons { get; private set; }
@@ -136,6 +157,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemComboBox : RepositoryItemPopupBase
   {
+    protected override BaseEdit CreateEditorCore() { return new ComboBoxEdit(); }
     public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(); Items.Changed += (s, e) => OnPropertiesChanged(); DropDownRows = 7; }
     public ComboBoxItemCollection Items { get; private set; }
     public int DropDownRows { get; set; }
@@ -210,6 +232,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
   {
+    protected override BaseEdit CreateEditorCore() { return new LookUpEdit(); }
     public RepositoryItemLookUpEdit() { Columns = new LookUpColumnInfoCollection(); ShowHeader = true; }
     public LookUpColumnInfoCollection Columns { get; private set; }
     public bool ShowHeader { get; set; }
@@ -220,6 +243,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemDateEdit : RepositoryItemPopupBase
   {
+    protected override BaseEdit CreateEditorCore() { return new DateEdit(); }
     public RepositoryItemDateEdit()
     {
       CalendarTimeProperties = new RepositoryItemTimeEdit();
@@ -237,11 +261,13 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
   {
+    protected override BaseEdit CreateEditorCore() { return new TimeEdit(); }
     public TimeEditStyle TimeEditStyle { get; set; }
   }
 
   public class RepositoryItemCheckEdit : RepositoryItem
   {
+    protected override BaseEdit CreateEditorCore() { return new CheckEdit(); }
     string caption = "";
     CheckStyles checkStyle;
 
@@ -255,10 +281,12 @@ namespace DevExpress.XtraEditors.Repository
     public object ValueGrayed { get; set; }
     public bool AllowGrayed { get; set; }
     public HorzAlignment GlyphAlignment { get; set; }
+    public bool AutoWidth { get; set; }
   }
 
   public class RepositoryItemRadioGroup : RepositoryItem
   {
+    protected override BaseEdit CreateEditorCore() { return new RadioGroup(); }
     public RepositoryItemRadioGroup() { Items = new RadioGroupItemCollection(); Items.Changed += (s, e) => OnPropertiesChanged(); }
     public RadioGroupItemCollection Items { get; private set; }
     public int Columns { get; set; }
@@ -272,6 +300,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemPictureEdit : RepositoryItem
   {
+    protected override BaseEdit CreateEditorCore() { return new PictureEdit(); }
     PictureSizeMode sizeMode;
     public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
     public int ZoomAccelerationFactor { get; set; }
@@ -291,6 +320,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemProgressBar : RepositoryItem
   {
+    protected override BaseEdit CreateEditorCore() { return new ProgressBarControl(); }
     public RepositoryItemProgressBar() { Maximum = 100; }
     public int Minimum { get; set; }
     public int Maximum { get; set; }
@@ -316,6 +346,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemTrackBar : RepositoryItem
   {
+    protected override BaseEdit CreateEditorCore() { return new TrackBarControl(); }
     public RepositoryItemTrackBar()
     {
       Maximum = 10; SmallChange = 1; LargeChange = 5; TickFrequency = 1;
@@ -329,6 +360,7 @@ namespace DevExpress.XtraEditors.Repository
     public int TickFrequency { get; set; }
     public bool ShowLabels { get; set; }
     public bool HighlightSelectedRange { get; set; }
+    public bool AutoSize { get; set; }
     public TrackBarLabelCollection Labels { get; private set; }
     public AppearanceObject LabelAppearance { get; private set; }
   }
