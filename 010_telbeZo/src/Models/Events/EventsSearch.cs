@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using DevExpress.XtraEditors.Repository;
 using quaviVia.Settings;
-using telbeZo.Gui.Grid;
-using telbeZo.Settings;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Data;

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Tile;
 using DevExpress.XtraGrid;
 
 using telbeZo.Common;
-using telbeZo.Settings.Common;
 using quaviVia.DevExpressEx;
 using quaviVia.Settings;
 

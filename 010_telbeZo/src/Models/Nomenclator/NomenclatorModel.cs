@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.DataAnnotations;
 using telbeZo.DataSets;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using telbeZo.DataSets;
 using quaviVia.Settings;
 using System;

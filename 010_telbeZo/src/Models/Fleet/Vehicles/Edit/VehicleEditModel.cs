@@ -1,9 +1,7 @@
-using DevExpress.XtraScheduler;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.DataSets;
 using telbeZo.Models.Attachments;
-using telbeZo.Models.Fleet.Contacts.Edit;
 using telbeZo.Models.Fleet.Vehicles.Assignation;
 using System;
 using System.Collections.Generic;

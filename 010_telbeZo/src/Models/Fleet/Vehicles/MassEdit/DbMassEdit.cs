@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using telbeZo.Models.Main;
 
 namespace telbeZo.Models.Fleet.Vehicles.MassEdit
 {

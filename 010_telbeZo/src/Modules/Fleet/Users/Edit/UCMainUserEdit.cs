@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Repository.EditorButtons.Handlers;
 using DevExpress.XtraLayout;
 using telbeZo.Common;
 using telbeZo.Models.Fleet.Users.Edit;

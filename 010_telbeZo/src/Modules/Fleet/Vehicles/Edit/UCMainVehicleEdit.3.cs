@@ -6,25 +6,14 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 	using System.Windows.Forms;
 	using System.Xml.Serialization;
 
-	using DevExpress.Utils.Frames;
 	using DevExpress.XtraEditors;
-	using DevExpress.XtraEditors.Filtering;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Views;
 	using DevExpress.XtraGrid.Views.Grid;
-	using DevExpress.XtraScheduler;
-	using DevExpress.XtraScheduler.Drawing;
-	using DevExpress.XtraTreeList;
-	using DevExpress.XtraTreeList.Nodes;
-	using DevExpress.XtraTreeList.Nodes.Operations;
 
-	using brivedorAPI;
-	using brivedorAPI.Tables;
 	using quaviVia;
 	using telbeZo.Common;
-	using telbeZo.Common.Nominatim;
-	using telbeZo.Common.Tables;
 
 	public partial class UCMainVehicleEdit : UCStandard
 	{

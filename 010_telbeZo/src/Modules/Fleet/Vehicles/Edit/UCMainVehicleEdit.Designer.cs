@@ -2,11 +2,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using quaviVia.DevExpressEx;
-using quaviVia.MySqlEx;
 
 namespace telbeZo.Modules.Fleet.Vehicles.Edit
 {

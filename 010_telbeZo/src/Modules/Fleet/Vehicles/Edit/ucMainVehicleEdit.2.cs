@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using telbeZo.Models.Fleet.Vehicles.Edit;
-using telbeZo.Models.Fleet.Vehicles.Data;
 using System.Threading;
 
 namespace telbeZo.Modules.Fleet.Vehicles.Edit

@@ -3,13 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using quaviVia.Settings;
-using quaviVia.CustomDialogs;
 using telbeZo.Common;
 using telbeZo.Models.Fleet.Vehicles.MassEdit;
-using telbeZo.Models.General;
 using telbeZo.Modules.Nomenclator;
 using telbeZo.Modules.Insurers;
 

@@ -7,8 +7,6 @@ using DevExpress.XtraLayout;
 using quaviVia.DevExpressEx;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Forms.Insurers;
-using telbeZo.Forms.Nomenclator;
 using telbeZo.Models.Fleet.Vehicles.MassEdit;
 
 namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
