@@ -3,9 +3,7 @@ using quaviVia.Settings;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraReports.UI;
 using telbeZo.Models;
-using quaviVia.Xml;
 
 namespace telbeZo.Common
 {

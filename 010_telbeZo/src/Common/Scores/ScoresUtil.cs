@@ -3,7 +3,6 @@ using System.Linq;
 using System.Drawing;
 using System.Collections.Generic;
 
-using DevExpress.XtraCharts;
 
 using telbeZo.Properties;
 

@@ -1,0 +1,13 @@
+namespace telbeZo.DataSets {
+    /// <summary>
+    /// The device being assigned ("Device") and the vehicles it can be assigned to ("Vehicles");
+    /// their columns come from the procedure that fills them.
+    /// </summary>
+    public class DeviceAssignation : global::System.Data.DataSet {
+        public DeviceAssignation() {
+            this.DataSetName = "DeviceAssignation";
+            this.Tables.Add("Device");
+            this.Tables.Add("Vehicles");
+        }
+    }
+}
