@@ -1,0 +1,50 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Security.Principal;
+
+namespace quaviVia.Win32
+{
+    /// <summary>
+    /// Runs the following file operations under another account (network credentials), through advapi32.
+    /// Windows only: elsewhere ImpersonateUser throws.
+    /// </summary>
+    public class Impersonate
+    {
+        private const int LOGON32_LOGON_NEW_CREDENTIALS = 9;
+        private const int LOGON32_PROVIDER_WINNT50 = 3;
+
+        [DllImport("advapi32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
+        private static extern bool LogonUser(string userName, string domain, string password, int logonType, int logonProvider, out IntPtr token);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr handle);
+
+        private IntPtr token = IntPtr.Zero;
+        private WindowsImpersonationContext context;
+
+        public void ImpersonateUser(string userName, string domain, string password)
+        {
+            UndoImpersonate();
+
+            if (!LogonUser(userName, domain, password, LOGON32_LOGON_NEW_CREDENTIALS, LOGON32_PROVIDER_WINNT50, out token))
+                throw new Win32Exception(Marshal.GetLastWin32Error());
+
+            context = WindowsIdentity.Impersonate(token);
+        }
+
+        public void UndoImpersonate()
+        {
+            if (context != null)
+            {
+                context.Undo();
+                context = null;
+            }
+            if (token != IntPtr.Zero)
+            {
+                CloseHandle(token);
+                token = IntPtr.Zero;
+            }
+        }
+    }
+}
