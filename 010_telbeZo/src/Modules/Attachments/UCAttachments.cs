@@ -27,7 +27,7 @@ namespace telbeZo.Modules.Attachments {
     /// <summary>
     /// Interaction logic for UCAttachment.
     /// </summary>
-    public partial class UCAttachments : quaviVia.DevExpressEx.UCStandardFlyout {
+    public partial class UCAttachments : telbeZo.Modules.UCStandardFlyout {
 
         #region Declarations
 
