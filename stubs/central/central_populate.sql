@@ -1,0 +1,92 @@
+-- Stand-in for the central server's database: seed rows, run after central_create.sql.
+--
+-- Layout (read by PatchDb.exe, which runs this file on MariaDB):
+--   * batches are separated by a line holding only GO; each batch is sent as one statement,
+--     so write exactly ONE statement per batch (one CREATE TABLE, one CREATE PROCEDURE ... BEGIN ... END,
+--     one INSERT ...) and end every batch with a GO line. No DELIMITER lines.
+--   * the connection already points at the target database: no CREATE DATABASE / USE here.
+--   * a procedure keeps the name, the positional parameter order and the result columns its callers use.
+--   * each helper writes only inside its own section below.
+--
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== db: settings and common ====
+-- (only helper 'db' edits between this line and its end marker)
+
+-- The event types (quaviVia.Settings.AllEventsType).
+INSERT INTO events_type (event_type_id, event_type_name) VALUES
+   (1, 'Door'), (2, 'Shock'), (4, 'PowerOff'), (8, 'Panic'), (16, 'WirePanic'), (32, 'Alarm'),
+   (100, 'Dvr'), (101, 'DvrVideo'), (102, 'Vedr'), (103, 'Gps'), (104, 'Incident'),
+   (130, 'Periodic'), (131, 'Speed'), (132, 'SuperSpeed'), (133, 'ContinuousRecording'), (134, 'Telematics'),
+   (135, 'Sdw'), (136, 'FaceUnrecognized'), (137, 'FaceRecognized'), (138, 'Distractions'),
+   (139, 'CoveredCamera'), (140, 'Seatbelt')
+GO
+
+-- The base station on this machine (its LocationUid, without dashes).
+INSERT INTO locations (location_uid, location_name) VALUES ('0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Base station')
+GO
+
+
+
+-- ==== end db ====
+-- ----------------------------------------------------------------------------------------------------
+
+
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== sync: 006 sync service ====
+-- (only helper 'sync' edits between this line and its end marker)
+
+
+
+
+-- ==== end sync ====
+-- ----------------------------------------------------------------------------------------------------
+
+
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== conn: 008/009 terminals and wifi ====
+-- (only helper 'conn' edits between this line and its end marker)
+
+
+
+
+-- ==== end conn ====
+-- ----------------------------------------------------------------------------------------------------
+
+
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== desk: 010 desktop ====
+-- (only helper 'desk' edits between this line and its end marker)
+
+
+
+
+-- ==== end desk ====
+-- ----------------------------------------------------------------------------------------------------
+
+
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== extract ====
+-- (only helper 'extract' edits between this line and its end marker)
+
+
+
+
+-- ==== end extract ====
+-- ----------------------------------------------------------------------------------------------------
+
+
