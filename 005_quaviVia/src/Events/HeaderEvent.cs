@@ -20,7 +20,7 @@ namespace quaviVia.Events
 
         #region Properties
 
-        public HeaderEventType HeaderType { get; internal set; }
+        internal HeaderEventType HeaderType { get; set; }
 
         public bool IsX1Event
         {

@@ -28,7 +28,7 @@ namespace quaviVia.Gps
         {
         }
 
-        public GpsLine(DateTime gpsDate, double latitude, double longitude, double speed, bool validGps)
+        internal GpsLine(DateTime gpsDate, double latitude, double longitude, double speed, bool validGps)
         {
             this.gpsDate = gpsDate;
             this.latitude = latitude;
