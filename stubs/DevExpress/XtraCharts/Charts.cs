@@ -1,0 +1,552 @@
+// Stand-in for the commercial DevExpress suite, written from this project's callers (005_quaviVia, 010_telbeZo):
+// a chart of series (points set in code or read from a data source) over an XY diagram, drawn plainly
+// with GDI+ as lines, points or bars. Only the members the callers use; no vendor source was recalled.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+  public enum ScaleType { Qualitative, Numerical, DateTime, Auto }
+  public enum ViewType { Bar, StackedBar, Line, Point, Pie }
+  public enum FillMode { Empty, Solid, Gradient, Hatch }
+  public enum DateTimeFormat { ShortDate, LongDate, ShortTime, LongTime, General, MonthAndDay, MonthAndYear }
+  public enum DateTimeMeasureUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
+  public enum DateTimeMeasurementUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
+  public enum NumericFormat { General, Number, FixedPoint, Percent, Currency, Scientific }
+  public enum DateIntervalType { Days, Weeks, Months, Years }
+  public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
+  public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
+  public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
+
+  public class FillStyle { public FillMode FillMode { get; set; } = FillMode.Solid; }
+  public class BorderOptions { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public bool Visible { get; set; } = true; }
+  public class LineStyle { public int Thickness { get; set; } = 2; public DashStyle DashStyle { get; set; } }
+
+  public class MarkerOptions
+  {
+    public Color Color { get; set; }
+    public bool Visible { get; set; } = true;
+    public int Size { get; set; } = 8;
+    public FillStyle FillStyle { get; } = new FillStyle();
+  }
+
+  /// <summary>Base of the labels a series shows at its points.</summary>
+  public class SeriesLabelBase
+  {
+    public bool Visible { get; set; } = true;
+    public bool LineVisible { get; set; }
+    public DefaultBoolean LineVisibility { get; set; }
+    public string TextPattern { get; set; } = "{V}";
+    public Font Font { get; set; } = new Font("Tahoma", 8F);
+    public int Angle { get; set; }
+    public DefaultBoolean EnableAntialiasing { get; set; }
+    public Color BackColor { get; set; }
+    public Color TextColor { get; set; }
+    public BorderOptions Border { get; } = new BorderOptions();
+    public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
+  }
+
+  public class PointSeriesLabel : SeriesLabelBase { }
+  public class PieSeriesLabel : SeriesLabelBase { }
+  public class SideBySideBarSeriesLabel : SeriesLabelBase { }
+  public class StackedBarSeriesLabel : SeriesLabelBase { }
+
+  /// <summary>How a series is drawn.</summary>
+  public class SeriesViewBase
+  {
+    public Color Color { get; set; }
+    internal virtual ViewType Kind { get { return ViewType.Line; } }
+  }
+
+  public class XYDiagramSeriesViewBase : SeriesViewBase
+  {
+    public XYDiagramPaneBase Pane { get; set; }
+  }
+
+  public class LineSeriesView : XYDiagramSeriesViewBase
+  {
+    public MarkerOptions LineMarkerOptions { get; } = new MarkerOptions();
+    public LineStyle LineStyle { get; } = new LineStyle();
+    public DefaultBoolean MarkerVisibility { get; set; }
+    internal override ViewType Kind { get { return ViewType.Line; } }
+  }
+
+  public class PointSeriesView : XYDiagramSeriesViewBase
+  {
+    public MarkerOptions PointMarkerOptions { get; } = new MarkerOptions();
+    internal override ViewType Kind { get { return ViewType.Point; } }
+  }
+
+  public class SideBySideBarSeriesView : XYDiagramSeriesViewBase
+  {
+    public double BarWidth { get; set; } = 0.6;
+    public FillStyle FillStyle { get; } = new FillStyle();
+    internal override ViewType Kind { get { return ViewType.Bar; } }
+  }
+
+  public class StackedBarSeriesView : SideBySideBarSeriesView
+  {
+    internal override ViewType Kind { get { return ViewType.StackedBar; } }
+  }
+
+  public class PieSeriesView : SeriesViewBase
+  {
+    internal override ViewType Kind { get { return ViewType.Pie; } }
+  }
+
+  /// <summary>One point: an argument (text, number or date) and its values.</summary>
+  public class SeriesPoint
+  {
+    public SeriesPoint() { Values = new double[0]; }
+    public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
+    public SeriesPoint(object argument, object[] values) { Argument = argument; Values = values.Select(v => v == null || v == DBNull.Value ? 0 : Convert.ToDouble(v)).ToArray(); }
+    public SeriesPoint(DateTime argument, params double[] values) { Argument = argument; Values = values; }
+    public object Argument { get; set; }
+    public double[] Values { get; set; }
+    public object Tag { get; set; }
+    internal double Value { get { return Values.Length > 0 ? Values[0] : 0; } }
+  }
+
+  public class SeriesPointCollection : List<SeriesPoint>
+  {
+    public void AddRange(SeriesPoint[] points) { base.AddRange(points); }
+  }
+
+  public class ValueDataMemberCollection : List<string>
+  {
+    public void AddRange(string[] members) { base.AddRange(members); }
+  }
+
+  public class NumericOptions { public NumericFormat Format { get; set; } public int Precision { get; set; } = 2; }
+  public class PointOptions { public NumericOptions ValueNumericOptions { get; } = new NumericOptions(); }
+
+  /// <summary>What series share: label and view (the series template of a chart).</summary>
+  public class SeriesBase
+  {
+    public SeriesLabelBase Label { get; set; } = new PointSeriesLabel();
+    public SeriesViewBase View { get; set; } = new LineSeriesView();
+    public string ArgumentDataMember { get; set; } = "";
+    public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
+    public ScaleType ArgumentScaleType { get; set; } = ScaleType.Auto;
+    public ScaleType ValueScaleType { get; set; } = ScaleType.Numerical;
+    public DefaultBoolean LabelsVisibility { get; set; }
+    public bool ShowInLegend { get; set; } = true;
+    public string LegendText { get; set; }
+    public string LegendTextPattern { get; set; }
+    public PointOptions PointOptions { get; } = new PointOptions();
+    public DefaultBoolean CrosshairEnabled { get; set; }
+  }
+
+  /// <summary>A named series of points, set in code or read from DataSource.</summary>
+  public class Series : SeriesBase, ISupportInitialize
+  {
+    public Series() { Points = new SeriesPointCollection(); }
+    public Series(string name, ViewType viewType) : this()
+    {
+      Name = name;
+      switch (viewType)
+      {
+        case ViewType.Bar: View = new SideBySideBarSeriesView(); break;
+        case ViewType.StackedBar: View = new StackedBarSeriesView(); break;
+        case ViewType.Point: View = new PointSeriesView(); break;
+        case ViewType.Pie: View = new PieSeriesView(); break;
+        default: View = new LineSeriesView(); break;
+      }
+    }
+    public string Name { get; set; }
+    public object Tag { get; set; }
+    public object DataSource { get; set; }
+    public SeriesPointCollection Points { get; private set; }
+    public bool Visible { get; set; } = true;
+
+    public string ValueDataMembersSerializable
+    {
+      get { return string.Join(";", ValueDataMembers); }
+      set { ValueDataMembers.Clear(); if (!string.IsNullOrEmpty(value)) ValueDataMembers.AddRange(value.Split(';')); }
+    }
+
+    public void BeginInit() { }
+    public void EndInit() { }
+
+    /// <summary>The points to draw: the ones set in code, or one per row of the data source.</summary>
+    internal List<SeriesPoint> GetPoints(object chartDataSource)
+    {
+      object source = DataSource ?? chartDataSource;
+      if (Points.Count > 0 || source == null || ValueDataMembers.Count == 0) return Points.ToList();
+      IList list = ListBindingHelper.GetList(source) as IList;
+      List<SeriesPoint> points = new List<SeriesPoint>();
+      if (list == null) return points;
+      PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(list);
+      PropertyDescriptor argument = properties.Find(ArgumentDataMember, true);
+      List<PropertyDescriptor> values = ValueDataMembers.Select(m => properties.Find(m, true)).ToList();
+      foreach (object row in list)
+      {
+        object[] rowValues = values.Select(p => p == null ? null : p.GetValue(row)).ToArray();
+        points.Add(new SeriesPoint(argument == null ? null : argument.GetValue(row), rowValues));
+      }
+      return points;
+    }
+  }
+
+  public class SeriesCollection : List<Series>
+  {
+    public Series this[string name] { get { return this.FirstOrDefault(s => s.Name == name); } }
+    public void AddRange(Series[] series) { base.AddRange(series); }
+  }
+
+  public class Legend
+  {
+    public string Name { get; set; }
+    public bool Visible { get; set; } = true;
+    public DefaultBoolean Visibility { get; set; }
+    public Font Font { get; set; } = new Font("Tahoma", 8F);
+    public bool EquallySpacedItems { get; set; } = true;
+    public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
+    public LegendAlignmentVertical AlignmentVertical { get; set; } = LegendAlignmentVertical.Top;
+  }
+
+  public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } public DefaultBoolean Visibility { get; set; } public bool Visible { get; set; } }
+
+  public class AxisRange
+  {
+    public bool AutoSideMargins { get; set; } = true;
+    public bool SideMarginsEnabled { get; set; } = true;
+    public object MinValue { get; private set; }
+    public object MaxValue { get; private set; }
+    public AxisRange ScrollingRange { get { return this; } }
+    public void SetMinMaxValues(object minValue, object maxValue) { MinValue = minValue; MaxValue = maxValue; }
+  }
+
+  public class AxisLabel
+  {
+    public bool Visible { get; set; } = true;
+    public bool Staggered { get; set; }
+    public Font Font { get; set; } = new Font("Tahoma", 8F);
+    public string TextPattern { get; set; }
+    public DefaultBoolean EnableAntialiasing { get; set; }
+    public int Angle { get; set; }
+  }
+
+  public class Tickmarks { public bool Visible { get; set; } = true; public bool MinorVisible { get; set; } = true; }
+  public class GridLines { public bool Visible { get; set; } = true; }
+  public class DateTimeScaleOptions { public DateTimeMeasureUnit MeasureUnit { get; set; } = DateTimeMeasureUnit.Day; public double GridSpacing { get; set; } = 1; public bool AutoGrid { get; set; } = true; }
+  public class NumericScaleOptions { public double GridSpacing { get; set; } = 1; public bool AutoGrid { get; set; } = true; }
+  public class DateTimeOptions { public DateTimeFormat Format { get; set; } = DateTimeFormat.ShortDate; public string FormatString { get; set; } }
+
+  public class Axis
+  {
+    public bool Visible { get; set; } = true;
+    public DefaultBoolean Visibility { get; set; }
+    public string VisibleInPanesSerializable { get; set; }
+    public AxisRange WholeRange { get; } = new AxisRange();
+    public AxisRange VisualRange { get; } = new AxisRange();
+    public AxisRange Range { get { return WholeRange; } }
+    public Tickmarks Tickmarks { get; } = new Tickmarks();
+    public AxisLabel Label { get; } = new AxisLabel();
+    public GridLines GridLines { get; } = new GridLines();
+    public ChartTitle Title { get; } = new ChartTitle();
+    public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
+    public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
+    public DateTimeOptions DateTimeOptions { get; } = new DateTimeOptions();
+    public DateTimeMeasurementUnit DateTimeMeasureUnit { get; set; } = DateTimeMeasurementUnit.Day;
+    public DateTimeMeasurementUnit DateTimeGridAlignment { get; set; } = DateTimeMeasurementUnit.Day;
+    internal bool Shown { get { return Visible && Visibility != DefaultBoolean.False; } }
+  }
+
+  public class AxisX : Axis { }
+  public class AxisY : Axis { }
+
+  public class XYDiagramPaneBase { public string Name { get; set; } public bool BorderVisible { get; set; } = true; public Color BackColor { get; set; } }
+  public class XYDiagramPane : XYDiagramPaneBase { }
+  public class XYDiagramDefaultPane : XYDiagramPaneBase { }
+  public class XYDiagramPaneCollection : List<XYDiagramPane> { public void AddRange(XYDiagramPane[] panes) { base.AddRange(panes); } }
+
+  /// <summary>A point of the diagram in axis values.</summary>
+  public class DiagramCoordinates
+  {
+    public double NumericalArgument { get; internal set; }
+    public DateTime DateTimeArgument { get; internal set; }
+    public double NumericalValue { get; internal set; }
+    public bool IsEmpty { get; internal set; }
+  }
+
+  public class Diagram { }
+
+  public class XYDiagram2D : Diagram
+  {
+    /// <summary>The last drawn plot area and its axis ranges, for turning points into values.</summary>
+    internal RectangleF PlotArea;
+    internal double MinX, MaxX, MinY, MaxY;
+    internal bool DateArguments;
+
+    public DiagramCoordinates PointToDiagram(Point point)
+    {
+      DiagramCoordinates coordinates = new DiagramCoordinates();
+      if (PlotArea.Width <= 0 || PlotArea.Height <= 0 || !PlotArea.Contains(point)) { coordinates.IsEmpty = true; return coordinates; }
+      coordinates.NumericalArgument = MinX + (point.X - PlotArea.Left) / PlotArea.Width * (MaxX - MinX);
+      coordinates.NumericalValue = MaxY - (point.Y - PlotArea.Top) / PlotArea.Height * (MaxY - MinY);
+      if (DateArguments) coordinates.DateTimeArgument = DateTime.FromOADate(coordinates.NumericalArgument);
+      return coordinates;
+    }
+  }
+
+  public class XYDiagram : XYDiagram2D, ISupportInitialize
+  {
+    public AxisX AxisX { get; } = new AxisX();
+    public AxisY AxisY { get; } = new AxisY();
+    public XYDiagramDefaultPane DefaultPane { get; } = new XYDiagramDefaultPane();
+    public XYDiagramPaneCollection Panes { get; } = new XYDiagramPaneCollection();
+    public bool Rotated { get; set; }
+    public void BeginInit() { }
+    public void EndInit() { }
+  }
+
+  public class ChartText { public string Text { get; set; } = ""; }
+
+  /// <summary>What is under a point of the chart.</summary>
+  public class ChartHitInfo
+  {
+    internal ChartHitInfo(Point hitPoint, Series series, SeriesPoint point) { HitPoint = hitPoint; Series = series; SeriesPoint = point; }
+    public Point HitPoint { get; private set; }
+    public object Series { get; private set; }
+    public SeriesPoint SeriesPoint { get; private set; }
+    public bool InSeries { get { return Series != null; } }
+  }
+
+  public class HotTrackEventArgs : EventArgs
+  {
+    public HotTrackEventArgs(object obj, ChartHitInfo hitInfo) { Object = obj; HitInfo = hitInfo; }
+    public object Object { get; private set; }
+    public ChartHitInfo HitInfo { get; private set; }
+    public bool Cancel { get; set; }
+  }
+
+  public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
+
+  public class CustomDrawSeriesPointEventArgs : EventArgs
+  {
+    public CustomDrawSeriesPointEventArgs(Series series, SeriesPoint point, string labelText) { Series = series; SeriesPoint = point; LabelText = labelText; }
+    public Series Series { get; private set; }
+    public SeriesPoint SeriesPoint { get; private set; }
+    public string LabelText { get; set; }
+  }
+
+  public delegate void CustomDrawSeriesPointEventHandler(object sender, CustomDrawSeriesPointEventArgs e);
+
+  /// <summary>The data of a chart that the control and the report chart share, and its GDI+ drawing.</summary>
+  public class ChartModel
+  {
+    static readonly Color[] palette = { Color.SteelBlue, Color.IndianRed, Color.OliveDrab, Color.DarkOrange, Color.MediumPurple, Color.Teal, Color.Goldenrod };
+
+    public SeriesCollection Series { get; } = new SeriesCollection();
+    public SeriesBase SeriesTemplate { get; } = new SeriesBase();
+    public Legend Legend { get; } = new Legend();
+    public Diagram Diagram { get; set; } = new XYDiagram();
+    public ChartText EmptyChartText { get; } = new ChartText();
+    public ChartText SmallChartText { get; } = new ChartText();
+    public object DataSource { get; set; }
+    internal event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
+
+    /// <summary>Where each point was drawn, for hit tests.</summary>
+    readonly List<Tuple<RectangleF, Series, SeriesPoint>> drawn = new List<Tuple<RectangleF, Series, SeriesPoint>>();
+
+    static double ArgumentValue(object argument, int index)
+    {
+      if (argument is DateTime) return ((DateTime)argument).ToOADate();
+      if (argument is IConvertible && !(argument is string))
+        try { return Convert.ToDouble(argument); } catch (FormatException) { } catch (InvalidCastException) { }
+      return index;
+    }
+
+    public void Draw(Graphics graphics, Rectangle bounds)
+    {
+      drawn.Clear();
+      graphics.FillRectangle(Brushes.White, bounds);
+      List<Tuple<Series, List<SeriesPoint>>> data = Series.Where(s => s.Visible).Select(s => Tuple.Create(s, s.GetPoints(DataSource))).ToList();
+      if (data.All(d => d.Item2.Count == 0))
+      {
+        TextRenderer.DrawText(graphics, EmptyChartText.Text, SystemFonts.DefaultFont, bounds, Color.Gray);
+        return;
+      }
+      XYDiagram2D diagram = Diagram as XYDiagram2D ?? new XYDiagram();
+      XYDiagram xy = diagram as XYDiagram;
+      bool categories = data.SelectMany(d => d.Item2).Any(p => p.Argument is string);
+      List<string> categoryNames = categories ? data.SelectMany(d => d.Item2).Select(p => Convert.ToString(p.Argument)).Distinct().ToList() : null;
+      Func<SeriesPoint, int, double> x = (p, i) => categories ? categoryNames.IndexOf(Convert.ToString(p.Argument)) : ArgumentValue(p.Argument, i);
+      List<double> xs = data.SelectMany(d => d.Item2.Select((p, i) => x(p, i))).ToList();
+      List<double> ys = data.SelectMany(d => d.Item2.Select(p => p.Value)).ToList();
+      double minX = xs.Min(), maxX = xs.Max(), minY = Math.Min(0, ys.Min()), maxY = ys.Max();
+      if (xy != null && xy.AxisY.WholeRange.MinValue != null) { minY = Convert.ToDouble(xy.AxisY.WholeRange.MinValue); maxY = Convert.ToDouble(xy.AxisY.WholeRange.MaxValue); }
+      if (data.Any(d => d.Item1.View.Kind == ViewType.StackedBar))
+        maxY = Math.Max(maxY, data.SelectMany(d => d.Item2.Select((p, i) => new { X = x(p, i), p.Value })).GroupBy(v => v.X).Max(g => g.Sum(v => v.Value)));
+      if (maxX - minX < 1e-9) { minX -= 1; maxX += 1; }
+      if (categories || data.Any(d => d.Item1.View is SideBySideBarSeriesView)) { minX -= 0.5; maxX += 0.5; }
+      if (maxY - minY < 1e-9) maxY = minY + 1;
+
+      Font font = SystemFonts.DefaultFont;
+      RectangleF plot = new RectangleF(bounds.Left + 40, bounds.Top + 10, Math.Max(1, bounds.Width - 60), Math.Max(1, bounds.Height - 40));
+      diagram.PlotArea = plot;
+      diagram.MinX = minX; diagram.MaxX = maxX; diagram.MinY = minY; diagram.MaxY = maxY;
+      diagram.DateArguments = data.SelectMany(d => d.Item2).Any(p => p.Argument is DateTime);
+      Func<double, float> px = v => plot.Left + (float)((v - minX) / (maxX - minX) * plot.Width);
+      Func<double, float> py = v => plot.Bottom - (float)((v - minY) / (maxY - minY) * plot.Height);
+
+      graphics.DrawRectangle(Pens.Gray, plot.X, plot.Y, plot.Width, plot.Height);
+      for (int t = 0; t <= 4; t++)
+      {
+        double value = minY + (maxY - minY) * t / 4;
+        graphics.DrawString(value.ToString("0.##"), font, Brushes.Black, bounds.Left + 2, py(value) - 6);
+        if (xy == null || xy.AxisY.GridLines.Visible) graphics.DrawLine(Pens.Gainsboro, plot.Left, py(value), plot.Right, py(value));
+      }
+      if (categories)
+        for (int c = 0; c < categoryNames.Count; c++)
+          graphics.DrawString(categoryNames[c], font, Brushes.Black, px(c) - 10, plot.Bottom + 2);
+      else if (xy == null || xy.AxisX.Label.Visible)
+      {
+        foreach (double value in new[] { minX, (minX + maxX) / 2, maxX })
+          graphics.DrawString(diagram.DateArguments ? DateTime.FromOADate(value).ToShortTimeString() : value.ToString("0.##"), font, Brushes.Black, px(value) - 10, plot.Bottom + 2);
+      }
+
+      Dictionary<double, double> stacks = new Dictionary<double, double>();
+      int barSeries = Math.Max(1, data.Count(d => d.Item1.View is SideBySideBarSeriesView && !(d.Item1.View is StackedBarSeriesView)));
+      int barIndex = 0;
+      for (int s = 0; s < data.Count; s++)
+      {
+        Series series = data[s].Item1;
+        Color color = series.View.Color.IsEmpty ? palette[s % palette.Length] : series.View.Color;
+        List<PointF> points = data[s].Item2.Select((p, i) => new PointF(px(x(p, i)), py(p.Value))).ToList();
+        using (Pen pen = new Pen(color, 2))
+        using (Brush brush = new SolidBrush(color))
+        {
+          if (series.View is SideBySideBarSeriesView)
+          {
+            SideBySideBarSeriesView bar = (SideBySideBarSeriesView)series.View;
+            bool stacked = bar is StackedBarSeriesView;
+            float unit = Math.Abs(px(1) - px(0));
+            float width = (float)(unit * bar.BarWidth / (stacked ? 1 : barSeries));
+            for (int i = 0; i < points.Count; i++)
+            {
+              double at = x(data[s].Item2[i], i), value = data[s].Item2[i].Value, baseValue = 0;
+              if (stacked) { stacks.TryGetValue(at, out baseValue); stacks[at] = baseValue + value; }
+              float left = px(at) - (stacked ? width / 2 : unit * (float)bar.BarWidth / 2 - barIndex * width);
+              RectangleF rect = RectangleF.FromLTRB(left, py(baseValue + value), left + width, py(baseValue));
+              graphics.FillRectangle(brush, rect);
+              drawn.Add(Tuple.Create(rect, series, data[s].Item2[i]));
+            }
+            if (!stacked) barIndex++;
+          }
+          else
+          {
+            if (series.View is LineSeriesView && points.Count > 1) graphics.DrawLines(pen, points.ToArray());
+            for (int i = 0; i < points.Count; i++)
+            {
+              MarkerOptions marker = (series.View as PointSeriesView)?.PointMarkerOptions ?? (series.View as LineSeriesView)?.LineMarkerOptions;
+              float size = marker == null ? 6 : marker.Size;
+              RectangleF rect = new RectangleF(points[i].X - size / 2, points[i].Y - size / 2, size, size);
+              if (marker == null || marker.Visible) graphics.FillEllipse(brush, rect);
+              drawn.Add(Tuple.Create(rect, series, data[s].Item2[i]));
+            }
+          }
+          if (series.Label != null && series.Label.Visible && series.LabelsVisibility != DefaultBoolean.False)
+            for (int i = 0; i < points.Count; i++)
+            {
+              CustomDrawSeriesPointEventArgs args = new CustomDrawSeriesPointEventArgs(series, data[s].Item2[i], data[s].Item2[i].Value.ToString("0.##"));
+              CustomDrawSeriesPoint?.Invoke(this, args);
+              if (!string.IsNullOrEmpty(args.LabelText)) graphics.DrawString(args.LabelText, series.Label.Font, Brushes.Black, points[i].X + 3, points[i].Y - 14);
+            }
+        }
+      }
+
+      if (Legend.Visible && Legend.Visibility != DefaultBoolean.False)
+      {
+        float ly = plot.Top + 2;
+        foreach (Series series in Series.Where(s => s.ShowInLegend && !string.IsNullOrEmpty(s.Name)))
+        {
+          int index = Series.IndexOf(series);
+          using (Brush brush = new SolidBrush(series.View.Color.IsEmpty ? palette[index % palette.Length] : series.View.Color))
+            graphics.FillRectangle(brush, plot.Right - 90, ly + 3, 8, 8);
+          graphics.DrawString(series.LegendText ?? series.Name, Legend.Font, Brushes.Black, plot.Right - 80, ly);
+          ly += 14;
+        }
+      }
+    }
+
+    internal ChartHitInfo HitTest(Point point)
+    {
+      Tuple<RectangleF, Series, SeriesPoint> hit = drawn.LastOrDefault(d => RectangleF.Inflate(d.Item1, 3, 3).Contains(point));
+      return new ChartHitInfo(point, hit?.Item2, hit?.Item3);
+    }
+  }
+
+  /// <summary>A chart control drawing its series over its diagram.</summary>
+  public class ChartControl : Control, ISupportInitialize
+  {
+    readonly ChartModel model = new ChartModel();
+    object hot;
+
+    public ChartControl()
+    {
+      DoubleBuffered = true;
+      model.CustomDrawSeriesPoint += (s, e) => CustomDrawSeriesPoint?.Invoke(this, e);
+    }
+
+    public SeriesCollection Series { get { return model.Series; } }
+    public SeriesBase SeriesTemplate { get { return model.SeriesTemplate; } }
+    public Legend Legend { get { return model.Legend; } }
+    public Diagram Diagram { get { return model.Diagram; } set { model.Diagram = value; Invalidate(); } }
+    public ChartText EmptyChartText { get { return model.EmptyChartText; } }
+    public ChartText SmallChartText { get { return model.SmallChartText; } }
+    public object DataSource { get { return model.DataSource; } set { model.DataSource = value; Invalidate(); } }
+    public string AppearanceName { get; set; }
+    public string PaletteName { get; set; }
+    public Series[] SeriesSerializable { get { return Series.ToArray(); } set { Series.Clear(); Series.AddRange(value); } }
+
+    public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
+    public event HotTrackEventHandler ObjectHotTracked;
+
+    public void BeginInit() { }
+    public void EndInit() { Invalidate(); }
+    public void RefreshData() { Invalidate(); }
+
+    public ChartHitInfo CalcHitInfo(int x, int y) { return model.HitTest(new Point(x, y)); }
+    public ChartHitInfo CalcHitInfo(Point point) { return model.HitTest(point); }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      model.Draw(e.Graphics, ClientRectangle);
+    }
+
+    protected override void OnMouseMove(MouseEventArgs e)
+    {
+      base.OnMouseMove(e);
+      ChartHitInfo info = model.HitTest(e.Location);
+      if (Equals(info.Series, hot)) return;
+      hot = info.Series;
+      ObjectHotTracked?.Invoke(this, new HotTrackEventArgs(info.Series, info));
+    }
+
+    public void ExportToImage(Stream stream, ImageFormat format)
+    {
+      using (Bitmap bitmap = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
+      {
+        using (Graphics graphics = Graphics.FromImage(bitmap)) model.Draw(graphics, new Rectangle(Point.Empty, bitmap.Size));
+        bitmap.Save(stream, format);
+      }
+    }
+
+    public void ExportToImage(string path, ImageFormat format)
+    {
+      using (FileStream stream = File.Create(path)) ExportToImage(stream, format);
+    }
+  }
+}
