@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using Microsoft.Win32;
 
 namespace quaviVia.Installer
 {
@@ -74,22 +73,19 @@ namespace quaviVia.Installer
         }
 
         /// <summary>
-        /// Makes the program start elevated: its manifest sits beside it in the install folder and the
-        /// compatibility layer RUNASADMIN is set for it (Windows only; other systems have no elevation prompt).
+        /// Makes the program ask for administrator rights at start: its manifest, requesting them, is
+        /// written beside it in the install folder.
         /// </summary>
         public static void ElevateApp(string manifestFileName, string exeFileName)
         {
-            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
-                return;
-
-            string exePath = GetInstallPath() + exeFileName;
-            if (!File.Exists(GetInstallPath() + manifestFileName) || !File.Exists(exePath))
-                return;
-
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers"))
-            {
-                key.SetValue(exePath, "RUNASADMIN");
-            }
+            string manifest = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + Environment.NewLine
+                + "<assembly manifestVersion=\"1.0\" xmlns=\"urn:schemas-microsoft-com:asm.v1\">" + Environment.NewLine
+                + "  <assemblyIdentity version=\"1.0.0.0\" name=\"" + Path.GetFileNameWithoutExtension(exeFileName) + "\"/>" + Environment.NewLine
+                + "  <trustInfo xmlns=\"urn:schemas-microsoft-com:asm.v2\"><security><requestedPrivileges xmlns=\"urn:schemas-microsoft-com:asm.v3\">" + Environment.NewLine
+                + "    <requestedExecutionLevel level=\"requireAdministrator\" uiAccess=\"false\"/>" + Environment.NewLine
+                + "  </requestedPrivileges></security></trustInfo>" + Environment.NewLine
+                + "</assembly>" + Environment.NewLine;
+            File.WriteAllText(GetInstallPath() + manifestFileName, manifest);
         }
 
         private static bool IsNamed(Process process, string processName)

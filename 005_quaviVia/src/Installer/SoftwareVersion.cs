@@ -2,17 +2,6 @@ using System;
 
 namespace quaviVia.Installer
 {
-    public enum InstallerType
-    {
-        Patch = 1
-    }
-
-    public enum InstallerStatus
-    {
-        Failure = 0,
-        Success = 1
-    }
-
     public static class SoftwareVersion
     {
         /// <summary>
