@@ -4,7 +4,6 @@ using System.Configuration.Install;
 using System.ComponentModel;
 using System.ServiceProcess;
 using quaviVia.Installer;
-using BrivedorCC;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
