@@ -36,7 +36,6 @@ namespace DevExpress.Utils
     }
 
     public FlyoutPanelOptions Options { get; private set; }
-    public bool IsPopupOpen { get { return Visible; } }
 
     public Control OwnerControl
     {

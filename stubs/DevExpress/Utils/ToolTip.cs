@@ -10,12 +10,9 @@ namespace DevExpress.Utils
   /// <summary>What a tooltip shows and for which object under the mouse.</summary>
   public class ToolTipControlInfo
   {
-    public ToolTipControlInfo() { }
     public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
-    public ToolTipControlInfo(object obj, string text, string title) : this(obj, text) { Title = title; }
     public object Object { get; set; }
     public string Text { get; set; }
-    public string Title { get; set; }
   }
 
   public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
@@ -56,11 +53,6 @@ namespace DevExpress.Utils
       control.MouseLeave += (s, e) => { lastObject = null; toolTip.Hide(control); };
     }
 
-    public void RemoveClientControl(Control control)
-    {
-      control.MouseMove -= Client_MouseMove;
-    }
-
     void Client_MouseMove(object sender, MouseEventArgs e)
     {
       Control control = (Control)sender;
@@ -74,22 +66,7 @@ namespace DevExpress.Utils
       }
       if (Equals(args.Info.Object, lastObject)) return;
       lastObject = args.Info.Object;
-      toolTip.ToolTipTitle = args.Info.Title ?? "";
       toolTip.Show(args.Info.Text, control, e.Location.X + 12, e.Location.Y + 18, AutoPopDelay > 0 ? AutoPopDelay : 5000);
-    }
-
-    /// <summary>Shows a text as tooltip at a screen point.</summary>
-    public void ShowHint(string text, Point screenPoint)
-    {
-      Form form = Form.ActiveForm;
-      if (form == null) return;
-      toolTip.Show(text, form, form.PointToClient(screenPoint), AutoPopDelay > 0 ? AutoPopDelay : 5000);
-    }
-
-    public void HideHint()
-    {
-      Form form = Form.ActiveForm;
-      if (form != null) toolTip.Hide(form);
     }
 
     protected override void Dispose(bool disposing)

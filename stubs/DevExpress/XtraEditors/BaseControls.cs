@@ -20,9 +20,6 @@ namespace DevExpress.XtraEditors
     public void EndInit() { }
 
     public IStyleController StyleController { get; set; }
-    public ToolTipController ToolTipController { get; set; }
-    public string ToolTip { get; set; }
-    public string ToolTipTitle { get; set; }
   }
 
   /// <summary>A control with an Appearance that is applied to it.</summary>
@@ -70,7 +67,6 @@ namespace DevExpress.XtraEditors
     public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
     public event ChangingEventHandler EditValueChanging { add { properties.EditValueChanging += value; } remove { properties.EditValueChanging -= value; } }
     public event ConvertEditValueEventHandler ParseEditValue { add { properties.ParseEditValue += value; } remove { properties.ParseEditValue -= value; } }
-    public event ConvertEditValueEventHandler FormatEditValue { add { properties.FormatEditValue += value; } remove { properties.FormatEditValue -= value; } }
 
     /// <summary>The edited value; setting it raises EditValueChanging (cancellable) then EditValueChanged.</summary>
     [Bindable(true)]
@@ -82,8 +78,6 @@ namespace DevExpress.XtraEditors
 
     /// <summary>The value before the last change.</summary>
     public object OldEditValue { get; private set; }
-    public bool IsModified { get; set; }
-    public string ErrorText { get; set; }
     public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
     /// <summary>Text shown for the current value.</summary>
@@ -109,7 +103,6 @@ namespace DevExpress.XtraEditors
         updating = true;
         try { UpdateInner(); } finally { updating = false; }
       }
-      IsModified = true;
       OnEditValueChanged();
       return true;
     }
@@ -171,10 +164,6 @@ namespace DevExpress.XtraEditors
       if (Controls.Count > 0) Controls[0].Focus();
     }
 
-    public void Reset() { EditValue = null; }
-    public virtual bool DoValidate() { return Validate(); }
-    bool Validate() { CancelEventArgs args = new CancelEventArgs(); OnValidating(args); if (!args.Cancel) OnValidated(EventArgs.Empty); return !args.Cancel; }
-    public virtual void SelectAll() { }
   }
 
   /// <summary>A user control of the suite: a plain UserControl.</summary>
@@ -189,6 +178,5 @@ namespace DevExpress.XtraEditors
   {
     public XtraForm() { Appearance = new AppearanceObject(); Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
     public AppearanceObject Appearance { get; private set; }
-    public bool AllowFormGlass { get; set; }
   }
 }

@@ -41,7 +41,6 @@ namespace DevExpress.XtraEditors
     }
     public AppearanceObject Appearance { get; private set; }
     public IStyleController StyleController { get; set; }
-    public bool AllowHtmlString { get; set; }
 
     public new LabelAutoSizeMode AutoSizeMode
     {
@@ -83,7 +82,6 @@ namespace DevExpress.XtraEditors
     public AppearanceObject Appearance { get; private set; }
     public AppearanceObject AppearanceCaption { get; private set; }
     public IStyleController StyleController { get; set; }
-    public bool ShowCaption { get { return Text.Length > 0; } set { if (!value) Text = ""; } }
     public BorderStyles BorderStyle { get; set; }
     public void BeginInit() { }
     public void EndInit() { }

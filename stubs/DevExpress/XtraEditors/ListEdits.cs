@@ -61,7 +61,6 @@ namespace DevExpress.XtraEditors
     public object GetColumnValue(string fieldName) { return RepositoryItemLookUpEditBase.GetRowValue(GetSelectedDataRow(), fieldName); }
 
     public void ShowPopup() { comboBox.DroppedDown = true; }
-    public void ClosePopup() { comboBox.DroppedDown = false; }
 
     protected override void UpdateInner()
     {

@@ -39,13 +39,8 @@ namespace DevExpress.XtraEditors
       set { EditValue = value; }
     }
 
-    public int SelectionStart { get { return textBox.SelectionStart; } set { textBox.SelectionStart = value; } }
-    public int SelectionLength { get { return textBox.SelectionLength; } set { textBox.SelectionLength = value; } }
-    public string SelectedText { get { return textBox.SelectedText; } set { textBox.SelectedText = value; } }
     public void Select(int start, int length) { textBox.Select(start, length); }
-    public override void SelectAll() { textBox.SelectAll(); }
     public void ScrollToCaret() { textBox.ScrollToCaret(); }
-    public void DeselectAll() { textBox.DeselectAll(); }
 
     protected override void UpdateInner()
     {
@@ -53,7 +48,6 @@ namespace DevExpress.XtraEditors
       textBox.ReadOnly = p.ReadOnly;
       textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
       textBox.PasswordChar = p.PasswordChar;
-      textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
       p.Appearance.ApplyTo(textBox);
       if (p.Appearance.Options.UseTextOptions)
         textBox.TextAlign = p.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center
@@ -62,12 +56,9 @@ namespace DevExpress.XtraEditors
       if (textBox.Text != text) textBox.Text = text;
     }
 
-    /// <summary>The value as text: FormatEditValue handlers first, then the display format.</summary>
+    /// <summary>The value as text in the display format.</summary>
     protected string FormatValue(object value)
     {
-      ConvertEditValueEventArgs format = new ConvertEditValueEventArgs(value);
-      Properties.RaiseFormatEditValue(this, format);
-      if (format.Handled) return format.Value == null ? "" : format.Value.ToString();
       if (value == null || value == DBNull.Value) return "";
       if (value is string) return (string)value;
       return Properties.DisplayFormat.GetDisplayText(value);

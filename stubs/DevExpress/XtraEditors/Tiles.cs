@@ -77,8 +77,6 @@ namespace DevExpress.XtraEditors
     public TileItemElementCollection Elements { get; private set; }
     public Image Image { get; set; }
     public object Tag { get; set; }
-    public bool UseText { get; set; } = true;
-    public bool UseImage { get; set; } = true;
   }
 
   /// <summary>A clickable tile.</summary>
@@ -111,7 +109,6 @@ namespace DevExpress.XtraEditors
     public bool Checked { get; set; }
     public bool Enabled { get { return enabled; } set { enabled = value; Invalidate(); } }
     public bool Visible { get { return visible; } set { visible = value; Control?.Relayout(); } }
-    public int CurrentFrameIndex { get; set; }
 
     public string Text
     {
@@ -169,7 +166,6 @@ namespace DevExpress.XtraEditors
       SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
       Groups = new TileGroupCollection(this);
       AppearanceItem = new TileItemAppearances();
-      AppearanceGroupText = new AppearanceObject();
       ItemSize = 120;
       ItemPadding = new Padding(8);
       IndentBetweenItems = 8;
@@ -182,7 +178,6 @@ namespace DevExpress.XtraEditors
 
     public TileGroupCollection Groups { get; private set; }
     public TileItemAppearances AppearanceItem { get; private set; }
-    public AppearanceObject AppearanceGroupText { get; private set; }
     public bool AllowDrag { get; set; }
     public bool AllowDragTilesBetweenGroups { get; set; }
     public bool AllowSelectedItem { get; set; }
@@ -222,7 +217,6 @@ namespace DevExpress.XtraEditors
     public void BeginUpdate() { }
     public void EndUpdate() { Relayout(); }
     public void SuspendAnimation() { }
-    public void ResumeAnimation() { }
 
     internal void Relayout() { ArrangeTiles(); Invalidate(); }
 
@@ -281,7 +275,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The visible tile at a point, or null.</summary>
-    public TileItem CalcHitItem(Point point)
+    TileItem CalcHitItem(Point point)
     {
       foreach (TileGroup group in Groups)
         foreach (ITileItem entry in group.Items)

@@ -35,12 +35,6 @@ namespace DevExpress.XtraEditors
       set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
     }
 
-    public CheckState CheckState
-    {
-      get { return EditValue == null || EditValue == DBNull.Value ? CheckState.Indeterminate : Checked ? CheckState.Checked : CheckState.Unchecked; }
-      set { EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : null; }
-    }
-
     public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
 
     bool IsChecked(object value)
@@ -79,7 +73,6 @@ namespace DevExpress.XtraEditors
     protected override void UpdateInner()
     {
       checkBox.Text = Properties.Caption;
-      checkBox.ThreeState = Properties.AllowGrayed;
       checkBox.CheckState = EditValue == null || EditValue == DBNull.Value
         ? (Properties.NullStyle == StyleIndeterminate.Unchecked || Properties.NullStyle == StyleIndeterminate.Inactive ? CheckState.Unchecked : CheckState.Indeterminate)
         : Checked ? CheckState.Checked : CheckState.Unchecked;
@@ -264,8 +257,6 @@ namespace DevExpress.XtraEditors
     public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
 
     public int Position { get { return EditValue == null || EditValue == DBNull.Value ? 0 : Convert.ToInt32(EditValue); } set { EditValue = value; } }
-    public void Increment(int value) { Position += value; }
-    public void PerformStep() { Position += Properties.Step; }
 
     protected override void UpdateInner()
     {

@@ -80,8 +80,6 @@ namespace DevExpress.XtraLayout
       }
     }
 
-    public bool IsHidden { get { return !IsVisible; } }
-
     public void BeginInit() { }
     public void EndInit() { Changed(); }
 
@@ -122,12 +120,6 @@ namespace DevExpress.XtraLayout
     Control control;
     Label captionLabel;
 
-    public LayoutControlItem() { }
-    public LayoutControlItem(LayoutControl layoutControl, Control control) : this()
-    {
-      Control = control;
-      layoutControl?.Root?.AddItem(this);
-    }
 
     public Control Control
     {
@@ -217,7 +209,6 @@ namespace DevExpress.XtraLayout
   public class EmptySpaceItem : BaseLayoutItem
   {
     public EmptySpaceItem() { TextVisible = false; }
-    public EmptySpaceItem(LayoutControlGroup parent) : this() { parent?.AddItem(this); }
   }
 
   /// <summary>A bar between items; the stand-in keeps it at its designed width.</summary>
@@ -265,7 +256,7 @@ namespace DevExpress.XtraLayout
 
     internal LayoutControl RootOwner { set { ownerRoot = value; } }
 
-    public void AddItem(BaseLayoutItem item)
+    internal void AddItem(BaseLayoutItem item)
     {
       if (item.Parent != null && item.Parent != this) item.Parent.RemoveItem(item);
       if (!Items.Contains(item)) Items.AddCore(item);
@@ -273,14 +264,7 @@ namespace DevExpress.XtraLayout
       Changed();
     }
 
-    public LayoutControlItem AddItem(string text, Control control)
-    {
-      LayoutControlItem item = new LayoutControlItem { Text = text, Control = control };
-      AddItem(item);
-      return item;
-    }
-
-    public void RemoveItem(BaseLayoutItem item)
+    internal void RemoveItem(BaseLayoutItem item)
     {
       Items.RemoveCore(item);
       if (item.Parent == this) item.Parent = null;

@@ -15,6 +15,5 @@ namespace DevExpress.XtraLayout.Utils
     public int Bottom { get; set; }
     public int Width { get { return Left + Right; } }
     public int Height { get { return Top + Bottom; } }
-    public static Padding Empty { get { return new Padding(0); } }
   }
 }

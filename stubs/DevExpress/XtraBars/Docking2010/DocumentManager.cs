@@ -161,7 +161,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     public int RowIndex { get; set; }
     public int ColumnIndex { get; set; }
     public int RowSpan { get; set; } = 1;
-    public int ColumnSpan { get; set; } = 1;
     public int Width { get; set; }
     public int Height { get; set; }
     public bool IsMaximized { get; internal set; }
@@ -180,7 +179,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
   {
     readonly WidgetView view;
     internal WidgetViewController(WidgetView view) { this.view = view; }
-    public void Maximize(Document document) { view.SetMaximized(document, true); }
     public void Restore(Document document) { view.SetMaximized(document, false); }
   }
 
@@ -265,7 +263,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
         Document doc = d as Document;
         if (doc == null) continue;
         rows = Math.Max(rows, doc.RowIndex + Math.Max(1, doc.RowSpan));
-        columns = Math.Max(columns, doc.ColumnIndex + Math.Max(1, doc.ColumnSpan));
+        columns = Math.Max(columns, doc.ColumnIndex + 1);
       }
       Rectangle area = container.DisplayRectangle;
       foreach (Control c in container.Controls)
@@ -292,7 +290,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
           int x = area.X, y = area.Y, w = 0, h = 0;
           for (int i = 0; i < doc.ColumnIndex; i++) x += widths[i];
           for (int i = 0; i < doc.RowIndex; i++) y += heights[i];
-          for (int i = doc.ColumnIndex; i < Math.Min(columns, doc.ColumnIndex + Math.Max(1, doc.ColumnSpan)); i++) w += widths[i];
+          for (int i = doc.ColumnIndex; i < Math.Min(columns, doc.ColumnIndex + 1); i++) w += widths[i];
           for (int i = doc.RowIndex; i < Math.Min(rows, doc.RowIndex + Math.Max(1, doc.RowSpan)); i++) h += heights[i];
           bounds = new Rectangle(x, y, w, h);
         }

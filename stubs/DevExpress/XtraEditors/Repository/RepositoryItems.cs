@@ -44,7 +44,6 @@ namespace DevExpress.XtraEditors.Repository
     public event EventHandler EditValueChanged;
     public event ChangingEventHandler EditValueChanging;
     public event ConvertEditValueEventHandler ParseEditValue;
-    public event ConvertEditValueEventHandler FormatEditValue;
 
     public event System.Windows.Forms.KeyEventHandler KeyDown;
     public event System.Windows.Forms.KeyEventHandler KeyUp;
@@ -67,7 +66,6 @@ namespace DevExpress.XtraEditors.Repository
     internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
     internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
     internal void RaiseParseEditValue(object sender, ConvertEditValueEventArgs e) { ParseEditValue?.Invoke(sender, e); }
-    internal void RaiseFormatEditValue(object sender, ConvertEditValueEventArgs e) { FormatEditValue?.Invoke(sender, e); }
 
     public string Name { get; set; }
     public bool AutoHeight { get; set; }
@@ -109,12 +107,8 @@ namespace DevExpress.XtraEditors.Repository
     public MaskProperties Mask { get; private set; }
     public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
     public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
-    public bool UseSystemPasswordChar { get; set; }
     public DefaultBoolean AllowNullInput { get; set; }
-    public CharacterCasing CharacterCasing { get; set; }
   }
-
-  public enum CharacterCasing { Normal, Upper, Lower }
 
   public class RepositoryItemMemoEdit : RepositoryItemTextEdit
   {
@@ -150,7 +144,6 @@ namespace DevExpress.XtraEditors.Repository
   public class RepositoryItemPopupBase : RepositoryItemButtonEdit
   {
     public Size PopupFormSize { get; set; }
-    public bool ShowPopupCloseButton { get; set; }
     public event ClosedEventHandler Closed;
     internal void RaiseClosed(object sender) { Closed?.Invoke(sender, new ClosedEventArgs(PopupCloseMode.Normal)); }
   }
@@ -161,7 +154,6 @@ namespace DevExpress.XtraEditors.Repository
     public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(); Items.Changed += (s, e) => OnPropertiesChanged(); DropDownRows = 7; }
     public ComboBoxItemCollection Items { get; private set; }
     public int DropDownRows { get; set; }
-    public bool AutoComplete { get; set; }
   }
 
   public class ComboBoxItemCollection : List<object>
@@ -233,12 +225,8 @@ namespace DevExpress.XtraEditors.Repository
   public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
   {
     protected override BaseEdit CreateEditorCore() { return new LookUpEdit(); }
-    public RepositoryItemLookUpEdit() { Columns = new LookUpColumnInfoCollection(); ShowHeader = true; }
+    public RepositoryItemLookUpEdit() { Columns = new LookUpColumnInfoCollection(); }
     public LookUpColumnInfoCollection Columns { get; private set; }
-    public bool ShowHeader { get; set; }
-    public bool ShowFooter { get; set; }
-    public bool ShowLines { get; set; }
-    public int AutoSearchColumnIndex { get; set; }
   }
 
   public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -248,15 +236,10 @@ namespace DevExpress.XtraEditors.Repository
     {
       CalendarTimeProperties = new RepositoryItemTimeEdit();
       VistaDisplayMode = DefaultBoolean.Default;
-      MinValue = DateTime.MinValue;
-      MaxValue = DateTime.MaxValue;
     }
     public RepositoryItemTimeEdit CalendarTimeProperties { get; private set; }
     public CalendarView CalendarView { get; set; }
     public DefaultBoolean VistaDisplayMode { get; set; }
-    public DefaultBoolean VistaEditTime { get; set; }
-    public DateTime MinValue { get; set; }
-    public DateTime MaxValue { get; set; }
   }
 
   public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
@@ -278,9 +261,6 @@ namespace DevExpress.XtraEditors.Repository
     public StyleIndeterminate NullStyle { get; set; }
     public object ValueChecked { get; set; }
     public object ValueUnchecked { get; set; }
-    public object ValueGrayed { get; set; }
-    public bool AllowGrayed { get; set; }
-    public HorzAlignment GlyphAlignment { get; set; }
     public bool AutoWidth { get; set; }
   }
 
@@ -304,18 +284,11 @@ namespace DevExpress.XtraEditors.Repository
     PictureSizeMode sizeMode;
     public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
     public int ZoomAccelerationFactor { get; set; }
-    public bool ShowMenu { get; set; }
-    public bool ShowZoomSubMenu { get; set; }
-    public HorzAlignment PictureAlignment { get; set; }
   }
 
   public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
   {
     public string Caption { get; set; }
-    public bool SingleClick { get; set; }
-    public Color LinkColor { get; set; }
-    public event EventHandler OpenLink;
-    internal void RaiseOpenLink(object sender) { OpenLink?.Invoke(sender, EventArgs.Empty); }
   }
 
   public class RepositoryItemProgressBar : RepositoryItem
@@ -325,8 +298,6 @@ namespace DevExpress.XtraEditors.Repository
     public int Minimum { get; set; }
     public int Maximum { get; set; }
     public bool ShowTitle { get; set; }
-    public bool PercentView { get; set; } = true;
-    public int Step { get; set; } = 10;
   }
 
   /// <summary>A label under a track bar tick.</summary>
