@@ -525,7 +525,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       AllowUserToResizeRows = false;
       BackgroundColor = SystemColors.Window;
       BorderStyle = BorderStyle.None;
-      EditMode = DataGridViewEditMode.EditOnEnter;
+      EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
       BuildColumns();
     }
 
