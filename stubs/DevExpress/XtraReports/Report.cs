@@ -558,7 +558,7 @@ namespace DevExpress.XtraReports.UI
     public float RenderContinuous(List<ReportPageItem> items, float x, float y, float width)
     {
       float top = y;
-      foreach (Band band in Sequence().ToList())
+      foreach (Band band in Sequence())
       {
         List<ReportPageItem> bandItems = new List<ReportPageItem>();
         ActivateAndRender(band, bandItems, x, y, out float height);
@@ -601,7 +601,7 @@ namespace DevExpress.XtraReports.UI
       };
       newPage();
 
-      foreach (Band band in Sequence().ToList())
+      foreach (Band band in Sequence())
       {
         List<ReportPageItem> items = new List<ReportPageItem>();
         ActivateAndRender(band, items, 0, 0, out float height);
