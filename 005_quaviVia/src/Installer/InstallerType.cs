@@ -5,7 +5,6 @@ namespace quaviVia.Installer
     /// </summary>
     public enum InstallerType
     {
-        Install = 1,
         Patch = 2
     }
 
