@@ -65,8 +65,15 @@ namespace DevExpress.XtraBars.Navigation
     internal TileNavPane Owner { get; set; }
     internal Rectangle Bounds { get; set; }
 
+    public NavButton()
+    {
+      Appearance = new AppearanceObject();
+      Appearance.Changed += (s, e) => Owner?.Invalidate();
+    }
+
     public event NavElementClickEventHandler ElementClick;
 
+    public AppearanceObject Appearance { get; private set; }
     public string Name { get; set; }
     public object Tag { get; set; }
     public string Caption { get { return caption; } set { caption = value ?? ""; Owner?.Invalidate(); } }
@@ -157,7 +164,8 @@ namespace DevExpress.XtraBars.Navigation
         bool hot = button == hover && button.Enabled;
         if (hot && !AppearanceHovered.BackColor.IsEmpty)
           using (Brush brush = new SolidBrush(AppearanceHovered.BackColor)) g.FillRectangle(brush, button.Bounds);
-        Color fore = hot && !AppearanceHovered.ForeColor.IsEmpty ? AppearanceHovered.ForeColor : Appearance.ForeColor.IsEmpty ? Color.White : Appearance.ForeColor;
+        Color fore = hot && !AppearanceHovered.ForeColor.IsEmpty ? AppearanceHovered.ForeColor
+          : !button.Appearance.ForeColor.IsEmpty ? button.Appearance.ForeColor : Appearance.ForeColor.IsEmpty ? Color.White : Appearance.ForeColor;
         int x = button.Bounds.X + ButtonPadding.Left;
         if (button.Glyph != null)
         {
@@ -165,7 +173,7 @@ namespace DevExpress.XtraBars.Navigation
           g.DrawImage(button.Glyph, new Rectangle(x, button.Bounds.Y + (button.Bounds.Height - size) / 2, size, size));
           x += size + 6;
         }
-        using (Brush brush = new SolidBrush(button.Enabled || button.Alignment != NavButtonAlignment.Right ? fore : Color.Gray))
+        using (Brush brush = new SolidBrush(fore))
         using (StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center })
           g.DrawString(button.Caption, Font, brush, new RectangleF(x, button.Bounds.Y, button.Bounds.Right - x, button.Bounds.Height), format);
       }
