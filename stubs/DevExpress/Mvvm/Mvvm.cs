@@ -10,7 +10,6 @@ namespace DevExpress.Mvvm
   public interface IServiceContainer
   {
     void RegisterService(object service);
-    void UnregisterService(object service);
     T GetService<T>() where T : class;
   }
 
@@ -33,9 +32,8 @@ namespace DevExpress.Mvvm
   public class ServiceContainer : IServiceContainer
   {
     readonly List<object> services = new List<object>();
-    readonly object owner;
-
-    public ServiceContainer(object owner) { this.owner = owner; }
+    /// <summary>A container for the services of a view model.</summary>
+    public ServiceContainer(object owner) { }
 
     public void RegisterService(object service)
     {
@@ -43,16 +41,12 @@ namespace DevExpress.Mvvm
       services.Add(service);
     }
 
-    public void UnregisterService(object service) { services.Remove(service); }
-
-    /// <summary>The service of that type, else the parent view model's.</summary>
+    /// <summary>The last registered service of that type, or null.</summary>
     public T GetService<T>() where T : class
     {
       for (int i = services.Count - 1; i >= 0; i--)
         if (services[i] is T) return (T)services[i];
-      ISupportParentViewModel child = owner as ISupportParentViewModel;
-      ISupportServices parent = child == null ? null : child.ParentViewModel as ISupportServices;
-      return parent == null || parent == owner ? null : parent.ServiceContainer.GetService<T>();
+      return null;
     }
   }
 }
