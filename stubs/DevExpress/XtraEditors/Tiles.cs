@@ -79,10 +79,12 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
   }
 
-  /// <summary>A clickable tile.</summary>
+  /// <summary>A clickable tile; once its animation starts it shows its frames in turn.</summary>
   public class TileItem : Component, ITileItem
   {
     bool enabled = true, visible = true;
+    int frameIndex;
+    Timer frameTimer;
 
     public TileItem()
     {
@@ -91,7 +93,7 @@ namespace DevExpress.XtraEditors
       AppearanceItem = new TileItemAppearances();
     }
 
-    internal TileGroup Group { get; set; }
+    public TileGroup Group { get; internal set; }
     internal TileControl Control { get { return Group == null ? null : Group.Control; } }
     internal Rectangle Bounds { get; set; }
 
@@ -116,6 +118,40 @@ namespace DevExpress.XtraEditors
       set { if (Elements.Count == 0) Elements.Add(new TileItemElement()); Elements[0].Text = value; }
     }
 
+    /// <summary>The frame shown now (the first until the animation moves on).</summary>
+    public TileItemFrame CurrentFrame { get { return Frames.Count == 0 ? null : Frames[frameIndex % Frames.Count]; } }
+
+    /// <summary>Milliseconds each frame stays.</summary>
+    public int FrameAnimationInterval
+    {
+      get { return frameTimer == null ? 3000 : frameTimer.Interval; }
+      set { if (frameTimer == null) frameTimer = new Timer(); frameTimer.Interval = Math.Max(1, value); }
+    }
+
+    /// <summary>Starts showing the frames in turn.</summary>
+    public void StartAnimation()
+    {
+      if (Frames.Count == 0) return;
+      if (frameTimer == null) frameTimer = new Timer { Interval = 3000 };
+      frameTimer.Tick -= FrameTimer_Tick;
+      frameTimer.Tick += FrameTimer_Tick;
+      frameTimer.Start();
+    }
+
+    internal bool Animating { get { return frameTimer != null && frameTimer.Enabled; } }
+
+    void FrameTimer_Tick(object sender, EventArgs e)
+    {
+      frameIndex = (frameIndex + 1) % Math.Max(1, Frames.Count);
+      Invalidate();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && frameTimer != null) frameTimer.Dispose();
+      base.Dispose(disposing);
+    }
+
     internal void Invalidate() { Control?.Invalidate(); }
     internal void RaiseItemClick() { ItemClick?.Invoke(this, new TileItemEventArgs(this)); }
     internal void RaiseItemDoubleClick() { ItemDoubleClick?.Invoke(this, new TileItemEventArgs(this)); }
@@ -134,7 +170,7 @@ namespace DevExpress.XtraEditors
   public class TileGroup : Component
   {
     public TileGroup() { Items = new TileItemCollection(this); }
-    internal TileControl Control { get; set; }
+    public TileControl Control { get; internal set; }
     public TileItemCollection Items { get; private set; }
     public string Name { get; set; }
     public string Text { get; set; }
@@ -346,7 +382,10 @@ namespace DevExpress.XtraEditors
       using (Brush brush = new SolidBrush(back)) g.FillRectangle(brush, item.Bounds);
       Rectangle content = new Rectangle(item.Bounds.X + ItemPadding.Left, item.Bounds.Y + ItemPadding.Top,
         item.Bounds.Width - ItemPadding.Horizontal, item.Bounds.Height - ItemPadding.Vertical);
-      List<TileItemElement> elements = item.Elements.Count > 0 || item.Frames.Count == 0 ? item.Elements : item.Frames[0].Elements;
+      List<TileItemElement> elements = item.Animating || item.Elements.Count == 0 && item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
+      Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
+      if (frameImage != null)
+        g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
       foreach (TileItemElement element in elements)
       {
         if (element.Image != null)

@@ -86,6 +86,7 @@ namespace DevExpress.XtraBars.Alerter
     }
 
     public AlertInfo Info { get; private set; }
+    public double OpacityLevel { get { return Opacity; } set { Opacity = value; } }
 
     protected override bool ShowWithoutActivation { get { return true; } }
 

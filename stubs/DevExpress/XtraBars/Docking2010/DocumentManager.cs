@@ -110,8 +110,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 namespace DevExpress.XtraBars.Docking2010.Views.Widget
 {
-  public enum LayoutMode { Table, TableLayout, Columns, FlowLayout, StackLayout }
-  public enum LengthUnitType { Star, Percent, Relative, Pixel, Pixels, Auto }
+  public enum LayoutMode { Table, TableLayout, Columns, Custom }
+  public enum LengthUnitType { Star, Percent, Relative, Pixel, Pixels, Absolute }
 
   public class Length
   {
@@ -213,7 +213,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     public WidgetViewDocumentProperties DocumentProperties { get; private set; }
     public WidgetViewController Controller { get; private set; }
     public StackGroupRoot RootContainer { get; private set; }
-    public bool AllowDocumentStateChangeAnimation { get; set; }
+    public DefaultBoolean AllowDocumentStateChangeAnimation { get; set; }
 
     protected override BaseDocument CreateDocument()
     {
@@ -232,6 +232,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
       if (maximize) document.RaiseMaximized(); else document.RaiseRestored();
     }
 
+    static bool IsFixed(Length length)
+    {
+      return length.UnitType == LengthUnitType.Pixel || length.UnitType == LengthUnitType.Pixels || length.UnitType == LengthUnitType.Absolute;
+    }
+
     static int[] Share(IList<TableDefinition> definitions, int count, int total)
     {
       int[] lengths = new int[count];
@@ -240,14 +245,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
       for (int i = 0; i < count; i++)
       {
         Length length = i < definitions.Count ? definitions[i].Length : new Length();
-        if (length.UnitType == LengthUnitType.Pixel || length.UnitType == LengthUnitType.Pixels) { lengths[i] = (int)length.UnitValue; fixedTotal += lengths[i]; }
+        if (IsFixed(length)) { lengths[i] = (int)length.UnitValue; fixedTotal += lengths[i]; }
         else weights += length.UnitValue > 0 ? length.UnitValue : 1;
       }
       int spare = Math.Max(0, total - fixedTotal);
       for (int i = 0; i < count; i++)
       {
         Length length = i < definitions.Count ? definitions[i].Length : new Length();
-        if (length.UnitType != LengthUnitType.Pixel && length.UnitType != LengthUnitType.Pixels)
+        if (!IsFixed(length))
           lengths[i] = (int)(spare * (length.UnitValue > 0 ? length.UnitValue : 1) / weights);
       }
       return lengths;
