@@ -47,7 +47,7 @@ namespace telbeZo.Models.Login {
             String strVersion = String.Empty;
 
             try {
-                strVersion = Conversion.ToString(Models.Settings.DbSettings.GetSettings(SettingsType.NEW_VER_BASE_STATION, false));
+                strVersion = Conversion.ToString(Models.Settings.DbSettings.GetSettings(SettingsType.SoftwareVersionCCNew, false));
             }
             catch {
                 strVersion = String.Empty;
@@ -143,7 +143,7 @@ namespace telbeZo.Models.Login {
 
             KillFFMpeg();
             string systemDir = Environment.GetFolderPath(Environment.SpecialFolder.System);
-            string msiPath = PathSettingsExt.GetSettings(PathSettings.BRIVEDOR_PATCH) + newVersion + "\\brivedorSetupBaseStation.msi";
+            string msiPath = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + newVersion + "\\brivedorSetupBaseStation.msi";
             Process process = new Process();
             process.EnableRaisingEvents = false;
             process.StartInfo.FileName = systemDir + @"\msiexec.exe";
@@ -169,7 +169,7 @@ namespace telbeZo.Models.Login {
         private static bool CheckPatchFolder(string newVersion) {
             // The patch setting is used as a prefix with no separator added, so it must end with a
             // backslash.
-            string patch = PathSettingsExt.GetSettings(PathSettings.BRIVEDOR_PATCH) + newVersion + "\\";
+            string patch = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + newVersion + "\\";
             if (!Directory.Exists(patch)) {
                 return false;
             }

@@ -27,7 +27,7 @@ namespace telbeZo.Modules.Attachments {
     /// <summary>
     /// Interaction logic for UCAttachment.
     /// </summary>
-    public partial class UCAttachments : quaviVia.DevExpressEx.UCStandardFlyout {
+    public partial class UCAttachments : telbeZo.Modules.UCStandardFlyout {
 
         #region Declarations
 
@@ -240,7 +240,7 @@ namespace telbeZo.Modules.Attachments {
                     if (saveLocation.Length > 0 && saveLocation[saveLocation.Length - 1] != '\\') saveLocation = saveLocation + "\\";
                 } else {
 
-                    saveLocation = PathSettingsExt.GetSettings(PathSettings.attachmentTempFolder);
+                    saveLocation = PathSettingsExt.GetSettings(PathSettings.TempDocumentsFolder);
                 }
                 #endregion
 
