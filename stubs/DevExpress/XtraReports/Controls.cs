@@ -110,6 +110,13 @@ namespace DevExpress.XtraReports.UI
       control.Parent = null;
       return true;
     }
+
+    /// <summary>Moves a control to a position in the collection.</summary>
+    public void SetChildIndex(XRControl control, int index)
+    {
+      if (!base.Remove(control)) return;
+      Insert(Math.Max(0, Math.Min(index, Count)), control);
+    }
   }
 
   /// <summary>Base of every report element: place, size, style, bindings and the BeforePrint event.</summary>

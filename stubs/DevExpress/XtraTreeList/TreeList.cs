@@ -26,6 +26,7 @@ namespace DevExpress.XtraTreeList.Columns
     public bool AllowSize { get; set; } = true;
     public bool AllowSort { get; set; } = true;
     public bool ReadOnly { get; set; }
+    public bool FixedWidth { get; set; }
     public bool ShowInCustomizationForm { get; set; } = true;
   }
 
@@ -225,6 +226,7 @@ namespace DevExpress.XtraTreeList
     public AppearanceObject Preview { get; } = new AppearanceObject();
     public AppearanceObject GroupButton { get; } = new AppearanceObject();
     public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+    public AppearanceObject GroupFooter { get; } = new AppearanceObject();
   }
 
   /// <summary>A tree of nodes with column values, shown by a TreeView.</summary>

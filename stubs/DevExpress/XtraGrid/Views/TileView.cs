@@ -86,6 +86,7 @@ namespace DevExpress.XtraGrid.Views.Tile
   public class TileViewOptionsBehavior
   {
     public bool Editable { get; set; }
+    public bool ReadOnly { get; set; }
     public bool AllowSmoothScrolling { get; set; }
   }
 
