@@ -180,7 +180,14 @@ namespace DevExpress.XtraGrid
 
     void BoundList_ListChanged(object sender, ListChangedEventArgs e)
     {
-      if (initCount == 0 && mainView != null) mainView.RefreshData();
+      ColumnView view = mainView as ColumnView;
+      if (initCount == 0 && view != null) view.MarkDataChanged();
+    }
+
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      (mainView as ColumnView)?.EnsureData();
     }
 
     /// <summary>The list of rows the data source and data member give.</summary>

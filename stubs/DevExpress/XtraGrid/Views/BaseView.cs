@@ -76,6 +76,7 @@ namespace DevExpress.XtraGrid.Views.Base
     string findFilterText = "";
     bool activeFilterEnabled = true;
     bool refreshing;
+    bool dataDirty;
 
     public ColumnView()
     {
@@ -109,10 +110,21 @@ namespace DevExpress.XtraGrid.Views.Base
     internal IList DataList { get { return list; } }
 
     /// <summary>Number of data rows shown (after filtering).</summary>
-    public virtual int RowCount { get { return rows.Count; } }
-    public int DataRowCount { get { return rows.Count; } }
+    public virtual int RowCount { get { EnsureData(); return rows.Count; } }
+    public int DataRowCount { get { EnsureData(); return rows.Count; } }
 
-    public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
+    public bool IsDataRow(int rowHandle) { EnsureData(); return rowHandle >= 0 && rowHandle < rows.Count; }
+
+    /// <summary>Notes that the data source changed; the rows are read again once, on next use.</summary>
+    internal void MarkDataChanged()
+    {
+      if (dataDirty) return;
+      dataDirty = true;
+      Control display = DisplayControl;
+      if (display.IsHandleCreated) display.BeginInvoke(new MethodInvoker(EnsureData));
+    }
+
+    internal void EnsureData() { if (dataDirty && !refreshing) RefreshData(); }
     public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
     public virtual bool IsGroupRow(int rowHandle) { return false; }
 
@@ -122,6 +134,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Row handle of a data source index, or InvalidRowHandle when it is not shown.</summary>
     public int GetRowHandle(int listSourceIndex)
     {
+      EnsureData();
       int handle = rows.IndexOf(listSourceIndex);
       return handle < 0 ? GridControl.InvalidRowHandle : handle;
     }
@@ -142,6 +155,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public override void RefreshData()
     {
       if (IsUpdateLocked || refreshing) return;
+      dataDirty = false;
       refreshing = true;
       try
       {
@@ -356,7 +370,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public int FocusedRowHandle
     {
-      get { return focusedRowHandle; }
+      get { EnsureData(); return focusedRowHandle; }
       set { SetFocusedRowHandle(value, false); }
     }
 
@@ -389,6 +403,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Handles of the selected data rows, in row order.</summary>
     public int[] GetSelectedRows()
     {
+      EnsureData();
       return Enumerable.Range(0, rows.Count).Where(h => selection.Contains(rows[h])).ToArray();
     }
 
