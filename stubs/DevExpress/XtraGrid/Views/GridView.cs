@@ -151,6 +151,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     readonly Dictionary<string, bool> expanded = new Dictionary<string, bool>();
     readonly List<string> groupKeys = new List<string>();
     bool syncing;
+    bool columnsChanged;
 
     public GridView()
     {
@@ -195,6 +196,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       {
         if (display == null)
         {
+          columnsChanged = false;
           display = new GridDisplay(this);
           HookMouse(display);
         }
@@ -214,6 +216,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal override void OnRowsChanged()
     {
       BuildGroups();
+      if (columnsChanged && display != null)
+      {
+        columnsChanged = false;
+        display.BuildColumns();
+      }
       BuildLines();
     }
 
@@ -327,7 +334,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     #region Drawing side
 
-    internal override void OnColumnsChanged() { display?.BuildColumns(); }
+    /// <summary>Shows the changed columns, or once the view's update (its designer init) ends.</summary>
+    internal override void OnColumnsChanged()
+    {
+      if (IsUpdateLocked) { columnsChanged = true; return; }
+      display?.BuildColumns();
+    }
 
     internal override void OnFocusedRowChangedCore()
     {
