@@ -18,8 +18,8 @@ namespace DevExpress.XtraReports.UI
 {
   public class BandCollection : List<Band>
   {
-    readonly XtraReport report;
-    internal BandCollection(XtraReport report) { this.report = report; }
+    readonly XtraReportBase report;
+    internal BandCollection(XtraReportBase report) { this.report = report; }
     public new void Add(Band band) { report.Controls.Add(band); base.Add(band); }
     public void AddRange(Band[] bands) { foreach (Band band in bands) Add(band); }
   }
@@ -40,11 +40,10 @@ namespace DevExpress.XtraReports.UI
   public class BottomMarginBand : Band { }
   public class GroupFooterBand : Band { }
 
-  /// <summary>A band printing its own DataMember's rows (printed here once, as a plain band).</summary>
-  public class DetailReportBand : Band
+  /// <summary>A report inside a report: its bands are printed over its own data after each detail row.</summary>
+  public class DetailReportBand : XtraReportBase
   {
-    public object DataSource { get; set; }
-    public string DataMember { get; set; }
+    public int Level { get; set; }
   }
 
   /// <summary>A field the rows are grouped by, and its order.</summary>
@@ -237,8 +236,44 @@ namespace DevExpress.XtraReports.Parameters
 
 namespace DevExpress.XtraReports.UI
 {
+  /// <summary>Bands over the rows of a data source: what a report and a detail report share.</summary>
+  public class XtraReportBase : Band
+  {
+    public XtraReportBase()
+    {
+      Bands = new BandCollection(this);
+      ReportPrintOptions = new ReportPrintOptions();
+      DataMember = "";
+      FilterString = "";
+    }
+
+    public BandCollection Bands { get; private set; }
+    public ReportPrintOptions ReportPrintOptions { get; private set; }
+    public object DataSource { get; set; }
+    public string DataMember { get; set; }
+    public object DataAdapter { get; set; }
+    public string FilterString { get; set; }
+
+    /// <summary>The renderer printing these bands now; its row is the current row.</summary>
+    internal ReportRenderer ActiveRenderer { get; set; }
+
+    /// <summary>Value of a field in the row being printed.</summary>
+    public object GetCurrentColumnValue(string columnName)
+    {
+      return ActiveRenderer == null ? null : ActiveRenderer.GetCurrentValue(columnName);
+    }
+
+    public T GetCurrentColumnValue<T>(string columnName)
+    {
+      object value = GetCurrentColumnValue(columnName);
+      return value == null || value == DBNull.Value ? default(T) : (T)Convert.ChangeType(value, typeof(T));
+    }
+
+    public object GetCurrentRow() { return ActiveRenderer == null ? null : ActiveRenderer.CurrentRow; }
+  }
+
   /// <summary>A report: bands of controls printed over the rows of its data source.</summary>
-  public class XtraReport : Band
+  public class XtraReport : XtraReportBase
   {
     Margins margins = new Margins(100, 100, 100, 100);
     PaperKind paperKind = PaperKind.Letter;
@@ -247,24 +282,14 @@ namespace DevExpress.XtraReports.UI
 
     public XtraReport()
     {
-      Bands = new BandCollection(this);
       Parameters = new ParameterCollection();
-      ReportPrintOptions = new ReportPrintOptions();
       ExportOptions = new ExportOptions();
       PrintingSystem = new PrintingSystem();
-      DataMember = "";
-      FilterString = "";
     }
 
-    public BandCollection Bands { get; private set; }
     public ParameterCollection Parameters { get; private set; }
-    public ReportPrintOptions ReportPrintOptions { get; private set; }
     public ExportOptions ExportOptions { get; private set; }
     public PrintingSystem PrintingSystem { get; private set; }
-    public object DataSource { get; set; }
-    public string DataMember { get; set; }
-    public object DataAdapter { get; set; }
-    public string FilterString { get; set; }
     public string Version { get; set; }
     public string DisplayName { get; set; }
     public Margins Margins { get { return margins; } set { margins = value ?? new Margins(); } }
@@ -287,23 +312,6 @@ namespace DevExpress.XtraReports.UI
       }
       return width ? size.Width : size.Height;
     }
-
-    /// <summary>The renderer printing the report now; its row is the current row.</summary>
-    internal ReportRenderer ActiveRenderer { get; set; }
-
-    /// <summary>Value of a field in the row being printed.</summary>
-    public object GetCurrentColumnValue(string columnName)
-    {
-      return ActiveRenderer == null ? null : ActiveRenderer.GetCurrentValue(columnName);
-    }
-
-    public T GetCurrentColumnValue<T>(string columnName)
-    {
-      object value = GetCurrentColumnValue(columnName);
-      return value == null || value == DBNull.Value ? default(T) : (T)Convert.ChangeType(value, typeof(T));
-    }
-
-    public object GetCurrentRow() { return ActiveRenderer == null ? null : ActiveRenderer.CurrentRow; }
 
     /// <summary>The pages of the last document made.</summary>
     public List<ReportPage> Pages { get { return PrintingSystem.Pages; } }
@@ -386,13 +394,13 @@ namespace DevExpress.XtraReports.UI
   /// <summary>Lays a report out: bands in order, groups, a detail band per row, bindings, events, pages.</summary>
   internal class ReportRenderer
   {
-    readonly XtraReport report;
+    readonly XtraReportBase report;
     readonly IList rows;
     List<int> groupRows = new List<int>();
     int current = -1;
     static readonly Graphics measure = CreateMeasureGraphics();
 
-    public ReportRenderer(XtraReport report)
+    public ReportRenderer(XtraReportBase report)
     {
       this.report = report;
       rows = GetList(report.DataSource, report.DataMember);
@@ -497,6 +505,7 @@ namespace DevExpress.XtraReports.UI
     float RenderBand(Band band, List<ReportPageItem> items, float x, float y)
     {
       if (band == null || !band.Visible || !band.RaiseBeforePrint() || !band.Visible) return -1;
+      if (band is DetailReportBand) return new ReportRenderer((DetailReportBand)band).RenderContinuous(items, x, y, 0);
       return band.HeightF + RenderChildren(band, items, x, y);
     }
 
@@ -512,7 +521,11 @@ namespace DevExpress.XtraReports.UI
       if (rows == null || rows.Count == 0)
       {
         int count = rows == null ? 1 : report.ReportPrintOptions.DetailCountOnEmptyDataSource;
-        for (int i = 0; i < count; i++) yield return detail;
+        for (int i = 0; i < count; i++)
+        {
+          yield return detail;
+          foreach (DetailReportBand detailReport in report.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level)) yield return detailReport;
+        }
       }
       else
       {
@@ -536,6 +549,7 @@ namespace DevExpress.XtraReports.UI
             yield return groupBands[g];
           }
           yield return detail;
+          foreach (DetailReportBand detailReport in report.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level)) yield return detailReport;
         }
       }
       yield return FindBand<ReportFooterBand>();
@@ -580,6 +594,7 @@ namespace DevExpress.XtraReports.UI
     /// <summary>The report laid out into pages, page header and footer on each.</summary>
     public List<ReportPage> BuildPages()
     {
+      XtraReport report = (XtraReport)this.report;
       SizeF pageSize = new SizeF(report.PageWidth, report.PageHeight);
       Margins margins = report.Margins;
       PageHeaderBand pageHeader = FindBand<PageHeaderBand>();
