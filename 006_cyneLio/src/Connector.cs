@@ -2924,7 +2924,7 @@ namespace cyneLio
         /// </summary>
         private void WriteDeadlock()
         {
-            var tipo = SettingsType.SyncDataDeadlocks.ToString();
+            var tipo = SettingsType.SyncDeadlock.ToString();
 
             var parameters = new List<object>();
             parameters.Add(tipo);
@@ -2953,7 +2953,7 @@ namespace cyneLio
             mapProvider = serverMapProvider;
 
             var parameters = new List<object>();
-            parameters.Add(SettingsType.SyncDataMapProvider.ToString());
+            parameters.Add(SettingsType.MapProvider.ToString());
             parameters.Add(mapProvider);
             parameters.Add(DBNull.Value);
 

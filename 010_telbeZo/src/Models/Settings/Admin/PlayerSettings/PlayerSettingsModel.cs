@@ -52,9 +52,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             Line["show_inside_movie_alarm"] = pSettings.GetInsideMovie(X1EventType.Alarm);
             Line["show_inside_movie_periodic"] = pSettings.GetInsideMovie(X1EventType.Periodic);
             Line["show_inside_movie_speed"] = pSettings.GetInsideMovie(X1EventType.Speed);
-            Line["show_inside_movie_cont_recording"] = pSettings.GetInsideMovie(X1EventType.ContinousRecording);
+            Line["show_inside_movie_cont_recording"] = pSettings.GetInsideMovie(X1EventType.ContinuousRecording);
             Line["show_inside_movie_telematics"] = pSettings.GetInsideMovie(X1EventType.Telematics);
-            Line["show_inside_movie_sdw"] = pSettings.GetInsideMovie(X1EventType.SDWatch);
+            Line["show_inside_movie_sdw"] = pSettings.GetInsideMovie(X1EventType.Sdw);
             Line["show_inside_movie_face_unrecognized"] = pSettings.GetInsideMovie(X1EventType.FaceUnrecognized);
             Line["show_inside_movie_face_recognized"] = pSettings.GetInsideMovie(X1EventType.FaceRecognized);
             Line["show_inside_movie_distractions"] = pSettings.GetInsideMovie(X1EventType.Distractions);
@@ -69,9 +69,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             Line["enable_player_sound_alarm"] = pSettings.GetPlayerSound(X1EventType.Alarm);
             Line["enable_player_sound_periodic"] = pSettings.GetPlayerSound(X1EventType.Periodic);
             Line["enable_player_sound_speed"] = pSettings.GetPlayerSound(X1EventType.Speed);
-            Line["enable_player_sound_cont_recording"] = pSettings.GetPlayerSound(X1EventType.ContinousRecording);
+            Line["enable_player_sound_cont_recording"] = pSettings.GetPlayerSound(X1EventType.ContinuousRecording);
             Line["enable_player_sound_telematics"] = pSettings.GetPlayerSound(X1EventType.Telematics);
-            Line["enable_player_sound_sdw"] = pSettings.GetPlayerSound(X1EventType.SDWatch);
+            Line["enable_player_sound_sdw"] = pSettings.GetPlayerSound(X1EventType.Sdw);
             Line["enable_player_sound_face_unrecognized"] = pSettings.GetPlayerSound(X1EventType.FaceUnrecognized);
             Line["enable_player_sound_face_recognized"] = pSettings.GetPlayerSound(X1EventType.FaceRecognized);
             Line["enable_player_sound_distractions"] = pSettings.GetPlayerSound(X1EventType.Distractions);
@@ -105,9 +105,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             pSettings.SetInsideMovie(Line["show_inside_movie_alarm"], X1EventType.Alarm);
             pSettings.SetInsideMovie(Line["show_inside_movie_periodic"], X1EventType.Periodic);
             pSettings.SetInsideMovie(Line["show_inside_movie_speed"], X1EventType.Speed);
-            pSettings.SetInsideMovie(Line["show_inside_movie_cont_recording"], X1EventType.ContinousRecording);
+            pSettings.SetInsideMovie(Line["show_inside_movie_cont_recording"], X1EventType.ContinuousRecording);
             pSettings.SetInsideMovie(Line["show_inside_movie_telematics"], X1EventType.Telematics);
-            pSettings.SetInsideMovie(Line["show_inside_movie_sdw"], X1EventType.SDWatch);
+            pSettings.SetInsideMovie(Line["show_inside_movie_sdw"], X1EventType.Sdw);
             pSettings.SetInsideMovie(Line["show_inside_movie_face_unrecognized"], X1EventType.FaceUnrecognized);
             pSettings.SetInsideMovie(Line["show_inside_movie_face_recognized"], X1EventType.FaceRecognized);
             pSettings.SetInsideMovie(Line["show_inside_movie_distractions"], X1EventType.Distractions);
@@ -122,9 +122,9 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             pSettings.SetPlayerSound(Line["enable_player_sound_alarm"], X1EventType.Alarm);
             pSettings.SetPlayerSound(Line["enable_player_sound_periodic"], X1EventType.Periodic);
             pSettings.SetPlayerSound(Line["enable_player_sound_speed"], X1EventType.Speed);
-            pSettings.SetPlayerSound(Line["enable_player_sound_cont_recording"], X1EventType.ContinousRecording);
+            pSettings.SetPlayerSound(Line["enable_player_sound_cont_recording"], X1EventType.ContinuousRecording);
             pSettings.SetPlayerSound(Line["enable_player_sound_telematics"], X1EventType.Telematics);
-            pSettings.SetPlayerSound(Line["enable_player_sound_sdw"], X1EventType.SDWatch);
+            pSettings.SetPlayerSound(Line["enable_player_sound_sdw"], X1EventType.Sdw);
             pSettings.SetPlayerSound(Line["enable_player_sound_face_unrecognized"], X1EventType.FaceUnrecognized);
             pSettings.SetPlayerSound(Line["enable_player_sound_face_recognized"], X1EventType.FaceRecognized);
             pSettings.SetPlayerSound(Line["enable_player_sound_distractions"], X1EventType.Distractions);
@@ -137,44 +137,44 @@ namespace telbeZo.Models.Settings.Admin.PlayerSettings
             MainSettings.SnapshotGraphic = Line.GetValue<bool>("include_graphic_snapshot").Value;
 
             //Update to DB
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__DOOR, pSettings.GetInsideMovie(X1EventType.Door).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieDoor, pSettings.GetInsideMovie(X1EventType.Door).ToIntFromBool().ToString(), false);
             // Every flag is stored as the text of its ToIntFromBool result. applyToUser is false,
             // so DbSettings sends DBNull as the user ID.
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SHOCK, pSettings.GetInsideMovie(X1EventType.Shock).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__PANIC, pSettings.GetInsideMovie(X1EventType.Panic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__ALARM, pSettings.GetInsideMovie(X1EventType.Alarm).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__PERIODIC, pSettings.GetInsideMovie(X1EventType.Periodic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SPEED, pSettings.GetInsideMovie(X1EventType.Speed).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__CONTINUOS_RECORDING, pSettings.GetInsideMovie(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__TELEMATICS, pSettings.GetInsideMovie(X1EventType.Telematics).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SDWATCH, pSettings.GetInsideMovie(X1EventType.SDWatch).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__FACE_UNRECOGNIZED, pSettings.GetInsideMovie(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__FACE_RECOGNIZED, pSettings.GetInsideMovie(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__DISTRACTIONS, pSettings.GetInsideMovie(X1EventType.Distractions).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__COVERED_CAMERA, pSettings.GetInsideMovie(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.VIDEO_INSIDE_MOVIE__SEATBELT,  pSettings.GetInsideMovie(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieShock, pSettings.GetInsideMovie(X1EventType.Shock).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMoviePanic, pSettings.GetInsideMovie(X1EventType.Panic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieAlarm, pSettings.GetInsideMovie(X1EventType.Alarm).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMoviePeriodic, pSettings.GetInsideMovie(X1EventType.Periodic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSpeed, pSettings.GetInsideMovie(X1EventType.Speed).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieContRecording, pSettings.GetInsideMovie(X1EventType.ContinuousRecording).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieTelematics, pSettings.GetInsideMovie(X1EventType.Telematics).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSdw, pSettings.GetInsideMovie(X1EventType.Sdw).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieFaceUnrecognized, pSettings.GetInsideMovie(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieFaceRecognized, pSettings.GetInsideMovie(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieDistractions, pSettings.GetInsideMovie(X1EventType.Distractions).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieCoveredCamera, pSettings.GetInsideMovie(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.ShowInsideMovieSeatbelt,  pSettings.GetInsideMovie(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
 
             // Each UpdateSettings call is a separate procedure call, and its result is not
             // checked. A failing write does not stop the writes after it, and the earlier ones
             // stay stored.
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__DOOR, pSettings.GetPlayerSound(X1EventType.Door).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__SHOCK, pSettings.GetPlayerSound(X1EventType.Shock).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__PANIC, pSettings.GetPlayerSound(X1EventType.Panic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__ALARM, pSettings.GetPlayerSound(X1EventType.Alarm).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__PERIODIC, pSettings.GetPlayerSound(X1EventType.Periodic).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__SPEED, pSettings.GetPlayerSound(X1EventType.Speed).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__CONTINUOS_RECORDING, pSettings.GetPlayerSound(X1EventType.ContinousRecording).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__TELEMATICS, pSettings.GetPlayerSound(X1EventType.Telematics).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__FACE_UNRECOGNIZED, pSettings.GetPlayerSound(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__FACE_RECOGNIZED, pSettings.GetPlayerSound(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__DISTRACTIONS, pSettings.GetPlayerSound(X1EventType.Distractions).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__COVERED_CAMERA, pSettings.GetPlayerSound(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.PLAY_SOUND__SEATBELT, pSettings.GetPlayerSound(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundDoor, pSettings.GetPlayerSound(X1EventType.Door).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundShock, pSettings.GetPlayerSound(X1EventType.Shock).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundPanic, pSettings.GetPlayerSound(X1EventType.Panic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundAlarm, pSettings.GetPlayerSound(X1EventType.Alarm).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundPeriodic, pSettings.GetPlayerSound(X1EventType.Periodic).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundSpeed, pSettings.GetPlayerSound(X1EventType.Speed).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundContRecording, pSettings.GetPlayerSound(X1EventType.ContinuousRecording).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundTelematics, pSettings.GetPlayerSound(X1EventType.Telematics).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundFaceUnrecognized, pSettings.GetPlayerSound(X1EventType.FaceUnrecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundFaceRecognized, pSettings.GetPlayerSound(X1EventType.FaceRecognized).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundDistractions, pSettings.GetPlayerSound(X1EventType.Distractions).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundCoveredCamera, pSettings.GetPlayerSound(X1EventType.CoveredCamera).ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.EnablePlayerSoundSeatbelt, pSettings.GetPlayerSound(X1EventType.Seatbelt).ToIntFromBool().ToString(), false);
 
             // Read back from MainSettings after the assignment above, so the database gets the
             // value just taken from the row.
-            DbSettings.UpdateSettings(SettingsType.SNAPSHOT__MAP, MainSettings.SnapshotMap.ToIntFromBool().ToString(), false);
-            DbSettings.UpdateSettings(SettingsType.SNAPSHOT__GRAPH, MainSettings.SnapshotGraphic.ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.SnapshotMap, MainSettings.SnapshotMap.ToIntFromBool().ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.SnapshotGraphic, MainSettings.SnapshotGraphic.ToIntFromBool().ToString(), false);
         }
     }
 }
