@@ -1,4 +1,4 @@
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace quaviVia.Controls
 {
@@ -10,7 +10,7 @@ namespace quaviVia.Controls
     {
         public string Text { get; set; }
         public string Name { get; set; }
-        public MouseEventHandler MouseEventHandler { get; set; }
+        public TileItemClickEventHandler MouseEventHandler { get; set; }
         public bool Visible { get; set; } = true;
     }
 }

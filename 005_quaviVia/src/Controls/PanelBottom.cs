@@ -60,7 +60,8 @@ namespace quaviVia.Controls
                 button.Enabled = enabled;
                 if (info.MouseEventHandler != null)
                 {
-                    button.MouseClick += info.MouseEventHandler;
+                    TileItemClickEventHandler handler = info.MouseEventHandler;
+                    button.Click += (s, e) => handler(button, new TileItemEventArgs());
                 }
                 Controls.Add(button);
                 if (info.Name != null) buttons[info.Name] = button;

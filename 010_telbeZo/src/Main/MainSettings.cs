@@ -42,7 +42,7 @@ namespace telbeZo.Main
         public static bool SnapshotGraphic;
         public static bool AutoPlayEvents;
         public static bool EnableSnapToRoad;
-        public static MapProviders MapProvider = MapProviders.GoogleMaps;
+        public static MapProviders MapProvider = MapProviders.Google;
         public static bool ActivateSpeedEvents;
         public static int MinTriggerSpeedEventsMiles;
         public static int MinTriggerSpeedEventsKm;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using DevExpress.XtraPrinting.Native;
 using System.IO;
 using System.Collections.Generic;
 using System.Data;

@@ -25,7 +25,7 @@ namespace telbeZo.Models.Nomenclator
         {
             get
             {
-                if (nomenclatorType == NomenclatorType.Group)
+                if (nomenclatorType == NomenclatorType.Department)
                 {
                     return "Group/department";
                 }
@@ -41,7 +41,7 @@ namespace telbeZo.Models.Nomenclator
         {
             get
             {
-                if (nomenclatorType == NomenclatorType.Group)
+                if (nomenclatorType == NomenclatorType.Department)
                 {
                     return "Groups/departments";
                 }

@@ -6,13 +6,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using telbeZo.Common;
-using telbeZo.DocumentMethods;
 using telbeZo.Models.Attachments;
-using telbeZo.Models.Contact;
-using telbeZo.Models.FixtureLink;
 using quaviVia;
 using quaviVia.Settings;
-using quaviVia.ViewSettings;
 using System;
 using System.Windows.Forms;
 

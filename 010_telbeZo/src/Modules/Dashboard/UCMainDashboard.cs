@@ -552,7 +552,7 @@ namespace telbeZo.Modules.Dashboard
                 if (GlobalSettings.C_IS_BASE_STATION)
                 {
                     bool isCCAdmin = MainSettings.GetUserPermission(SoftwareModules.AdminSettings) != UserPermisionType.NoAccess;
-                    module = isCCAdmin ? MainModule.SettingsDashboardAdmin : MainModule.SettingsDashboardSoft;
+                    module = isCCAdmin ? MainModule.SettingsAdmin : MainModule.SettingsDashboard;
                 }
                 else
                 {

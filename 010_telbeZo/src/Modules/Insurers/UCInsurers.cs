@@ -27,12 +27,12 @@ namespace telbeZo.Modules.Insurers
         /// </summary>
         private bool dataLoaded;
         
-        internal WhereClause.SelectionOptions.Selection selection
+        internal Selection selection
         {
             set
             {
                 // Any value other than INSURERS selects the agents tab.
-                if (value == WhereClause.SelectionOptions.Selection.INSURERS)
+                if (value == Selection.Insurer)
                     this.xtraTabControl.SelectedTabPage = this.xtraTabPage_Insurers;
                 else
                     this.xtraTabControl.SelectedTabPage = this.xtraTabPage_Agents;
@@ -321,7 +321,7 @@ namespace telbeZo.Modules.Insurers
             UpdateStatus status;
             if (this.model.SaveInsurer(out status))
             {
-                if (status != UpdateStatus.OK)
+                if (status != UpdateStatus.UpdateOk)
                 {
                     // The wait form is closed before the message box so it does not stay over the
                     // warning.
@@ -360,7 +360,7 @@ namespace telbeZo.Modules.Insurers
             int insurerID = Conversion.ToInteger(this.lookUpEdit_insurer_id.EditValue, 0);
             if (this.model.SaveAgent(insurerID, out status))
             {
-                if (status != UpdateStatus.OK)
+                if (status != UpdateStatus.UpdateOk)
                 {
                     WaitManager.CloseForm();
                     string message = CommonStrings.GetOptimisticUpdateMessage("agent", status == UpdateStatus.Modified);

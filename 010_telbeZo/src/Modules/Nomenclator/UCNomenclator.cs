@@ -221,17 +221,17 @@ namespace telbeZo.Modules.Nomenclator
             if (this.ValidateNomenclator())
             {
                 WaitManager.ShowForm();
-                UpdateStatus status;
+                telbeZo.UpdateStatus status;
                 if (this.model.SaveNomenclator(out status))
                 {
                     // Another user changed or removed the entry first; the wait form is closed so
                     // the warning is not hidden behind it.
-                    if (status != UpdateStatus.Ok)
+                    if (status != telbeZo.UpdateStatus.UpdateOk)
                     {
                         WaitManager.CloseForm();
-                        string optimisticUpdateMessage = CommonStrings.GetOptimisticUpdateMessage("record", status == UpdateStatus.Modified);
+                        string optimisticUpdateMessage = CommonStrings.GetOptimisticUpdateMessage("record", status == telbeZo.UpdateStatus.Modified);
                         MessageBox.Show(optimisticUpdateMessage, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        if (status == UpdateStatus.Deleted)
+                        if (status == telbeZo.UpdateStatus.Deleted)
                         {
                             // The entry is gone, so the editor falls back to add-new mode before
                             // reloading.

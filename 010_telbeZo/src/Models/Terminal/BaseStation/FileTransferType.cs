@@ -5,6 +5,7 @@ namespace telbeZo.Models.Terminal.BaseStation
     /// </summary>
     enum FileTransferType
     {
+        None = -1,
         Event = 0,
         EventImage,
         DvrEvent,

@@ -95,7 +95,7 @@ namespace telbeZo.Models.Terminal.Main
         internal bool LaunchInstaller(out string message)
         {
             message = string.Empty;
-            string msiPath = PathSettingsExt.GetSettings(PathSettings.BRIVEDOR_PATCH) + newVersion + "\\brivedorSetupTerminal.msi";
+            string msiPath = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + newVersion + "\\brivedorSetupTerminal.msi";
             if (!File.Exists(msiPath))
             {
                 message = "The installer of the version " + newVersion + " was not found !";

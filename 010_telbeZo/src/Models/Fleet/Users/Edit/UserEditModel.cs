@@ -138,9 +138,9 @@ namespace telbeZo.Models.Fleet.Users.Edit
                 {
                     // A new user starts with these defaults: the SuperAdmin account type, the
                     // "USA" country and the Driver person type.
-                    UserLine["user_accout_type"] = (int)PersonAccountType.SuperAdmin;
+                    UserLine["user_accout_type"] = (int)UserAccountType.AdminUser;
                     UserLine["country"] = "USA";
-                    UserLine["user_type"] = (int)PersonType.Driver;
+                    UserLine["user_type"] = (int)UserType.Driver;
                 }
 
                 // The loaded e-mail is kept so IsEmailUnique can skip the checks when it was not
@@ -418,8 +418,8 @@ namespace telbeZo.Models.Fleet.Users.Edit
                 dbParams.Add(loadParams.userID.Value);
             }
 
-            dbParams.Add(UserLine.GetValue<int>("user_type", (int)PersonType.Driver).Value);
-            dbParams.Add(UserLine.GetValue<int>("user_accout_type", (int)PersonAccountType.Driver).Value);
+            dbParams.Add(UserLine.GetValue<int>("user_type", (int)UserType.Driver).Value);
+            dbParams.Add(UserLine.GetValue<int>("user_accout_type", (int)UserAccountType.DriverUser).Value);
             dbParams.Add(UserLine.GetText("email"));
             dbParams.Add(UserLine.GetText("password"));
 
@@ -862,7 +862,7 @@ namespace telbeZo.Models.Fleet.Users.Edit
             {
                 // A null or unconvertible result defaults to 1, which counts as "not unique". Only
                 // an explicit 0 means unique.
-                int result = mySqlCommand.ExecuteScalar().ToInteger(defaultValue: 1);
+                int result = mySqlCommand.ExecuteScalar().ToInteger(defValue: 1);
                 isEmailUnique = result == 0;
             }
             catch (Exception e)

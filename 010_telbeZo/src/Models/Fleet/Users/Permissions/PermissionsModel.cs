@@ -110,8 +110,8 @@ namespace telbeZo.Models.Fleet.Users.Permissions
 
             // A null account type falls back to SuperAdmin, so an unknown type counts as not a
             // plain user.
-            var userType = AccountSource.Rows[0].GetValue<Int32>("user_accout_type", (int)UserAccoutType.SuperAdmin);
-            return userType != (int)UserAccoutType.SuperAdmin;
+            var userType = AccountSource.Rows[0].GetValue<Int32>("user_accout_type", (int)UserAccountType.AdminUser);
+            return userType != (int)UserAccountType.AdminUser;
         }
 
         /// <summary>

@@ -461,7 +461,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             // The title is required only when mandatory fields are switched on and the person is a
             // driver in reports.
             if (MainSettings.ActivateFleetMandatoryFields &&
-                Conversion.ToInteger(radioGroup_bind_user_type.EditValue, 0) == (Int32)UserType.Driver_In_Reports &&
+                Conversion.ToInteger(radioGroup_bind_user_type.EditValue, 0) == (Int32)UserType.Driver &&
                 Conversion.ToString(comboBoxEdit_bind_title.EditValue) == string.Empty)
             {
                 message = "Please select the title !";
@@ -490,7 +490,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
                   (MainSettings.UserAccountType == UserAccountType.AdminUser ||
                    MainSettings.UserAccountType == UserAccountType.BrivedorUser) &&
                   (Conversion.ToInteger(this.radioGroup_bind_user_type.EditValue, 0) !=
-                   (Int32) UserType.Driver_In_Reports)
+                   (Int32) UserType.Driver)
                 ))
             {
                 if (
@@ -501,7 +501,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
 
             //department
             if (
-                Conversion.ToInteger(this.radioGroup_bind_user_type.EditValue, 0) == (Int32) UserType.Driver_In_Reports &&
+                Conversion.ToInteger(this.radioGroup_bind_user_type.EditValue, 0) == (Int32) UserType.Driver &&
                 !MainSettings.IsVisibleOutsideGroup(SoftwareModules.FleetManager))
             {
                 if (
@@ -511,7 +511,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             }
 
             //location user account
-            if (Conversion.ToInteger(this.radioGroup_bind_user_accout_type.EditValue, 0) == (int) UserAccountType.Location)
+            if (Conversion.ToInteger(this.radioGroup_bind_user_accout_type.EditValue, 0) == (int) UserAccountType.LocationUser)
             {
                 var msg = "You have setup a location user account. " + Environment.NewLine;
                 msg += "Please select the location for this person !";
@@ -522,7 +522,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             //group/department user account
             if (
                 Conversion.ToInteger(this.radioGroup_bind_user_accout_type.EditValue, 0) ==
-                (int) UserAccountType.Group_or_Department)
+                (int) UserAccountType.DepartmentUser)
             {
                 var msg = "You have setup a group/department user account. " + Environment.NewLine;
                 msg += "Please select the group/department for this person !";
@@ -532,7 +532,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
 
             //mandatory - driver
             if (MainSettings.ActivateFleetMandatoryFields &&
-                Conversion.ToInteger(radioGroup_bind_user_type.EditValue, 0) == (Int32) UserType.Driver_In_Reports)
+                Conversion.ToInteger(radioGroup_bind_user_type.EditValue, 0) == (Int32) UserType.Driver)
             {
                 if (!Validation.ValidateTextEdit(this.dateEdit_bind_birthdate, "Please enter the birth date !"))
                     return false;
@@ -597,7 +597,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             var userType = Conversion.ToInteger(radioGroup_bind_user_type.EditValue, 0);
 
             // The asterisks here must match the checks in ValidateForm, which enforce them.
-            if (userType == (Int32)UserType.Driver_In_Reports)
+            if (userType == (Int32)UserType.Driver)
             {
                 this.layoutControlItem_Title.Text = "Title *";
                 this.layoutControlItem_Birthdate.Text = "Birth date *";
@@ -622,13 +622,13 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             {
                 this.layoutControlItem_Location.Text = "Location *";
             }
-            else if (userAccountType == (Int32)UserAccountType.Location)
+            else if (userAccountType == (Int32)UserAccountType.LocationUser)
             {
                 this.layoutControlItem_Location.Text = "Location *";
             }
             else
             {
-                if (Conversion.ToInteger(this.radioGroup_bind_user_type.EditValue, 0) == (Int32)UserType.Driver_In_Reports)
+                if (Conversion.ToInteger(this.radioGroup_bind_user_type.EditValue, 0) == (Int32)UserType.Driver)
                 {
                     this.layoutControlItem_Location.Text = "Location *";
                 }
@@ -644,7 +644,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             {
                 this.layoutControlItem_Group.Text = "Group/department *";
             }
-            else if (userAccountType == (Int32)UserAccountType.Group_or_Department)
+            else if (userAccountType == (Int32)UserAccountType.DepartmentUser)
             {
                 this.layoutControlItem_Group.Text = "Group/department *";
             }
@@ -686,7 +686,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
 
                 // An optimistic-concurrency conflict. When the row was modified elsewhere, it is
                 // reloaded to show the current data. Any other non-Ok status leaves the screen.
-                if (saveStatus != UpdateStatus.Ok)
+                if (saveStatus != UpdateStatus.UpdateOk)
                 {
                     WaitManager.CloseForm();
 

@@ -36,7 +36,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
             if (!Validation.ValidateLookupEditWithKey(lookUpEdit_bind_weight_id, "weight_id", "Please select the weight for this vehicle !"))
                 return false;
 
-            if (Conversion.ToDecimal(lookUpEdit_bind_gforce_value.EditValue) == 0)
+            if (Conversion.ToDecimal(lookUpEdit_bind_gforce_value.EditValue, 0) == 0)
             {
                 MessageBox.Show("Please select the G-Force value for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 lookUpEdit_bind_gforce_value.Focus();
@@ -49,7 +49,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (!Validation.ValidateTextEdit(textEdit_bind_vehicle_vin, "Please enter the vehicle identification number (VIN#) !"))
                     return false;
 
-                if (Conversion.ToInteger(comboBoxEdit_bind_vehicle_year.EditValue) == 0)
+                if (Conversion.ToInteger(comboBoxEdit_bind_vehicle_year.EditValue, 0) == 0)
                 {
                     MessageBox.Show("Please select the year for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     comboBoxEdit_bind_vehicle_year.Focus();
@@ -59,7 +59,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (!Validation.ValidateLookupEditWithKey(lookUpEdit_bind_fuel_type_id, "type_id", "Please select the fuel type for this vehicle !"))
                     return false;
 
-                if (Conversion.ToInteger(comboBoxEdit_bind_cilinders.EditValue) == 0)
+                if (Conversion.ToInteger(comboBoxEdit_bind_cilinders.EditValue, 0) == 0)
                 {
                     MessageBox.Show("Please select the number of cylinders for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     comboBoxEdit_bind_cilinders.Focus();
@@ -69,7 +69,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (!Validation.ValidateTextEdit(textEdit_bind_engine_capacity, "Please enter the engine capacity for this vehicle !"))
                     return false;
 
-                if (Conversion.ToInteger(textEdit_bind_engine_capacity.EditValue) <= 0)
+                if (Conversion.ToInteger(textEdit_bind_engine_capacity.EditValue, 0) <= 0)
                 {
                     MessageBox.Show("Please enter a valid engine capacity for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textEdit_bind_engine_capacity.Focus();
@@ -98,13 +98,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
             }
 
             bool completeDriverList = true;
-            int assignationType = Conversion.ToInteger(radioGroup_bind_vehicle_assignation_type.EditValue, (int)VehicleAssignationType.PublicPool);
+            int assignationType = Conversion.ToInteger(radioGroup_bind_vehicle_assignation_type.EditValue, (int)VehicleAssignationType.AnyDriver);
 
-            if (assignationType == (int)VehicleAssignationType.ByDriver || assignationType == (int)VehicleAssignationType.ByTask)
+            if (assignationType == (int)VehicleAssignationType.SingleDriver || assignationType == (int)VehicleAssignationType.MoreDrivers)
             {
                 foreach (DataRow dr in model.VehicleDriversSource.Rows)
                 {
-                    if (Conversion.ToInteger(dr["driver_id"]) == 0 || Conversion.ToDateTime(dr["assigned_date_start"]) == DateTime.MinValue ||
+                    if (Conversion.ToInteger(dr["driver_id"], 0) == 0 || Conversion.ToDateTime(dr["assigned_date_start"]) == DateTime.MinValue ||
                         Conversion.ToDateTime(dr["assigned_date_end"]) == DateTime.MinValue)
                     {
                         completeDriverList = false;
@@ -133,8 +133,8 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 
             if (checkEdit_bind_unused.Checked)
             {
-                bool anyDeviceOlderGeneration      = Conversion.ToInteger(lookUpEdit_bind_device_id.EditValue) != 0;
-                bool anyDeviceNewGeneration        = Conversion.ToInteger(lookUpEdit_bind_device_id_d4.EditValue) != 0;
+                bool anyDeviceOlderGeneration      = Conversion.ToInteger(lookUpEdit_bind_device_id.EditValue, 0) != 0;
+                bool anyDeviceNewGeneration        = Conversion.ToInteger(lookUpEdit_bind_device_id_d4.EditValue, 0) != 0;
 
                 if (anyDeviceOlderGeneration || anyDeviceNewGeneration)
                 {
@@ -168,7 +168,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (cpe != null)
                     cpe(model.loadParams.vehicleID);
 
-                if (optimisticLockStatus != UpdateStatus.Ok)
+                if (optimisticLockStatus != UpdateStatus.UpdateOk)
                 {
                     WaitManager.CloseForm();
 

@@ -28,7 +28,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             if (loadingData) return;
 
             LookUpEdit weightRecord = (sender as LookUpEdit);
-            decimal gforceValue = Conversion.ToDecimal(weightRecord.GetColumnValue("gforce_value"));
+            decimal gforceValue = Conversion.ToDecimal(weightRecord.GetColumnValue("gforce_value"), 0);
 
             // A zero g-force value leaves the current one in place, so a weight row without one
             // does not clear the editor.
@@ -142,11 +142,11 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
                 // first, second with second.
                 if (lue.Name == lookUpEdit_bind1_insurer_first_agent_id.Name)
                 {
-                    insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_first_id.EditValue);
+                    insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_first_id.EditValue, 0);
                 }
                 else if (lue.Name == lookUpEdit_bind1_insurer_second_agent_id.Name)
                 {
-                    insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_second_id.EditValue);
+                    insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_second_id.EditValue, 0);
                 }
 
                 var item = (lue.Properties.DataSource as DataView);
@@ -190,13 +190,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             else if (sb.Name == btnInsurerAgentFirst.Name)
             {
                 // The agent dialog gets the insurer currently picked on the same side.
-                insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_first_id.EditValue);
+                insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_first_id.EditValue, 0);
                 agentID = 0;
                 ucInsurers.selection = Selection.Agent;
             }
             else if (sb.Name == btnInsurerAgentSecond.Name)
             {
-                insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_second_id.EditValue);
+                insurerID = Conversion.ToInteger(lookUpEdit_bind1_insurer_second_id.EditValue, 0);
                 agentID = 0;
                 ucInsurers.selection = Selection.Agent;
             }
