@@ -1,6 +1,5 @@
 using quaviVia.ExternalComponents;
 using cyneLio.Sync;
-using cyneLio.Database;
 
 namespace cyneLio.Sync
 {

@@ -2,7 +2,6 @@ using quaviVia;
 using quaviVia.ExternalComponents;
 using quaviVia.Settings;
 using cyneLio.Sync;
-using cyneLio.Database;
 using cyneLio.Util;
 
 namespace cyneLio.Sync

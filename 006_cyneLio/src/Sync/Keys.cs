@@ -7,7 +7,6 @@ using quaviVia.ExternalComponents;
 using quaviVia.Settings;
 using cyneLio.Sync;
 using cyneLio.Util;
-using cyneLio.Database;
 
 namespace cyneLio.Sync
 {
