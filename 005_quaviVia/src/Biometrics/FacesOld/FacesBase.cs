@@ -84,7 +84,7 @@ namespace quaviVia.Biometrics.FacesOld
 
         protected NBiometricClient engine;
 
-        FacesLicense license;
+        Faces.License license;
 
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace quaviVia.Biometrics.FacesOld
             this.engine.BiometricTypes = NBiometricType.Face;
             this.engine.UseDeviceManager = useDeviceManager;
             this.engine.Initialize();
-            license = new FacesLicense();
+            license = new Faces.License();
         }
 
         public bool GetLicense()

@@ -5,9 +5,9 @@ using Neurotec.Licensing;
 using Neurotec.Biometrics;
 using Neurotec.Biometrics.Client;
 
-namespace quaviVia.Biometrics.FacesOld
+namespace quaviVia.Biometrics.Faces
 {
-    class FacesLicense : IDisposable
+    public class License : IDisposable
     {
         /// <summary>
         /// Comma-separated; each component is obtained and released under this one string.
@@ -16,7 +16,7 @@ namespace quaviVia.Biometrics.FacesOld
         public string Error { get { return error; } }
         string error;
 
-        public FacesLicense()
+        public License()
         {
         }
 
