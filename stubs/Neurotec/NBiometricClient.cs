@@ -22,7 +22,7 @@ namespace Neurotec.Biometrics
     public class NSubject : IDisposable
     {
         public NFace Face { get; } = new NFace();
-        public byte[] Template { get; internal set; }
+        public byte[] Template { get; set; }
 
         public void Dispose()
         {

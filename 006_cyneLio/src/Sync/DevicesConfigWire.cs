@@ -1,5 +1,4 @@
 using quaviVia.ExternalComponents;
-using quaviVia.Utils;
 
 namespace cyneLio.Sync
 {

@@ -1,7 +1,6 @@
 using Devart.Data.MySql;
 using System.Data.SqlClient;
 using quaviVia.ExternalComponents;
-using quaviVia.Shared;
 
 namespace cyneLio.Sync
 {

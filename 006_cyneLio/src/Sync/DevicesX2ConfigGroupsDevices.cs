@@ -1,6 +1,5 @@
 using Devart.Data.MySql;
 using System.Data.SqlClient;
-using quaviVia.Shared;
 using quaviVia.ExternalComponents;
 
 namespace cyneLio.Sync
