@@ -4,7 +4,7 @@ using quaviVia.DatabaseSql;
 namespace cyneLio.BackupStuff
 {
     /// <summary>
-    /// Clears the deadlock flag (SyncDataDeadlocks) once it has been up for an hour, so the terminals service reacts to it once (Sync_Terminal_Deadlock).
+    /// Lowers the deadlock flag the sync raised, once per backup cycle, after the terminals service had the time to see it (Sync_Terminal_Deadlock).
     /// </summary>
     internal class TerminalDeadlock
     {
