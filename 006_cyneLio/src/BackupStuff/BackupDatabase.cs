@@ -12,7 +12,7 @@ namespace cyneLio.BackupStuff
 {
     /// <summary>
     /// Weekly copy of the local database: the rows Sync_Backup_Database returns are written with
-    /// their schema to Backup\database_yyyyMMdd.xml and, when UploadDatabase is on, uploaded to the
+    /// their schema to the export folder as database_yyyyMMdd.xml and, when UploadDatabase is on, uploaded to the
     /// database storage under /database/ftpLocationID/.
     /// </summary>
     internal class BackupDatabase : StorageJob
@@ -31,7 +31,7 @@ namespace cyneLio.BackupStuff
             lastError = string.Empty;
 
             string fileName = "database_" + DateTime.Now.ToString("yyyyMMdd") + ".xml";
-            string filePath = PathSettingsExt.GetSettings(PathSettings.Backup) + fileName;
+            string filePath = PathSettingsExt.GetSettings(PathSettings.ExportFolder) + fileName;
             try
             {
                 using (DataSet backup = Database.ExecuteDataSet("Sync_Backup_Database"))
