@@ -1,0 +1,71 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using Devart.Data.MySql;
+using quaviVia.DatabaseSql;
+using quaviVia.ExternalComponents;
+using quaviVia.Settings;
+
+namespace Enterprise.Tests.Sync
+{
+    // The two databases of scripts/create-databases.sh, seen from the tests, and a sync run.
+    static class SyncDb
+    {
+        public const string LogPath = "/var/tmp/cyneLio.log";
+
+        public static object Local(string sql)
+        {
+            Database.SetConnString();
+            return Database.ExecuteScalar(new Query(sql));
+        }
+
+        public static object Central(string sql, params object[] args)
+        {
+            var connection = new MySqlConnectionEx(GlobalSettings.C_DEFAULT_MYSQL_HOST, GlobalSettings.C_DEFAULT_MYSQL_PORT,
+                GlobalSettings.C_DEFAULT_MYSQL_USER, GlobalSettings.C_DEFAULT_MYSQL_PASSWORD, GlobalSettings.C_DEFAULT_MYSQL_DATABASE, true, false, true);
+            string error;
+            if (!connection.TryOpen(out error))
+                throw new Exception(error);
+            try
+            {
+                var command = new MySqlCommand();
+                command.Connection = connection;
+                command.CommandText = sql;
+                for (int i = 0; i < args.Length; i++)
+                    command.Parameters.AddWithValue("p" + i, args[i]);
+                return command.ExecuteScalar();
+            }
+            finally
+            {
+                connection.Close();
+            }
+        }
+
+        // Starts the service's Connector and waits (at most a minute) until done() holds.
+        public static bool RunConnectorUntil(Func<bool> done)
+        {
+            var connector = new cyneLio.Connector();
+            connector.Start();
+            try
+            {
+                var watch = Stopwatch.StartNew();
+                while (watch.Elapsed < TimeSpan.FromSeconds(60))
+                {
+                    if (done())
+                        return true;
+                    Thread.Sleep(500);
+                }
+                return false;
+            }
+            finally
+            {
+                connector.Stop();
+            }
+        }
+
+        public static string NewUid()
+        {
+            return Guid.NewGuid().ToString("N");
+        }
+    }
+}
