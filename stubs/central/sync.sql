@@ -47,11 +47,17 @@ BEGIN
 END
 GO
 
--- CC_Sync_XML_Update(locationUid, node, <ROOT><upd>uid</upd>...</ROOT>): the location took these rows.
+-- CC_Sync_XML_Update(locationUid, node, <ROOT><upd>uid</upd>...</ROOT>): the location took these rows; an
+-- empty list: it took the whole node (kept under the uid '').
 CREATE PROCEDURE CC_Sync_XML_Update(IN p_location_uid CHAR(32), IN p_node VARCHAR(64), IN p_xml LONGTEXT)
 BEGIN
    DECLARE i INT DEFAULT 1;
    DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+
+   IF IFNULL(p_xml, '') = '' THEN
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at) VALUES (p_location_uid, p_node, '', NOW(6))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+   END IF;
 
    WHILE i <= n DO
       INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at)
@@ -154,6 +160,42 @@ GO
 CREATE PROCEDURE CC_EventsRequests_Update(IN p_request_id INT, IN p_remote_path VARCHAR(1000))
 BEGIN
    UPDATE events_requests SET remote_path = p_remote_path, answer_date = NOW() WHERE request_id = p_request_id;
+END
+GO
+
+-- The upload switches (key, value) the central server sets per location (all when location_uid is NULL).
+CREATE TABLE sync_config (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NULL,
+   config_key VARCHAR(50) NOT NULL,
+   config_value VARCHAR(50) NOT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+-- CC_Sync_Config_Get(locationUid): the location's switches when one changed since it took them last.
+CREATE PROCEDURE CC_Sync_Config_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT c.config_key, c.config_value FROM sync_config c
+      WHERE (c.location_uid IS NULL OR c.location_uid = p_location_uid)
+        AND EXISTS (SELECT 1 FROM sync_config m WHERE (m.location_uid IS NULL OR m.location_uid = p_location_uid)
+                       AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'sync_config'
+                                          AND s.uid = '' AND s.delivered_at >= m.modified))
+      ORDER BY c.location_uid IS NOT NULL, c.id;
+END
+GO
+
+-- CC_Events_Del(locationUid, <ROOT><uid>..</uid>...</ROOT>): events deleted at the location are deleted here.
+CREATE PROCEDURE CC_Events_Del(IN p_location_uid CHAR(32), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/uid)'), 0);
+
+   WHILE i <= n DO
+      DELETE FROM events WHERE uid = ExtractValue(p_xml, CONCAT('/ROOT/uid[', i, ']'));
+      SET i = i + 1;
+   END WHILE;
+   SELECT n;
 END
 GO
 CREATE TABLE `departments` (
