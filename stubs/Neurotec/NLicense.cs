@@ -10,12 +10,12 @@ namespace Neurotec.Licensing
         private static readonly List<string> licenses = new List<string>();
 
         /// <summary>
-        /// Keeps the licence text; an empty one is not a licence.
+        /// Keeps the licence text for the licence server; an empty one is left out.
         /// </summary>
         public static void Add(string license)
         {
             if (string.IsNullOrEmpty(license))
-                throw new ArgumentException("Empty licence");
+                return;
 
             lock (licenses)
                 licenses.Add(license);

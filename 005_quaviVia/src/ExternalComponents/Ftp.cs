@@ -59,7 +59,8 @@ namespace quaviVia.ExternalComponents
                     {
                         config.ServiceURL = endpoint;
                         config.ForcePathStyle = true;
-                        config.AuthenticationRegion = regionName;
+                        if (!string.IsNullOrEmpty(regionName))
+                            config.AuthenticationRegion = regionName;
                     }
                     else
                     {
