@@ -1556,3 +1556,136 @@ BEGIN
    SELECT 1;
 END
 GO
+
+-- Custom files the base stations uploaded.
+CREATE TABLE custom_files (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   file_type_uid VARCHAR(64) NULL,
+   file_uid VARCHAR(64) NOT NULL UNIQUE,
+   device_uid VARCHAR(64) NULL,
+   vehicle_uid VARCHAR(64) NULL,
+   driver_uid VARCHAR(64) NULL,
+   record_date_local DATETIME NULL,
+   record_date DATETIME NULL,
+   download_date DATETIME NULL,
+   file_name VARCHAR(255) NOT NULL
+)
+GO
+
+-- CC_CustomFiles_Add(locationUid, fileTypeUid, fileUid, deviceUid, vehicleUid, driverUid, recordDateLocal,
+-- recordDate, downloadDate, fileName): a custom file is in the storage.
+CREATE PROCEDURE CC_CustomFiles_Add(IN p_location_uid CHAR(32), IN p_file_type_uid VARCHAR(64), IN p_file_uid VARCHAR(64), IN p_device_uid VARCHAR(64),
+   IN p_vehicle_uid VARCHAR(64), IN p_driver_uid VARCHAR(64), IN p_record_date_local DATETIME, IN p_record_date DATETIME, IN p_download_date DATETIME,
+   IN p_file_name VARCHAR(255))
+BEGIN
+   INSERT INTO custom_files (location_uid, file_type_uid, file_uid, device_uid, vehicle_uid, driver_uid, record_date_local, record_date, download_date, file_name)
+      VALUES (p_location_uid, p_file_type_uid, p_file_uid, p_device_uid, p_vehicle_uid, p_driver_uid, p_record_date_local, p_record_date, p_download_date, p_file_name)
+      ON DUPLICATE KEY UPDATE file_name = p_file_name;
+   SELECT 1;
+END
+GO
+
+-- Files download points put in the storage for a location (file_type 1 event, 2 GPS).
+CREATE TABLE download_point_files (
+   file_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   source_location_uid CHAR(32) NOT NULL,
+   target_location_uid CHAR(32) NOT NULL,
+   eid VARCHAR(64) NULL,
+   file_type INT NOT NULL,
+   file_path VARCHAR(1000) NOT NULL,
+   file_size BIGINT NULL,
+   upload_seconds INT NULL,
+   ftp_host VARCHAR(255) NULL,
+   download_seconds INT NULL,
+   download_date DATETIME NULL
+)
+GO
+
+-- CC_DownloadPoint_Add(locationUid, targetLocationUid, eventId, uploadType, remotePath, fileSize, uploadTime, ftpHost):
+-- a download point put a file in its storage for the target location.
+CREATE PROCEDURE CC_DownloadPoint_Add(IN p_location_uid CHAR(32), IN p_target_location_uid CHAR(32), IN p_event_id VARCHAR(64), IN p_upload_type INT,
+   IN p_remote_path VARCHAR(1000), IN p_file_size BIGINT, IN p_upload_time INT, IN p_ftp_host VARCHAR(255))
+BEGIN
+   INSERT INTO download_point_files (source_location_uid, target_location_uid, eid, file_type, file_path, file_size, upload_seconds, ftp_host)
+      VALUES (p_location_uid, p_target_location_uid, p_event_id, p_upload_type, p_remote_path, p_file_size, p_upload_time, p_ftp_host);
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+-- CC_DownloadPoint_Get(locationUid): the files waiting for the location, each with the storage of the
+-- download point that put it there (its server settings; the bucket or host the file went to).
+CREATE PROCEDURE CC_DownloadPoint_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT f.file_id, f.file_path, f.file_type, f.eid,
+          IFNULL(s.StorageTypeDownloadPoint, 1) AS StorageTypeDownloadPoint, f.ftp_host AS BucketNameDownloadPoint,
+          s.RegionNameDownloadPoint, s.PasswordDownloadPoint
+      FROM download_point_files f
+      LEFT JOIN locations l ON l.location_uid = f.source_location_uid
+      LEFT JOIN locations_sync_settings s ON s.location_id = l.location_id
+      WHERE f.target_location_uid = p_location_uid AND f.download_date IS NULL;
+END
+GO
+
+-- CC_Sync_XML_By_IDs_Update(locationUid, node, <ROOT><upd ext1 = "seconds">id</upd>...</ROOT>): the location
+-- downloaded these download point files, in so many seconds.
+CREATE PROCEDURE CC_Sync_XML_By_IDs_Update(IN p_location_uid CHAR(32), IN p_node VARCHAR(64), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+
+   WHILE i <= n DO
+      IF p_node = 'events_dp' THEN
+         UPDATE download_point_files SET download_date = NOW(), download_seconds = ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']/@ext1'))
+            WHERE file_id = ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']')) AND target_location_uid = p_location_uid;
+      END IF;
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+-- Software published for the base stations (location_uid NULL: for all): the station's setup (key
+-- 'Software') and the others by key (SoftwareTerminal, ImageLoginControlCenter, Firmware, ...).
+CREATE TABLE software_updates (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NULL,
+   software_key VARCHAR(50) NOT NULL,
+   version VARCHAR(50) NOT NULL,
+   force_install TINYINT NOT NULL DEFAULT 0,
+   applied_from_version VARCHAR(50) NULL
+)
+GO
+
+-- What each location started and finished downloading.
+CREATE TABLE software_updates_log (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   software_key VARCHAR(50) NOT NULL,
+   state CHAR(1) NOT NULL,
+   state_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+)
+GO
+
+-- OP_SoftwareUpdate(locationUid, key, state): 'S' gives the newest version for the location (version, force
+-- flag, applied-from version; the login images only the version), 'F' records the download as finished.
+CREATE PROCEDURE OP_SoftwareUpdate(IN p_location_uid CHAR(32), IN p_key VARCHAR(50), IN p_state CHAR(1))
+BEGIN
+   INSERT INTO software_updates_log (location_uid, software_key, state) VALUES (p_location_uid, p_key, p_state);
+   IF p_state = 'S' THEN
+      IF p_key LIKE 'ImageLogin%' THEN
+         SELECT version FROM software_updates
+            WHERE software_key = p_key AND (location_uid IS NULL OR location_uid = p_location_uid) ORDER BY id DESC LIMIT 1;
+      ELSE
+         SELECT version, force_install, applied_from_version FROM software_updates
+            WHERE software_key = p_key AND (location_uid IS NULL OR location_uid = p_location_uid) ORDER BY id DESC LIMIT 1;
+      END IF;
+   END IF;
+END
+GO
+
+-- CC_V2_SoftwareUpdate(locationUid, state): OP_SoftwareUpdate for the base station's own setup.
+CREATE PROCEDURE CC_V2_SoftwareUpdate(IN p_location_uid CHAR(32), IN p_state CHAR(1))
+BEGIN
+   CALL OP_SoftwareUpdate(p_location_uid, 'Software', p_state);
+END
+GO

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using quaviVia.Settings;
+using Xunit;
+
+namespace Enterprise.Tests.Sync
+{
+    // The file jobs of cyneLio.Connector's events and backup timers, against moto_server (S3) and vsftpd.
+    [Collection("Sync service")]
+    public class SyncFilesTests
+    {
+        const string Location = "0a1b2c3d4e5f60718293a4b5c6d7e8f9";
+
+        [Fact]
+        public void CustomFileIsUploadedRegisteredAndDeleted()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS);
+            string uid = SyncDb.NewUid();
+            string path = SyncStorage.WriteFile(PathSettings.CustomFilesFolder.GetSettings() + "SER1", "\\" + uid + ".txt", "custom");
+            SyncDb.Local("INSERT INTO custom_files (uid, serial_number, file_name, record_date) VALUES ('" + uid + "', 'SER1', '" + uid + ".txt', '2026-01-02 03:04:05')");
+
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM custom_files WHERE uid = '" + uid + "'")) == 1));
+
+            Assert.Equal("custom", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS, "CustomFiles/0/SER1/" + uid + ".txt"));
+            Assert.Equal(uid + ".txt", SyncDb.Central("SELECT file_name FROM custom_files WHERE file_uid = :p0", uid));
+            Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), SyncDb.Central("SELECT record_date FROM custom_files WHERE file_uid = :p0", uid));
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void DownloadPointUploadsEventForItsLocation()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT);
+            string name = SyncDb.NewUid() + ".evt";
+            string path = SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER2", "\\" + name, "event");
+            SyncDb.Local("INSERT INTO download_point_uploads (upload_type, event_id, serial_number, upload_filename, target_location_uid) VALUES ('event', '77', 'SER2', '" + name + "', '" + Location + "')");
+            SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
+            try
+            {
+                Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT uploaded FROM download_point_uploads WHERE upload_filename = '" + name + "'")) == 1));
+            }
+            finally
+            {
+                SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", Location);
+            }
+
+            Assert.Equal("event", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "0/SER2/" + name));
+            Assert.Equal("77", SyncDb.Central("SELECT eid FROM download_point_files WHERE file_path = :p0", "/0/SER2/" + name));
+            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT file_deleted FROM download_point_uploads WHERE upload_filename = '" + name + "'")));
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void NewFirmwareIsDownloadedAndItsVersionSaved()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD);
+            string version = "7." + DateTime.Now.Ticks;
+            SyncStorage.Put(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD, "Firmware/" + version + "/fw.bin", "firmware");
+            SyncDb.Central("INSERT INTO software_updates (software_key, version, force_install) VALUES ('Firmware', :p0, 1)", version);
+
+            Assert.True(SyncDb.RunConnectorUntil(() => version.Equals(SyncDb.Local("SELECT setting_value FROM settings WHERE setting_name = 'FirmwareVersion'"))));
+
+            Assert.Equal("firmware", File.ReadAllText(PathSettings.PatchFolderFirmware.GetSettings() + version + "\\fw.bin"));
+            Assert.Equal("1", SyncDb.Local("SELECT setting_value FROM settings WHERE setting_name = 'ForceInstallFirmwareVersion'"));
+            Assert.Equal("F", SyncDb.Central("SELECT state FROM software_updates_log WHERE software_key = 'Firmware' ORDER BY id DESC LIMIT 1"));
+        }
+
+        [Fact]
+        public void FaceExtractionEndsAtTheRefusedLicence()
+        {
+            int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
+            SyncDb.Local("INSERT INTO users_faces_scheduler (ftp_location_id, company_name, location_name) VALUES (0, 'Fleet Co', 'Depot')");
+            SyncDb.Local("INSERT INTO users_faces_scheduler_events (scheduler_id, event_id, serial_number, event_filename) SELECT MAX(scheduler_id), 5, 'SER3', 'e5.evt' FROM users_faces_scheduler");
+            SyncDb.Local("UPDATE sync_init SET ActivateFaceExtractEvents = 1");
+            try
+            {
+                Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'Face extractor error%'") != null));
+            }
+            finally
+            {
+                SyncDb.Local("UPDATE sync_init SET ActivateFaceExtractEvents = NULL");
+                SyncDb.Local("UPDATE users_faces_scheduler SET finished = 1");
+            }
+
+            string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'Face extractor error%'");
+            Assert.Contains("Unable to initialize the biometric license", error);
+            Assert.Contains("unable to obtain component: Biometrics.FaceExtraction", error);
+            Assert.Equal(0, Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM users_faces_scheduler_events WHERE done = 1")));
+        }
+
+        [Fact]
+        public void FtpStorageRefusingTheLoginIsLogged()
+        {
+            int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
+            string name = SyncDb.NewUid() + ".evt";
+            SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER4", "\\" + name, "event");
+            SyncDb.Local("INSERT INTO download_point_uploads (upload_type, serial_number, upload_filename, target_location_uid) VALUES ('event', 'SER4', '" + name + "', '" + Location + "')");
+            SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
+            SyncDb.Central("INSERT INTO locations_sync_settings (location_id, StorageTypeDownloadPoint, BucketNameDownloadPoint, RegionNameDownloadPoint, PasswordDownloadPoint) " +
+                "SELECT location_id, 0, '127.0.0.1', 'brivedor', 'wrong' FROM locations WHERE location_uid = :p0", Location);
+            try
+            {
+                Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'DownloadPointUpload error%'") != null));
+            }
+            finally
+            {
+                SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", Location);
+                SyncDb.Central("DELETE FROM locations_sync_settings WHERE location_id = (SELECT location_id FROM locations WHERE location_uid = :p0)", Location);
+                SyncDb.Local("UPDATE sync_init SET UseS3DownloadPoint = NULL, FtpHostDownloadPoint = NULL, FtpUserDownloadPoint = NULL, FtpPasswordDownloadPoint = NULL");
+                SyncDb.Local("DELETE FROM download_point_uploads WHERE upload_filename = '" + name + "'");
+            }
+
+            string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'DownloadPointUpload error%'");
+            Assert.Contains("Login incorrect", error);
+        }
+    }
+}
