@@ -17,17 +17,17 @@ namespace Enterprise.Tests.Sync
             Assert.True(SyncDb.RunConnectorUntil(() =>
                 SyncDb.Central("SELECT uid FROM sync_delivered WHERE entity_node = 'vehicles' AND uid = :p0", uid) != null));
 
-            Assert.Equal("AB-123", SyncDb.Local("SELECT plate FROM vehicles WHERE uid = '" + uid + "'"));
-            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT sent FROM vehicles WHERE uid = '" + uid + "'")));
+            Assert.Equal("AB-123", SyncDb.Local("SELECT plate FROM sync_vehicles WHERE uid = '" + uid + "'"));
+            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")));
         }
 
         [Fact]
         public void VehicleWaitingLocallyArrivesCentrallyAndIsMarkedSent()
         {
             string uid = SyncDb.NewUid();
-            SyncDb.Local("INSERT INTO vehicles (uid, name, plate) VALUES ('" + uid + "', 'Van 3', 'CD-456')");
+            SyncDb.Local("INSERT INTO sync_vehicles (uid, name, plate) VALUES ('" + uid + "', 'Van 3', 'CD-456')");
 
-            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM vehicles WHERE uid = '" + uid + "'")) == 1));
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")) == 1));
 
             Assert.Equal("CD-456", SyncDb.Central("SELECT plate FROM vehicles WHERE uid = :p0", uid));
             Assert.Equal("0a1b2c3d4e5f60718293a4b5c6d7e8f9", SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));

@@ -17,9 +17,9 @@ namespace Enterprise.Tests.Sync
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS);
             string uid = SyncDb.NewUid();
             string path = SyncStorage.WriteFile(PathSettings.CustomFilesFolder.GetSettings() + "SER1", "\\" + uid + ".txt", "custom");
-            SyncDb.Local("INSERT INTO custom_files (uid, serial_number, file_name, record_date) VALUES ('" + uid + "', 'SER1', '" + uid + ".txt', '2026-01-02 03:04:05')");
+            SyncDb.Local("INSERT INTO sync_custom_files (uid, serial_number, file_name, record_date) VALUES ('" + uid + "', 'SER1', '" + uid + ".txt', '2026-01-02 03:04:05')");
 
-            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM custom_files WHERE uid = '" + uid + "'")) == 1));
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_custom_files WHERE uid = '" + uid + "'")) == 1));
 
             Assert.Equal("custom", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS, "CustomFiles/0/SER1/" + uid + ".txt"));
             Assert.Equal(uid + ".txt", SyncDb.Central("SELECT file_name FROM custom_files WHERE file_uid = :p0", uid));
@@ -33,11 +33,11 @@ namespace Enterprise.Tests.Sync
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT);
             string name = SyncDb.NewUid() + ".evt";
             string path = SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER2", "\\" + name, "event");
-            SyncDb.Local("INSERT INTO download_point_uploads (upload_type, event_id, serial_number, upload_filename, target_location_uid) VALUES ('event', '77', 'SER2', '" + name + "', '" + Location + "')");
+            SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, event_id, serial_number, upload_filename, target_location_uid) VALUES ('event', '77', 'SER2', '" + name + "', '" + Location + "')");
             SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
             try
             {
-                Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT uploaded FROM download_point_uploads WHERE upload_filename = '" + name + "'")) == 1));
+                Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT uploaded FROM sync_download_point_uploads WHERE upload_filename = '" + name + "'")) == 1));
             }
             finally
             {
@@ -46,7 +46,7 @@ namespace Enterprise.Tests.Sync
 
             Assert.Equal("event", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "0/SER2/" + name));
             Assert.Equal("77", SyncDb.Central("SELECT eid FROM download_point_files WHERE file_path = :p0", "/0/SER2/" + name));
-            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT file_deleted FROM download_point_uploads WHERE upload_filename = '" + name + "'")));
+            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT file_deleted FROM sync_download_point_uploads WHERE upload_filename = '" + name + "'")));
             Assert.False(File.Exists(path));
         }
 
@@ -69,8 +69,8 @@ namespace Enterprise.Tests.Sync
         public void FaceExtractionEndsAtTheRefusedLicence()
         {
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
-            SyncDb.Local("INSERT INTO users_faces_scheduler (ftp_location_id, company_name, location_name) VALUES (0, 'Fleet Co', 'Depot')");
-            SyncDb.Local("INSERT INTO users_faces_scheduler_events (scheduler_id, event_id, serial_number, event_filename) SELECT MAX(scheduler_id), 5, 'SER3', 'e5.evt' FROM users_faces_scheduler");
+            SyncDb.Local("INSERT INTO sync_users_faces_scheduler (ftp_location_id, company_name, location_name) VALUES (0, 'Fleet Co', 'Depot')");
+            SyncDb.Local("INSERT INTO sync_users_faces_scheduler_events (scheduler_id, event_id, serial_number, event_filename) SELECT MAX(scheduler_id), 5, 'SER3', 'e5.evt' FROM sync_users_faces_scheduler");
             SyncDb.Local("UPDATE sync_init SET ActivateFaceExtractEvents = 1");
             try
             {
@@ -79,13 +79,13 @@ namespace Enterprise.Tests.Sync
             finally
             {
                 SyncDb.Local("UPDATE sync_init SET ActivateFaceExtractEvents = NULL");
-                SyncDb.Local("UPDATE users_faces_scheduler SET finished = 1");
+                SyncDb.Local("UPDATE sync_users_faces_scheduler SET finished = 1");
             }
 
             string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'Face extractor error%'");
             Assert.Contains("Unable to initialize the biometric license", error);
             Assert.Contains("unable to obtain component: Biometrics.FaceExtraction", error);
-            Assert.Equal(0, Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM users_faces_scheduler_events WHERE done = 1")));
+            Assert.Equal(0, Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_users_faces_scheduler_events WHERE done = 1")));
         }
 
         [Fact]
@@ -94,7 +94,7 @@ namespace Enterprise.Tests.Sync
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
             string name = SyncDb.NewUid() + ".evt";
             SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER4", "\\" + name, "event");
-            SyncDb.Local("INSERT INTO download_point_uploads (upload_type, serial_number, upload_filename, target_location_uid) VALUES ('event', 'SER4', '" + name + "', '" + Location + "')");
+            SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, serial_number, upload_filename, target_location_uid) VALUES ('event', 'SER4', '" + name + "', '" + Location + "')");
             SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
             SyncDb.Central("INSERT INTO locations_sync_settings (location_id, StorageTypeDownloadPoint, BucketNameDownloadPoint, RegionNameDownloadPoint, PasswordDownloadPoint) " +
                 "SELECT location_id, 0, '127.0.0.1', 'brivedor', 'wrong' FROM locations WHERE location_uid = :p0", Location);
@@ -107,7 +107,7 @@ namespace Enterprise.Tests.Sync
                 SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", Location);
                 SyncDb.Central("DELETE FROM locations_sync_settings WHERE location_id = (SELECT location_id FROM locations WHERE location_uid = :p0)", Location);
                 SyncDb.Local("UPDATE sync_init SET UseS3DownloadPoint = NULL, FtpHostDownloadPoint = NULL, FtpUserDownloadPoint = NULL, FtpPasswordDownloadPoint = NULL");
-                SyncDb.Local("DELETE FROM download_point_uploads WHERE upload_filename = '" + name + "'");
+                SyncDb.Local("DELETE FROM sync_download_point_uploads WHERE upload_filename = '" + name + "'");
             }
 
             string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'DownloadPointUpload error%'");
