@@ -165,36 +165,36 @@ namespace cyneLio.Downloads
                 // Setting values are concatenated directly with the version, so they are expected
                 // to end in a path separator; for example a version of 5.2 gives "<backup
                 // root>5.2\".
-                path = PathSettingsExt.GetSettings(PathSettings.SoftwareControlCenterDownloadBackup) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + version + "\\";
             }
             else if (downloadType == DownloadType.SoftwareT)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.SoftwareTerminalDownload);
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderTerminal);
             }
             else if (downloadType == DownloadType.Firmware)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackup) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmware) + version + "\\";
             }
             else if (downloadType == DownloadType.FirmwareX2)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX2) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX2) + version + "\\";
             }
             else if (downloadType == DownloadType.KernelX2)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.KernelDownloadBackupX2) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderKernelX2) + version + "\\";
             }
             else if (downloadType == DownloadType.FirmwareX3)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX3) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX3) + version + "\\";
             }
             else if (downloadType == DownloadType.AospX3)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.AospDownloadBackupX3) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3) + version + "\\";
             }            
             else
             {
                 // Both login image types share one flat folder, with no version subfolder.
-                path = PathSettingsExt.GetSettings(PathSettings.ImageDownload);
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderMainImages);
             }
 
             // A failure to create the folder is reported through error, not thrown.
@@ -348,23 +348,23 @@ namespace cyneLio.Downloads
                 string backPathRoot = string.Empty;
                 if (downloadType == DownloadType.Firmware)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackup);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmware);
                 }
                 else if (downloadType == DownloadType.FirmwareX2)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX2);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX2);
                 }
                 else if (downloadType == DownloadType.KernelX2)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.KernelDownloadBackupX2);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderKernelX2);
                 }
                 else if (downloadType == DownloadType.FirmwareX3)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.FirmwareDownloadBackupX3);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX3);
                 }
                 else if (downloadType == DownloadType.AospX3)
                 {
-                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.AospDownloadBackupX3);
+                    backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3);
                 }
 
                 string localFolder = backPathRoot + version + "\\";
@@ -468,14 +468,14 @@ namespace cyneLio.Downloads
                 // nothing is stored for Software.
                 if (forceInstall)
                 {
-                    if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersion, serverVersion, out error)) return false;
+                    if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersionCCNew, serverVersion, out error)) return false;
                 }
             }
             else if (downloadType == DownloadType.SoftwareT)
             {
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersionT, serverVersion, out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.SoftwareVersionTerminal, serverVersion, out error)) return false;
                 // The force flag is stored as an integer string.
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeTerminals, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallTerminal, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.ImageLoginCC)
             {
@@ -483,32 +483,32 @@ namespace cyneLio.Downloads
             }
             else if (downloadType == DownloadType.ImageLoginT)
             {
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.LoginImageVersionT, serverVersion, out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.LoginImageVersionTerminal, serverVersion, out error)) return false;
             }
             else if (downloadType == DownloadType.Firmware)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.FirmwareVersion, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeFirmware, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallFirmwareVersion, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.FirmwareX2)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.FirmwareVersionX2, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeFirmwareX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallFirmwareVersionX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.KernelX2)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.KernelVersionX2, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeKernelX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallKernelVersionX2, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.FirmwareX3)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.FirmwareVersionX3, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeFirmwareX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallFirmwareVersionX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
             else if (downloadType == DownloadType.AospX3)
             {
                 if (!Util.SqlSettings.UpdateSettings(SettingsType.AospVersionX3, serverVersion, out error)) return false;
-                if (!Util.SqlSettings.UpdateSettings(SettingsType.UpgradeAospX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
+                if (!Util.SqlSettings.UpdateSettings(SettingsType.ForceInstallAospVersionX3, (Conversion.ToIntFromBool(forceInstall)).ToString(), out error)) return false;
             }
 
             return true;
