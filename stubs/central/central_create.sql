@@ -111,8 +111,1697 @@ GO
 -- ==== sync: 006 sync service ====
 -- (only helper 'sync' edits between this line and its end marker)
 
+-- The rows each location took (by entity node and uid), and when.
+CREATE TABLE sync_delivered (
+   location_uid CHAR(32) NOT NULL,
+   entity_node VARCHAR(64) NOT NULL,
+   uid VARCHAR(64) NOT NULL,
+   delivered_at DATETIME(6) NOT NULL,
+   PRIMARY KEY (location_uid, entity_node, uid)
+)
+GO
 
+-- Rows deleted on the server, to be deleted at the locations (all when location_uid is NULL).
+CREATE TABLE sync_deleted (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   entity_node VARCHAR(64) NOT NULL,
+   uid VARCHAR(64) NOT NULL,
+   location_uid CHAR(32) NULL,
+   deleted_at DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+)
+GO
 
+-- Errors the base stations reported.
+CREATE TABLE base_station_errors (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   error_type INT NULL,
+   error TEXT NULL,
+   error_date DATETIME NULL
+)
+GO
+
+-- CC_Sync_Get(table, node, locationUid): what the location has not taken yet: the deleted uids, then
+-- the rows of the table (its own or everyone's) added or changed since it took them.
+CREATE PROCEDURE CC_Sync_Get(IN p_table VARCHAR(64), IN p_node VARCHAR(64), IN p_location_uid CHAR(32))
+BEGIN
+   SELECT d.uid FROM sync_deleted d
+      WHERE d.entity_node = p_node AND (d.location_uid IS NULL OR d.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = p_node
+                           AND s.uid = d.uid AND s.delivered_at >= d.deleted_at);
+
+   SET @cc_sync_location = p_location_uid;
+   SET @cc_sync_node = p_node;
+   SET @cc_sync_sql = CONCAT('SELECT t.* FROM `', p_table, '` t WHERE (t.location_uid IS NULL OR t.location_uid = ?) ',
+      'AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = ? AND s.entity_node = ? AND s.uid = t.uid AND s.delivered_at >= t.modified)');
+   PREPARE cc_sync_stmt FROM @cc_sync_sql;
+   EXECUTE cc_sync_stmt USING @cc_sync_location, @cc_sync_location, @cc_sync_node;
+   DEALLOCATE PREPARE cc_sync_stmt;
+END
+GO
+
+-- CC_Sync_XML_Update(locationUid, node, <ROOT><upd>uid</upd>...</ROOT>): the location took these rows; an
+-- empty list: it took the whole node (kept under the uid '').
+CREATE PROCEDURE CC_Sync_XML_Update(IN p_location_uid CHAR(32), IN p_node VARCHAR(64), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+
+   IF IFNULL(p_xml, '') = '' THEN
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at) VALUES (p_location_uid, p_node, '', NOW(6))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+   END IF;
+
+   WHILE i <= n DO
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at)
+         VALUES (p_location_uid, p_node, ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']')), NOW(6))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+-- CC_Sync_XML_Driver_Key(locationUid, <ROOT><upd>serial</upd>...</ROOT>): the location took these keys.
+CREATE PROCEDURE CC_Sync_XML_Driver_Key(IN p_location_uid CHAR(32), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+
+   WHILE i <= n DO
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at)
+         SELECT p_location_uid, 'driver_key', uid, NOW(6) FROM driver_key WHERE serial_number = ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']'))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+-- CC_BaseStationError_Add(locationUid, errorType, error, date): keeps one error of a base station.
+CREATE PROCEDURE CC_BaseStationError_Add(IN p_location_uid CHAR(32), IN p_error_type INT, IN p_error TEXT, IN p_date DATETIME)
+BEGIN
+   INSERT INTO base_station_errors (location_uid, error_type, error, error_date) VALUES (p_location_uid, p_error_type, p_error, p_date);
+END
+GO
+
+-- The role of each location, and when its row changed.
+ALTER TABLE locations ADD COLUMN is_download_point TINYINT NOT NULL DEFAULT 0, ADD COLUMN run_as_drive_pad TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN machine_name VARCHAR(100) NULL, ADD COLUMN os_version VARCHAR(200) NULL
+GO
+
+-- CC_Locations_Get(locationUid): the location's own row, with its role.
+CREATE PROCEDURE CC_Locations_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT uid FROM sync_deleted WHERE entity_node = 'locations' AND location_uid = p_location_uid;
+   SELECT location_uid AS uid, location_name AS name, is_download_point, run_as_drive_pad FROM locations WHERE location_uid = p_location_uid;
+END
+GO
+
+-- CC_Location_Add(locationUid, uid, name, isDownloadPoint, runAsDrivePad): a location sent by a base station.
+CREATE PROCEDURE CC_Location_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(64), IN p_name VARCHAR(200), IN p_is_download_point TINYINT, IN p_run_as_drive_pad TINYINT)
+BEGIN
+   INSERT INTO locations (location_uid, location_name, is_download_point, run_as_drive_pad)
+      VALUES (REPLACE(p_uid, '-', ''), IFNULL(p_name, ''), IFNULL(p_is_download_point, 0), IFNULL(p_run_as_drive_pad, 0))
+      ON DUPLICATE KEY UPDATE location_name = IFNULL(p_name, location_name);
+   SELECT 1;
+END
+GO
+
+-- CC_BaseStationInfo_Update(locationUid, version, machine, os): what runs at the base station.
+CREATE PROCEDURE CC_BaseStationInfo_Update(IN p_location_uid CHAR(32), IN p_version VARCHAR(20), IN p_machine VARCHAR(100), IN p_os VARCHAR(200))
+BEGIN
+   UPDATE locations SET software_version = p_version, machine_name = p_machine, os_version = p_os WHERE location_uid = p_location_uid;
+END
+GO
+
+-- Attachments the base stations uploaded.
+CREATE TABLE attachments (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   attachment_uid VARCHAR(64) NOT NULL,
+   file_name VARCHAR(255) NOT NULL,
+   remote_path VARCHAR(1000) NOT NULL,
+   upload_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+)
+GO
+
+-- CC_Attachment_Add(locationUid, attachmentUid, fileName, remotePath): an attachment is in the storage.
+CREATE PROCEDURE CC_Attachment_Add(IN p_location_uid CHAR(32), IN p_attachment_uid VARCHAR(64), IN p_file_name VARCHAR(255), IN p_remote_path VARCHAR(1000))
+BEGIN
+   INSERT INTO attachments (location_uid, attachment_uid, file_name, remote_path) VALUES (p_location_uid, p_attachment_uid, p_file_name, p_remote_path);
+END
+GO
+
+-- Events asked for from a base station by the users of the central server.
+CREATE TABLE events_requests (
+   request_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   serial_number VARCHAR(100) NOT NULL,
+   event_filename VARCHAR(255) NOT NULL,
+   remote_path VARCHAR(1000) NULL,
+   answer_date DATETIME NULL
+)
+GO
+
+-- CC_EventsRequests_Get(locationUid): the requests to the location not answered yet.
+CREATE PROCEDURE CC_EventsRequests_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT request_id, serial_number, event_filename FROM events_requests WHERE location_uid = p_location_uid AND answer_date IS NULL;
+END
+GO
+
+-- CC_EventsRequests_Update(requestId, remotePath): the event asked for is in the storage.
+CREATE PROCEDURE CC_EventsRequests_Update(IN p_request_id INT, IN p_remote_path VARCHAR(1000))
+BEGIN
+   UPDATE events_requests SET remote_path = p_remote_path, answer_date = NOW() WHERE request_id = p_request_id;
+END
+GO
+
+-- The upload switches (key, value) the central server sets per location (all when location_uid is NULL).
+CREATE TABLE sync_config (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NULL,
+   config_key VARCHAR(50) NOT NULL,
+   config_value VARCHAR(50) NOT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+-- CC_Sync_Config_Get(locationUid): the location's switches when one changed since it took them last.
+CREATE PROCEDURE CC_Sync_Config_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT c.config_key, c.config_value FROM sync_config c
+      WHERE (c.location_uid IS NULL OR c.location_uid = p_location_uid)
+        AND EXISTS (SELECT 1 FROM sync_config m WHERE (m.location_uid IS NULL OR m.location_uid = p_location_uid)
+                       AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'sync_config'
+                                          AND s.uid = '' AND s.delivered_at >= m.modified))
+      ORDER BY c.location_uid IS NOT NULL, c.id;
+END
+GO
+
+-- CC_Events_Del(locationUid, <ROOT><uid>..</uid>...</ROOT>): events deleted at the location are deleted here.
+CREATE PROCEDURE CC_Events_Del(IN p_location_uid CHAR(32), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/uid)'), 0);
+
+   WHILE i <= n DO
+      DELETE FROM events WHERE uid = ExtractValue(p_xml, CONCAT('/ROOT/uid[', i, ']'));
+      SET i = i + 1;
+   END WHILE;
+   SELECT n;
+END
+GO
+CREATE TABLE `departments` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Departments_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('departments', 'departments', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Department_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200))
+BEGIN
+   INSERT INTO `departments` (location_uid, `uid`, `name`) VALUES (p_location_uid, p_uid, p_name)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `insurers` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Insurers_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('insurers', 'insurers', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Insurer_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200))
+BEGIN
+   INSERT INTO `insurers` (location_uid, `uid`, `name`) VALUES (p_location_uid, p_uid, p_name)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `insurers_agents` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   insurer_uid VARCHAR(200) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_InsurersAgents_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('insurers_agents', 'insurers_agents', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_InsurerAgents_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_insurer_uid VARCHAR(200),
+   IN p_name VARCHAR(200))
+BEGIN
+   INSERT INTO `insurers_agents` (location_uid, `uid`, `insurer_uid`, `name`) VALUES (p_location_uid, p_uid, p_insurer_uid, p_name)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `insurer_uid` = p_insurer_uid, `name` = p_name;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `devices` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   serial_number VARCHAR(200) NULL,
+   device_type INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Devices_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('devices', 'devices', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Device_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_serial_number VARCHAR(200),
+   IN p_device_type INT)
+BEGIN
+   INSERT INTO `devices` (location_uid, `uid`, `serial_number`, `device_type`) VALUES (p_location_uid, p_uid, p_serial_number, p_device_type)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `serial_number` = p_serial_number, `device_type` = p_device_type;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `event_types` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_V2_EventTypes_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('event_types', 'event_types', p_location_uid);
+END
+GO
+
+CREATE TABLE `devices_wire_config` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   value VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DevicesWireConfig_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('devices_wire_config', 'devices_wire_config', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_DevicesWireConfig_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_value VARCHAR(200))
+BEGIN
+   INSERT INTO `devices_wire_config` (location_uid, `uid`, `device_uid`, `value`) VALUES (p_location_uid, p_uid, p_device_uid, p_value)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `value` = p_value;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `devices_wire_config_locations` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   value VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DevicesWireConfigLocation_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('devices_wire_config_locations', 'devices_wire_config_locations', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_DevicesWireConfigLocation_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_value VARCHAR(200))
+BEGIN
+   INSERT INTO `devices_wire_config_locations` (location_uid, `uid`, `value`) VALUES (p_location_uid, p_uid, p_value)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `value` = p_value;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `vehicle_weight_gforce` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehiclesWeightGforce_Get_V2(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('vehicle_weight_gforce', 'vehicle_weight_gforce', p_location_uid);
+END
+GO
+
+CREATE TABLE `odometer_types` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehiclesOdometerTypes_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('odometer_types', 'odometer_types', p_location_uid);
+END
+GO
+
+CREATE TABLE `fuel_types` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehiclesFuelTypes_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('fuel_types', 'fuel_types', p_location_uid);
+END
+GO
+
+CREATE TABLE `engines_types` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehiclesEnginesTypes_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('engines_types', 'engines_types', p_location_uid);
+END
+GO
+
+CREATE TABLE `vehicles_types` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehiclesTypes_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('vehicles_types', 'vehicles_types', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_VehiclesType_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200))
+BEGIN
+   INSERT INTO `vehicles_types` (location_uid, `uid`, `name`) VALUES (p_location_uid, p_uid, p_name)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `file_extensions` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_FileExtension_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('file_extensions', 'file_extensions', p_location_uid);
+END
+GO
+
+CREATE TABLE `vehicles` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   plate VARCHAR(200) NULL,
+   department_uid VARCHAR(200) NULL,
+   vehicle_type_uid VARCHAR(200) NULL,
+   xml1 LONGTEXT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Vehicles_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('vehicles', 'vehicles', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200),
+   IN p_plate VARCHAR(200),
+   IN p_department_uid VARCHAR(200),
+   IN p_vehicle_type_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `vehicles` (location_uid, `uid`, `name`, `plate`, `department_uid`, `vehicle_type_uid`) VALUES (p_location_uid, p_uid, p_name, p_plate, p_department_uid, p_vehicle_type_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name, `plate` = p_plate, `department_uid` = p_department_uid, `vehicle_type_uid` = p_vehicle_type_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `devices_vehicles` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DevicesVehicles_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('devices_vehicles', 'devices_vehicles', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_DevicesVehicles_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `devices_vehicles` (location_uid, `uid`, `device_uid`, `vehicle_uid`) VALUES (p_location_uid, p_uid, p_device_uid, p_vehicle_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `vehicle_uid` = p_vehicle_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `personnel` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   first_name VARCHAR(200) NULL,
+   last_name VARCHAR(200) NULL,
+   department_uid VARCHAR(200) NULL,
+   xml1 LONGTEXT NULL,
+   xml2 LONGTEXT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Personnel_Get_V3(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('personnel', 'personnel', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Person_Add_V3(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_first_name VARCHAR(200),
+   IN p_last_name VARCHAR(200),
+   IN p_department_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `personnel` (location_uid, `uid`, `first_name`, `last_name`, `department_uid`) VALUES (p_location_uid, p_uid, p_first_name, p_last_name, p_department_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `first_name` = p_first_name, `last_name` = p_last_name, `department_uid` = p_department_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `personnel_vehicles` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   user_uid VARCHAR(200) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_PersonnelVehicles_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('personnel_vehicles', 'personnel_vehicles', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_PersonnelVehicles_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_user_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `personnel_vehicles` (location_uid, `uid`, `user_uid`, `vehicle_uid`) VALUES (p_location_uid, p_uid, p_user_uid, p_vehicle_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `user_uid` = p_user_uid, `vehicle_uid` = p_vehicle_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `driver_key` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   serial_number VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DriverKey_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('driver_key', 'driver_key', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Driver_Key_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_serial_number VARCHAR(200))
+BEGIN
+   INSERT INTO `driver_key` (location_uid, `uid`, `serial_number`) VALUES (p_location_uid, p_uid, p_serial_number)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `serial_number` = p_serial_number;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `driver_key_assigned` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   key_uid VARCHAR(200) NULL,
+   user_uid VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Driver_Key_Assigned_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('driver_key_assigned', 'driver_key_assigned', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Driver_Key_Assigned_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_key_uid VARCHAR(200),
+   IN p_user_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `driver_key_assigned` (location_uid, `uid`, `key_uid`, `user_uid`) VALUES (p_location_uid, p_uid, p_key_uid, p_user_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `key_uid` = p_key_uid, `user_uid` = p_user_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `reviews_groups` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_ReviewsGroups_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('reviews_groups', 'reviews_groups', p_location_uid);
+END
+GO
+
+CREATE TABLE `reviews` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Reviews_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('reviews', 'reviews', p_location_uid);
+END
+GO
+
+CREATE TABLE `reviews_scores` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   score INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Review_Scores_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('reviews_scores', 'reviews_scores', p_location_uid);
+END
+GO
+
+CREATE TABLE `routers` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   mac VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_V2_Routers_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('routers', 'routers', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_V2_Router_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200),
+   IN p_mac VARCHAR(200))
+BEGIN
+   INSERT INTO `routers` (location_uid, `uid`, `name`, `mac`) VALUES (p_location_uid, p_uid, p_name, p_mac)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name, `mac` = p_mac;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `devices_unrecognized` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   serial_number VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DeviceUnrecognized_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_serial_number VARCHAR(200))
+BEGIN
+   INSERT INTO `devices_unrecognized` (location_uid, `uid`, `serial_number`) VALUES (p_location_uid, p_uid, p_serial_number)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `serial_number` = p_serial_number;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `transfer_last_device` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   transfer_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Transfer_Last_Device_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('transfer_last_device', 'transfer_last_device', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Transfer_Last_Device_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_transfer_date DATETIME)
+BEGIN
+   INSERT INTO `transfer_last_device` (location_uid, `uid`, `device_uid`, `transfer_date`) VALUES (p_location_uid, p_uid, p_device_uid, p_transfer_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `transfer_date` = p_transfer_date;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `transfer_last_vehicle` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   transfer_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Transfer_Last_Vehicles_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('transfer_last_vehicle', 'transfer_last_vehicle', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Transfer_Last_Vehicle_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200),
+   IN p_transfer_date DATETIME)
+BEGIN
+   INSERT INTO `transfer_last_vehicle` (location_uid, `uid`, `vehicle_uid`, `transfer_date`) VALUES (p_location_uid, p_uid, p_vehicle_uid, p_transfer_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `vehicle_uid` = p_vehicle_uid, `transfer_date` = p_transfer_date;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `vehicles_events_lock` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   locked TINYINT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehicleEventsLock_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('vehicles_events_lock', 'vehicles_events_lock', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_VehicleEventsLock_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200),
+   IN p_locked TINYINT)
+BEGIN
+   INSERT INTO `vehicles_events_lock` (location_uid, `uid`, `vehicle_uid`, `locked`) VALUES (p_location_uid, p_uid, p_vehicle_uid, p_locked)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `vehicle_uid` = p_vehicle_uid, `locked` = p_locked;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `installer_logs` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   log VARCHAR(200) NULL,
+   log_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_BaseStationInstallLog(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_log VARCHAR(200),
+   IN p_log_date DATETIME)
+BEGIN
+   INSERT INTO `installer_logs` (location_uid, `uid`, `log`, `log_date`) VALUES (p_location_uid, p_uid, p_log, p_log_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `log` = p_log, `log_date` = p_log_date;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `wifi_command` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_WIFI_Commands_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('wifi_command', 'wifi_command', p_location_uid);
+END
+GO
+
+CREATE TABLE `services_report` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   service_name VARCHAR(200) NULL,
+   status VARCHAR(200) NULL,
+   report_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_ServicesReport_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_service_name VARCHAR(200),
+   IN p_status VARCHAR(200),
+   IN p_report_date DATETIME)
+BEGIN
+   INSERT INTO `services_report` (location_uid, `uid`, `service_name`, `status`, `report_date`) VALUES (p_location_uid, p_uid, p_service_name, p_status, p_report_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `service_name` = p_service_name, `status` = p_status, `report_date` = p_report_date;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `company_personnel_settings` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   value VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_CompanyPersonnelSettings_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('company_personnel_settings', 'company_personnel_settings', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_CompanyPersonnelSettings_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200),
+   IN p_value VARCHAR(200))
+BEGIN
+   INSERT INTO `company_personnel_settings` (location_uid, `uid`, `name`, `value`) VALUES (p_location_uid, p_uid, p_name, p_value)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name, `value` = p_value;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `scheduler` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Conn_Scheduler_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('scheduler', 'scheduler', p_location_uid);
+END
+GO
+
+CREATE TABLE `devices_settings` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   value VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DevicesSettings_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('devices_settings', 'devices_settings', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_DevicesSettings_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_value VARCHAR(200))
+BEGIN
+   INSERT INTO `devices_settings` (location_uid, `uid`, `device_uid`, `value`) VALUES (p_location_uid, p_uid, p_device_uid, p_value)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `value` = p_value;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `devices_x2_gsm_config` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   value VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_DevicesGsmConfig_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('devices_x2_gsm_config', 'devices_x2_gsm_config', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_DevicesGsmConfig_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_value VARCHAR(200))
+BEGIN
+   INSERT INTO `devices_x2_gsm_config` (location_uid, `uid`, `device_uid`, `value`) VALUES (p_location_uid, p_uid, p_device_uid, p_value)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `value` = p_value;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `x2_log_gsm` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   log VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Device_Sim_Card_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_log VARCHAR(200))
+BEGIN
+   INSERT INTO `x2_log_gsm` (location_uid, `uid`, `device_uid`, `log`) VALUES (p_location_uid, p_uid, p_device_uid, p_log)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `log` = p_log;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `device_wifi_command` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   command_uid VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Devices_WIFI_Comands_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('device_wifi_command', 'device_wifi_command', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Devices_WIFI_Comands_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_command_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `device_wifi_command` (location_uid, `uid`, `device_uid`, `command_uid`) VALUES (p_location_uid, p_uid, p_device_uid, p_command_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `command_uid` = p_command_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `wifi_request` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   status INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Wifi_Request_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('wifi_request', 'wifi_request', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Wifi_Request_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_status INT)
+BEGIN
+   INSERT INTO `wifi_request` (location_uid, `uid`, `device_uid`, `status`) VALUES (p_location_uid, p_uid, p_device_uid, p_status)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `status` = p_status;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `vehicles_days_overdue` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   days INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Vehicle_DaysOverdue_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('vehicles_days_overdue', 'vehicles_days_overdue', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_DaysOverdue_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200),
+   IN p_days INT)
+BEGIN
+   INSERT INTO `vehicles_days_overdue` (location_uid, `uid`, `vehicle_uid`, `days`) VALUES (p_location_uid, p_uid, p_vehicle_uid, p_days)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `vehicle_uid` = p_vehicle_uid, `days` = p_days;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `vehicle_treshold` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   threshold INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_VehiclesTreshold_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('vehicle_treshold', 'vehicle_treshold', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_VehiclesTreshold_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200),
+   IN p_threshold INT)
+BEGIN
+   INSERT INTO `vehicle_treshold` (location_uid, `uid`, `vehicle_uid`, `threshold`) VALUES (p_location_uid, p_uid, p_vehicle_uid, p_threshold)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `vehicle_uid` = p_vehicle_uid, `threshold` = p_threshold;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   serial_number VARCHAR(200) NULL,
+   event_filename VARCHAR(200) NULL,
+   event_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Events_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('events', 'events', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Event_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_serial_number VARCHAR(200),
+   IN p_event_filename VARCHAR(200),
+   IN p_event_date DATETIME)
+BEGIN
+   INSERT INTO `events` (location_uid, `uid`, `serial_number`, `event_filename`, `event_date`) VALUES (p_location_uid, p_uid, p_serial_number, p_event_filename, p_event_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `serial_number` = p_serial_number, `event_filename` = p_event_filename, `event_date` = p_event_date;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events_reviews` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   review_uid VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_V2_EventsReviews_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('events_reviews', 'events_reviews', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_V2_EventsReviews_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_event_uid VARCHAR(200),
+   IN p_review_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `events_reviews` (location_uid, `uid`, `event_uid`, `review_uid`) VALUES (p_location_uid, p_uid, p_event_uid, p_review_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `event_uid` = p_event_uid, `review_uid` = p_review_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events_scores` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   score INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Events_Scores_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('events_scores', 'events_scores', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_Events_Scores_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_event_uid VARCHAR(200),
+   IN p_score INT)
+BEGIN
+   INSERT INTO `events_scores` (location_uid, `uid`, `event_uid`, `score`) VALUES (p_location_uid, p_uid, p_event_uid, p_score)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `event_uid` = p_event_uid, `score` = p_score;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events_reviews_comments` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   comment VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_V2_EventsReviewsComments_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('events_reviews_comments', 'events_reviews_comments', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_V2_EventsReviewsComments_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_event_uid VARCHAR(200),
+   IN p_comment VARCHAR(200))
+BEGIN
+   INSERT INTO `events_reviews_comments` (location_uid, `uid`, `event_uid`, `comment`) VALUES (p_location_uid, p_uid, p_event_uid, p_comment)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `event_uid` = p_event_uid, `comment` = p_comment;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events_locked` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   locked TINYINT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_EventLock_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_event_uid VARCHAR(200),
+   IN p_locked TINYINT)
+BEGIN
+   INSERT INTO `events_locked` (location_uid, `uid`, `event_uid`, `locked`) VALUES (p_location_uid, p_uid, p_event_uid, p_locked)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `event_uid` = p_event_uid, `locked` = p_locked;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events_keys_unassigned` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   key_serial VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Event_Unassigned_DriverKey_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_event_uid VARCHAR(200),
+   IN p_key_serial VARCHAR(200))
+BEGIN
+   INSERT INTO `events_keys_unassigned` (location_uid, `uid`, `event_uid`, `key_serial`) VALUES (p_location_uid, p_uid, p_event_uid, p_key_serial)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `event_uid` = p_event_uid, `key_serial` = p_key_serial;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `events_data_face_recognition` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   user_uid VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_EventsDataFaceRecognition_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('events_data_face_recognition', 'events_data_face_recognition', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_EventDataFaceRecognition_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_event_uid VARCHAR(200),
+   IN p_user_uid VARCHAR(200))
+BEGIN
+   INSERT INTO `events_data_face_recognition` (location_uid, `uid`, `event_uid`, `user_uid`) VALUES (p_location_uid, p_uid, p_event_uid, p_user_uid)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `event_uid` = p_event_uid, `user_uid` = p_user_uid;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `gps_tracker_files` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   file_name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_GpsTrackerFile_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_file_name VARCHAR(200))
+BEGIN
+   INSERT INTO `gps_tracker_files` (location_uid, `uid`, `device_uid`, `file_name`) VALUES (p_location_uid, p_uid, p_device_uid, p_file_name)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `file_name` = p_file_name;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `gps_tracker_days_drivers` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   user_uid VARCHAR(200) NULL,
+   day DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_V2_GPSTracker_Days_Personnel_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_user_uid VARCHAR(200),
+   IN p_day DATETIME)
+BEGIN
+   INSERT INTO `gps_tracker_days_drivers` (location_uid, `uid`, `user_uid`, `day`) VALUES (p_location_uid, p_uid, p_user_uid, p_day)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `user_uid` = p_user_uid, `day` = p_day;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `gps_tracker_days_vehicles` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   vehicle_uid VARCHAR(200) NULL,
+   day DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_V2_GPSTracker_Days_Vehicle_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_vehicle_uid VARCHAR(200),
+   IN p_day DATETIME)
+BEGIN
+   INSERT INTO `gps_tracker_days_vehicles` (location_uid, `uid`, `vehicle_uid`, `day`) VALUES (p_location_uid, p_uid, p_vehicle_uid, p_day)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `vehicle_uid` = p_vehicle_uid, `day` = p_day;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `bad_files_sd_card` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   file_name VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_TransferLogBadFiles_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_file_name VARCHAR(200))
+BEGIN
+   INSERT INTO `bad_files_sd_card` (location_uid, `uid`, `device_uid`, `file_name`) VALUES (p_location_uid, p_uid, p_device_uid, p_file_name)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `file_name` = p_file_name;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `backup_report` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   report VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_BackupError_Reports_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_report VARCHAR(200))
+BEGIN
+   INSERT INTO `backup_report` (location_uid, `uid`, `report`) VALUES (p_location_uid, p_uid, p_report)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `report` = p_report;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `transfer_logs` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   log VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_TransferLog_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_log VARCHAR(200))
+BEGIN
+   INSERT INTO `transfer_logs` (location_uid, `uid`, `device_uid`, `log`) VALUES (p_location_uid, p_uid, p_device_uid, p_log)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `log` = p_log;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `transfer_logs_internal` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   log VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_TransferLogDetailed_Add_V3(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_log VARCHAR(200))
+BEGIN
+   INSERT INTO `transfer_logs_internal` (location_uid, `uid`, `device_uid`, `log`) VALUES (p_location_uid, p_uid, p_device_uid, p_log)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `log` = p_log;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `transfer_issues` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   device_uid VARCHAR(200) NULL,
+   issue VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Devices_Issues_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_device_uid VARCHAR(200),
+   IN p_issue VARCHAR(200))
+BEGIN
+   INSERT INTO `transfer_issues` (location_uid, `uid`, `device_uid`, `issue`) VALUES (p_location_uid, p_uid, p_device_uid, p_issue)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `device_uid` = p_device_uid, `issue` = p_issue;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `terminals` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   name VARCHAR(200) NULL,
+   version VARCHAR(200) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_OtherSoftwareInfo_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_name VARCHAR(200),
+   IN p_version VARCHAR(200))
+BEGIN
+   INSERT INTO `terminals` (location_uid, `uid`, `name`, `version`) VALUES (p_location_uid, p_uid, p_name, p_version)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `name` = p_name, `version` = p_version;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `access_log` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   user_uid VARCHAR(200) NULL,
+   login_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_AccessLog_Get(IN p_location_uid CHAR(32))
+BEGIN
+   CALL CC_Sync_Get('access_log', 'access_log', p_location_uid);
+END
+GO
+
+CREATE PROCEDURE CC_AccessLog_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_user_uid VARCHAR(200),
+   IN p_login_date DATETIME)
+BEGIN
+   INSERT INTO `access_log` (location_uid, `uid`, `user_uid`, `login_date`) VALUES (p_location_uid, p_uid, p_user_uid, p_login_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `user_uid` = p_user_uid, `login_date` = p_login_date;
+   SELECT 1;
+END
+GO
+
+CREATE TABLE `routers_connections` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   router_uid VARCHAR(200) NULL,
+   status VARCHAR(200) NULL,
+   status_date DATETIME NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_Router_Status_Add(
+   IN p_location_uid CHAR(32),
+   IN p_uid VARCHAR(200),
+   IN p_router_uid VARCHAR(200),
+   IN p_status VARCHAR(200),
+   IN p_status_date DATETIME)
+BEGIN
+   INSERT INTO `routers_connections` (location_uid, `uid`, `router_uid`, `status`, `status_date`) VALUES (p_location_uid, p_uid, p_router_uid, p_status, p_status_date)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, `router_uid` = p_router_uid, `status` = p_status, `status_date` = p_status_date;
+   SELECT 1;
+END
+GO
+
+-- Custom files the base stations uploaded.
+CREATE TABLE custom_files (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   file_type_uid VARCHAR(64) NULL,
+   file_uid VARCHAR(64) NOT NULL UNIQUE,
+   device_uid VARCHAR(64) NULL,
+   vehicle_uid VARCHAR(64) NULL,
+   driver_uid VARCHAR(64) NULL,
+   record_date_local DATETIME NULL,
+   record_date DATETIME NULL,
+   download_date DATETIME NULL,
+   file_name VARCHAR(255) NOT NULL
+)
+GO
+
+-- CC_CustomFiles_Add(locationUid, fileTypeUid, fileUid, deviceUid, vehicleUid, driverUid, recordDateLocal,
+-- recordDate, downloadDate, fileName): a custom file is in the storage.
+CREATE PROCEDURE CC_CustomFiles_Add(IN p_location_uid CHAR(32), IN p_file_type_uid VARCHAR(64), IN p_file_uid VARCHAR(64), IN p_device_uid VARCHAR(64),
+   IN p_vehicle_uid VARCHAR(64), IN p_driver_uid VARCHAR(64), IN p_record_date_local DATETIME, IN p_record_date DATETIME, IN p_download_date DATETIME,
+   IN p_file_name VARCHAR(255))
+BEGIN
+   INSERT INTO custom_files (location_uid, file_type_uid, file_uid, device_uid, vehicle_uid, driver_uid, record_date_local, record_date, download_date, file_name)
+      VALUES (p_location_uid, p_file_type_uid, p_file_uid, p_device_uid, p_vehicle_uid, p_driver_uid, p_record_date_local, p_record_date, p_download_date, p_file_name)
+      ON DUPLICATE KEY UPDATE file_name = p_file_name;
+   SELECT 1;
+END
+GO
+
+-- Files download points put in the storage for a location (file_type 1 event, 2 GPS).
+CREATE TABLE download_point_files (
+   file_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   source_location_uid CHAR(32) NOT NULL,
+   target_location_uid CHAR(32) NOT NULL,
+   eid VARCHAR(64) NULL,
+   file_type INT NOT NULL,
+   file_path VARCHAR(1000) NOT NULL,
+   file_size BIGINT NULL,
+   upload_seconds INT NULL,
+   ftp_host VARCHAR(255) NULL,
+   download_seconds INT NULL,
+   download_date DATETIME NULL
+)
+GO
+
+-- CC_DownloadPoint_Add(locationUid, targetLocationUid, eventId, uploadType, remotePath, fileSize, uploadTime, ftpHost):
+-- a download point put a file in its storage for the target location.
+CREATE PROCEDURE CC_DownloadPoint_Add(IN p_location_uid CHAR(32), IN p_target_location_uid CHAR(32), IN p_event_id VARCHAR(64), IN p_upload_type INT,
+   IN p_remote_path VARCHAR(1000), IN p_file_size BIGINT, IN p_upload_time INT, IN p_ftp_host VARCHAR(255))
+BEGIN
+   INSERT INTO download_point_files (source_location_uid, target_location_uid, eid, file_type, file_path, file_size, upload_seconds, ftp_host)
+      VALUES (p_location_uid, p_target_location_uid, p_event_id, p_upload_type, p_remote_path, p_file_size, p_upload_time, p_ftp_host);
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+-- CC_DownloadPoint_Get(locationUid): the files waiting for the location, each with the storage of the
+-- download point that put it there (its server settings; the bucket or host the file went to).
+CREATE PROCEDURE CC_DownloadPoint_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT f.file_id, f.file_path, f.file_type, f.eid,
+          IFNULL(s.StorageTypeDownloadPoint, 1) AS StorageTypeDownloadPoint, f.ftp_host AS BucketNameDownloadPoint,
+          s.RegionNameDownloadPoint, s.PasswordDownloadPoint
+      FROM download_point_files f
+      LEFT JOIN locations l ON l.location_uid = f.source_location_uid
+      LEFT JOIN locations_sync_settings s ON s.location_id = l.location_id
+      WHERE f.target_location_uid = p_location_uid AND f.download_date IS NULL;
+END
+GO
+
+-- CC_Sync_XML_By_IDs_Update(locationUid, node, <ROOT><upd ext1 = "seconds">id</upd>...</ROOT>): the location
+-- downloaded these download point files, in so many seconds.
+CREATE PROCEDURE CC_Sync_XML_By_IDs_Update(IN p_location_uid CHAR(32), IN p_node VARCHAR(64), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+
+   WHILE i <= n DO
+      IF p_node = 'events_dp' THEN
+         UPDATE download_point_files SET download_date = NOW(), download_seconds = ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']/@ext1'))
+            WHERE file_id = ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']')) AND target_location_uid = p_location_uid;
+      END IF;
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+-- Software published for the base stations (location_uid NULL: for all): the station's setup (key
+-- 'Software') and the others by key (SoftwareTerminal, ImageLoginControlCenter, Firmware, ...).
+CREATE TABLE software_updates (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NULL,
+   software_key VARCHAR(50) NOT NULL,
+   version VARCHAR(50) NOT NULL,
+   force_install TINYINT NOT NULL DEFAULT 0,
+   applied_from_version VARCHAR(50) NULL
+)
+GO
+
+-- What each location started and finished downloading.
+CREATE TABLE software_updates_log (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NOT NULL,
+   software_key VARCHAR(50) NOT NULL,
+   state CHAR(1) NOT NULL,
+   state_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+)
+GO
+
+-- OP_SoftwareUpdate(locationUid, key, state): 'S' gives the newest version for the location (version, force
+-- flag, applied-from version; the login images only the version), 'F' records the download as finished.
+CREATE PROCEDURE OP_SoftwareUpdate(IN p_location_uid CHAR(32), IN p_key VARCHAR(50), IN p_state CHAR(1))
+BEGIN
+   INSERT INTO software_updates_log (location_uid, software_key, state) VALUES (p_location_uid, p_key, p_state);
+   IF p_state = 'S' THEN
+      IF p_key LIKE 'ImageLogin%' THEN
+         SELECT version FROM software_updates
+            WHERE software_key = p_key AND (location_uid IS NULL OR location_uid = p_location_uid) ORDER BY id DESC LIMIT 1;
+      ELSE
+         SELECT version, force_install, applied_from_version FROM software_updates
+            WHERE software_key = p_key AND (location_uid IS NULL OR location_uid = p_location_uid) ORDER BY id DESC LIMIT 1;
+      END IF;
+   END IF;
+END
+GO
+
+-- CC_V2_SoftwareUpdate(locationUid, state): OP_SoftwareUpdate for the base station's own setup.
+CREATE PROCEDURE CC_V2_SoftwareUpdate(IN p_location_uid CHAR(32), IN p_state CHAR(1))
+BEGIN
+   CALL OP_SoftwareUpdate(p_location_uid, 'Software', p_state);
+END
+GO
 
 -- ==== end sync ====
 -- ----------------------------------------------------------------------------------------------------
