@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using quaviVia.Extract;
 using quaviVia.Settings;
 
 namespace telbeZo.Main
@@ -20,6 +22,30 @@ namespace telbeZo.Main
         public void SetPlayerSound(object value, X1EventType eventType)
         {
             playerSound[eventType] = Conversion.ToBool(value, true);
+        }
+
+        /// <summary>
+        /// The setting of the event type the file name tells; true for a type with no setting.
+        /// </summary>
+        public bool ShowInsideMovie(string eventPath)
+        {
+            return Get(insideMovie, eventPath);
+        }
+
+        public bool EnablePlayerSound(string eventPath)
+        {
+            return Get(playerSound, eventPath);
+        }
+
+        static bool Get(Dictionary<X1EventType, bool> settings, string eventPath)
+        {
+            X1EventType eventType;
+            bool value;
+            if (ExtractFile.IsBrivedorEvent(Path.GetFileName(eventPath ?? string.Empty), out eventType) && settings.TryGetValue(eventType, out value))
+            {
+                return value;
+            }
+            return true;
         }
     }
 }

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 
-using telbeZo.Database;
 using telbeZo.Common;
-using telbeZo.Settings.Common;
 
 namespace telbeZo.Models.Fleet.DevicesD4.Dashboard
 {

@@ -186,7 +186,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Edit
         private void AssignVehicle(object sender, EventArgs e)
         {
             var assignationform = new UCDeviceVehicles();
-            assignationform.loadParams = new LoadParams(model.loadParams.deviceID, DeviceType.D4);
+            assignationform.loadParams = new Models.Fleet.Devices.Assignation.LoadParams(model.loadParams.deviceID, DeviceType.D4);
             // The assignation result changes only the model; the hint stays visible until a save
             // or reload hides it, because nothing is persisted yet.
             assignationform.OnAssignationResult += (s, result) =>

@@ -320,7 +320,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
 
             UCDriverKeys key = new UCDriverKeys();
 
-            key.loadParams = new LoadParams(this.model.loadParams.userID, this.model.loadParams.fullName, keySerialNumber);
+            key.loadParams = new Models.Fleet.Users.AssignationKey.LoadParams(this.model.loadParams.userID, this.model.loadParams.fullName, keySerialNumber);
 
             key.OnAssignationResult += (object s, DriverKeyAssignationResult result) =>
             {

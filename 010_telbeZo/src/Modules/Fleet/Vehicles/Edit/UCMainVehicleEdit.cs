@@ -20,7 +20,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
         /// Event for the owner of this control when a vehicle has been saved; it takes no
         /// arguments, so subscribers have to read any details from elsewhere.
         /// </summary>
-        internal delegate void OnVehicleSaved();
+        internal delegate void OnVehicleSaved(int? vehicleID);
         internal event OnVehicleSaved VehicleSaved;
 
         /// <summary>

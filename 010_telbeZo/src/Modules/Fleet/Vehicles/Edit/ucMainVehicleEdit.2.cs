@@ -165,8 +165,8 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 
             if (model.SaveVehicle(out UpdateStatus optimisticLockStatus))
             {
-                if (cpe != null)
-                    cpe(model.loadParams.vehicleID);
+                if (VehicleSaved != null)
+                    VehicleSaved(model.loadParams.vehicleID);
 
                 if (optimisticLockStatus != UpdateStatus.UpdateOk)
                 {
@@ -214,8 +214,8 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 
             if (model.DeleteVehicle())
             {
-                if (cpe != null)
-                    cpe(null);
+                if (VehicleSaved != null)
+                    VehicleSaved(null);
 
                 WaitManager.CloseForm();
                 WaitManager.ShowForm("The vehicle has been deleted !");
