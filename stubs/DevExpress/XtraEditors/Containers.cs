@@ -105,4 +105,7 @@ namespace DevExpress.XtraEditors
     public void BeginInit() { }
     public void EndInit() { }
   }
+
+  /// <summary>A custom button of a grid's navigator; the stand-in's navigator shows only its text.</summary>
+  public class NavigatorCustomButton { }
 }
