@@ -78,6 +78,7 @@ namespace DevExpress.Utils
     public TextOptions TextOptions { get; private set; }
     public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
     public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
+    public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
     public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
     public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
     public Font Font { get { return font ?? System.Windows.Forms.Control.DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
@@ -87,7 +88,7 @@ namespace DevExpress.Utils
     public void Assign(AppearanceObject source)
     {
       backColor = source.backColor; backColor2 = source.backColor2; foreColor = source.foreColor;
-      borderColor = source.borderColor; font = source.font; image = source.image;
+      borderColor = source.borderColor; font = source.font; image = source.image; GradientMode = source.GradientMode;
       Options.UseFont = source.Options.UseFont; Options.UseBackColor = source.Options.UseBackColor;
       Options.UseForeColor = source.Options.UseForeColor; Options.UseBorderColor = source.Options.UseBorderColor;
       Options.UseTextOptions = source.Options.UseTextOptions; Options.UseImage = source.Options.UseImage;
@@ -104,10 +105,12 @@ namespace DevExpress.Utils
       if (Options.UseFont && font != null) control.Font = font;
     }
 
-    /// <summary>Fills a rectangle with the back colour.</summary>
+    /// <summary>Fills a rectangle with the back colour, shading to BackColor2 in GradientMode when set.</summary>
     public void FillRectangle(Graphics graphics, Rectangle bounds)
     {
-      using (Brush brush = new SolidBrush(backColor.IsEmpty ? SystemColors.Window : backColor))
+      Color back = backColor.IsEmpty ? SystemColors.Window : backColor;
+      if (bounds.Width <= 0 || bounds.Height <= 0) return;
+      using (Brush brush = backColor2.IsEmpty ? (Brush)new SolidBrush(back) : new System.Drawing.Drawing2D.LinearGradientBrush(bounds, back, backColor2, GradientMode))
         graphics.FillRectangle(brush, bounds);
     }
 

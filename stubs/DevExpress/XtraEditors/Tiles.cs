@@ -33,9 +33,10 @@ namespace DevExpress.XtraEditors
 
   public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
 
+  /// <summary>A control laying out tiles; ViewInfo holds what it shows (the items on screen).</summary>
   public interface ITileControl
   {
-    TileGroupCollection Groups { get; }
+    object ViewInfo { get; }
   }
 
   public interface ITileItem
@@ -193,7 +194,7 @@ namespace DevExpress.XtraEditors
   /// Tiles in groups, flowing in columns (horizontal orientation) or rows (vertical); a click selects the
   /// tile (AllowSelectedItem) and raises its ItemClick and the control's ItemClick.
   /// </summary>
-  public class TileControl : Control, ITileControl, ISupportInitialize
+  public class TileControl : Control, ISupportInitialize
   {
     TileItem selectedItem, hoverItem;
 
