@@ -693,16 +693,21 @@ namespace DevExpress.XtraGrid.Views.Grid
       }
     }
 
+    /// <summary>The user's moves (the table has the focus) move the view's focus; the table's own resets
+    /// (when it is first shown) are put back to the view's focused row.</summary>
     protected override void OnCurrentCellChanged(EventArgs e)
     {
       base.OnCurrentCellChanged(e);
-      if (!building && CurrentCell != null) view.OnDisplayCurrentRow(CurrentCell.RowIndex);
+      if (building || CurrentCell == null) return;
+      if (ContainsFocus || MouseButtons != MouseButtons.None) view.OnDisplayCurrentRow(CurrentCell.RowIndex);
+      else if (IsHandleCreated && view.LineHandle(CurrentCell.RowIndex) != view.FocusedRowHandle)
+        BeginInvoke(new MethodInvoker(() => ShowFocus(view.GetVisibleIndex(view.FocusedRowHandle))));
     }
 
     protected override void OnSelectionChanged(EventArgs e)
     {
       base.OnSelectionChanged(e);
-      if (building) return;
+      if (building || !ContainsFocus && MouseButtons == MouseButtons.None) return;
       HashSet<int> indexes = new HashSet<int>();
       foreach (DataGridViewRow row in SelectedRows) indexes.Add(row.Index);
       foreach (DataGridViewCell cell in SelectedCells) indexes.Add(cell.RowIndex);

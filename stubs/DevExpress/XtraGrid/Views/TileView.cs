@@ -208,6 +208,18 @@ namespace DevExpress.XtraGrid.Views.Tile
     }
 
     internal void RaiseItemClick(TileViewItem item) { ItemClick?.Invoke(this, new TileViewItemClickEventArgs(item)); }
+    internal void RaiseContextButtonClick(ContextItem button, TileViewItem item) { ContextButtonClick?.Invoke(this, new ContextItemClickEventArgs(button, item)); }
+
+    /// <summary>The shown context buttons of a tile, each after ContextButtonCustomize.</summary>
+    internal IEnumerable<ContextItem> CustomizedContextButtons(int rowHandle)
+    {
+      foreach (ContextItem button in ContextButtons)
+      {
+        if (button.Visibility == ContextItemVisibility.Hidden) continue;
+        ContextButtonCustomize?.Invoke(this, new TileViewContextButtonCustomizeEventArgs(button, rowHandle));
+        yield return button;
+      }
+    }
     internal void RaiseItemDoubleClick(TileViewItem item) { ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(item)); }
 
     /// <summary>View information: the tiles now on screen, by row handle.</summary>
@@ -306,7 +318,47 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
       base.OnMouseClick(e);
       int handle = HandleAt(e.Location);
-      if (handle >= 0) view.RaiseItemClick(view.CreateItem(handle));
+      if (handle < 0) return;
+      foreach (ContextItem button in view.CustomizedContextButtons(handle).ToList())
+        if (button.Enabled && ButtonBounds(Shown(bounds[handle]), button).Contains(e.Location))
+        {
+          view.RaiseContextButtonClick(button, view.CreateItem(handle));
+          return;
+        }
+      view.RaiseItemClick(view.CreateItem(handle));
+    }
+
+    /// <summary>Where a context button sits on a tile: a corner or the middle of an edge.</summary>
+    static Rectangle ButtonBounds(Rectangle tile, ContextItem button)
+    {
+      Size size = button is RatingContextButton ? new Size(80, 16) : ((button as ContextButton)?.Glyph?.Size ?? new Size(16, 16));
+      string name = button.Alignment.ToString();
+      int x = name.Contains("Far") ? tile.Right - size.Width - 2 : name.EndsWith("Center") || name == "Center" ? tile.Left + (tile.Width - size.Width) / 2 : tile.Left + 2;
+      int y = name.StartsWith("Bottom") || name.EndsWith("Bottom") ? tile.Bottom - size.Height - 2 : tile.Top + 2;
+      return new Rectangle(new Point(x, y), size);
+    }
+
+    void DrawContextButtons(Graphics graphics, Rectangle tile, int handle)
+    {
+      foreach (ContextItem button in view.CustomizedContextButtons(handle).ToList())
+      {
+        Rectangle area = ButtonBounds(tile, button);
+        if (button.Alignment.ToString().StartsWith("Bottom") && view.ContextButtonOptions.BottomPanelColor.A > 0)
+          using (Brush panel = new SolidBrush(view.ContextButtonOptions.BottomPanelColor))
+            graphics.FillRectangle(panel, tile.Left, area.Top - 2, tile.Width, tile.Bottom - area.Top + 2);
+        ContextButton glyphButton = button as ContextButton;
+        if (glyphButton?.Glyph != null) graphics.DrawImage(glyphButton.Glyph, area);
+        RatingContextButton rating = button as RatingContextButton;
+        if (rating == null) continue;
+        // Five stars as squares, filled up to the rating.
+        for (int star = 0; star < 5; star++)
+        {
+          Rectangle cell = new Rectangle(area.Left + star * 16 + 2, area.Top + 2, 12, 12);
+          float fill = (float)Math.Max(0, Math.Min(1, rating.Rating - star));
+          graphics.DrawRectangle(Pens.Gold, cell);
+          if (fill > 0) graphics.FillRectangle(Brushes.Gold, cell.X, cell.Y, cell.Width * fill, cell.Height);
+        }
+      }
     }
 
     protected override void OnMouseDoubleClick(MouseEventArgs e)
@@ -333,6 +385,7 @@ namespace DevExpress.XtraGrid.Views.Tile
           using (Pen pen = new Pen(view.FocusBorderColor, 2))
             e.Graphics.DrawRectangle(pen, tile.X + 1, tile.Y + 1, tile.Width - 2, tile.Height - 2);
         DrawElements(e.Graphics, item, Rectangle.Inflate(tile, -view.OptionsTiles.ItemPadding.Left, -view.OptionsTiles.ItemPadding.Top));
+        DrawContextButtons(e.Graphics, tile, handle);
       }
     }
 
