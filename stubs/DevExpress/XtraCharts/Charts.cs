@@ -40,8 +40,10 @@ namespace DevExpress.XtraCharts
   }
 
   /// <summary>Base of the labels a series shows at its points.</summary>
-  public class SeriesLabelBase
+  public class SeriesLabelBase : ISupportInitialize
   {
+    public void BeginInit() { }
+    public void EndInit() { }
     public bool Visible { get; set; } = true;
     public bool LineVisible { get; set; }
     public DefaultBoolean LineVisibility { get; set; }
@@ -61,8 +63,10 @@ namespace DevExpress.XtraCharts
   public class StackedBarSeriesLabel : SeriesLabelBase { }
 
   /// <summary>How a series is drawn.</summary>
-  public class SeriesViewBase
+  public class SeriesViewBase : ISupportInitialize
   {
+    public void BeginInit() { }
+    public void EndInit() { }
     public Color Color { get; set; }
     internal virtual ViewType Kind { get { return ViewType.Line; } }
   }

@@ -120,7 +120,7 @@ namespace DevExpress.XtraReports.UI
   }
 
   /// <summary>Base of every report element: place, size, style, bindings and the BeforePrint event.</summary>
-  public class XRControl : Component
+  public class XRControl : Component, ISupportInitialize
   {
     PointF location;
     SizeF size = new SizeF(100, 23);
