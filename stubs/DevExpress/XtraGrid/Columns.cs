@@ -19,12 +19,12 @@ namespace DevExpress.XtraGrid.Columns
   {
     public bool AllowEdit { get; set; } = true;
     public bool AllowFocus { get; set; } = true;
-    public bool AllowGroup { get; set; } = true;
+    public DefaultBoolean AllowGroup { get; set; }
     public bool AllowMove { get; set; } = true;
     public bool AllowMoveToCustomizationForm { get; set; } = true;
     public bool AllowShowHide { get; set; } = true;
     public bool AllowSize { get; set; } = true;
-    public bool AllowSort { get; set; } = true;
+    public DefaultBoolean AllowSort { get; set; }
     public bool FixedWidth { get; set; }
     public bool ReadOnly { get; set; }
     public bool ShowInCustomizationForm { get; set; } = true;

@@ -92,12 +92,12 @@ namespace DevExpress.XtraGrid
     {
       Appearance = new AppearanceObject();
       Buttons = new NavigatorButtons();
-      CustomButtons = new List<object>();
+      CustomButtons = new List<XtraEditors.NavigatorCustomButton>();
       TextStringFormat = "Record {0} of {1}";
     }
     public AppearanceObject Appearance { get; private set; }
     public NavigatorButtons Buttons { get; private set; }
-    public List<object> CustomButtons { get; private set; }
+    public List<XtraEditors.NavigatorCustomButton> CustomButtons { get; private set; }
     public string TextStringFormat { get; set; }
   }
 

@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid.Views.Base
     int updateCount;
 
     /// <summary>The grid the view shows its data in.</summary>
-    public GridControl GridControl { get; internal set; }
+    public GridControl GridControl { get; set; }
     public string Name { get; set; }
     public string ViewCaption { get; set; }
     public object Tag { get; set; }

@@ -515,7 +515,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Header click: sorts by the column, the other way on a second click.</summary>
     internal void OnHeaderClick(GridColumn column)
     {
-      if (column == null || !OptionsCustomization.AllowSort || !column.OptionsColumn.AllowSort) return;
+      if (column == null || !OptionsCustomization.AllowSort || column.OptionsColumn.AllowSort == DefaultBoolean.False) return;
       column.SortOrder = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
     }
 

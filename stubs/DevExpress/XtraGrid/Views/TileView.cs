@@ -232,7 +232,6 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
       readonly TileView view;
       public TileViewInfo(TileView view) { this.view = view; }
-      public TileGroupCollection Groups { get; } = new TileGroupCollection(null);
       public object ViewInfo { get { return new TileViewInfoCore(view.GetVisibleItems()); } }
     }
   }
