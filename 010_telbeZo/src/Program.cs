@@ -1,4 +1,5 @@
 using System;
+using quaviVia.DatabaseSql;
 
 namespace telbeZo
 {
@@ -12,6 +13,8 @@ namespace telbeZo
         static void Main(string[] args)
         {
             MainSettings.LoadXmlSettings();
+            // The local database; a terminal points it at its base station once its status is read.
+            Database.SetConnString();
 
             SingleAppInstance app = new SingleAppInstance();
             // WMI (Win32_Process) exists on Windows only.
