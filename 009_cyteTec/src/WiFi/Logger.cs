@@ -16,6 +16,17 @@ namespace cyteTec.WiFi
     {
         public enum LogType { Internal, Device};
 
+        /// <summary>
+        /// Outcome of a session in its internal log; 1 denied, 2 pending and 3 initial are set as
+        /// literals.
+        /// </summary>
+        public enum InternalLogStatus { Ok = 4, Interrupted = 5 };
+
+        /// <summary>
+        /// State written with the transfer log; Fail is the pending state (3) of a session.
+        /// </summary>
+        public enum TransferState { Ok = 1, Interrupted = 2, Fail = 3 };
+
         StringBuilder sbInternalLog, sbDeviceLog;
         bool saveFileLog;
         string logPath;
