@@ -113,8 +113,8 @@ namespace caltaVel.Import {
             try {
                 FileInfo fiFile = new FileInfo(filePath);
                 string directory = fiFile.DirectoryName;
-                // Adds a trailing backslash so file names can be appended directly.
-                if (directory[directory.Length - 1] != '\\') directory += "\\";
+                // Adds a trailing separator so file names can be appended directly.
+                if (directory[directory.Length - 1] != Path.DirectorySeparatorChar) directory += Path.DirectorySeparatorChar;
 
                 return directory;
             } catch (Exception ex) {

@@ -112,7 +112,7 @@ namespace caltaVel.Import {
 
             try {
                 string fileFrom = Path.GetFullPath(filePath);
-                string fileTo = Path.GetFullPath(path + "\\" + gpsFileName);
+                string fileTo = Path.GetFullPath(path + Path.DirectorySeparatorChar + gpsFileName);
 
                 // Overwrites any existing file with the same returned name.
                 File.Copy(fileFrom, fileTo, true);

@@ -620,12 +620,14 @@ namespace caltaVel.Server {
             int dataSize = Marshal.SizeOf(clientCmd);
             byte[] bytes = new byte[dataSize];            
             try {
-                socket.Receive(bytes, bytes.Length, SocketFlags.None);
+                // A peer that closed its side reads 0 bytes: close ours so the loop ends.
+                if (socket.Receive(bytes, bytes.Length, SocketFlags.None) == 0)
+                    socket.Close();
 
                 clientCmd.cmd = BitConverter.ToUInt16(bytes, 0);
                 clientCmd.dataLen = BitConverter.ToInt64(bytes, Marshal.SizeOf(clientCmd.cmd));
                 clientCmd.data = Encoding.ASCII.GetString(bytes, Marshal.SizeOf(clientCmd.cmd) + Marshal.SizeOf(clientCmd.dataLen), bytes.Length - Marshal.SizeOf(clientCmd.cmd) - Marshal.SizeOf(clientCmd.dataLen));
-                clientCmd.data = clientCmd.data.Replace("\0", "");
+                clientCmd.data = clientCmd.data.Replace("\0", "").Replace('\\', Path.DirectorySeparatorChar);
 
                 success = true;
             }
@@ -676,7 +678,7 @@ namespace caltaVel.Server {
 
         private static string GetRootPath(string fileName) {
             string rootPath = string.Empty;
-            int index = fileName.LastIndexOf("\\");
+            int index = fileName.LastIndexOf(Path.DirectorySeparatorChar);
             if (index != -1) {
                 try {
                     rootPath = fileName.Substring(0, index + 1);

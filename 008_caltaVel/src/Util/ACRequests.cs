@@ -7,7 +7,6 @@ using System.Timers;
 using Devart.Data.MySql;
 using quaviVia.DatabaseSql;
 using quaviVia.ExternalComponents;
-using quaviVia.IO;
 using quaviVia.Settings;
 using Timer = System.Timers.Timer;
 

@@ -1,4 +1,3 @@
-using quaviVia.DatabaseObjects;
 using System;
 using System.Collections.Generic;
 using quaviVia.Settings;
