@@ -659,7 +659,7 @@ namespace cyteTec.WiFi
 			// *************************
 			// (*) 20.- INSPECT DEVICE EVENTS
 			// *************************
-			cyteTec.Lib.Event.Sort(EventList); // Sort events from file name
+			cyteTec.WiFi.Event.Sort(EventList); // Sort events from file name
 			// Events are sorted by file name first, because this step handles them in list order.
 			wlanBridge.InspectEventList(devicesDelay, EventList, RequestsList, transferObj, isDoorAllowTransfer, isPanicAllowTransfer, isAlarmAllowTransfer, doorDeleteEventDays, panicDeleteEventDays, alarmDeleteEventDays, C_NUMBER_OF_RETRIES_BAD_FILE, allowEventsTransfer, logger);
 			// *************************
