@@ -34,7 +34,7 @@ namespace cyteTec.WiFi
         public void CheckUploads()
         {
             string versionsFolder = PathSettingsExt.GetSettings(PathSettings.UploadFolder);
-            string uploadFolder = PathSettingsExt.GetSettings(PathSettings.UploadBackup) + transferObj.serialNumber + @"\";
+            string uploadFolder = PathSettingsExt.GetSettings(PathSettings.UploadBackup) + transferObj.serialNumber + Path.DirectorySeparatorChar;
 
             if (uploadType == UploadType.Firmware)
             {

@@ -1344,7 +1344,7 @@ namespace cyteTec.WiFi
                         // file name characters and is not "." or "..". This keeps a name from
                         // reaching outside the per-serial events folder.
                         outputFileName = IsPlainFileName(transferEvent.FileName) ?
-                            gpsFolder + "\\" + transferEvent.FileName : null;
+                            gpsFolder + Path.DirectorySeparatorChar + transferEvent.FileName : null;
                         DecyptionGpsFile = true;
                         actualGpsOn = true;
                     }
@@ -1360,11 +1360,11 @@ namespace cyteTec.WiFi
                             string tempLogsFolder;
                             if (transferEvent.FileType == Event.EventFileType.BrivedorLog)
                             {
-                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBeta) + transferObj.serialNumber + "\\Log\\";
+                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.FirmwareBeta) + transferObj.serialNumber + Path.DirectorySeparatorChar + "Log" + Path.DirectorySeparatorChar;
                             }
                             else
                             {
-                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.LogInternalUserUserFolder) + transferObj.serialNumber + "\\";
+                                tempLogsFolder = PathSettingsExt.GetSettings(PathSettings.LogInternalUserUserFolder) + transferObj.serialNumber + Path.DirectorySeparatorChar;
                             }
                             
                             
@@ -1422,7 +1422,7 @@ namespace cyteTec.WiFi
                                 catch { }
                             }
                             outputFileName = IsPlainFileName(transferEvent.FileName) ?
-                                customFilesFolder + "\\" + transferEvent.FileName : null;
+                                customFilesFolder + Path.DirectorySeparatorChar + transferEvent.FileName : null;
                             DecyptionGpsFile = false;
                         }
                         else
@@ -1524,7 +1524,7 @@ namespace cyteTec.WiFi
                             // The database save result decides the outcome. A downloaded file that
                             // fails to save counts as a bad event, not a success, and gets no
                             // per-type download count.
-                            transferEvent.DecryptSaveEvent(this.wlanObj, transferObj, gpsFolder + "\\",
+                            transferEvent.DecryptSaveEvent(this.wlanObj, transferObj, gpsFolder + Path.DirectorySeparatorChar,
                                 transferObj.deviceID, transferObj.vehicleID, out bool saveEventDatabaseResult, out bool gpsEvent,
                                 logger);
                             if (saveEventDatabaseResult)
@@ -1615,7 +1615,7 @@ namespace cyteTec.WiFi
                             transferObj.transferLog = "inspecting gps...";
                             string inputPath = PathSettingsExt.GetSettings(PathSettings.TempFiles);
                             string outputPath = PathSettingsExt.GetSettings(PathSettings.GpsPath) +
-                                transferObj.serialNumber + "\\";
+                                transferObj.serialNumber + Path.DirectorySeparatorChar;
 
                             // GPS totals and the start and end dates are collected by ref across
                             // all GPS files of the transfer. WriteLogs and WriteInternalLogReport
@@ -2988,7 +2988,7 @@ namespace cyteTec.WiFi
             if (uploadModeTypeFirmware == UploadModeType.Standard)
             {
                 string tmpFolder = PathSettingsExt.GetSettings(PathSettings.UploadBackup) +
-                    transferObj.serialNumber + @"\";
+                    transferObj.serialNumber + Path.DirectorySeparatorChar;
                 if (Directory.Exists(tmpFolder))
                 {
                     try
