@@ -28,7 +28,7 @@ namespace CameraStandIn
 
         public Camera(string root, string serial, string firmware, int deviceType, Dictionary<string, string> settings)
         {
-            this.root = Path.GetFullPath(root);
+            this.root = Path.GetFullPath(root).TrimEnd(Path.DirectorySeparatorChar);
             this.serial = serial;
             this.firmware = firmware;
             this.deviceType = deviceType;
@@ -236,6 +236,10 @@ namespace CameraStandIn
             string path = Path.GetFullPath(Path.Combine(root, cameraPath.TrimStart('/')));
             if (path != root && !path.StartsWith(root + Path.DirectorySeparatorChar))
                 throw new IOException("outside the card: " + name);
+            // The SD card is FAT: names match whatever their case.
+            string folder = Path.GetDirectoryName(path);
+            if (!File.Exists(path) && Directory.Exists(folder))
+                path = Directory.GetFiles(folder).FirstOrDefault(f => string.Equals(f, path, StringComparison.OrdinalIgnoreCase)) ?? path;
             return path;
         }
 
