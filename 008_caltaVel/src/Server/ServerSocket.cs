@@ -642,6 +642,9 @@ namespace caltaVel.Server {
             bool success;
             try {
                 byte[] bytes = MergeByteArrays(BitConverter.GetBytes(serverCmd.cmd), BitConverter.GetBytes(serverCmd.dataLen));                
+                // The terminal reads Marshal.SizeOf(ServerCmd) bytes (16, the long being aligned), so
+                // file bytes sent after a shorter header would be taken into it.
+                bytes = MergeByteArrays(bytes, new byte[Marshal.SizeOf(serverCmd) - bytes.Length]);
                 socket.Send(bytes, bytes.Length, SocketFlags.None);
                 success = true;
             }
