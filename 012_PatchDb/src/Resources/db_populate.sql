@@ -47,8 +47,31 @@ GO
 -- ==== conn: 008/009 terminals and wifi ====
 -- (only helper 'conn' edits between this line and its end marker)
 
-
-
+-- conn: settings the 008 terminals and 009 wifi services read (TS_GetSettings, TT_GetSettings):
+-- ports and addresses on this machine, the central server on this machine's MariaDB.
+-- DataPathCustom is left unset: the data folder is then the default one.
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES
+    ('LocationUid', 0, '6f1c2a9e-4b7d-4e21-9a3c-5d8e7f601b2a'),
+    ('LocationName', 0, 'Base station'),
+    ('MySqlHost', 0, '127.0.0.1'),
+    ('MySqlPort', 0, '3306'),
+    ('MySqlUser', 0, 'brivedor'),
+    ('MySqlPassword', 0, 'brivedor'),
+    ('MySqlDatabase', 0, 'brivedor_central'),
+    ('MySqlPooling', 0, '1'),
+    ('MySqlConnectWithoutSsl', 0, '1'),
+    ('MySqlEnableMonitor', 0, '0'),
+    ('BaseStationPortTerminals', 0, '5560'),
+    ('RunAsDrivePad', 0, '0'),
+    ('BaseStationIPTransfer', 0, '127.0.0.1'),
+    ('BaseStationPortTransfer', 0, '4660'),
+    ('BaseStationPortTransferTerminals', 0, '6660'),
+    ('MaxConnectionsPerRouter', 0, '3'),
+    ('ReconnectDelaySeconds', 0, '30'),
+    ('MaxPendingExceeded', 0, '10'),
+    ('TransferLogEnabled', 0, '0'),
+    ('KeepDeviceLog', 0, '0')
+GO
 
 -- ==== end conn ====
 -- ----------------------------------------------------------------------------------------------------
