@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using Enterprise.Tests.Extract;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo.Models.Terminal.BaseStation;
+using Xunit;
+
+namespace Enterprise.Tests.Connectors
+{
+    // The terminals service (008) as it runs: its Connector loads TS_GetSettings from the local
+    // database and serves the port there (5560); the desktop's ClientSocket talks to it.
+    public sealed class TerminalsService : IDisposable
+    {
+        public readonly caltaVel.Connector Connector;
+
+        public TerminalsService()
+        {
+            Connector = new caltaVel.Connector();
+            Connector.Start();
+        }
+
+        public void Dispose()
+        {
+            Connector.Stop();
+        }
+    }
+
+    [CollectionDefinition("Connectors", DisableParallelization = true)]
+    public class ConnectorsCollection : ICollectionFixture<TerminalsService> { }
+
+    [Collection("Connectors")]
+    public class TerminalsServiceTests
+    {
+        private const string Serial = "X1A000000777";
+        private static readonly string EventsFolder = PathSettingsExt.GetSettings(PathSettings.EventsFolder);
+
+        private static ClientSocket Connect()
+        {
+            var client = new ClientSocket();
+            for (int i = 0; i < 50 && !client.Connect(); i++)
+            {
+                Thread.Sleep(200);
+                client = new ClientSocket();
+            }
+            return client;
+        }
+
+        private static string Stored(string name, string text)
+        {
+            Directory.CreateDirectory(EventsFolder + Serial);
+            string path = EventsFolder + Serial + Path.DirectorySeparatorChar + name;
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        [Fact]
+        public void GetEventFileFetchesTheStoredFile()
+        {
+            string name = Guid.NewGuid().ToString("N") + ".2";
+            Stored(name, "stored event");
+            string local = Path.GetTempFileName();
+            var client = Connect();
+
+            Assert.True(client.GetEventFile(Serial + "\\" + name, local), client.LastError);
+            client.Disconnect();
+
+            Assert.Equal("stored event", File.ReadAllText(local));
+        }
+
+        [Fact]
+        public void SendEventFileLandsInItsSerialFolderAndCanBeFoundAndDeleted()
+        {
+            string name = Guid.NewGuid().ToString("N") + ".2";
+            string local = Path.GetTempFileName();
+            File.WriteAllText(local, "sent event");
+            var client = Connect();
+
+            Assert.True(client.SendEventFile(local, Serial + "\\" + name), client.LastError);
+            Assert.True(client.FoundEventFile(Serial + "\\" + name, out bool found) && found);
+            Assert.Equal("sent event", File.ReadAllText(EventsFolder + Serial + Path.DirectorySeparatorChar + name));
+
+            Assert.True(client.DeleteEventFile(Serial + "\\" + name), client.LastError);
+            Assert.True(client.FoundEventFile(Serial + "\\" + name, out found));
+            client.Disconnect();
+
+            Assert.False(found);
+        }
+
+        [Fact]
+        public void MissingFilesAndNamesOutsideTheFolderGetTheirErrorCodes()
+        {
+            string local = Path.GetTempFileName();
+            File.WriteAllText(local, "x");
+            var client = Connect();
+
+            Assert.False(client.GetEventFile(Serial + "\\missing.2", local));
+            Assert.Equal("the requested file has been removed from the base station", client.LastError);
+            Assert.False(client.DeleteEventFile(Serial + "\\missing.2"));
+            Assert.Equal("the requested file has been removed from the base station", client.LastError);
+            Assert.False(client.SendEventFile(local, "..\\..\\outside.2"));
+            Assert.Equal("the requested file cannot be accessed from base station", client.LastError);
+            Assert.False(client.SendEventFile(local, "no-folder.2"));
+            Assert.Equal("the base station is unable to create a folder for the requested file", client.LastError);
+            client.Disconnect();
+        }
+
+        [Fact]
+        public void StatusRequestsAnswerFreeSpaceToolStateAndDrivePadLogin()
+        {
+            var client = Connect();
+
+            Assert.True(client.GetSpace(out double total, out double free));
+            Assert.True(total > 0 && free >= 0, total + "/" + free);
+            Assert.True(client.RequestTransferToolState(out bool opened));
+            Assert.True(client.RequestBackupEventsState(out bool backup));
+            string uid = Convert.ToString(Database.ExecuteScalar("Common_Settings_Get", "LocationUid", DBNull.Value));
+            Assert.True(client.GetDrivePadLoginData(uid, out bool invalid, out string serverUid, out string serverName), client.LastError);
+            Assert.Equal(uid, serverUid);
+            Assert.False(client.GetDrivePadLoginData("another-location", out invalid, out serverUid, out serverName));
+            client.Disconnect();
+
+            Assert.True(invalid);
+        }
+
+        [Fact]
+        public void ImportEventFileStoresItsRowInTheLocalDatabase()
+        {
+            string name = Serial + "_" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmss") + ".2";
+            Database.ExecuteNonQuery(new Query("INSERT IGNORE INTO devices (serial_number) VALUES ('" + Serial + "')"));
+            using (var files = new DeviceFiles())
+            {
+                string local = files.Event(name, 0, "Fps=1\nGps=0|A|45.5|9.2|30\n", new Color?[] { Color.Red, Color.Blue });
+                var client = Connect();
+
+                Assert.True(client.SendEventFile(local, Serial + "\\" + name), client.LastError);
+                Assert.True(client.ImportEventFile(Serial + "\\" + name), client.LastError);
+                Assert.False(client.ImportEventFile(Serial + "\\missing.2"));
+                client.Disconnect();
+            }
+
+            DataRow row = Database.ExecuteDataSet("CC_Import_GetInfo", 1, name, Serial).Tables[0].Rows[0];
+            Assert.NotEqual(0, Convert.ToInt32(row["event_id"]));
+            Assert.Equal(1, Convert.ToInt32(row["decrypt_status"]));
+        }
+    }
+}

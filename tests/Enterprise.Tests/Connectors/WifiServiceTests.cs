@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CameraStandIn;
+using Enterprise.Tests.Extract;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using quaviVia.Wifi;
+using telbeZo.Models.Transfers.TransferActivities;
+using Xunit;
+
+namespace Enterprise.Tests.Connectors
+{
+    // The wifi service (009) as it runs: its Connector loads TT_GetSettings (camera port 4660 and
+    // status port 6660 on 127.0.0.1); a camera stand-in serving a folder connects to it.
+    [Collection("Connectors")]
+    public class WifiServiceTests : IDisposable
+    {
+        private const string SdCard = "mnt/media_rw/storage/";
+        private readonly cyteTec.Connector connector = new cyteTec.Connector();
+        private readonly DeviceFiles card = new DeviceFiles();
+
+        public WifiServiceTests()
+        {
+            connector.Start();
+            Directory.CreateDirectory(card.Folder + SdCard);
+        }
+
+        public void Dispose()
+        {
+            connector.Stop();
+            card.Dispose();
+        }
+
+        private static string NewSerial()
+        {
+            string serial = "X3T" + DateTime.UtcNow.Ticks.ToString().Substring(9);
+            Database.ExecuteNonQuery(new Query("INSERT INTO devices (serial_number) VALUES ('" + serial + "')"));
+            return serial;
+        }
+
+        private string OnCard(string serial, string name)
+        {
+            return card.Event(SdCard + name, 0, "Fps=1\nGps=0|A|45.5|9.2|30\n", new Color?[] { Color.Red, Color.Blue });
+        }
+
+        // Runs one camera session and returns its entry of the transfer status, once the service closed it.
+        private TransferMembers Session(string serial)
+        {
+            var camera = new Thread(() => new Camera(card.Folder, serial, "40.0", 3, new Dictionary<string, string>()).Run("127.0.0.1", 4660));
+            camera.Start();
+            Assert.True(camera.Join(60000), "camera session did not end");
+
+            for (int i = 0; i < 100; i++)
+            {
+                var client = new ClientSocket("127.0.0.1", 6660);
+                client.Connect();
+                Assert.True(client.GetTransferStatus(out List<TransferMembers> connections), client.LastError);
+                client.Disconnect(false);
+                TransferMembers member = connections.FirstOrDefault(c => c.serialNumber == serial);
+                if (member != null && member.transferState == 2) return member;
+                Thread.Sleep(100);
+            }
+            throw new Exception("no closed session for " + serial);
+        }
+
+        [Fact]
+        public void SessionDownloadsEventsAndGpsStoresTheirRowsAndEmptiesTheCard()
+        {
+            string serial = NewSerial();
+            string first = serial + "_20240102_030405.2", second = serial + "_20240102_030505.8";
+            OnCard(serial, first);
+            OnCard(serial, second);
+            card.Text(SdCard + serial + ".GPS", "01022024|03:04:05|A|45.50|9.20|30", "01022024|03:05:05|A|45.51|9.20|40");
+
+            TransferMembers member = Session(serial);
+
+            Assert.Empty(Directory.GetFiles(card.Folder + SdCard));
+            string events = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serial + Path.DirectorySeparatorChar;
+            Assert.True(File.Exists(events + first) && File.Exists(events + second));
+            foreach (string name in new[] { first, second })
+            {
+                DataRow row = Database.ExecuteDataSet("CC_Import_GetInfo", 1, name, serial).Tables[0].Rows[0];
+                Assert.NotEqual(0, Convert.ToInt32(row["event_id"]));
+            }
+            Assert.NotEmpty(Directory.GetFiles(PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serial));
+            Assert.Equal(2, member.totalEventsTransferred);
+        }
+
+        [Fact]
+        public void BadFileOverItsRetriesIsDeletedFromTheCardWithoutDownload()
+        {
+            string serial = NewSerial();
+            string bad = serial + "_20240102_030405.2";
+            OnCard(serial, bad);
+            var device = Database.ExecuteDataSet("CC_Import_GetInfo", 1, bad, serial).Tables[0].Rows[0]["device_id"];
+            for (int i = 0; i < 3; i++)
+                Database.ExecuteNonQuery("TT_BadFileSdCard_Write", device, bad, 10, 3);
+
+            Session(serial);
+
+            Assert.False(File.Exists(card.Folder + SdCard + bad));
+            Assert.False(File.Exists(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serial + Path.DirectorySeparatorChar + bad));
+            Assert.Equal(0, Convert.ToInt32(Database.ExecuteDataSet("CC_Import_GetInfo", 1, bad, serial).Tables[0].Rows[0]["event_id"]));
+        }
+    }
+}
