@@ -139,12 +139,17 @@ namespace Enterprise.Tests.Connectors
                 Assert.True(client.SendEventFile(local, Serial + "\\" + name), client.LastError);
                 Assert.True(client.ImportEventFile(Serial + "\\" + name), client.LastError);
                 Assert.False(client.ImportEventFile(Serial + "\\missing.2"));
+                string gps = files.Text(Serial + ".GPS", "01022024|03:04:05|A|45.50|9.20|30", "01022024|03:05:05|A|45.51|9.20|40");
+                Assert.True(client.SendGpsFile(gps, "upload\\" + Serial + ".GPS"), client.LastError);
+                Assert.True(client.ImportGpsFile("upload\\" + Serial + ".GPS"), client.LastError);
                 client.Disconnect();
             }
 
             DataRow row = Database.ExecuteDataSet("CC_Import_GetInfo", 1, name, Serial).Tables[0].Rows[0];
             Assert.NotEqual(0, Convert.ToInt32(row["event_id"]));
             Assert.Equal(1, Convert.ToInt32(row["decrypt_status"]));
+            // The track is stored under the name the database gave it, in the serial's folder.
+            Assert.Contains(Directory.GetFiles(PathSettingsExt.GetSettings(PathSettings.GpsFolder) + Serial), f => f.EndsWith(".gps"));
         }
     }
 }
