@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using Enterprise.Tests.Extract;
+using MySqlConnector;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo.Models.Terminal.BaseStation;
@@ -26,6 +27,23 @@ namespace Enterprise.Tests.Connectors
         public void Dispose()
         {
             Connector.Stop();
+        }
+    }
+
+    // A device of the local database, as the sync service stores it.
+    static class LocalDevices
+    {
+        public static void Add(string serial)
+        {
+            var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
+                UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            using (var command = new MySqlCommand("INSERT IGNORE INTO devices (serial_number) VALUES (@serial)", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@serial", serial);
+                command.ExecuteNonQuery();
+            }
         }
     }
 
@@ -130,7 +148,7 @@ namespace Enterprise.Tests.Connectors
         public void ImportEventFileStoresItsRowInTheLocalDatabase()
         {
             string name = Serial + "_" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmss") + ".2";
-            Database.ExecuteNonQuery(new Query("INSERT IGNORE INTO devices (serial_number) VALUES ('" + Serial + "')"));
+            LocalDevices.Add(Serial);
             using (var files = new DeviceFiles())
             {
                 string local = files.Event(name, 0, "Fps=1\nGps=0|A|45.5|9.2|30\n", new Color?[] { Color.Red, Color.Blue });

@@ -39,7 +39,7 @@ namespace Enterprise.Tests.Connectors
         private static string NewSerial()
         {
             string serial = "X3T" + DateTime.UtcNow.Ticks.ToString().Substring(9);
-            Database.ExecuteNonQuery(new Query("INSERT INTO devices (serial_number) VALUES ('" + serial + "')"));
+            LocalDevices.Add(serial);
             return serial;
         }
 
