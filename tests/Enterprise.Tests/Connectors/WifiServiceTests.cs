@@ -43,7 +43,7 @@ namespace Enterprise.Tests.Connectors
             return serial;
         }
 
-        private string OnCard(string serial, string name)
+        private string OnCard(string name)
         {
             return card.Event(SdCard + name, 0, "Fps=1\nGps=0|A|45.5|9.2|30\n", new Color?[] { Color.Red, Color.Blue });
         }
@@ -51,7 +51,9 @@ namespace Enterprise.Tests.Connectors
         // Runs one camera session and returns its entry of the transfer status, once the service closed it.
         private TransferMembers Session(string serial)
         {
-            var camera = new Thread(() => new Camera(card.Folder, serial, "40.0", 3, new Dictionary<string, string>()).Run("127.0.0.1", 4660));
+            var device = new Camera(card.Folder, serial, "40.0", 3, new Dictionary<string, string>());
+            // The service binds its port on a worker: the camera tries again until it is in.
+            var camera = new Thread(() => { for (int i = 0; i < 50 && !device.Run("127.0.0.1", 4660); i++) Thread.Sleep(100); });
             camera.Start();
             Assert.True(camera.Join(60000), "camera session did not end");
 
@@ -73,8 +75,8 @@ namespace Enterprise.Tests.Connectors
         {
             string serial = NewSerial();
             string first = serial + "_20240102_030405.2", second = serial + "_20240102_030505.8";
-            OnCard(serial, first);
-            OnCard(serial, second);
+            OnCard(first);
+            OnCard(second);
             card.Text(SdCard + serial + ".GPS", "01022024|03:04:05|A|45.50|9.20|30", "01022024|03:05:05|A|45.51|9.20|40");
 
             TransferMembers member = Session(serial);
@@ -96,7 +98,7 @@ namespace Enterprise.Tests.Connectors
         {
             string serial = NewSerial();
             string bad = serial + "_20240102_030405.2";
-            OnCard(serial, bad);
+            OnCard(bad);
             var device = Database.ExecuteDataSet("CC_Import_GetInfo", 1, bad, serial).Tables[0].Rows[0]["device_id"];
             for (int i = 0; i < 3; i++)
                 Database.ExecuteNonQuery("TT_BadFileSdCard_Write", device, bad, 10, 3);
