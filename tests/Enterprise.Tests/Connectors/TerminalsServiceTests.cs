@@ -33,12 +33,12 @@ namespace Enterprise.Tests.Connectors
     // A device of the local database, as the sync service stores it.
     static class LocalDevices
     {
-        public static void Add(string serial)
+        public static void Add(string serial, string sql = "INSERT IGNORE INTO devices (serial_number) VALUES (@serial)")
         {
             var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
                 UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
             using (var connection = new MySqlConnection(builder.ConnectionString))
-            using (var command = new MySqlCommand("INSERT IGNORE INTO devices (serial_number) VALUES (@serial)", connection))
+            using (var command = new MySqlCommand(sql, connection))
             {
                 connection.Open();
                 command.Parameters.AddWithValue("@serial", serial);

@@ -94,6 +94,22 @@ namespace Enterprise.Tests.Connectors
         }
 
         [Fact]
+        public void ChangedSettingsAreUploadedOnceAsSizeCfg()
+        {
+            string serial = NewSerial();
+            LocalDevices.Add(serial, "INSERT INTO devices_config (device_id, gforce_uploaded, gforce_value) " +
+                "SELECT device_id, 0, 1.2 FROM devices WHERE serial_number = @serial");
+            string sizeCfg = card.Folder + "storage/emulated/0/brivedor_root/size.cfg";
+
+            Session(serial);
+            Assert.Contains("1.2", File.ReadAllText(sizeCfg));
+            File.Delete(sizeCfg);
+            Session(serial);
+
+            Assert.False(File.Exists(sizeCfg));
+        }
+
+        [Fact]
         public void BadFileOverItsRetriesIsDeletedFromTheCardWithoutDownload()
         {
             string serial = NewSerial();
