@@ -115,7 +115,7 @@ namespace DevExpress.XtraBars.Navigation
 
     public TileNavPane()
     {
-      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
       Buttons = new NavButtonCollection(this);
       Appearance = new AppearanceObject();
       AppearanceHovered = new AppearanceObject();

@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors
   /// <summary>A control with the suite's common settings.</summary>
   public class BaseControl : Control, ISupportInitialize
   {
+    public BaseControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
     public void BeginInit() { }
     public void EndInit() { }
 

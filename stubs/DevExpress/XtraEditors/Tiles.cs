@@ -200,7 +200,7 @@ namespace DevExpress.XtraEditors
 
     public TileControl()
     {
-      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
       Groups = new TileGroupCollection(this);
       AppearanceItem = new TileItemAppearances();
       ItemSize = 120;

@@ -28,6 +28,7 @@ namespace DevExpress.XtraLayout
 
     public LayoutControl()
     {
+      SetStyle(ControlStyles.SupportsTransparentBackColor, true);
       OptionsCustomizationForm = new OptionsCustomizationForm();
       OptionsPrint = new OptionsPrintControl();
       Appearance = new AppearanceObject();

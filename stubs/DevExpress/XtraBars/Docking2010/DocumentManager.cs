@@ -156,6 +156,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
   public class Document : BaseDocument, ISupportInitialize
   {
     public Document() { Properties = new DocumentProperties(); }
+    public Document(IContainer container) : this() { container?.Add(this); }
 
     public DocumentProperties Properties { get; private set; }
     public int RowIndex { get; set; }
