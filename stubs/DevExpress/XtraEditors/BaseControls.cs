@@ -44,7 +44,7 @@ namespace DevExpress.XtraEditors
   {
     RepositoryItem properties;
     object editValue;
-    bool updating;
+    bool updating, redocking;
 
     public BaseEdit()
     {
@@ -144,6 +144,14 @@ namespace DevExpress.XtraEditors
     {
       inner.Dock = DockStyle.Fill;
       Controls.Add(inner);
+      // Mono sizes a multi-line text box to one line when its window is made: dock it again.
+      inner.SizeChanged += (s, e) =>
+      {
+        TextBox box = inner as TextBox;
+        if (box == null || !box.Multiline || redocking || inner.Height == ClientSize.Height) return;
+        redocking = true;
+        try { PerformLayout(); } finally { redocking = false; }
+      };
       inner.KeyDown += (s, e) => OnKeyDown(e);
       inner.KeyUp += (s, e) => OnKeyUp(e);
       inner.KeyPress += (s, e) => OnKeyPress(e);

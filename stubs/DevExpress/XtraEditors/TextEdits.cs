@@ -81,7 +81,7 @@ namespace DevExpress.XtraEditors
   public class MemoEdit : TextEdit
   {
     public MemoEdit() { Size = new Size(100, 96); }
-    protected override TextBox CreateTextBox() { return new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true }; }
+    protected override TextBox CreateTextBox() { return new TextBox { Multiline = true, AutoSize = false, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true }; }
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
     public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
     public bool UseOptimizedRendering { get; set; }

@@ -384,6 +384,8 @@ namespace DevExpress.XtraEditors
       Rectangle content = new Rectangle(item.Bounds.X + ItemPadding.Left, item.Bounds.Y + ItemPadding.Top,
         item.Bounds.Width - ItemPadding.Horizontal, item.Bounds.Height - ItemPadding.Vertical);
       List<TileItemElement> elements = item.Animating || item.Elements.Count == 0 && item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
+      Region clip = g.Clip;
+      g.SetClip(item.Bounds);
       Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
       if (frameImage != null)
         g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
@@ -408,6 +410,7 @@ namespace DevExpress.XtraEditors
           using (Brush brush = new SolidBrush(fore)) g.DrawString(element.Text, font, brush, r);
         }
       }
+      g.Clip = clip;
       if (selected && !SelectionColor.IsEmpty)
         using (Pen pen = new Pen(SelectionColor, 3)) g.DrawRectangle(pen, item.Bounds.X + 1, item.Bounds.Y + 1, item.Bounds.Width - 3, item.Bounds.Height - 3);
     }
