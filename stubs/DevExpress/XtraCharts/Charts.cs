@@ -278,8 +278,6 @@ namespace DevExpress.XtraCharts
   public class DiagramCoordinates
   {
     public double NumericalArgument { get; internal set; }
-    public DateTime DateTimeArgument { get; internal set; }
-    public double NumericalValue { get; internal set; }
     public bool IsEmpty { get; internal set; }
   }
 
@@ -297,8 +295,6 @@ namespace DevExpress.XtraCharts
       DiagramCoordinates coordinates = new DiagramCoordinates();
       if (PlotArea.Width <= 0 || PlotArea.Height <= 0 || !PlotArea.Contains(point)) { coordinates.IsEmpty = true; return coordinates; }
       coordinates.NumericalArgument = MinX + (point.X - PlotArea.Left) / PlotArea.Width * (MaxX - MinX);
-      coordinates.NumericalValue = MaxY - (point.Y - PlotArea.Top) / PlotArea.Height * (MaxY - MinY);
-      if (DateArguments) coordinates.DateTimeArgument = DateTime.FromOADate(coordinates.NumericalArgument);
       return coordinates;
     }
   }
@@ -309,7 +305,6 @@ namespace DevExpress.XtraCharts
     public AxisY AxisY { get; } = new AxisY();
     public XYDiagramDefaultPane DefaultPane { get; } = new XYDiagramDefaultPane();
     public XYDiagramPaneCollection Panes { get; } = new XYDiagramPaneCollection();
-    public bool Rotated { get; set; }
     public void BeginInit() { }
     public void EndInit() { }
   }
@@ -323,7 +318,6 @@ namespace DevExpress.XtraCharts
     public Point HitPoint { get; private set; }
     public object Series { get; private set; }
     public SeriesPoint SeriesPoint { get; private set; }
-    public bool InSeries { get { return Series != null; } }
   }
 
   public class HotTrackEventArgs : EventArgs

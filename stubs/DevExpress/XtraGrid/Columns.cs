@@ -138,7 +138,7 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
-    public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
+    internal GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
 
     public new void Add(GridColumn column)
     {
@@ -149,7 +149,7 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>Adds a new shown column for a field.</summary>
-    public GridColumn AddField(string fieldName)
+    internal GridColumn AddField(string fieldName)
     {
       GridColumn column = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
       Add(column);

@@ -37,9 +37,7 @@ namespace DevExpress.XtraGrid
     public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, Columns.GridColumn showInGroupColumnFooter, string displayFormat)
       : base(summaryType, fieldName, displayFormat)
     {
-      ShowInGroupColumnFooter = showInGroupColumnFooter;
     }
-    public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
   }
 
   public class GridGroupSummaryItemCollection : List<GridSummaryItem>
@@ -213,7 +211,6 @@ namespace DevExpress.XtraGrid
     public void EndUpdate() { mainView?.EndUpdate(); }
     public void BeginInit() { initCount++; }
     public void EndInit() { if (initCount > 0 && --initCount == 0) mainView?.OnDataSourceChanged(); }
-    public void ForceInitialize() { mainView?.RefreshData(); }
     public void RefreshDataSource() { mainView?.RefreshData(); }
 
     /// <summary>Writes the rows the main view shows, comma separated.</summary>

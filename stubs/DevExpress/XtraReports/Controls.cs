@@ -29,9 +29,8 @@ namespace DevExpress.XtraReports.UI
 
   public class PrintOnPageEventArgs : EventArgs
   {
-    public PrintOnPageEventArgs(int pageIndex, int pageCount) { PageIndex = pageIndex; PageCount = pageCount; }
+    public PrintOnPageEventArgs(int pageIndex, int pageCount) { PageIndex = pageIndex; }
     public int PageIndex { get; private set; }
-    public int PageCount { get; private set; }
     public bool Cancel { get; set; }
   }
 
@@ -86,7 +85,6 @@ namespace DevExpress.XtraReports.UI
     public SummaryRunning Running { get; set; }
     public SummaryFunc Func { get; set; }
     public string FormatString { get; set; } = "";
-    public bool IgnoreNullValues { get; set; }
   }
 
   public class XRControlCollection : List<XRControl>
@@ -146,10 +144,8 @@ namespace DevExpress.XtraReports.UI
     public bool Visible { get; set; }
     public float Dpi { get; set; }
     public bool KeepTogether { get; set; }
-    public bool CanGrow { get; set; } = true;
-    public bool CanShrink { get; set; }
+    internal bool CanGrow { get; set; } = true;
     public bool WordWrap { get; set; } = true;
-    public float BorderWidth { get; set; } = 1;
     public XRControl Parent { get; internal set; }
     public XRControlCollection Controls { get; private set; }
     public XRBindingCollection DataBindings { get; private set; }
@@ -196,9 +192,7 @@ namespace DevExpress.XtraReports.UI
 
     public float WidthF { get { return SizeF.Width; } set { SizeF = new SizeF(value, SizeF.Height); } }
     public float HeightF { get { return SizeF.Height; } set { SizeF = new SizeF(SizeF.Width, value); } }
-    public float LeftF { get { return location.X; } set { location.X = value; } }
-    public float TopF { get { return location.Y; } set { location.Y = value; } }
-    public RectangleF BoundsF { get { return new RectangleF(LocationF, SizeF); } set { LocationF = value.Location; SizeF = value.Size; } }
+    internal float TopF { get { return location.Y; } set { location.Y = value; } }
 
     protected virtual void OnSizeChanged(ChangeEventArgs e) { }
 
@@ -279,7 +273,6 @@ namespace DevExpress.XtraReports.UI
   public class XRPageInfo : XRLabel
   {
     public string Format { get; set; } = "Page {0} of {1}";
-    public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
 
     internal override float Render(ReportRenderer renderer, List<ReportPageItem> items, float x, float y)
     {
@@ -289,8 +282,6 @@ namespace DevExpress.XtraReports.UI
       return 0;
     }
   }
-
-  public enum PageInfo { None, Number, NumberOfTotal, DateTime }
 
   /// <summary>Starts a new page at its place.</summary>
   public class XRPageBreak : XRControl
@@ -313,7 +304,6 @@ namespace DevExpress.XtraReports.UI
   {
     public Image Image { get; set; }
     public ImageSizeMode Sizing { get; set; }
-    public string ImageUrl { get; set; }
 
     internal override void SetImageValue(object value)
     {
@@ -356,8 +346,6 @@ namespace DevExpress.XtraReports.UI
     internal XRTableRowCollection(XRTable table) { this.table = table; }
     public new void Add(XRTableRow row) { table.Controls.Add(row); base.Add(row); }
     public void AddRange(XRTableRow[] rows) { foreach (XRTableRow row in rows) Add(row); }
-    public XRTableRow FirstRow { get { return Count > 0 ? this[0] : null; } }
-    public XRTableRow LastRow { get { return Count > 0 ? this[Count - 1] : null; } }
   }
 
   public class XRTableCellCollection : List<XRTableCell>

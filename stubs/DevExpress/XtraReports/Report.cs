@@ -28,7 +28,6 @@ namespace DevExpress.XtraReports.UI
   public class Band : XRControl
   {
     public Band() { HeightF = 100; }
-    public bool PageBreakBefore { get; set; }
   }
 
   public class DetailBand : Band { }
@@ -67,7 +66,6 @@ namespace DevExpress.XtraReports.UI
     public string FieldName { get; set; }
     public SortingSummaryFunction Function { get; set; }
     public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending;
-    public bool IgnoreNullValues { get; set; }
   }
 
   /// <summary>Printed when the value of its group fields changes.</summary>
@@ -83,7 +81,6 @@ namespace DevExpress.XtraReports.UI
   public class ReportPrintOptions
   {
     public int DetailCountOnEmptyDataSource { get; set; } = 1;
-    public bool PrintOnEmptyDataSource { get; set; } = true;
   }
 
   /// <summary>One laid-out piece of a page: a text, a picture or a box, in report units (1/100 inch).</summary>
@@ -269,7 +266,6 @@ namespace DevExpress.XtraReports.UI
       return value == null || value == DBNull.Value ? default(T) : (T)Convert.ChangeType(value, typeof(T));
     }
 
-    public object GetCurrentRow() { return ActiveRenderer == null ? null : ActiveRenderer.CurrentRow; }
   }
 
   /// <summary>A report: bands of controls printed over the rows of its data source.</summary>
@@ -278,7 +274,7 @@ namespace DevExpress.XtraReports.UI
     Margins margins = new Margins(100, 100, 100, 100);
     PaperKind paperKind = PaperKind.Letter;
     bool landscape;
-    int pageWidth, pageHeight;
+    int pageWidth;
 
     public XtraReport()
     {
@@ -293,12 +289,12 @@ namespace DevExpress.XtraReports.UI
     public string Version { get; set; }
     public string DisplayName { get; set; }
     public Margins Margins { get { return margins; } set { margins = value ?? new Margins(); } }
-    public PaperKind PaperKind { get { return paperKind; } set { paperKind = value; pageWidth = pageHeight = 0; } }
+    public PaperKind PaperKind { get { return paperKind; } set { paperKind = value; pageWidth = 0; } }
     public bool Landscape { get { return landscape; } set { landscape = value; } }
 
     /// <summary>Page width in 1/100 inch, from the paper and orientation unless set.</summary>
     public int PageWidth { get { return pageWidth > 0 ? pageWidth : PaperSize(!landscape); } set { pageWidth = value; } }
-    public int PageHeight { get { return pageHeight > 0 ? pageHeight : PaperSize(landscape); } set { pageHeight = value; } }
+    internal int PageHeight { get { return PaperSize(landscape); } }
 
     int PaperSize(bool width)
     {
@@ -388,7 +384,6 @@ namespace DevExpress.XtraReports.UI
         return dialog.ShowDialog();
     }
 
-    public void ShowPreview() { ShowPreviewDialog(); }
   }
 
   /// <summary>Lays a report out: bands in order, groups, a detail band per row, bindings, events, pages.</summary>
@@ -621,7 +616,7 @@ namespace DevExpress.XtraReports.UI
         List<ReportPageItem> items = new List<ReportPageItem>();
         ActivateAndRender(band, items, 0, 0, out float height);
         if (height < 0) continue;
-        if ((band.PageBreakBefore || y + height > bottom) && y > contentTop + 0.5F && height <= bottom - contentTop) newPage();
+        if (y + height > bottom && y > contentTop + 0.5F && height <= bottom - contentTop) newPage();
         float offset = y;
         foreach (ReportPageItem item in items.OrderBy(i => i.Bounds.Y))
         {

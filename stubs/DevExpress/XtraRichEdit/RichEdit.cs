@@ -42,7 +42,6 @@ namespace DevExpress.XtraRichEdit
     public bool EnableToolTips { get; set; }
     public bool ReadOnly { get { return box.ReadOnly; } set { box.ReadOnly = value; } }
     public override string Text { get { return box.Text; } set { box.Text = value; } }
-    public string RtfText { get { return box.Rtf; } set { box.Rtf = value; } }
 
     /// <summary>HTML is shown as its text (tags dropped, line breaks kept).</summary>
     public string HtmlText

@@ -127,8 +127,6 @@ namespace DevExpress.XtraTreeList.Nodes
     internal TreeListNodes(TreeList tree, TreeListNode owner) { this.tree = tree; this.owner = owner; }
     public int Count { get { return list.Count; } }
     public TreeListNode this[int index] { get { return list[index]; } }
-    public TreeListNode FirstNode { get { return list.FirstOrDefault(); } }
-    public TreeListNode LastNode { get { return list.LastOrDefault(); } }
     internal void Add(TreeListNode node) { list.Add(node); }
     public void Clear() { list.Clear(); if (owner == null) tree.OnNodesCleared(); }
     public void Remove(TreeListNode node) { list.Remove(node); tree.RebuildDisplay(); }
@@ -195,10 +193,6 @@ namespace DevExpress.XtraTreeList
     public bool ShowColumns { get; set; } = true;
     public bool AutoWidth { get; set; } = true;
     public bool ShowIndicator { get; set; } = true;
-    public bool ShowHorzLines { get; set; } = true;
-    public bool ShowVertLines { get; set; } = true;
-    public bool ShowRoot { get; set; } = true;
-    public bool ShowButtons { get; set; } = true;
     public bool ShowCheckBoxes { get; set; }
   }
 
@@ -270,7 +264,6 @@ namespace DevExpress.XtraTreeList
     public string KeyFieldName { get; set; }
     public string ParentFieldName { get; set; }
     public object StateImageList { get { return view.StateImageList; } set { view.StateImageList = value as ImageList; view.ImageList = value as ImageList; } }
-    public object SelectImageList { get { return view.ImageList; } set { view.ImageList = value as ImageList; } }
 
     public event NodeEventHandler AfterExpand;
     public event NodeEventHandler AfterCollapse;
@@ -353,7 +346,6 @@ namespace DevExpress.XtraTreeList
       return AllNodes().FirstOrDefault(n => Equals(Convert.ToString(n.GetValue(fieldName)), Convert.ToString(value)));
     }
 
-    public TreeListNode FindNodeByKeyID(object key) { return FindNodeByFieldValue(KeyFieldName, key); }
 
     TreeListNode focused;
 

@@ -125,11 +125,11 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     internal void EnsureData() { if (dataDirty && !refreshing) RefreshData(); }
-    public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
-    public virtual bool IsGroupRow(int rowHandle) { return false; }
+    internal bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
+    internal virtual bool IsGroupRow(int rowHandle) { return false; }
 
     /// <summary>Index in the data source of a row handle, or -1.</summary>
-    public int GetDataSourceRowIndex(int rowHandle) { return IsDataRow(rowHandle) ? rows[rowHandle] : -1; }
+    internal int GetDataSourceRowIndex(int rowHandle) { return IsDataRow(rowHandle) ? rows[rowHandle] : -1; }
 
     /// <summary>Row handle of a data source index, or InvalidRowHandle when it is not shown.</summary>
     public int GetRowHandle(int listSourceIndex)
@@ -286,8 +286,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public object GetRowCellValue(int rowHandle, GridColumn column) { return GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), column); }
     public object GetRowCellValue(int rowHandle, string fieldName) { return GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName); }
-    public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
-    public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
 
     /// <summary>Writes a cell: into the data source field, or through CustomUnboundColumnData.</summary>
     public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -313,8 +311,6 @@ namespace DevExpress.XtraGrid.Views.Base
       SetRowCellValue(rowHandle, column, value);
     }
 
-    public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
-    public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRowHandle, fieldName, value); }
 
     /// <summary>Text of a cell: formatted by the column, then changed by CustomColumnDisplayText.</summary>
     internal string GetListSourceDisplayText(int listSourceIndex, GridColumn column)
@@ -331,13 +327,12 @@ namespace DevExpress.XtraGrid.Views.Base
       return text ?? "";
     }
 
-    public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+    internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
     {
       int listIndex = GetDataSourceRowIndex(rowHandle);
       return listIndex < 0 || column == null ? "" : GetListSourceDisplayText(listIndex, column);
     }
 
-    public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName)); }
 
     #endregion
 
@@ -395,10 +390,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
     internal virtual bool MultiSelectEnabled { get { return false; } }
 
-    public void MoveFirst() { FocusedRowHandle = rows.Count > 0 ? 0 : GridControl.InvalidRowHandle; }
     public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
     public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }
-    public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
 
     /// <summary>Handles of the selected data rows, in row order.</summary>
     public int[] GetSelectedRows()
@@ -407,21 +400,13 @@ namespace DevExpress.XtraGrid.Views.Base
       return Enumerable.Range(0, rows.Count).Where(h => selection.Contains(rows[h])).ToArray();
     }
 
-    public bool IsRowSelected(int rowHandle) { return IsDataRow(rowHandle) && selection.Contains(rows[rowHandle]); }
-    public int SelectedRowsCount { get { return selection.Count; } }
+    internal bool IsRowSelected(int rowHandle) { return IsDataRow(rowHandle) && selection.Contains(rows[rowHandle]); }
 
     public void SelectRow(int rowHandle)
     {
       if (!IsDataRow(rowHandle) || !selection.Add(rows[rowHandle])) return;
       OnSelectionChangedCore();
       SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
-    }
-
-    public void UnselectRow(int rowHandle)
-    {
-      if (!IsDataRow(rowHandle) || !selection.Remove(rows[rowHandle])) return;
-      OnSelectionChangedCore();
-      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
     }
 
     public void ClearSelection()
@@ -465,14 +450,6 @@ namespace DevExpress.XtraGrid.Views.Base
       RefreshData();
     }
 
-    public void DeleteRow(int rowHandle)
-    {
-      object item = GetRow(rowHandle);
-      if (item is DataRowView) ((DataRowView)item).Delete();
-      else if (item != null && !list.IsReadOnly && !list.IsFixedSize) list.Remove(item);
-      RefreshData();
-    }
-
     #endregion
 
     /// <summary>The shown rows as text lines (captions first), for exporting.</summary>
@@ -497,7 +474,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public object Row { get; private set; }
     public object Value { get; set; }
     public bool IsGetData { get; private set; }
-    public bool IsSetData { get { return !IsGetData; } }
   }
 
   public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
@@ -518,11 +494,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
   public class FocusedRowChangedEventArgs : EventArgs
   {
-    public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-    {
-      PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
-    }
-    public int PrevFocusedRowHandle { get; private set; }
+    public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
     public int FocusedRowHandle { get; private set; }
   }
 
@@ -534,15 +506,13 @@ namespace DevExpress.XtraGrid.Views.Base
       int listSourceRowIndex1, int listSourceRowIndex2, ColumnSortOrder sortOrder)
     {
       Column = column; Value1 = value1; Value2 = value2; RowObject1 = rowObject1; RowObject2 = rowObject2;
-      ListSourceRowIndex1 = listSourceRowIndex1; ListSourceRowIndex2 = listSourceRowIndex2; SortOrder = sortOrder;
+      SortOrder = sortOrder;
     }
     public GridColumn Column { get; private set; }
     public object Value1 { get; private set; }
     public object Value2 { get; private set; }
     public object RowObject1 { get; private set; }
     public object RowObject2 { get; private set; }
-    public int ListSourceRowIndex1 { get; private set; }
-    public int ListSourceRowIndex2 { get; private set; }
     public ColumnSortOrder SortOrder { get; private set; }
     public int Result { get; set; }
     public bool Handled { get; set; }
@@ -552,16 +522,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
   public class RowCellCustomDrawEventArgs : EventArgs
   {
-    public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, GridColumn column, int rowHandle, object cellValue, string displayText)
+    public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, GridColumn column, int rowHandle, string displayText)
     {
-      Graphics = graphics; Bounds = bounds; Appearance = appearance; Column = column; RowHandle = rowHandle; CellValue = cellValue; DisplayText = displayText;
+      Graphics = graphics; Bounds = bounds; Appearance = appearance; Column = column; RowHandle = rowHandle; DisplayText = displayText;
     }
     public Graphics Graphics { get; private set; }
     public Rectangle Bounds { get; private set; }
     public AppearanceObject Appearance { get; private set; }
     public GridColumn Column { get; private set; }
     public int RowHandle { get; private set; }
-    public object CellValue { get; private set; }
     public string DisplayText { get; set; }
     public bool Handled { get; set; }
   }

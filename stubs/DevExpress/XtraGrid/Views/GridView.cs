@@ -27,24 +27,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     public bool ShowIndicator { get; set; } = true;
     public bool ShowColumnHeaders { get; set; } = true;
     public bool ColumnAutoWidth { get; set; } = true;
-    public bool ShowFooter { get; set; }
-    public bool ShowGroupedColumns { get; set; }
-    public bool ShowHorizontalLines { get; set; } = true;
-    public bool ShowVerticalLines { get; set; } = true;
-    public bool EnableAppearanceEvenRow { get; set; }
-    public bool EnableAppearanceOddRow { get; set; }
-    public bool RowAutoHeight { get; set; }
-    public bool ShowDetailButtons { get; set; } = true;
-    public bool ShowBands { get; set; } = true;
-    public ScrollVisibility ShowVerticalScrollBar { get; set; } = ScrollVisibility.Auto;
   }
 
   public class GridOptionsBehavior
   {
     public bool Editable { get; set; } = true;
     public bool ReadOnly { get; set; }
-    public bool AutoExpandAllGroups { get; set; }
-    public bool AllowIncrementalSearch { get; set; }
   }
 
   public class GridOptionsSelection
@@ -97,16 +85,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     public AppearanceObject SelectedRow { get; } = new AppearanceObject();
     public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
     public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-    public AppearanceObject GroupRow { get; } = new AppearanceObject();
     public AppearanceObject GroupButton { get; } = new AppearanceObject();
     public AppearanceObject GroupFooter { get; } = new AppearanceObject();
-    public AppearanceObject GroupPanel { get; } = new AppearanceObject();
     public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     public AppearanceObject Preview { get; } = new AppearanceObject();
     public AppearanceObject Empty { get; } = new AppearanceObject();
     public AppearanceObject VertLine { get; } = new AppearanceObject();
     public AppearanceObject HorzLine { get; } = new AppearanceObject();
-    public AppearanceObject BandPanel { get; } = new AppearanceObject();
   }
 
   public class RowStyleEventArgs : EventArgs
@@ -114,20 +99,18 @@ namespace DevExpress.XtraGrid.Views.Grid
     public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
     public int RowHandle { get; private set; }
     public AppearanceObject Appearance { get; private set; }
-    public bool HighPriority { get; set; }
   }
 
   public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
   public class RowCellStyleEventArgs : EventArgs
   {
-    public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+    public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
     {
-      RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = appearance;
+      RowHandle = rowHandle; Column = column; Appearance = appearance;
     }
     public int RowHandle { get; private set; }
     public GridColumn Column { get; private set; }
-    public object CellValue { get; private set; }
     public AppearanceObject Appearance { get; private set; }
   }
 
@@ -177,9 +160,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     public GridViewAppearances Appearance { get; private set; }
     public GridGroupSummaryItemCollection GroupSummary { get; private set; }
     public DrawFocusRectStyle FocusRectStyle { get; set; }
+    public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
     public int RowHeight { get; set; }
     public int ColumnPanelRowHeight { get; set; } = -1;
-    public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
 
     public event RowStyleEventHandler RowStyle;
     public event RowCellStyleEventHandler RowCellStyle;
@@ -208,7 +191,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     #region Group rows
 
-    public override bool IsGroupRow(int rowHandle)
+    internal override bool IsGroupRow(int rowHandle)
     {
       return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && -rowHandle - 1 < groups.Count;
     }
@@ -293,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
       if (!IsGroupRow(rowHandle)) return false;
       bool value;
-      return expanded.TryGetValue(groupKeys[-rowHandle - 1], out value) ? value : OptionsBehavior.AutoExpandAllGroups;
+      return expanded.TryGetValue(groupKeys[-rowHandle - 1], out value) && value;
     }
 
     public void SetRowExpanded(int rowHandle, bool expand)
@@ -317,16 +300,10 @@ namespace DevExpress.XtraGrid.Views.Grid
       BuildLines();
     }
 
-    /// <summary>Detail (master-detail) rows are not drawn; the state is kept for the callers.</summary>
+    /// <summary>Detail (master-detail) rows are not drawn: there is nothing to expand.</summary>
     public void SetMasterRowExpanded(int rowHandle, bool expand) { }
 
-    /// <summary>Row handle of the n-th shown line.</summary>
-    public int GetVisibleRowHandle(int rowVisibleIndex)
-    {
-      return rowVisibleIndex >= 0 && rowVisibleIndex < lines.Count ? lines[rowVisibleIndex].Handle : GridControl.InvalidRowHandle;
-    }
-
-    public int GetVisibleIndex(int rowHandle) { return lines.FindIndex(l => l.Handle == rowHandle); }
+    internal int GetVisibleIndex(int rowHandle) { return lines.FindIndex(l => l.Handle == rowHandle); }
 
     internal string GetGroupText(int rowHandle) { return IsGroupRow(rowHandle) ? groups[-rowHandle - 1].Text : ""; }
 
@@ -365,9 +342,6 @@ namespace DevExpress.XtraGrid.Views.Grid
       int index = GetVisibleIndex(rowHandle);
       if (display != null && index >= 0 && index < display.RowCount) display.InvalidateRow(index);
     }
-
-    public void LayoutChanged() { display?.BuildColumns(); }
-    public void InvalidateRows() { display?.Invalidate(); }
 
     /// <summary>Visible index of the first row shown at the top.</summary>
     public int TopRowIndex
@@ -434,16 +408,13 @@ namespace DevExpress.XtraGrid.Views.Grid
       grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
       grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
       grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
-      grid.CellBorderStyle = OptionsView.ShowHorizontalLines || OptionsView.ShowVerticalLines
-        ? (OptionsView.ShowVerticalLines ? (OptionsView.ShowHorizontalLines ? DataGridViewCellBorderStyle.Single : DataGridViewCellBorderStyle.SingleVertical) : DataGridViewCellBorderStyle.SingleHorizontal)
-        : DataGridViewCellBorderStyle.None;
       if (RowHeight > 0) grid.RowTemplate.Height = RowHeight;
       if (ColumnPanelRowHeight > 0)
       {
         grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
         grid.ColumnHeadersHeight = ColumnPanelRowHeight;
       }
-      grid.ScrollBars = OptionsView.ShowVerticalScrollBar == ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both;
+      grid.ScrollBars = HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.Vertical : ScrollBars.Both;
       ApplyCellStyle(grid.DefaultCellStyle, Appearance.Row);
       ApplyCellStyle(grid.ColumnHeadersDefaultCellStyle, Appearance.HeaderPanel);
       if (Appearance.HeaderPanel.Options.UseBackColor) grid.EnableHeadersVisualStyles = false;
@@ -451,7 +422,6 @@ namespace DevExpress.XtraGrid.Views.Grid
       AppearanceObject selected = OptionsSelection.EnableAppearanceFocusedRow ? Appearance.FocusedRow : Appearance.SelectedRow;
       if (selected.Options.UseBackColor) grid.DefaultCellStyle.SelectionBackColor = selected.BackColor;
       if (selected.Options.UseForeColor) grid.DefaultCellStyle.SelectionForeColor = selected.ForeColor;
-      if (OptionsView.EnableAppearanceOddRow) ApplyCellStyle(grid.AlternatingRowsDefaultCellStyle, Appearance.OddRow);
     }
 
     internal static void ApplyCellStyle(DataGridViewCellStyle style, AppearanceObject appearance)
@@ -473,7 +443,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       AppearanceObject appearance = new AppearanceObject();
       appearance.Assign(column.AppearanceCell);
       RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, appearance));
-      RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), appearance));
+      RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, appearance));
       return appearance;
     }
 
@@ -481,7 +451,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     internal RowCellCustomDrawEventArgs RaiseCustomDrawCell(Graphics graphics, Rectangle bounds, AppearanceObject appearance, GridColumn column, int rowHandle, string text)
     {
-      RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(graphics, bounds, appearance, column, rowHandle, GetRowCellValue(rowHandle, column), text);
+      RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(graphics, bounds, appearance, column, rowHandle, text);
       CustomDrawCell?.Invoke(this, args);
       return args;
     }
@@ -665,7 +635,6 @@ namespace DevExpress.XtraGrid.Views.Grid
       GridColumn column = ColumnAt(e.ColumnIndex);
       if (column != null && view.IsGroupRow(handle))
       {
-        GridView.ApplyCellStyle(e.CellStyle, view.Appearance.GroupRow);
         e.CellStyle.Font = new Font(e.CellStyle.Font ?? Font, FontStyle.Bold);
       }
       else if (column != null && view.IsDataRow(handle))
@@ -762,10 +731,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public int RowHandle { get; private set; }
     public GridColumn Column { get; private set; }
     public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-    public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator; } }
     public bool InGroupRow { get { return HitTest == GridHitTest.Row && RowHandle < 0; } }
-    public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-    public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
     public bool IsValid { get { return HitTest != GridHitTest.None; } }
   }
 

@@ -87,7 +87,6 @@ namespace DevExpress.XtraGrid.Views.Tile
   {
     public bool Editable { get; set; }
     public bool ReadOnly { get; set; }
-    public bool AllowSmoothScrolling { get; set; }
   }
 
   public class TileViewOptionsFind
@@ -100,17 +99,12 @@ namespace DevExpress.XtraGrid.Views.Tile
 
   public class TileViewAppearances
   {
-    public AppearanceObject ItemNormal { get; } = new AppearanceObject();
     public AppearanceObject ItemFocused { get; } = new AppearanceObject();
-    public AppearanceObject ItemSelected { get; } = new AppearanceObject();
-    public AppearanceObject ItemHovered { get; } = new AppearanceObject();
-    public AppearanceObject EmptySpace { get; } = new AppearanceObject();
   }
 
   public class ContextButtonOptions
   {
     public Color BottomPanelColor { get; set; }
-    public Color TopPanelColor { get; set; }
   }
 
   public class TileViewItemClickEventArgs : EventArgs
@@ -377,7 +371,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         bool focused = handle == view.FocusedRowHandle || view.IsRowSelected(handle);
         TileViewItem item = view.CreateItem(handle);
         AppearanceObject back = focused && view.Appearance.ItemFocused.Options.UseBackColor ? view.Appearance.ItemFocused
-          : item.AppearanceItem.Normal.Options.UseBackColor ? item.AppearanceItem.Normal : view.Appearance.ItemNormal;
+          : item.AppearanceItem.Normal;
         using (Brush brush = new SolidBrush(back.Options.UseBackColor ? back.BackColor : Color.FromArgb(240, 240, 240)))
           e.Graphics.FillRectangle(brush, tile);
         if (focused)
