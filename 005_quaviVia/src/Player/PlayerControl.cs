@@ -263,7 +263,7 @@ namespace quaviVia.Player
             }
         }
 
-        private int TotalSeconds
+        internal int TotalSeconds
         {
             get
             {
