@@ -1,0 +1,28 @@
+namespace quaviVia.DrivePad.Connection
+{
+    /// <summary>
+    /// The device to link with and the network the computer offers it: the computer's address and
+    /// mask on the camera's network and the port the camera calls back on.
+    /// </summary>
+    public class ConnectionParams
+    {
+        public string deviceSerial;
+        public string serverIP;
+        public string mask;
+        public int listenPort;
+        public int? deviceID;
+        public int? vehicleID;
+        public string vehicleName;
+
+        public ConnectionParams(string deviceSerial, string serverIP, string mask, int listenPort, int? deviceID, int? vehicleID, string vehicleName)
+        {
+            this.deviceSerial = deviceSerial;
+            this.serverIP = serverIP;
+            this.mask = mask;
+            this.listenPort = listenPort;
+            this.deviceID = deviceID;
+            this.vehicleID = vehicleID;
+            this.vehicleName = vehicleName;
+        }
+    }
+}

@@ -1,0 +1,76 @@
+// Stand-in: part of the DrivePad events explorer, whose files lived on the camera (reached over SSH,
+// which can't be had here). This plain control lists the camera's event files, picked with a check
+// column in selection mode.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace quaviVia.DrivePad.Modules.Events
+{
+    public class EventsList : UserControl
+    {
+        private DataGridView gridFiles;
+        private DataGridViewCheckBoxColumn columnSelect;
+        private bool selectionActivated;
+
+        public event MethodInvoker OnSelectionActivated;
+
+        internal event EventHandler FileActivated;
+
+        public bool SelectionActivated
+        {
+            get
+            {
+                return selectionActivated;
+            }
+            set
+            {
+                selectionActivated = value;
+                columnSelect.Visible = value;
+                if (OnSelectionActivated != null)
+                {
+                    OnSelectionActivated();
+                }
+            }
+        }
+
+        public EventsList()
+        {
+            gridFiles = new DataGridView();
+            gridFiles.Dock = DockStyle.Fill;
+            gridFiles.AllowUserToAddRows = false;
+            gridFiles.RowHeadersVisible = false;
+            gridFiles.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            gridFiles.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            columnSelect = new DataGridViewCheckBoxColumn();
+            columnSelect.HeaderText = string.Empty;
+            columnSelect.Visible = false;
+            gridFiles.Columns.Add(columnSelect);
+            gridFiles.Columns.Add("file", "File");
+            gridFiles.Columns.Add("date", "Date");
+            gridFiles.Columns.Add("size", "Size");
+            gridFiles.CellDoubleClick += delegate { if (FileActivated != null) FileActivated(this, EventArgs.Empty); };
+            this.Controls.Add(gridFiles);
+        }
+
+        /// <summary>
+        /// The remote paths picked: checked in selection mode, else the selected rows.
+        /// </summary>
+        internal List<string> SelectedFiles
+        {
+            get
+            {
+                IEnumerable<DataGridViewRow> rows = selectionActivated
+                    ? gridFiles.Rows.Cast<DataGridViewRow>().Where(row => Convert.ToBoolean(row.Cells[columnSelect.Index].Value))
+                    : gridFiles.SelectedRows.Cast<DataGridViewRow>();
+                return rows.Select(row => row.Tag as string).Where(path => path != null).ToList();
+            }
+        }
+
+        internal void Clear()
+        {
+            gridFiles.Rows.Clear();
+        }
+    }
+}
