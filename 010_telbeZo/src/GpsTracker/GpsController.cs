@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using quaviVia.Gps;
 using telbeZo.Main;
-using telbeZo.Terminal.BaseStation;
 using quaviVia.Settings;
 
 namespace telbeZo.GpsTracker

@@ -15,6 +15,8 @@ using telbeZo.Properties;
 
 namespace telbeZo.Modules.Login
 {
+	using Settings = telbeZo.Properties.Settings;
+
 	public class UCLogin : UCStandard
 	{
 		event EventHandler<LoginResult> loginSuccessful;

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using telbeZo.Models.Transfers;
 using telbeZo.Common;
-using telbeZo.Common.CustomInterval;
 using quaviVia.Settings;
 using System.Windows.Forms;
 

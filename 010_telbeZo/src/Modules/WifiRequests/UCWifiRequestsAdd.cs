@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using DevExpress.Data.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Drawing;
-using DevExpress.XtraTreeList.Menu;
 using System.Data.SqlClient;
 using telbeZo.Models.WifiRequests;
 using telbeZo.Common;
@@ -20,7 +16,6 @@ using System.ComponentModel;
 using System.Data;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using quaviVia.Constants;
 using quaviVia.Settings;
 
 namespace telbeZo.Modules.WifiRequests

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using quaviVia.Settings;
-using quaviVia.Settings.UI;
 using telbeZo.Models.DrivePad.Base;
 using telbeZo.Models.DrivePad.DriverEdit;
 using telbeZo.Models.DrivePad.DriverSelectionGroup;

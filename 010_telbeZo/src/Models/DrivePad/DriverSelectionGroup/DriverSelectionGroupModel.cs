@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using quaviVia.Settings;
-using quaviVia.Settings.UI;
 using telbeZo.Models.DrivePad.Base;
 using telbeZo.Models.DrivePad.DriverSelection;
 using telbeZo.Models.Fleet.Users.Dashboard;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using telbeZo.Models.DrivePad.Base;
 using telbeZo.DataSets;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 
 namespace telbeZo.Models.DrivePad.FaceUpload

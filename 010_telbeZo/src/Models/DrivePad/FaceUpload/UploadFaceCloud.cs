@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using Devart.Data.MySql;
 using quaviVia;
-using quaviVia.Biometrics.BioManager;
 using quaviVia.Biometrics.Faces;
 using quaviVia.ExternalComponents;
 using quaviVia.Settings;

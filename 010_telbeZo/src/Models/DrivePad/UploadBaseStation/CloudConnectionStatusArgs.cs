@@ -1,6 +1,5 @@
 using System;
 using quaviVia.DrivePad.Modules;
-using quaviVia.DrivePad.Modules.Receiver;
 using telbeZo.Models.DrivePad.Base;
 
 namespace telbeZo.Models.DrivePad.UploadBaseStation

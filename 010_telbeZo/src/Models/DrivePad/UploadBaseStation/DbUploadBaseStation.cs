@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using quaviVia.Forms;
 using quaviVia.Settings;
-using quaviVia.Transfer;
-using telbeZo.CustomControls;
 using telbeZo.DataSets;
 using telbeZo.Models.Settings;
 

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 
 using telbeZo.Common;
-using telbeZo.Settings.Common;
 using telbeZo.DataSets;
 
 using DevExpress.XtraReports.UI;

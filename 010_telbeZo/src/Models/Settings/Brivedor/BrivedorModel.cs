@@ -1,6 +1,4 @@
-using quaviVia.DevEx.DataSets;
 using telbeZo.DataSets;
-using telbeZo.Views.Settings.Brivedor;
 using System.Windows.Forms;
 
 namespace telbeZo.Models.Settings.Brivedor

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using quaviVia;
 using telbeZo.Common;
-using telbeZo.Common.Models;
 using telbeZo.Models.Transfers;
 using telbeZo.Models.Terminal;
 using telbeZo.Models.Terminal.Main;

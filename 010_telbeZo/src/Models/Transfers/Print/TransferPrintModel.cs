@@ -1,4 +1,3 @@
-using quaviVia.Reports;
 using telbeZo.Models;
 using System.Collections.Generic;
 using System.Data;

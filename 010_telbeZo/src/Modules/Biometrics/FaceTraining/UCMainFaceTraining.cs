@@ -10,7 +10,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using quaviVia.Biometrics.FacesOld;
 using quaviVia.Settings;
-using quaviVia.Stats;
 using telbeZo.Common;
 using telbeZo.Models.Biometrics.FaceTraining;
 using telbeZo.Properties;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.NavigationControls;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Models.DrivePad.FaceLearning;

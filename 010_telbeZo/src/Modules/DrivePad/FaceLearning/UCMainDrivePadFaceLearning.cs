@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using quaviVia.Helper.Assistance;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Models.DrivePad.FaceLearning;

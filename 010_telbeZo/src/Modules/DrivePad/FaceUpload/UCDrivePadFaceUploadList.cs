@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraRichEdit.Layout.Engine;
 using quaviVia.Settings;
 using telbeZo.Models.DrivePad.FaceUpload;
 

@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using quaviVia.Settings;
-using telbeZo.Classes.Configuration;
 using telbeZo.Common;
-using telbeZo.Common.CustomInterval;
 using telbeZo.Models.Gps.Dashboard;
-using telbeZo.Models.Inspections;
-using telbeZo.Models.UserManager;
-using telbeZo.UserData;
 
 namespace telbeZo.Modules.Gps.Dashboard
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using quaviVia.API;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.DataSets;

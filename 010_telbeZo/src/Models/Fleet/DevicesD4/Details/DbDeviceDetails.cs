@@ -1,4 +1,3 @@
-using DevExpress.XtraRichEdit.Model;
 
 namespace telbeZo.Models.Fleet.DevicesD4.Details
 {

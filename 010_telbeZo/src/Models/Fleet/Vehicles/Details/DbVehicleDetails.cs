@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Data;
-using quaviVia.Devart.MySql;
 
 namespace telbeZo.Models.Fleet.Vehicles.Details
 {

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Linq;
 using System.Data;
 using System.Collections.Generic;
-using telbeZo.Models.SqlDataBase;
 using quaviVia.Settings;
 
 namespace telbeZo.Models.Settings.Admin.Backup

@@ -1,10 +1,8 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using quaviVia;
 using quaviVia.Installer;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Modules.Settings.Admin.Backup;
 using System;
 using System.Data;
 using System.IO;

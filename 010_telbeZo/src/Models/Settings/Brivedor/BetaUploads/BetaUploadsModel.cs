@@ -1,5 +1,4 @@
 using System;
-using quaviVia.Model;
 using quaviVia.Settings;
 using System.Threading.Tasks;
 using System.IO;

@@ -1,6 +1,5 @@
 using System.Data;
 using quaviVia.Settings;
-using quaviVia.Model;
 
 namespace telbeZo.Models.Settings.Brivedor.CustomDataPath
 {

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 
 using quaviVia;
 using quaviVia.Settings;
-using quaviVia.Model;
 
-using telbeZo.Models.Transfers.InternalLogs;
 
 namespace telbeZo.Models.Settings.Brivedor.DeviceSettings
 {

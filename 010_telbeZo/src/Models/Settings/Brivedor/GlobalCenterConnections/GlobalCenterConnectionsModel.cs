@@ -3,7 +3,6 @@ using quaviVia.ExternalComponents;
 using quaviVia.Installer;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Controls.Settings.Brivedor.GlobalCenterConnections;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,9 +1,6 @@
 using System.Data;
 using telbeZo.DataSets;
-using quaviVia.DevEx.DataSets;
-using telbeZo.Views.Settings.Brivedor.GlobalCenterUploads;
 using System.Windows.Forms;
-using quaviVia.DevEx.Grid;
 using DevExpress.XtraEditors;
 using quaviVia.Settings;
 

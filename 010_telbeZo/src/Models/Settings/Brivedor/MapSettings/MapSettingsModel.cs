@@ -1,11 +1,8 @@
 using System.Data;
 using telbeZo.DataSets;
-using quaviVia.DevEx.DataSets;
 using System.Windows.Forms;
-using quaviVia.DevEx.Grid;
 using DevExpress.XtraEditors;
 using quaviVia.Settings;
-using telbeZo.Views.Settings.Brivedor.MapSettings;
 
 namespace telbeZo.Models.Settings.Brivedor.MapSettings
 {

@@ -1,8 +1,6 @@
 using quaviVia;
-using quaviVia.DevEx.DataSets;
 using quaviVia.Settings;
 using telbeZo.DataSets;
-using telbeZo.Views.Settings.Brivedor.OtherSettings;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Interfaces.Fleet.Devices;
-using telbeZo.Mdi;
 using telbeZo.Models.Fleet.Devices.Dashboard;
 
 namespace telbeZo.Modules.Fleet.Devices.Dashboard

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Utils;
 using quaviVia.Settings;
 using telbeZo.Common;

@@ -15,7 +15,6 @@ using DevExpress.XtraEditors.Controls;
 using telbeZo.Common;
 
 using telbeZo.Models.Fleet.Devices.Details;
-using DevExpress.XtraEditors.DXErrorProvider;
 using telbeZo.DataSets;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

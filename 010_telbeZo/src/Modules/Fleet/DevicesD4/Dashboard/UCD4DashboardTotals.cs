@@ -1,5 +1,4 @@
 using telbeZo.Common;
-using telbeZo.Models.AbstractControls;
 using telbeZo.Models.Fleet.DevicesD4.Dashboard;
 using System;
 using System.Windows.Forms;

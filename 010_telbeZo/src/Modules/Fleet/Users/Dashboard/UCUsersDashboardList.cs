@@ -13,9 +13,7 @@ using quaviVia.Settings;
 
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Internal;
 using quaviVia;
-using DevExpress.XtraRichEdit.Model;
 
 namespace telbeZo.Modules.Fleet.Users.Dashboard
 {

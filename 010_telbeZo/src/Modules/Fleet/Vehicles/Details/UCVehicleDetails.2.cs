@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using quaviVia;
 using System.Data;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraTreeList.Nodes;
@@ -12,7 +11,6 @@ using telbeZo.Properties;
 using DevExpress.XtraCharts;
 using System.Management;
 using DevExpress.Utils;
-using quaviVia.Models.DB;
 
 
 namespace telbeZo.Modules.Fleet.Vehicles.Details {

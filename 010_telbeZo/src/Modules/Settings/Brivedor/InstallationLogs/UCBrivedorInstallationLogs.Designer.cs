@@ -19,7 +19,6 @@ namespace telbeZo.Modules.Settings.Brivedor.InstallationLogs
 	using DevExpress.XtraLayout;
 	using DevExpress.XtraLayout.Utils;
 	using DevExpress.XtraTreeList;
-    using DevExpress.XtraEditors.DXErrorProvider;
 
     #endregion
     public partial class UCBrivedorInstallationLogs : telbeZo.Views.UCInternal

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using telbeZo.Common;
-using telbeZo.Controls;
 using telbeZo.Models.Settings.Devices;
 
 namespace telbeZo.Modules.Settings.Devices.Base

@@ -1,6 +1,5 @@
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Configuration;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraLayout;

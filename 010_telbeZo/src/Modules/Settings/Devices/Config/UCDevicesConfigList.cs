@@ -1,7 +1,6 @@
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using telbeZo.Common;
@@ -9,7 +8,6 @@ using telbeZo.Models.Settings.Devices;
 using System;
 using System.ComponentModel;
 using System.Data;
-using quaviVia.ComponentsHelper;
 using quaviVia.Settings;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;

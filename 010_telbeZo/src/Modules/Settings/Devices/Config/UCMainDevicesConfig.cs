@@ -9,7 +9,6 @@ using telbeZo.Common;
 using telbeZo.Common.FleetTree;
 using telbeZo.Modules.Settings.Devices.Base;
 using telbeZo.Models.Settings.Devices;
-using quaviVia.Common;
 using quaviVia;
 using telbeZo;
 
