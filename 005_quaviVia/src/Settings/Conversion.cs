@@ -82,7 +82,7 @@ namespace quaviVia.Settings
             return d;
         }
 
-        public static float ToFloat(object value, float defValue)
+        public static float ToFloat(object value, float defValue = 0)
         {
             if (value == DBNull.Value || value == null)
                 return defValue;
@@ -119,7 +119,7 @@ namespace quaviVia.Settings
 
         #region To Integer
 
-        public static int ToInteger(object value, int defValue)
+        public static int ToInteger(object value, int defValue = 0)
         {
             if (value == DBNull.Value || value == null)
                 return defValue;

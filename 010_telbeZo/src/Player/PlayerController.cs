@@ -8,23 +8,11 @@ using System.Data;
 
 using quaviVia.Settings;
 using quaviVia.DatabaseSql;
-using quaviVia.UI;
 using quaviVia.Gps;
-using quaviVia.Base;
 using quaviVia.Win32;
 
-using telbeZo.Base;
-using telbeZo.Tree;
 using telbeZo.Main;
-using telbeZo.Vehicles;
-using telbeZo.Team;
-using telbeZo.Fleets;
-using telbeZo.Store;
-using telbeZo.Users;
 using telbeZo.Events;
-using telbeZo.Terminal;
-using telbeZo.Terminal.BaseStation;
-using telbeZo.Terminal.Device;
 
 namespace telbeZo.Player
 {

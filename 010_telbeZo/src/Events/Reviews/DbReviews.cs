@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using telbeZo.Main;
 using quaviVia.Settings;
 using quaviVia.DatabaseSql;
-using telbeZo.Terminal;
 
 namespace telbeZo.Events.Reviews
 {

@@ -9,9 +9,6 @@ using System.Xml;
 using System.IO;
 using System.Drawing;
 using telbeZo.Main;
-using telbeZo.Events.Popups;
-using telbeZo.Events.Base;
-using telbeZo.Reports.Reviews;
 using System.Threading.Tasks;
 using quaviVia.Events;
 

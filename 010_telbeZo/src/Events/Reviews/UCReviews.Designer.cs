@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Columns;
 using telbeZo.DataSets;
-using Datalayer = DevExpress.XtraLayout.Customization;
 using Layout = DevExpress.XtraLayout;
 
 namespace telbeZo.Events.Reviews

@@ -14,7 +14,6 @@ using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.DataSets;
 using telbeZo.Events.Reviews;
-using Datalayer = DevExpress.XtraLayout.Customization;
 using Layout = DevExpress.XtraLayout;
 
 namespace telbeZo.Events.Reviews

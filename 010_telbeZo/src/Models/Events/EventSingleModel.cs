@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using telbeZo.Settings;
 using quaviVia.Settings;
 using System.Threading.Tasks;
-using DevExpress.XtraRichEdit.Utils;
 
 namespace telbeZo.Models.Events
 {

@@ -20,6 +20,11 @@ namespace telbeZo.Models.Events
 
         private EventsSearch eventsSearch;
 
+        /// <summary>
+        /// Whether the events that follow a deleted page are loaded after a deletion.
+        /// </summary>
+        protected virtual bool loadAdditionalEventsInDeletion { get { return true; } }
+
         internal SearchEventParams searchParams
         {
             get { return eventsSearch.searchParams; }

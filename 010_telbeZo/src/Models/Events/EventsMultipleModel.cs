@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using telbeZo.Settings;
 using quaviVia.Settings;
 using System.Data.Common;
-using quaviVia.DataBaseObjects;
 using System.Threading.Tasks;
 
 namespace telbeZo.Models.Events

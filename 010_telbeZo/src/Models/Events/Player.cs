@@ -12,7 +12,6 @@ using quaviVia.PlayerDvr;
 
 using quaviVia.Player.Notes;
 using quaviVia.Player.Effects;
-using quaviVia.Player.Graphics;
 
 using quaviVia.Settings;
 
@@ -22,9 +21,7 @@ using telbeZo.Modules.Events.Export;
 using telbeZo.Modules.Terminal.BaseStation;
 using telbeZo.Models.Terminal.BaseStation;
 
-using telbeZo.Modules.Events.Effects;
 
-using quaviVia.Player.Statistics;
 using quaviVia.PlayerGps;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;

@@ -1,4 +1,3 @@
-using quaviVia.Utilities;
 using telbeZo.Common;
 using telbeZo.Properties;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using quaviVia.Utilities;
 using telbeZo.Common;
 using telbeZo.Properties;
 using quaviVia.Settings;

@@ -6,24 +6,17 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.Drawing;
 using DevExpress.XtraReports.UI;
 using telbeZo.Common;
 using quaviVia.Settings;
 using quaviVia;
 using telbeZo.Models.Reports;
-using quaviVia.Logger;
-using telbeZo.ProxyService;
 using quaviVia.DevExpressEx;
-using telbeZo.Modules.Reports.Tacho;
 using telbeZo.Models;
-using quaviVia.DatabaseLayer;
-using telbeZo.Models.ItemManager;
 using telbeZo.Models.ImportViewer;
 
 namespace telbeZo.Modules.ImportViewer

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using telbeZo.Common;
 using telbeZo.Models.ImportViewer;
-using telbeZo.Common.CustomInterval;
 using quaviVia.Settings;
 
 namespace telbeZo.Modules.ImportViewer

@@ -1,5 +1,4 @@
 using System.Data;
-using telbeZo.Base;
 
 namespace telbeZo.Reports.ReportRoute
 {

@@ -8,7 +8,6 @@ using quaviVia.Extract;
 using quaviVia.Extract.Events;
 using quaviVia.Maps;
 using quaviVia.Settings;
-using telbeZo.Modules.Events.Reviews.Map;
 using telbeZo.Common;
 
 namespace telbeZo.Models.Events.Reviews

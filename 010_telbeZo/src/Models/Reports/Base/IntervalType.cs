@@ -6,6 +6,8 @@ namespace telbeZo.Models.Reports.Base
     enum IntervalType
     {
         Week = 0,
-        Month
+        Month,
+        Days,
+        Free
     }
 }

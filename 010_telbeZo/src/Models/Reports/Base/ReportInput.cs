@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.DataBase.Tables;
-using telbeZo.Models.Organization;
 
 namespace telbeZo.Models.Reports.Base
 {

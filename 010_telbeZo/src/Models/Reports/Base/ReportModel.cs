@@ -4,37 +4,17 @@ using telbeZo.Common.Language;
 using telbeZo.Common;
 using DevExpress.XtraReports.UI;
 using telbeZo.Models.Reports.Coach;
-using telbeZo.Models.Reports.Coach.Base;
-using telbeZo.Models.Reports.Entities.Base;
 using telbeZo.Models.Reports.Entities;
-using telbeZo.Models.Reports.Entities.Entity;
 using telbeZo.Models.Reports.Events;
-using telbeZo.Models.Reports.Events.Base;
-using telbeZo.Models.Reports.Events.Report;
 using telbeZo.Models.Reports.Gps;
-using telbeZo.Models.Reports.Gps.Base;
-using telbeZo.Models.Reports.Gps.EntityReport;
 using telbeZo.Models.Reports.Incidents;
-using telbeZo.Models.Reports.Incidents.Base;
-using telbeZo.Models.Reports.Incidents.Entity;
-using telbeZo.Models.Reports.Incidents.Report;
 using telbeZo.Models.Reports.Reviews;
-using telbeZo.Models.Reports.Reviews.Base;
-using telbeZo.Models.Reports.Reviews.Report;
-using telbeZo.Models.Reports.Reviews.Entity;
 using telbeZo.Models.Reports.Scores;
-using telbeZo.Models.Reports.Scores.Report;
-using telbeZo.Models.Reports.Scores.Base;
 using telbeZo.Models.Reports.ScoresEnitities;
-using telbeZo.Models.Reports.ScoresEnitities.Report;
 using telbeZo.Models.Reports.RawData;
-using telbeZo.Models.Reports.RawData.Base;
 using telbeZo.Models.Reports.ReviewsEventsDetailed;
-using telbeZo.Models.Reports.ReviewsEventsDetailed.Report;
 using telbeZo.Models.Reports.Overview;
 using System.Threading.Tasks;
-using telbeZo.Models.Reports.Overview.Report;
-using telbeZo.Models.Reports.Overview.Base;
 using System.Windows.Forms;
 
 namespace telbeZo.Models.Reports.Base
@@ -76,7 +56,7 @@ namespace telbeZo.Models.Reports.Base
             {
                 reportEntityInfo.FleetType = value.fleetType;
 
-                if (value.inputType == LoadParams.InputType.Normal)
+                if (value.inputType == LoadParams.InputType.Regular_Report)
                 {
                     isManagedService = false;
                     isRawData = false;

@@ -89,7 +89,7 @@ namespace telbeZo.Models.Reports.Base
         /// row, so it is not marked as a pending change. Constraints are checked again at
         /// EndLoadData.
         /// </summary>
-        protected DataRow LoadDataRow(DataTable Table, object[] values)
+        protected DataRow LoadDataRow(DataTable Table, params object[] values)
         {
             Table.BeginLoadData();
             var ld = Table.LoadDataRow(values, true);

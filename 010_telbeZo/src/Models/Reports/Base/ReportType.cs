@@ -15,6 +15,7 @@ namespace telbeZo.Models.Reports.Base
         Entities,
         All,
         Managed_Service,
-        Raw_Data
+        Raw_Data,
+        Events_Summary
     }
 }

@@ -9,5 +9,6 @@ namespace telbeZo.Models.Reports.Base
         Incidents,
         Gps,
         All,
+        General
     }
 }

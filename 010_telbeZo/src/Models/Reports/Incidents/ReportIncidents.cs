@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using telbeZo.Views.Reports;
 using quaviVia.Settings;
 using telbeZo.Models.Reports.Base;
 

@@ -1,7 +1,6 @@
 using DevExpress.XtraReports.UI;
 using quaviVia.Settings;
 using telbeZo.Models.Reports.Base;
-using telbeZo.Models.Reports.View.DetailReports.Vehicles;
 using System;
 using System.Collections.Generic;
 using System.Data;

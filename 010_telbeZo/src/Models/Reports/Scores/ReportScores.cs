@@ -54,7 +54,7 @@ namespace telbeZo.Models.Reports.Scores
 
             // The previous-period interval rules are the same as in ReportScoresEntities; the two
             // must be kept in step.
-            if (this.PrimaryInterval.IntervalType == PeriodInterval.Weekly)
+            if (this.PrimaryInterval.IntervalType == IntervalType.Week)
             {
                 foreach (var item in ListPImarIntervals)
                 {

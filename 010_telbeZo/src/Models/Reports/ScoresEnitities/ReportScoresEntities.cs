@@ -66,7 +66,7 @@ namespace telbeZo.Models.Reports.ScoresEnitities
             // In weekly mode the previous period is every primary interval that has no secondary
             // interval with the same start and end dates. Otherwise it is every primary interval
             // except the last one.
-            if (this.PrimaryInterval.IntervalType == PeriodInterval.Weekly)
+            if (this.PrimaryInterval.IntervalType == IntervalType.Week)
             {
                 foreach (var item in ListPImarIntervals)
                 {

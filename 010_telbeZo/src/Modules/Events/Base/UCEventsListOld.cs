@@ -20,9 +20,7 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Drawing;
 using telbeZo.DataSets;
 using telbeZo.Common.Scores;
-using quaviVia.Logs;
 using telbeZo.Models.Events;
-using telbeZo.Common.Events;
 using telbeZo.Properties;
 
 namespace telbeZo.Modules.Events.Base

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using telbeZo.Models.Events;
 using telbeZo.Models;
 using DevExpress.XtraTreeList;
-using quaviVia.UI.Calendars;
 using telbeZo.Common;
 
 namespace telbeZo.Modules.Events.Base

@@ -1,6 +1,5 @@
 namespace telbeZo.Modules.Events.EventEditor
 {
-    using DevExpress.XtraBars.Docking2010.FreeLayoutEngine;
     using DevExpress.XtraBars.Docking2010.Views;
     using DevExpress.XtraBars.Docking2010.Views.Widget;
     using DevExpress.XtraEditors;

@@ -8,8 +8,6 @@ using telbeZo.Common;
 using telbeZo.Modules.Events.Base;
 using telbeZo.Modules.Gps.Tracker;
 using telbeZo.Models.Events;
-using telbeZo.Modules.Device.Main;
-using telbeZo.Modules.Events.Video;
 using telbeZo.Modules.Fleet;
 using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraBars.Docking2010;

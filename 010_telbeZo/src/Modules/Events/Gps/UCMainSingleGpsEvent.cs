@@ -18,11 +18,7 @@ using telbeZo.Models.Events;
 using quaviVia.PlayerGps;
 using System.ComponentModel.Design;
 using telbeZo.Modules.Gps.Tracker;
-using quaviVia.FEvents;
-using quaviVia.PlayerGps.Models;
-using telbeZo.Modules.UserSaved;
 using System.Collections.Concurrent;
-using telbeZo.Models.UserSaved;
 using DevExpress.Utils;
 using quaviVia.Settings;
 

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using telbeZo.Modules.Reports.Layouts.Scores;
 using System.Drawing;
 
 namespace telbeZo.Modules.Reports.CustomControls

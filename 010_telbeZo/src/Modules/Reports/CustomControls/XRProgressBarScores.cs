@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using telbeZo.Modules.Reports.Layouts.Scores;
 
 
 namespace telbeZo.Modules.Reports.CustomControls

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using telbeZo.Modules.Reports.Layouts.CoachReports;
 
 
 namespace telbeZo.Modules.Reports.CustomControls

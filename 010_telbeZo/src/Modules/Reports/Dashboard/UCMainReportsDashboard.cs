@@ -5,11 +5,6 @@ using DevExpress.XtraTab;
 using telbeZo.Models;
 using telbeZo.Models.Reports.Base;
 
-using telbeZo.Modules.Reports.DriversDetails;
-using telbeZo.Modules.Reports.VehiclesDetails;
-using telbeZo.Modules.Reports.Global;
-using telbeZo.Modules.Reports.Entities.RiskAnalysis.Drivers;
-using telbeZo.Modules.Reports.Entities.RiskAnalysis.Vehicles;
 
 using quaviVia;
 

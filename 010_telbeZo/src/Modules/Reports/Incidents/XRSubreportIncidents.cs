@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 
 using quaviVia.Settings;
-using telbeZo.Models.Base;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Modules.Reports.Base;
 using telbeZo.Modules.Reports.CustomControls;

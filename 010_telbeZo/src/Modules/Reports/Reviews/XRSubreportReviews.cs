@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.ComponentModel;
 // Common Libraries
-using quaviVia.Models.Language;
 using quaviVia.Settings;
 using DevExpress.XtraReports.UI;
 // Base Libraries
-using telbeZo.Models.User;
 using telbeZo.Models.Fleet;
-using telbeZo.Models.Global;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Models.Reports.Reviews;
 using telbeZo.Modules.Reports.Base;

@@ -4,7 +4,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using quaviVia.Settings;
-using telbeZo.Models.DataSets;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Models.Reports.Reviews;
 using telbeZo.Modules.Reports.Base;

@@ -45,7 +45,7 @@ namespace telbeZo.Modules.Reports.Scores
 
                 // Prepare the table caption
                 xrTableCell_LastWeek.Text = e.SecondaryInterval.ReportTitle(languageDictionary, ReportTitleFormat.Last, true, ": ", true);
-                if (e.PrimaryInterval.IntervalType == DateIntervalType.Months)
+                if (e.PrimaryInterval.IntervalType == IntervalType.Month)
                     xrTableCell_LastMonths.Text = e.PrimaryInterval.ReportTitle(languageDictionary, ReportTitleFormat.Ago, true, ": ", true);
                 else
                     xrTableCell_LastMonths.Text = e.PrimaryInterval.ReportTitle(languageDictionary, ReportTitleFormat.Ago, true, ": ", true);

@@ -17,12 +17,9 @@ using DevExpress.XtraLayout.Utils;
 using quaviVia.DevExpressEx;
 using quaviVia.PlayerDvr;
 using quaviVia.Settings;
-using quaviVia.Settings.StaticLibs;
 using telbeZo.Common;
 using telbeZo.DataSets;
 using telbeZo.Models.VideosD4.Import;
-using telbeZo.Modules.VideosD4.Events;
-using telbeZo.Modules.VideosD4.Import.Frame;
 using telbeZo.Properties;
 
 namespace telbeZo.Modules.VideosD4.Import

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using quaviVia.Devices.Action;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Common.Language;

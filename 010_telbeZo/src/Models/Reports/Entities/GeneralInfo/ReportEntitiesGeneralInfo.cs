@@ -1,5 +1,3 @@
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -375,9 +373,9 @@ namespace telbeZo.Models.Reports.Entities.GeneralInfo
 
             try
             {
-                // Events are counted as incidents when event_status equals EventStatus.Closed. A
+                // Events are counted as incidents when event_status equals EventStatus.Incident. A
                 // row without a status makes the whole count 0 through the catch.
-                totalItems = EventsSource.Count(Line => Line.GetValue<int>("event_status").Value == (int)EventStatus.Closed);
+                totalItems = EventsSource.Count(Line => Line.GetValue<int>("event_status").Value == (int)EventStatus.Incident);
             }
             catch { }
 

@@ -1,10 +1,8 @@
 using DevExpress.XtraReports.UI;
 using quaviVia.Settings;
 using telbeZo.Common;
-using telbeZo.Common.Enums;
 using telbeZo.Common.Language;
 using telbeZo.Models.Reports.Base;
-using telbeZo.Models.SelectControl.Base;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,14 +1,8 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using quaviVia.Settings;
-using telbeZo.Data.Base;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Models.Reports.Entities.Events;
 using telbeZo.Modules.Reports.Base;

@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraReports.UI;
-using telbeZo.Models.LanguageDictionary;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Models.Reports.Entities.GeneralInfo;
 using telbeZo.Modules.Reports.Base;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using telbeZo.Models.LanguageDictionary;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Models.Reports.Entities.Gps;
 using telbeZo.Modules.Reports.Base;

@@ -132,7 +132,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
 
             diagram.BeginInit();
 
-            ((XYDiagram2D)diagram.DefaultPane).BorderVisible = true;
+            ((XYDiagramPaneBase)diagram.DefaultPane).BorderVisible = true;
 
             // Chart AxisX
             diagram.AxisX.Label.EnableAntialiasing = DevExpress.Utils.DefaultBoolean.True;
