@@ -1459,8 +1459,10 @@ ALTER TABLE vehicles
    ADD COLUMN IF NOT EXISTS license_remainder_days INT NOT NULL DEFAULT 0,
    ADD COLUMN IF NOT EXISTS inspection_end_date DATE NULL,
    ADD COLUMN IF NOT EXISTS inspection_remainder_days INT NOT NULL DEFAULT 0,
-   ADD COLUMN IF NOT EXISTS insurance_end_date DATE NULL,
-   ADD COLUMN IF NOT EXISTS insurance_remainder_days INT NOT NULL DEFAULT 0
+   ADD COLUMN IF NOT EXISTS first_insurance_end_date DATE NULL,
+   ADD COLUMN IF NOT EXISTS first_insurance_remainder_days INT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS second_insurance_end_date DATE NULL,
+   ADD COLUMN IF NOT EXISTS second_insurance_remainder_days INT NOT NULL DEFAULT 0
 GO
 
 CREATE TABLE IF NOT EXISTS devices (
@@ -1648,7 +1650,8 @@ BEGIN
    SELECT v.vehicle_id, v.vehicle_name, v.location_id, v.out_of_service, v.show_alert_overdue_days, v.overdue_days,
           IFNULL(DATEDIFF(CURDATE(), v.last_event_date), 0) AS total_days,
           v.license_end_date, v.license_remainder_days, v.inspection_end_date, v.inspection_remainder_days,
-          v.insurance_end_date, v.insurance_remainder_days
+          v.first_insurance_end_date, v.first_insurance_remainder_days,
+          v.second_insurance_end_date, v.second_insurance_remainder_days
       FROM vehicles v
       WHERE CC_User_Sees_Location(p_user_id, v.location_id)
       ORDER BY v.vehicle_name;
