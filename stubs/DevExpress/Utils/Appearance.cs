@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-  public enum DefaultBoolean { True, False, Default }
+  public enum DefaultBoolean { Default, True, False }
   public enum HorzAlignment { Default, Near, Center, Far }
   public enum VertAlignment { Default, Top, Center, Bottom }
   public enum WordWrap { Default, Wrap, NoWrap }

@@ -113,10 +113,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
   public enum LayoutMode { Table, TableLayout, Columns, Custom }
   public enum LengthUnitType { Star, Percent, Relative, Pixel, Pixels, Absolute }
 
+  /// <summary>A row's or column's length: pixels, or a weight (an unset length weighs 100).</summary>
   public class Length
   {
     public LengthUnitType UnitType { get; set; } = LengthUnitType.Star;
-    public double UnitValue { get; set; } = 1;
+    public double UnitValue { get; set; } = 100;
   }
 
   /// <summary>A row or column of the widget table and its length.</summary>
@@ -247,14 +248,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
       {
         Length length = i < definitions.Count ? definitions[i].Length : new Length();
         if (IsFixed(length)) { lengths[i] = (int)length.UnitValue; fixedTotal += lengths[i]; }
-        else weights += length.UnitValue > 0 ? length.UnitValue : 1;
+        else weights += length.UnitValue > 0 ? length.UnitValue : 100;
       }
       int spare = Math.Max(0, total - fixedTotal);
       for (int i = 0; i < count; i++)
       {
         Length length = i < definitions.Count ? definitions[i].Length : new Length();
         if (!IsFixed(length))
-          lengths[i] = (int)(spare * (length.UnitValue > 0 ? length.UnitValue : 1) / weights);
+          lengths[i] = (int)(spare * (length.UnitValue > 0 ? length.UnitValue : 100) / weights);
       }
       return lengths;
     }
