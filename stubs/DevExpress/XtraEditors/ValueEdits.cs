@@ -9,16 +9,14 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-  /// <summary>A check box (or radio mark) whose EditValue is ValueChecked/ValueUnchecked.</summary>
+  /// <summary>A check box (a radio button for the radio style) whose EditValue is ValueChecked/ValueUnchecked.</summary>
   public class CheckEdit : BaseEdit
   {
-    readonly CheckBox checkBox;
+    ButtonBase checkBox;
 
     public CheckEdit()
     {
-      checkBox = new CheckBox { AutoCheck = false };
-      HostInner(checkBox);
-      checkBox.Click += (s, e) => { if (!Properties.ReadOnly) Checked = Properties.CheckStyle == CheckStyles.Radio ? true : !Checked; };
+      HostBox(new CheckBox { AutoCheck = false });
       EditValue = Properties.ValueUnchecked;
       Size = new Size(75, 19);
     }
@@ -70,12 +68,25 @@ namespace DevExpress.XtraEditors
       }
     }
 
+    void HostBox(ButtonBase box)
+    {
+      if (checkBox != null) { Controls.Remove(checkBox); checkBox.Dispose(); }
+      checkBox = box;
+      HostInner(box);
+      box.Click += (s, e) => { if (!Properties.ReadOnly) Checked = Properties.CheckStyle == CheckStyles.Radio ? true : !Checked; };
+    }
+
     protected override void UpdateInner()
     {
+      bool radio = Properties.CheckStyle == CheckStyles.Radio;
+      if (radio != checkBox is RadioButton) HostBox(radio ? (ButtonBase)new RadioButton { AutoCheck = false } : new CheckBox { AutoCheck = false });
       checkBox.Text = Properties.Caption;
-      checkBox.CheckState = EditValue == null || EditValue == DBNull.Value
-        ? (Properties.NullStyle == StyleIndeterminate.Unchecked || Properties.NullStyle == StyleIndeterminate.Inactive ? CheckState.Unchecked : CheckState.Indeterminate)
-        : Checked ? CheckState.Checked : CheckState.Unchecked;
+      if (checkBox is RadioButton)
+        ((RadioButton)checkBox).Checked = Checked;
+      else
+        ((CheckBox)checkBox).CheckState = EditValue == null || EditValue == DBNull.Value
+          ? (Properties.NullStyle == StyleIndeterminate.Unchecked || Properties.NullStyle == StyleIndeterminate.Inactive ? CheckState.Unchecked : CheckState.Indeterminate)
+          : Checked ? CheckState.Checked : CheckState.Unchecked;
       Properties.Appearance.ApplyTo(checkBox);
     }
   }
