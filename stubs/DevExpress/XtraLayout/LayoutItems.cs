@@ -211,17 +211,53 @@ namespace DevExpress.XtraLayout
     public EmptySpaceItem() { TextVisible = false; }
   }
 
-  /// <summary>A bar between items; the stand-in keeps it at its designed width.</summary>
+  /// <summary>
+  /// A bar between items that the user drags: the items ending at it and starting after it give and take
+  /// the length it moves.
+  /// </summary>
   public class SplitterItem : BaseLayoutItem
   {
+    Control grip;
+    Point dragStart;
+    bool dragging;
+
+    /// <summary>True for a bar between items side by side (it moves left and right).</summary>
+    bool Vertical { get { return Size.Width <= Size.Height; } }
+
     internal override bool IsFixed(bool horizontal)
     {
-      return horizontal ? Size.Width <= Size.Height : Size.Height < Size.Width;
+      return horizontal ? Vertical : !Vertical;
+    }
+
+    internal override void UpdateVisibility()
+    {
+      if (grip != null) grip.Visible = IsVisible;
+    }
+
+    internal override void Arrange(Rectangle bounds)
+    {
+      LayoutControl owner = Owner;
+      if (owner == null) return;
+      if (grip == null || grip.Parent != owner)
+      {
+        grip = new Control { Cursor = Vertical ? Cursors.VSplit : Cursors.HSplit };
+        grip.MouseDown += (s, e) => { dragging = true; dragStart = e.Location; };
+        grip.MouseUp += (s, e) => dragging = false;
+        grip.MouseMove += Grip_MouseMove;
+        owner.Controls.Add(grip);
+      }
+      grip.Bounds = bounds;
+      grip.Visible = IsVisible;
+      grip.BringToFront();
+    }
+
+    void Grip_MouseMove(object sender, MouseEventArgs e)
+    {
+      if (!dragging || Parent == null) return;
+      int delta = Vertical ? e.X - dragStart.X : e.Y - dragStart.Y;
+      if (delta != 0) Parent.MoveSplitter(this, delta);
     }
   }
-
-  /// <summary>A thin line between items.</summary>
-  public class SimpleSeparator : SplitterItem { }
 
   public class LayoutItemCollection : List<BaseLayoutItem>
   {
@@ -286,6 +322,39 @@ namespace DevExpress.XtraLayout
       Cut(horizontal, out edges, out flexible);
       foreach (bool f in flexible) if (f) return false;
       return Items.Count > 0;
+    }
+
+    Rectangle lastClient;
+
+    /// <summary>Moves a splitter of this group by some pixels, resizing the items on both of its sides.</summary>
+    internal void MoveSplitter(SplitterItem splitter, int pixels)
+    {
+      bool vertical = splitter.Size.Width <= splitter.Size.Height;
+      int designLength = 0, actual = vertical ? lastClient.Width : lastClient.Height;
+      foreach (BaseLayoutItem item in Items)
+        designLength = Math.Max(designLength, vertical ? item.Location.X + item.Size.Width : item.Location.Y + item.Size.Height);
+      int delta = actual > 0 ? (int)Math.Round(pixels * (double)designLength / actual) : pixels;
+      int before = vertical ? splitter.Location.X : splitter.Location.Y;
+      int after = vertical ? splitter.Location.X + splitter.Size.Width : splitter.Location.Y + splitter.Size.Height;
+      // Every item ending at the bar or starting after it must keep 20 pixels.
+      foreach (BaseLayoutItem item in Items)
+      {
+        int start = vertical ? item.Location.X : item.Location.Y, length = vertical ? item.Size.Width : item.Size.Height;
+        if (start + length == before && length + delta < 20) delta = 20 - length;
+        if (start == after && length - delta < 20) delta = length - 20;
+      }
+      if (delta == 0) return;
+      foreach (BaseLayoutItem item in Items)
+      {
+        int start = vertical ? item.Location.X : item.Location.Y, length = vertical ? item.Size.Width : item.Size.Height;
+        if (item == splitter || start == after)
+        {
+          item.Location = vertical ? new Point(item.Location.X + delta, item.Location.Y) : new Point(item.Location.X, item.Location.Y + delta);
+          if (item != splitter) item.Size = vertical ? new Size(item.Size.Width - delta, item.Size.Height) : new Size(item.Size.Width, item.Size.Height - delta);
+        }
+        else if (start + length == before)
+          item.Size = vertical ? new Size(item.Size.Width + delta, item.Size.Height) : new Size(item.Size.Width, item.Size.Height + delta);
+      }
     }
 
     Rectangle ClientOf(Rectangle bounds)
@@ -381,6 +450,7 @@ namespace DevExpress.XtraLayout
         border.Visible = IsVisible;
       }
       Rectangle client = ClientOf(bounds);
+      lastClient = client;
       List<int> xEdges, yEdges;
       bool[] xFlexible, yFlexible;
       Cut(true, out xEdges, out xFlexible);
