@@ -35,6 +35,7 @@ namespace DevExpress.XtraEditors
       comboBox.SelectedIndexChanged += (s, e) =>
       {
         if (Updating) return;
+        if (Properties.ReadOnly) { OnPropertiesChanged(); return; }
         RowItem item = comboBox.SelectedItem as RowItem;
         InnerValueChanged(item == null ? null : RepositoryItemLookUpEditBase.GetRowValue(item.Row, Properties.ValueMember));
       };
@@ -118,7 +119,12 @@ namespace DevExpress.XtraEditors
     {
       comboBox = new ComboBox();
       HostInner(comboBox);
-      comboBox.SelectedIndexChanged += (s, e) => { if (!Updating && comboBox.SelectedIndex >= 0) InnerValueChanged(comboBox.SelectedItem); SelectedIndexChanged?.Invoke(this, e); };
+      comboBox.SelectedIndexChanged += (s, e) =>
+      {
+        if (Updating) return;
+        if (Properties.ReadOnly) { OnPropertiesChanged(); return; }
+        if (comboBox.SelectedIndex >= 0) InnerValueChanged(comboBox.SelectedItem);
+      };
       comboBox.TextChanged += (s, e) => { if (!Updating && comboBox.DropDownStyle == ComboBoxStyle.DropDown && comboBox.SelectedIndex < 0) InnerValueChanged(comboBox.Text); };
       Size = new Size(100, 20);
     }
@@ -135,6 +141,12 @@ namespace DevExpress.XtraEditors
     }
 
     public object SelectedItem { get { return comboBox.SelectedItem; } set { EditValue = value; } }
+
+    protected override void OnEditValueChanged()
+    {
+      base.OnEditValueChanged();
+      SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+    }
     public override string Text { get { return comboBox.Text; } set { EditValue = value; } }
     public void ShowPopup() { comboBox.DroppedDown = true; }
 
