@@ -80,6 +80,19 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
   }
 
+  public class TileItemFrameCollection : List<TileItemFrame>
+  {
+    readonly TileItem owner;
+    internal TileItemFrameCollection(TileItem owner) { this.owner = owner; }
+
+    /// <summary>Adds a frame; its elements repaint the tile when their text changes.</summary>
+    public new void Add(TileItemFrame frame)
+    {
+      foreach (TileItemElement element in frame.Elements) element.Owner = owner;
+      base.Add(frame);
+    }
+  }
+
   /// <summary>A clickable tile; once its animation starts it shows its frames in turn.</summary>
   public class TileItem : Component, ITileItem
   {
@@ -90,7 +103,7 @@ namespace DevExpress.XtraEditors
     public TileItem()
     {
       Elements = new TileItemElementCollection(this);
-      Frames = new List<TileItemFrame>();
+      Frames = new TileItemFrameCollection(this);
       AppearanceItem = new TileItemAppearances();
     }
 
@@ -106,7 +119,7 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
     public TileItemSize ItemSize { get; set; }
     public TileItemElementCollection Elements { get; private set; }
-    public List<TileItemFrame> Frames { get; private set; }
+    public TileItemFrameCollection Frames { get; private set; }
     public TileItemAppearances AppearanceItem { get; private set; }
     public TileItemContentAlignment TextAlignment { get; set; }
     public bool Checked { get; set; }
