@@ -283,7 +283,7 @@ namespace DevExpress.XtraEditors.Repository
     protected override BaseEdit CreateEditorCore() { return new PictureEdit(); }
     PictureSizeMode sizeMode;
     public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
-    public int ZoomAccelerationFactor { get; set; }
+    public double ZoomAccelerationFactor { get; set; }
   }
 
   public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
