@@ -190,8 +190,11 @@ namespace DevExpress.XtraReports.UI
       }
     }
 
-    public float WidthF { get { return SizeF.Width; } set { SizeF = new SizeF(value, SizeF.Height); } }
-    public float HeightF { get { return SizeF.Height; } set { SizeF = new SizeF(SizeF.Width, value); } }
+    public float WidthF { get { return SizeF.Width; } set { SetSize(new SizeF(value, SizeF.Height)); } }
+    public float HeightF { get { return SizeF.Height; } set { SetSize(new SizeF(SizeF.Width, value)); } }
+
+    // Before the control is placed (its constructor) a width or height is only stored; placed, it lays out.
+    void SetSize(SizeF value) { if (Parent == null) size = value; else SizeF = value; }
     internal float TopF { get { return location.Y; } set { location.Y = value; } }
 
     protected virtual void OnSizeChanged(ChangeEventArgs e) { }
