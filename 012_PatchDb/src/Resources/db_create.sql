@@ -2440,3 +2440,118 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
+-- ----------------------------------------------------------------------------------------------------
+-- ==== scr1: 010 reports/events ====
+-- (only helper 'scr1' edits between this line and its end marker)
+
+-- Reviews given to events, their comments and the GPS day totals the reports read.
+CREATE TABLE IF NOT EXISTS reviews (
+   review_id INT AUTO_INCREMENT PRIMARY KEY,
+   review_name VARCHAR(100) NOT NULL,
+   review_key VARCHAR(100) NULL,
+   score_value INT NULL,
+   compliant_behavior TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_reviews (
+   event_id INT NOT NULL,
+   review_id INT NOT NULL,
+   PRIMARY KEY (event_id, review_id)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_comments (
+   comment_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_id INT NOT NULL,
+   user_id INT NULL,
+   comment_date DATETIME NULL,
+   comment_text TEXT NULL
+)
+GO
+
+CREATE TABLE IF NOT EXISTS gps_tracker_days (
+   gps_id INT AUTO_INCREMENT PRIMARY KEY,
+   vehicle_id INT NULL,
+   driver_id INT NULL,
+   gps_date DATE NOT NULL,
+   max_speed DECIMAL(10,2) NULL,
+   distance DECIMAL(12,2) NULL,
+   journey_time INT NULL,
+   idle_time INT NULL,
+   journey_time_higher_speed INT NULL,
+   journey_time_lower_speed INT NULL,
+   stops INT NULL
+)
+GO
+
+-- CC_Report_Main_View(userId, entityId, fleetType 1 drivers / 2 vehicles, start, end, loadReviews, loadEvents,
+-- onlyIncidents, loadEventsReviews, loadEventsComments, loadGps): the entities of the user's locations (one when
+-- entityId is set), then, each only when asked, the reviews, the events of the interval, their reviews, their
+-- comments and the GPS days, in that order.
+CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
+    IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
+    IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
+    IN p_load_gps TINYINT)
+BEGIN
+   IF p_fleet_type = 1 THEN
+      SELECT u.user_id AS driver_id, u.full_name AS driver_name
+         FROM users u
+         WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
+           AND (p_entity_id IS NULL OR u.user_id = p_entity_id)
+         ORDER BY u.full_name;
+   ELSE
+      SELECT v.vehicle_id, v.vehicle_name
+         FROM vehicles v
+         WHERE CC_User_Sees_Location(p_user_id, v.location_id)
+           AND (p_entity_id IS NULL OR v.vehicle_id = p_entity_id)
+         ORDER BY v.vehicle_name;
+   END IF;
+
+   IF p_load_reviews THEN
+      SELECT r.review_id, r.review_name, r.review_key, r.score_value, r.compliant_behavior FROM reviews r;
+   END IF;
+
+   IF p_load_events THEN
+      SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
+             COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
+             e.record_date_local AS event_date, e.event_status, e.event_score, e.vehicle_id, v.vehicle_name,
+             CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
+             e.max_speed, e.max_gforce, e.deleted
+         FROM events_x1 e
+         JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+         LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
+         LEFT JOIN events_types t ON t.type_id = e.event_type
+         WHERE e.record_date_local BETWEEN p_start AND p_end
+           AND CC_User_Sees_Location(p_user_id, v.location_id)
+           AND (NOT p_only_incidents OR e.event_status = 5)
+         ORDER BY e.record_date_local;
+   END IF;
+
+   IF p_load_events_reviews THEN
+      SELECT er.event_id, er.review_id, r.review_name, r.score_value, e.record_date_local AS event_date
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         JOIN events_x1 e ON e.event_id = er.event_id
+         WHERE e.record_date_local BETWEEN p_start AND p_end;
+   END IF;
+
+   IF p_load_events_comments THEN
+      SELECT c.comment_id, c.event_id, c.user_id, c.comment_date, c.comment_text
+         FROM events_comments c
+         JOIN events_x1 e ON e.event_id = c.event_id
+         WHERE e.record_date_local BETWEEN p_start AND p_end;
+   END IF;
+
+   IF p_load_gps THEN
+      SELECT g.gps_id, g.vehicle_id, g.driver_id, g.gps_date, g.max_speed, g.distance, g.journey_time, g.idle_time,
+             g.journey_time_higher_speed, g.journey_time_lower_speed, g.stops
+         FROM gps_tracker_days g
+         WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+           AND (p_fleet_type = 1 AND g.driver_id IS NOT NULL OR p_fleet_type <> 1 AND g.vehicle_id IS NOT NULL);
+   END IF;
+END
+GO
+
+-- ==== end scr1 ====
+-- ----------------------------------------------------------------------------------------------------

@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using System.Threading;
+using MySqlConnector;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo;
+using telbeZo.Main;
+using telbeZo.Models.Reports.Base;
+using telbeZo.Modules.Reports.Incidents;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh (vehicles "Truck 01" and "Truck 02" of db_populate.sql).
+    public class ReportsTests
+    {
+        private static void Execute(string sql)
+        {
+            var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
+                UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void IncidentsReportPrintsEachVehicleWithIncidentsOfTheLastWeek()
+        {
+            // One incident (status 5) yesterday for each of two vehicles.
+            Execute("INSERT INTO events_x1 (file_name, vehicle_id, record_date, record_date_local, event_status, event_uid) VALUES " +
+                    "('scr1_a.evt', 1, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 'SCR1-A'), " +
+                    "('scr1_b.evt', 2, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 'SCR1-B')");
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var model = new ReportModel();
+                model.fleetType = FleetType.Vehicles;
+                var report = new XRSubreportIncidents();
+                report.Model = model;
+                report.SetWidth = 800;
+
+                var done = new ManualResetEventSlim();
+                string error = null;
+                model.OnErrorReport += (s, e) => error = e.error;
+                model.OnAfterPrint += (s, e) => done.Set();
+                model.LoadReport(new ReportLoader { reportType = ReportType.Incidents, loadDataType = LoadDataType.Local,
+                                                    selectedDate = DateTime.Today, months = 1 });
+                Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
+
+                report.CreateDocument();
+                string text = string.Join("\n", report.Pages.Select(p => p.GetText()));
+                Assert.True(text.Contains("Truck 01"), error ?? text);
+                Assert.Contains("Truck 02", text);
+                Assert.Contains("SCR1-A", text);
+                Assert.Contains("SCR1-B", text);
+            }
+            finally
+            {
+                Execute("DELETE FROM events_x1 WHERE file_name LIKE 'scr1\\_%'");
+            }
+        }
+    }
+}
