@@ -10,7 +10,7 @@ namespace quaviVia.DevExpressEx
     /// </summary>
     public static class GridViewExtension
     {
-        public static DataRow GetDataRow(GridView view, CustomColumnDataEventArgs e)
+        public static DataRow GetDataRow(this GridView view, CustomColumnDataEventArgs e)
         {
             return view.GetDataRow(view.GetRowHandle(e.ListSourceRowIndex));
         }
@@ -18,7 +18,7 @@ namespace quaviVia.DevExpressEx
         /// <summary>
         /// The selected rows, or the focused row when nothing is selected.
         /// </summary>
-        public static List<DataRow> GetSelectedDataRows(GridView view)
+        public static List<DataRow> GetSelectedDataRows(this GridView view)
         {
             List<DataRow> result = new List<DataRow>();
             foreach (int rowHandle in view.GetSelectedRows())
@@ -36,7 +36,7 @@ namespace quaviVia.DevExpressEx
         /// <summary>
         /// The data rows shown on screen, from the top one down.
         /// </summary>
-        public static List<GridViewRow> GetVisibleRows(GridView view)
+        public static List<GridViewRow> GetVisibleRows(this GridView view)
         {
             List<GridViewRow> result = new List<GridViewRow>();
             for (int rowHandle = 0; rowHandle < view.DataRowCount; rowHandle++)

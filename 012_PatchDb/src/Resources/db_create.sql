@@ -2553,5 +2553,42 @@ BEGIN
 END
 GO
 
+-- Wire inputs a device can report as events: their event type and the name the fleet gave them.
+CREATE TABLE IF NOT EXISTS wire_types (
+   wire_type_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_type INT NOT NULL,
+   wire_name VARCHAR(100) NOT NULL,
+   active TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+-- CC_Events_Wire_Types_View(activeOnly): the wire event types, selected, for the events filter.
+CREATE PROCEDURE CC_Events_Wire_Types_View(IN p_active_only TINYINT)
+BEGIN
+   SELECT w.event_type, w.wire_name AS event_name, 1 AS selected
+      FROM wire_types w
+      WHERE w.active = 1 OR NOT p_active_only
+      ORDER BY w.wire_type_id;
+END
+GO
+
+-- CC_Events_Types_Totals_View(userId, deviceId, companyId, fleetId, allFleet): the events of each type in the
+-- user's locations, of one device, one company's locations or one vehicle/driver when given.
+CREATE PROCEDURE CC_Events_Types_Totals_View(IN p_user_id INT, IN p_device_id INT, IN p_company_id INT,
+    IN p_fleet_id INT, IN p_all_fleet TINYINT)
+BEGIN
+   SELECT e.event_type, COUNT(*) AS total_events
+      FROM events_x1 e
+      JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE e.deleted = 0 AND CC_User_Sees_Location(p_user_id, v.location_id)
+        AND (p_device_id IS NULL OR e.device_id = p_device_id)
+        AND (p_company_id IS NULL OR l.company_id = p_company_id)
+        AND (p_fleet_id IS NULL OR e.vehicle_id = p_fleet_id OR e.driver_id = CAST(p_fleet_id AS CHAR))
+        AND (p_all_fleet OR p_device_id IS NOT NULL OR p_company_id IS NOT NULL OR p_fleet_id IS NOT NULL)
+      GROUP BY e.event_type;
+END
+GO
+
 -- ==== end scr1 ====
 -- ----------------------------------------------------------------------------------------------------

@@ -62,11 +62,11 @@ namespace telbeZo.Models.Events
 
                     // A pending request (1) takes precedence. Otherwise availability decides. For
                     // example, 3 additional events, status 2 and 0 available gives
-                    // RequestedAndAdded. With 1 available it gives AvailableEventsRequest.
+                    // EventsAvailable. With 1 available it gives HasEvents.
                     if (requestStatus == 1)
                         tempRStatus = EventRequestStatus.PendingRequest;
                     else
-                        tempRStatus = totalEventsAvailable == 0 ? EventRequestStatus.RequestedAndAdded : EventRequestStatus.AvailableEventsRequest;
+                        tempRStatus = totalEventsAvailable == 0 ? EventRequestStatus.EventsAvailable : EventRequestStatus.HasEvents;
                 }
 
                 return new EventsRequest(tempRStatus, totalEvents, totalEventsAvailable);

@@ -195,7 +195,7 @@ namespace telbeZo.Models.Import
             // no longer exists.
             size = fi.Length;
 
-            if (importType == ImportType.Usb)
+            if (importType == ImportType.Brivedor)
             {
                 // EVENTI
                 if (ExtractFile.IsBrivedorEvent(fi.Name, out x1EventType))

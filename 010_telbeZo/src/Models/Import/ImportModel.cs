@@ -130,7 +130,7 @@ namespace telbeZo.Models.Import
 
                 // Device logs are left out of the total because their size is never added to
                 // currentSize either, which keeps the overall percentage able to reach 100.
-                if (newEvent.GetFileStatus == Event.FileStatus.Valid && newEvent.GetFileType != Event.FileType.DeviceLog)
+                if (newEvent.GetFileStatus == Event.FileStatus.ToBeImported && newEvent.GetFileType != Event.FileType.DeviceLog)
                 {
                     totalSize += newEvent.Size;
                 }
@@ -360,7 +360,7 @@ namespace telbeZo.Models.Import
         /// </summary>
         private void CreateReport(Event currentEvent, ref List<TransferLog> TransferList)
         {
-            if (currentEvent.GetFileStatus != Event.FileStatus.Valid)
+            if (currentEvent.GetFileStatus != Event.FileStatus.ToBeImported)
                 return;
 
             if (currentEvent.GetFileType != Event.FileType.BrivedorEvent &&

@@ -958,7 +958,7 @@ namespace telbeZo.Modules.Events.Base
                     e.Item.Elements[8].Text = eventRequest.totalEventsAvailable.ToString();
                     e.Item.Elements[8].Image = telbeZo.Properties.Resources.event_request_status_videos;
                 }
-                else if (eventRequest.requestStatus == EventRequestStatus.NoEvents) {
+                else if (eventRequest.requestStatus == EventRequestStatus.None) {
                     e.Item.Elements[8].Text = string.Empty;
                     e.Item.Elements[8].Image = null;
                 }
@@ -1317,7 +1317,7 @@ namespace telbeZo.Modules.Events.Base
                 EventsRequest eventRequest = EventsRequest.Create(EventLine);
                 // NoEvents leaves the cell empty. The chain that follows only handles the states
                 // that have an icon.
-                if (eventRequest.requestStatus == EventRequestStatus.NoEvents)
+                if (eventRequest.requestStatus == EventRequestStatus.None)
                 {
                     e.Value = null;
                 }
