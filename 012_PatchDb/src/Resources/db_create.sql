@@ -2422,6 +2422,43 @@ END
 GO
 
 
+-- The base stations a terminal can work on (terminal side; one is the default).
+CREATE TABLE IF NOT EXISTS base_stations (
+   base_station_id INT AUTO_INCREMENT PRIMARY KEY,
+   base_station_ip VARCHAR(64) NOT NULL,
+   base_station_name VARCHAR(100) NOT NULL DEFAULT '',
+   base_station_default TINYINT(1) NOT NULL DEFAULT 0
+)
+GO
+
+CREATE PROCEDURE TT_BaseStations_View()
+BEGIN
+   SELECT base_station_id, base_station_ip, base_station_name, base_station_default FROM base_stations ORDER BY base_station_name;
+END
+GO
+
+-- TT_BaseStations_Insert(id, ip, name, isDefault): id 0 adds a base station, another id changes it;
+-- a new default takes the place of the previous one.
+CREATE PROCEDURE TT_BaseStations_Insert(IN p_id INT, IN p_ip VARCHAR(64), IN p_name VARCHAR(100), IN p_default TINYINT)
+BEGIN
+   IF p_default THEN
+      UPDATE base_stations SET base_station_default = 0;
+   END IF;
+   IF p_id = 0 THEN
+      INSERT INTO base_stations (base_station_ip, base_station_name, base_station_default) VALUES (p_ip, p_name, p_default);
+   ELSE
+      UPDATE base_stations SET base_station_ip = p_ip, base_station_name = p_name, base_station_default = p_default
+         WHERE base_station_id = p_id;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE TT_BaseStations_Delete(IN p_id INT)
+BEGIN
+   DELETE FROM base_stations WHERE base_station_id = p_id;
+END
+GO
+
 -- ==== end desk ====
 -- ----------------------------------------------------------------------------------------------------
 
