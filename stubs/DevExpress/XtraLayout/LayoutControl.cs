@@ -29,6 +29,7 @@ namespace DevExpress.XtraLayout
     public LayoutControl()
     {
       SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+      AutoScroll = true;
       OptionsCustomizationForm = new OptionsCustomizationForm();
       OptionsPrint = new OptionsPrintControl();
       Appearance = new AppearanceObject();
@@ -73,7 +74,8 @@ namespace DevExpress.XtraLayout
       {
         SuspendLayout();
         root.UpdateVisibility();
-        root.Arrange(new Rectangle(Point.Empty, ClientSize));
+        // Items that cannot shrink further run past the edge; the control scrolls to them.
+        root.Arrange(new Rectangle(AutoScrollPosition, ClientSize));
       }
       finally
       {
