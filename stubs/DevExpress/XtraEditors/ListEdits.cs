@@ -234,12 +234,13 @@ namespace DevExpress.XtraEditors
       OnPropertiesChanged();
     }
 
-    // Lays the buttons out in Properties.Columns columns (all in one row when 0).
+    // Lays the buttons out in Properties.Columns columns; with 0, as many rows as the height holds.
     void ArrangeButtons()
     {
       int count = panel.Controls.Count;
       if (count == 0) return;
-      int columns = Properties.Columns > 0 ? Properties.Columns : count;
+      int fittingRows = Math.Max(1, panel.ClientSize.Height / 22);
+      int columns = Properties.Columns > 0 ? Properties.Columns : (count + fittingRows - 1) / fittingRows;
       int rows = (count + columns - 1) / columns;
       int width = Math.Max(1, panel.ClientSize.Width / columns), height = Math.Max(20, panel.ClientSize.Height / rows);
       for (int i = 0; i < count; i++)
