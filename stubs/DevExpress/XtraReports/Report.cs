@@ -18,8 +18,8 @@ namespace DevExpress.XtraReports.UI
 {
   public class BandCollection : List<Band>
   {
-    readonly XtraReport report;
-    internal BandCollection(XtraReport report) { this.report = report; }
+    readonly XtraReportBase report;
+    internal BandCollection(XtraReportBase report) { this.report = report; }
     public new void Add(Band band) { report.Controls.Add(band); base.Add(band); }
     public void AddRange(Band[] bands) { foreach (Band band in bands) Add(band); }
   }
@@ -28,7 +28,6 @@ namespace DevExpress.XtraReports.UI
   public class Band : XRControl
   {
     public Band() { HeightF = 100; }
-    public bool PageBreakBefore { get; set; }
   }
 
   public class DetailBand : Band { }
@@ -40,11 +39,10 @@ namespace DevExpress.XtraReports.UI
   public class BottomMarginBand : Band { }
   public class GroupFooterBand : Band { }
 
-  /// <summary>A band printing its own DataMember's rows (printed here once, as a plain band).</summary>
-  public class DetailReportBand : Band
+  /// <summary>A report inside a report: its bands are printed over its own data after each detail row.</summary>
+  public class DetailReportBand : XtraReportBase
   {
-    public object DataSource { get; set; }
-    public string DataMember { get; set; }
+    public int Level { get; set; }
   }
 
   /// <summary>A field the rows are grouped by, and its order.</summary>
@@ -68,7 +66,6 @@ namespace DevExpress.XtraReports.UI
     public string FieldName { get; set; }
     public SortingSummaryFunction Function { get; set; }
     public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending;
-    public bool IgnoreNullValues { get; set; }
   }
 
   /// <summary>Printed when the value of its group fields changes.</summary>
@@ -84,7 +81,6 @@ namespace DevExpress.XtraReports.UI
   public class ReportPrintOptions
   {
     public int DetailCountOnEmptyDataSource { get; set; } = 1;
-    public bool PrintOnEmptyDataSource { get; set; } = true;
   }
 
   /// <summary>One laid-out piece of a page: a text, a picture or a box, in report units (1/100 inch).</summary>
@@ -237,58 +233,25 @@ namespace DevExpress.XtraReports.Parameters
 
 namespace DevExpress.XtraReports.UI
 {
-  /// <summary>A report: bands of controls printed over the rows of its data source.</summary>
-  public class XtraReport : Band
+  /// <summary>Bands over the rows of a data source: what a report and a detail report share.</summary>
+  public class XtraReportBase : Band
   {
-    Margins margins = new Margins(100, 100, 100, 100);
-    PaperKind paperKind = PaperKind.Letter;
-    bool landscape;
-    int pageWidth, pageHeight;
-
-    public XtraReport()
+    public XtraReportBase()
     {
       Bands = new BandCollection(this);
-      Parameters = new ParameterCollection();
       ReportPrintOptions = new ReportPrintOptions();
-      ExportOptions = new ExportOptions();
-      PrintingSystem = new PrintingSystem();
       DataMember = "";
       FilterString = "";
     }
 
     public BandCollection Bands { get; private set; }
-    public ParameterCollection Parameters { get; private set; }
     public ReportPrintOptions ReportPrintOptions { get; private set; }
-    public ExportOptions ExportOptions { get; private set; }
-    public PrintingSystem PrintingSystem { get; private set; }
     public object DataSource { get; set; }
     public string DataMember { get; set; }
     public object DataAdapter { get; set; }
     public string FilterString { get; set; }
-    public string Version { get; set; }
-    public string DisplayName { get; set; }
-    public Margins Margins { get { return margins; } set { margins = value ?? new Margins(); } }
-    public PaperKind PaperKind { get { return paperKind; } set { paperKind = value; pageWidth = pageHeight = 0; } }
-    public bool Landscape { get { return landscape; } set { landscape = value; } }
 
-    /// <summary>Page width in 1/100 inch, from the paper and orientation unless set.</summary>
-    public int PageWidth { get { return pageWidth > 0 ? pageWidth : PaperSize(!landscape); } set { pageWidth = value; } }
-    public int PageHeight { get { return pageHeight > 0 ? pageHeight : PaperSize(landscape); } set { pageHeight = value; } }
-
-    int PaperSize(bool width)
-    {
-      Size size;
-      switch (paperKind)
-      {
-        case PaperKind.A4: size = new Size(827, 1169); break;
-        case PaperKind.A3: size = new Size(1169, 1654); break;
-        case PaperKind.Legal: size = new Size(850, 1400); break;
-        default: size = new Size(850, 1100); break;
-      }
-      return width ? size.Width : size.Height;
-    }
-
-    /// <summary>The renderer printing the report now; its row is the current row.</summary>
+    /// <summary>The renderer printing these bands now; its row is the current row.</summary>
     internal ReportRenderer ActiveRenderer { get; set; }
 
     /// <summary>Value of a field in the row being printed.</summary>
@@ -303,7 +266,48 @@ namespace DevExpress.XtraReports.UI
       return value == null || value == DBNull.Value ? default(T) : (T)Convert.ChangeType(value, typeof(T));
     }
 
-    public object GetCurrentRow() { return ActiveRenderer == null ? null : ActiveRenderer.CurrentRow; }
+  }
+
+  /// <summary>A report: bands of controls printed over the rows of its data source.</summary>
+  public class XtraReport : XtraReportBase
+  {
+    Margins margins = new Margins(100, 100, 100, 100);
+    PaperKind paperKind = PaperKind.Letter;
+    bool landscape;
+    int pageWidth;
+
+    public XtraReport()
+    {
+      Parameters = new ParameterCollection();
+      ExportOptions = new ExportOptions();
+      PrintingSystem = new PrintingSystem();
+    }
+
+    public ParameterCollection Parameters { get; private set; }
+    public ExportOptions ExportOptions { get; private set; }
+    public PrintingSystem PrintingSystem { get; private set; }
+    public string Version { get; set; }
+    public string DisplayName { get; set; }
+    public Margins Margins { get { return margins; } set { margins = value ?? new Margins(); } }
+    public PaperKind PaperKind { get { return paperKind; } set { paperKind = value; pageWidth = 0; } }
+    public bool Landscape { get { return landscape; } set { landscape = value; } }
+
+    /// <summary>Page width in 1/100 inch, from the paper and orientation unless set.</summary>
+    public int PageWidth { get { return pageWidth > 0 ? pageWidth : PaperSize(!landscape); } set { pageWidth = value; } }
+    internal int PageHeight { get { return PaperSize(landscape); } }
+
+    int PaperSize(bool width)
+    {
+      Size size;
+      switch (paperKind)
+      {
+        case PaperKind.A4: size = new Size(827, 1169); break;
+        case PaperKind.A3: size = new Size(1169, 1654); break;
+        case PaperKind.Legal: size = new Size(850, 1400); break;
+        default: size = new Size(850, 1100); break;
+      }
+      return width ? size.Width : size.Height;
+    }
 
     /// <summary>The pages of the last document made.</summary>
     public List<ReportPage> Pages { get { return PrintingSystem.Pages; } }
@@ -380,19 +384,18 @@ namespace DevExpress.XtraReports.UI
         return dialog.ShowDialog();
     }
 
-    public void ShowPreview() { ShowPreviewDialog(); }
   }
 
   /// <summary>Lays a report out: bands in order, groups, a detail band per row, bindings, events, pages.</summary>
   internal class ReportRenderer
   {
-    readonly XtraReport report;
+    readonly XtraReportBase report;
     readonly IList rows;
     List<int> groupRows = new List<int>();
     int current = -1;
     static readonly Graphics measure = CreateMeasureGraphics();
 
-    public ReportRenderer(XtraReport report)
+    public ReportRenderer(XtraReportBase report)
     {
       this.report = report;
       rows = GetList(report.DataSource, report.DataMember);
@@ -497,6 +500,7 @@ namespace DevExpress.XtraReports.UI
     float RenderBand(Band band, List<ReportPageItem> items, float x, float y)
     {
       if (band == null || !band.Visible || !band.RaiseBeforePrint() || !band.Visible) return -1;
+      if (band is DetailReportBand) return new ReportRenderer((DetailReportBand)band).RenderContinuous(items, x, y, 0);
       return band.HeightF + RenderChildren(band, items, x, y);
     }
 
@@ -512,7 +516,11 @@ namespace DevExpress.XtraReports.UI
       if (rows == null || rows.Count == 0)
       {
         int count = rows == null ? 1 : report.ReportPrintOptions.DetailCountOnEmptyDataSource;
-        for (int i = 0; i < count; i++) yield return detail;
+        for (int i = 0; i < count; i++)
+        {
+          yield return detail;
+          foreach (DetailReportBand detailReport in report.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level)) yield return detailReport;
+        }
       }
       else
       {
@@ -536,6 +544,7 @@ namespace DevExpress.XtraReports.UI
             yield return groupBands[g];
           }
           yield return detail;
+          foreach (DetailReportBand detailReport in report.Bands.OfType<DetailReportBand>().OrderBy(b => b.Level)) yield return detailReport;
         }
       }
       yield return FindBand<ReportFooterBand>();
@@ -580,6 +589,7 @@ namespace DevExpress.XtraReports.UI
     /// <summary>The report laid out into pages, page header and footer on each.</summary>
     public List<ReportPage> BuildPages()
     {
+      XtraReport report = (XtraReport)this.report;
       SizeF pageSize = new SizeF(report.PageWidth, report.PageHeight);
       Margins margins = report.Margins;
       PageHeaderBand pageHeader = FindBand<PageHeaderBand>();
@@ -606,7 +616,7 @@ namespace DevExpress.XtraReports.UI
         List<ReportPageItem> items = new List<ReportPageItem>();
         ActivateAndRender(band, items, 0, 0, out float height);
         if (height < 0) continue;
-        if ((band.PageBreakBefore || y + height > bottom) && y > contentTop + 0.5F && height <= bottom - contentTop) newPage();
+        if (y + height > bottom && y > contentTop + 0.5F && height <= bottom - contentTop) newPage();
         float offset = y;
         foreach (ReportPageItem item in items.OrderBy(i => i.Bounds.Y))
         {
