@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using Neurotec.Biometrics;
 using Neurotec.Biometrics.Client;
+using Neurotec.Images;
 
 namespace quaviVia.Biometrics.Faces
 {
@@ -31,14 +32,17 @@ namespace quaviVia.Biometrics.Faces
         public FaceExtractionTemplate ExtractFromFile(string imagePath)
         {
             NSubject subject = new NSubject();
+            NFace face = new NFace();
+            subject.Faces.Add(face);
             try
             {
-                subject.Face.Image = Image.FromFile(imagePath);
+                face.Image = NImage.FromFile(imagePath);
                 NBiometricStatus status = engine.CreateTemplate(subject);
-                if (status == NBiometricStatus.Ok && subject.Template != null)
+                if (status == NBiometricStatus.Ok && face.Objects.Count == 1 && face.Objects[0].Quality >= faceParams.QualityThreshold)
                     return new FaceExtractionTemplate(subject);
 
-                BadFaceExtracted(subject.Face.Image, 0, status.ToString());
+                using (Bitmap image = face.Image.ToBitmap())
+                    BadFaceExtracted(image, face.Objects.Count == 0 ? (byte)0 : face.Objects[0].Quality, status.ToString());
             }
             catch (Exception ex)
             {

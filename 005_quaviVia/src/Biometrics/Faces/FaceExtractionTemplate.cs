@@ -27,8 +27,9 @@ namespace quaviVia.Biometrics.Faces
             error = string.Empty;
             try
             {
-                File.WriteAllBytes(templatePath, Subject.Template);
-                using (Bitmap image = new Bitmap(Subject.Face.Image, imageSize))
+                File.WriteAllBytes(templatePath, Subject.GetTemplateBuffer().ToArray());
+                using (Bitmap face = Subject.Faces[0].Image.ToBitmap())
+                using (Bitmap image = new Bitmap(face, imageSize))
                     image.Save(imagePath, ImageFormat.Jpeg);
                 return true;
             }
@@ -48,11 +49,14 @@ namespace quaviVia.Biometrics.Faces
                 return null;
 
             NSubject merged = new NSubject();
-            merged.Face.Image = new Bitmap(templates[0].Subject.Face.Image);
+            merged.Faces.Add(templates[0].Subject.Faces[0]);
             using (MemoryStream buffer = new MemoryStream())
             {
                 foreach (FaceExtractionTemplate template in templates)
-                    buffer.Write(template.Subject.Template, 0, template.Subject.Template.Length);
+                {
+                    byte[] record = template.Subject.GetTemplateBuffer().ToArray();
+                    buffer.Write(record, 0, record.Length);
+                }
                 merged.Template = buffer.ToArray();
             }
 

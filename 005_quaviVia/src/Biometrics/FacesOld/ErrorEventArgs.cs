@@ -7,13 +7,13 @@ namespace quaviVia.Biometrics.FacesOld
         /// <summary>
         /// Both values are set once at construction; subscribers can read them but not change them.
         /// </summary>
-        public ErrorType errorType { get; private set; }
+        public Faces.FaceErrorType errorType { get; private set; }
         public string errorMessage { get; private set; }
 
         /// <summary>
         /// Internal, so only this assembly raises these errors.
         /// </summary>
-        internal ErrorEventArgs(ErrorType errorType, string errorMessage)
+        internal ErrorEventArgs(Faces.FaceErrorType errorType, string errorMessage)
         {
             this.errorType = errorType;
             this.errorMessage = errorMessage;

@@ -140,7 +140,7 @@ namespace quaviVia.Biometrics.FacesOld
         {
             if (this.CaptureDevice == null)
             {
-                WriteError(ErrorType.Warning, "Please select a camera from the list");
+                WriteError(Faces.FaceErrorType.Warning, "Please select a camera from the list");
                 if (cameraList != null)
                 {
                     cameraList.Focus();
@@ -159,7 +159,7 @@ namespace quaviVia.Biometrics.FacesOld
             }
         }
 
-        protected void WriteError(ErrorType errorType, string error)
+        protected void WriteError(Faces.FaceErrorType errorType, string error)
         {
             if (Error != null)
             {
@@ -178,7 +178,7 @@ namespace quaviVia.Biometrics.FacesOld
                 ex = ex.InnerException;
             }
 
-            WriteError(ErrorType.Error, ex.ToString());
+            WriteError(Faces.FaceErrorType.Error, ex.ToString());
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace quaviVia.Biometrics.FacesOld
                     str = status.ToString();
                     break;
             }
-            WriteError(ErrorType.BiometricError, str);
+            WriteError(Faces.FaceErrorType.BiometricError, str);
         }
     }
 }

@@ -203,7 +203,7 @@ namespace quaviVia.Biometrics.FacesOld
                     if (subject.Faces[0].Objects.Count == 1) {
                         EnrollTemplates();
                     } else {
-                        WriteError(ErrorType.BiometricError, "multiple faces detected");
+                        WriteError(Faces.FaceErrorType.BiometricError, "multiple faces detected");
                         RestartCamera();
                     }
                 } else {
@@ -222,7 +222,7 @@ namespace quaviVia.Biometrics.FacesOld
         private void EnrollTemplates()
         {
             if (Subjects.Count == 0) {
-                WriteError(ErrorType.Error, "no faces found");
+                WriteError(Faces.FaceErrorType.Error, "no faces found");
                 return;
             }
 

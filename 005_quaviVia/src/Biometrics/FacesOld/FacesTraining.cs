@@ -169,7 +169,7 @@ namespace quaviVia.Biometrics.FacesOld
                         OnFaceExtracted();
                         Thread.Sleep(2000);
                     } else {
-                        WriteError(ErrorType.BiometricError, "multiple faces detected");
+                        WriteError(Faces.FaceErrorType.BiometricError, "multiple faces detected");
                     }
                 } else {
                     WriteError(status);
