@@ -1802,6 +1802,110 @@ BEGIN
    CALL OP_SoftwareUpdate(p_location_uid, 'Software', p_state);
 END
 GO
+-- Configuration keys per device (uid), for the location location_uid.
+CREATE TABLE devices_configurations (
+   uid VARCHAR(64) NOT NULL,
+   config_key VARCHAR(100) NOT NULL,
+   config_value VARCHAR(255) NULL,
+   location_uid CHAR(32) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6),
+   PRIMARY KEY (uid, config_key)
+)
+GO
+
+-- CC_DevicesConfig_Get(locationUid): the keys deleted and the keys set since the location took them (delivered as "uid:key").
+CREATE PROCEDURE CC_DevicesConfig_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT SUBSTRING_INDEX(d.uid, ':', 1) AS uid, SUBSTRING_INDEX(d.uid, ':', -1) AS config_key FROM sync_deleted d
+      WHERE d.entity_node = 'devices_configurations' AND (d.location_uid IS NULL OR d.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'devices_configurations'
+                           AND s.uid = d.uid AND s.delivered_at >= d.deleted_at);
+   SELECT c.uid, c.config_key, c.config_value FROM devices_configurations c
+      WHERE (c.location_uid IS NULL OR c.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'devices_configurations'
+                           AND s.uid = CONCAT(c.uid, ':', c.config_key) AND s.delivered_at >= c.modified);
+END
+GO
+
+-- CC_DevicesConfig_Add(locationUid, uid, <ROOT><cfg key = ".." value = ".."></cfg>...</ROOT>): the settings of a device of the location;
+-- the sending location has them already.
+CREATE PROCEDURE CC_DevicesConfig_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(64), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/cfg)'), 0);
+
+   WHILE i <= n DO
+      SET @cc_key = ExtractValue(p_xml, CONCAT('/ROOT/cfg[', i, ']/@key'));
+      INSERT INTO devices_configurations (uid, config_key, config_value, location_uid)
+         VALUES (p_uid, @cc_key, ExtractValue(p_xml, CONCAT('/ROOT/cfg[', i, ']/@value')), p_location_uid)
+         ON DUPLICATE KEY UPDATE config_value = VALUES(config_value);
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at) VALUES (p_location_uid, 'devices_configurations', CONCAT(p_uid, ':', @cc_key), NOW(6))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+      SET i = i + 1;
+   END WHILE;
+   SELECT n;
+END
+GO
+
+-- Configuration keys per location (uid), for the location location_uid.
+CREATE TABLE devices_configurations_locations (
+   uid VARCHAR(64) NOT NULL,
+   config_key VARCHAR(100) NOT NULL,
+   config_value VARCHAR(255) NULL,
+   location_uid CHAR(32) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6),
+   PRIMARY KEY (uid, config_key)
+)
+GO
+
+-- CC_DevicesConfigLocation_Get(locationUid): the keys deleted and the keys set since the location took them (delivered as "uid:key").
+CREATE PROCEDURE CC_DevicesConfigLocation_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT SUBSTRING_INDEX(d.uid, ':', 1) AS uid, SUBSTRING_INDEX(d.uid, ':', -1) AS config_key FROM sync_deleted d
+      WHERE d.entity_node = 'devices_configurations_locations' AND (d.location_uid IS NULL OR d.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'devices_configurations_locations'
+                           AND s.uid = d.uid AND s.delivered_at >= d.deleted_at);
+   SELECT c.uid, c.config_key, c.config_value FROM devices_configurations_locations c
+      WHERE (c.location_uid IS NULL OR c.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'devices_configurations_locations'
+                           AND s.uid = CONCAT(c.uid, ':', c.config_key) AND s.delivered_at >= c.modified);
+END
+GO
+
+-- CC_DevicesConfigLocation_Add(locationUid, uid, <ROOT><cfg key = ".." value = ".."></cfg>...</ROOT>): the settings of a location (sent by the location p_location_uid);
+-- the sending location has them already.
+CREATE PROCEDURE CC_DevicesConfigLocation_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(64), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/cfg)'), 0);
+
+   WHILE i <= n DO
+      SET @cc_key = ExtractValue(p_xml, CONCAT('/ROOT/cfg[', i, ']/@key'));
+      INSERT INTO devices_configurations_locations (uid, config_key, config_value, location_uid)
+         VALUES (p_uid, @cc_key, ExtractValue(p_xml, CONCAT('/ROOT/cfg[', i, ']/@value')), p_uid)
+         ON DUPLICATE KEY UPDATE config_value = VALUES(config_value);
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at) VALUES (p_location_uid, 'devices_configurations_locations', CONCAT(p_uid, ':', @cc_key), NOW(6))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+      SET i = i + 1;
+   END WHILE;
+   SELECT n;
+END
+GO
+
+-- CC_Sync_ConfigKeys_Update(locationUid, node, <ROOT><upd uid = ".." key = ".."></upd>...</ROOT>): the location took these keys.
+CREATE PROCEDURE CC_Sync_ConfigKeys_Update(IN p_location_uid CHAR(32), IN p_node VARCHAR(64), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+
+   WHILE i <= n DO
+      INSERT INTO sync_delivered (location_uid, entity_node, uid, delivered_at)
+         VALUES (p_location_uid, p_node, CONCAT(ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']/@uid')), ':', ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']/@key'))), NOW(6))
+         ON DUPLICATE KEY UPDATE delivered_at = NOW(6);
+      SET i = i + 1;
+   END WHILE;
+END
+GO
 
 -- ==== end sync ====
 -- ----------------------------------------------------------------------------------------------------

@@ -1322,6 +1322,398 @@ BEGIN
       WHERE s.scheduler_id = p_scheduler_id AND NOT EXISTS (SELECT 1 FROM sync_users_faces_scheduler_events e WHERE e.scheduler_id = s.scheduler_id AND e.done = 0);
 END
 GO
+-- The configuration keys the central server set per device (uid: the device's uid).
+CREATE TABLE sync_devices_config_values (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL,
+   config_key VARCHAR(100) NOT NULL,
+   config_value VARCHAR(255) NULL,
+   UNIQUE (uid, config_key)
+)
+GO
+
+CREATE TABLE sync_devices_config_events_general (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   event_key INT NULL,
+   event_length INT NULL,
+   event_led TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_gforce (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   gforce_value DECIMAL(8,2) NULL,
+   gforce_value_sleep DECIMAL(8,2) NULL,
+   frontal_axis_enabled TINYINT NULL,
+   lateral_axis_enabled TINYINT NULL,
+   vertical_axis_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_periodic (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   periodic TINYINT NULL,
+   trigger_minutes INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_resolution (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   resolution_mode INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_speed (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   trigger_speed DECIMAL(8,2) NULL,
+   trigger_super_speed DECIMAL(8,2) NULL,
+   trigger_seconds INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sleep_mode (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   sleep_minutes INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sound (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   sound_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_inside_camera (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   camera_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_wifi_transfer_allow (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   event_key INT NULL,
+   allow_transfer TINYINT NULL,
+   delete_events_days INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_cont_recording (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   feature_enabled TINYINT NULL,
+   video_percentage INT NULL,
+   video_minutes INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_power_up (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   feature_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_driving_side (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   driving_side INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_gforce_threshold (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   gforce_threshold_x DECIMAL(8,2) NULL,
+   gforce_threshold_y DECIMAL(8,2) NULL,
+   gforce_window_x DECIMAL(8,2) NULL,
+   gforce_window_y DECIMAL(8,2) NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_advanced_events (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   trigger_face_rec_event TINYINT NULL,
+   trigger_covered_camera_event TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- Sync_Devices_Config(xmlDelete, xmlSync): the keys the central server sent are kept (table 0: the uid and key of each);
+-- then the devices with settings waiting to be sent (table 1) and those settings, one table per kind.
+CREATE PROCEDURE Sync_Devices_Config(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT 0;
+
+   CREATE TEMPORARY TABLE IF NOT EXISTS sync_config_applied (uid VARCHAR(64), config_key VARCHAR(100));
+   DELETE FROM sync_config_applied;
+
+   SET n = IFNULL(ExtractValue(p_xml_delete, 'count(/ROOT/devices_config)'), 0);
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_delete, CONCAT('/ROOT/devices_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_delete, CONCAT('/ROOT/devices_config[', i, ']/@config_key'));
+      DELETE FROM sync_devices_config_values WHERE uid = @sync_uid AND config_key = @sync_key;
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SET n = IFNULL(ExtractValue(p_xml_sync, 'count(/ROOT/devices_config)'), 0);
+   SET i = 1;
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_sync, CONCAT('/ROOT/devices_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_sync, CONCAT('/ROOT/devices_config[', i, ']/@config_key'));
+      INSERT INTO sync_devices_config_values (uid, config_key, config_value)
+         VALUES (@sync_uid, @sync_key, ExtractValue(p_xml_sync, CONCAT('/ROOT/devices_config[', i, ']/@config_value')))
+         ON DUPLICATE KEY UPDATE config_value = VALUES(config_value);
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SELECT uid, config_key FROM sync_config_applied;
+
+   SELECT DISTINCT device_id FROM (SELECT device_id FROM sync_devices_config_events_general WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_gforce WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_periodic WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_resolution WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_speed WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sleep_mode WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sound WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_inside_camera WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_wifi_transfer_allow WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_cont_recording WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_power_up WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_driving_side WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_gforce_threshold WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_advanced_events WHERE sent = 0) pending;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.event_key, t.event_length, t.event_led, t.uploaded
+      FROM sync_devices_config_events_general t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled, t.uploaded
+      FROM sync_devices_config_events_gforce t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes, t.uploaded
+      FROM sync_devices_config_events_periodic t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.resolution_mode, t.uploaded
+      FROM sync_devices_config_events_resolution t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds, t.uploaded
+      FROM sync_devices_config_events_speed t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.sleep_minutes, t.uploaded
+      FROM sync_devices_config_sleep_mode t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.sound_enabled, t.uploaded
+      FROM sync_devices_config_sound t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.camera_enabled, t.uploaded
+      FROM sync_devices_config_inside_camera t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.event_key, t.allow_transfer, t.delete_events_days, t.uploaded
+      FROM sync_devices_config_wifi_transfer_allow t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.feature_enabled, t.video_percentage, t.video_minutes, t.uploaded
+      FROM sync_devices_config_cont_recording t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.feature_enabled, t.uploaded
+      FROM sync_devices_config_power_up t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.driving_side, t.uploaded
+      FROM sync_devices_config_driving_side t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.gforce_threshold_x, t.gforce_threshold_y, t.gforce_window_x, t.gforce_window_y, t.uploaded
+      FROM sync_devices_config_gforce_threshold t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event, t.uploaded
+      FROM sync_devices_config_advanced_events t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+END
+GO
+
+-- The configuration keys the central server set per location (uid: the location's uid).
+CREATE TABLE sync_locations_config_values (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL,
+   config_key VARCHAR(100) NOT NULL,
+   config_value VARCHAR(255) NULL,
+   UNIQUE (uid, config_key)
+)
+GO
+
+CREATE TABLE sync_devices_config_events_general_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   event_key INT NULL,
+   event_length INT NULL,
+   event_led TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_gforce_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   gforce_value DECIMAL(8,2) NULL,
+   gforce_value_sleep DECIMAL(8,2) NULL,
+   frontal_axis_enabled TINYINT NULL,
+   lateral_axis_enabled TINYINT NULL,
+   vertical_axis_enabled TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_periodic_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   periodic TINYINT NULL,
+   trigger_minutes INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_resolution_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   resolution_mode INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_speed_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   trigger_speed DECIMAL(8,2) NULL,
+   trigger_super_speed DECIMAL(8,2) NULL,
+   trigger_seconds INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sleep_mode_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   sleep_minutes INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sound_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   sound_enabled TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_inside_camera_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   camera_enabled TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_wifi_transfer_allow_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   event_key INT NULL,
+   allow_transfer TINYINT NULL,
+   delete_events_days INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_cont_recording_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   feature_enabled TINYINT NULL,
+   video_percentage INT NULL,
+   video_minutes INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_advanced_events_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   trigger_face_rec_event TINYINT NULL,
+   trigger_covered_camera_event TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- Sync_Locations_Devices_Config(xmlDelete, xmlSync): the keys the central server sent are kept (table 0: the uid and key of each);
+-- then the locations with settings waiting to be sent (table 1) and those settings, one table per kind.
+CREATE PROCEDURE Sync_Locations_Devices_Config(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT 0;
+
+   CREATE TEMPORARY TABLE IF NOT EXISTS sync_config_applied (uid VARCHAR(64), config_key VARCHAR(100));
+   DELETE FROM sync_config_applied;
+
+   SET n = IFNULL(ExtractValue(p_xml_delete, 'count(/ROOT/locations_config)'), 0);
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_delete, CONCAT('/ROOT/locations_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_delete, CONCAT('/ROOT/locations_config[', i, ']/@config_key'));
+      DELETE FROM sync_locations_config_values WHERE uid = @sync_uid AND config_key = @sync_key;
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SET n = IFNULL(ExtractValue(p_xml_sync, 'count(/ROOT/locations_config)'), 0);
+   SET i = 1;
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_sync, CONCAT('/ROOT/locations_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_sync, CONCAT('/ROOT/locations_config[', i, ']/@config_key'));
+      INSERT INTO sync_locations_config_values (uid, config_key, config_value)
+         VALUES (@sync_uid, @sync_key, ExtractValue(p_xml_sync, CONCAT('/ROOT/locations_config[', i, ']/@config_value')))
+         ON DUPLICATE KEY UPDATE config_value = VALUES(config_value);
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SELECT uid, config_key FROM sync_config_applied;
+
+   SELECT DISTINCT location_id FROM (SELECT location_id FROM sync_devices_config_events_general_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_gforce_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_periodic_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_resolution_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_speed_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sleep_mode_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sound_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_inside_camera_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_wifi_transfer_allow_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_cont_recording_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_advanced_events_all WHERE sent = 0) pending;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.event_key, t.event_length, t.event_led
+      FROM sync_devices_config_events_general_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled
+      FROM sync_devices_config_events_gforce_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes
+      FROM sync_devices_config_events_periodic_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.resolution_mode
+      FROM sync_devices_config_events_resolution_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds
+      FROM sync_devices_config_events_speed_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.sleep_minutes
+      FROM sync_devices_config_sleep_mode_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.sound_enabled
+      FROM sync_devices_config_sound_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.camera_enabled
+      FROM sync_devices_config_inside_camera_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.event_key, t.allow_transfer, t.delete_events_days
+      FROM sync_devices_config_wifi_transfer_allow_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.feature_enabled, t.video_percentage, t.video_minutes
+      FROM sync_devices_config_cont_recording_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event
+      FROM sync_devices_config_advanced_events_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+END
+GO
 -- An event deleted here is kept to be deleted on the central server.
 CREATE TRIGGER sync_events_deleted_add AFTER DELETE ON sync_events FOR EACH ROW
    INSERT INTO sync_events_deleted (SqlId, EventUId) VALUES (OLD.ID, OLD.uid) ON DUPLICATE KEY UPDATE EventUId = OLD.uid
