@@ -198,8 +198,6 @@ namespace cyneLio.Util
                 else
                 {
                     text = Convert.ToString(value, CultureInfo.InvariantCulture);
-                    if (dbType == DbType.MySql && type == typeof(byte[]))
-                        text = "'" + Conversion.ToMySqlString(text) + "'";
                 }
             }
             catch (Exception ex)
