@@ -48,6 +48,8 @@ namespace Enterprise.Tests.Sync
             Assert.Equal("77", SyncDb.Central("SELECT eid FROM download_point_files WHERE file_path = :p0", "/0/SER2/" + name));
             Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT file_deleted FROM sync_download_point_uploads WHERE upload_filename = '" + name + "'")));
             Assert.False(File.Exists(path));
+            // A download point keeps no regular data (the long sync's first step).
+            Assert.Equal("1", SyncDb.Local("SELECT setting_value FROM settings WHERE setting_name = 'DenyRegularData'"));
         }
 
         [Fact]
