@@ -620,12 +620,14 @@ namespace caltaVel.Server {
             int dataSize = Marshal.SizeOf(clientCmd);
             byte[] bytes = new byte[dataSize];            
             try {
-                socket.Receive(bytes, bytes.Length, SocketFlags.None);
+                // A peer that closed its side reads 0 bytes: close ours so the loop ends.
+                if (socket.Receive(bytes, bytes.Length, SocketFlags.None) == 0)
+                    socket.Close();
 
                 clientCmd.cmd = BitConverter.ToUInt16(bytes, 0);
                 clientCmd.dataLen = BitConverter.ToInt64(bytes, Marshal.SizeOf(clientCmd.cmd));
                 clientCmd.data = Encoding.ASCII.GetString(bytes, Marshal.SizeOf(clientCmd.cmd) + Marshal.SizeOf(clientCmd.dataLen), bytes.Length - Marshal.SizeOf(clientCmd.cmd) - Marshal.SizeOf(clientCmd.dataLen));
-                clientCmd.data = clientCmd.data.Replace("\0", "");
+                clientCmd.data = clientCmd.data.Replace("\0", "").Replace('\\', Path.DirectorySeparatorChar);
 
                 success = true;
             }
@@ -640,6 +642,9 @@ namespace caltaVel.Server {
             bool success;
             try {
                 byte[] bytes = MergeByteArrays(BitConverter.GetBytes(serverCmd.cmd), BitConverter.GetBytes(serverCmd.dataLen));                
+                // The terminal reads Marshal.SizeOf(ServerCmd) bytes (16, the long being aligned), so
+                // file bytes sent after a shorter header would be taken into it.
+                bytes = MergeByteArrays(bytes, new byte[Marshal.SizeOf(serverCmd) - bytes.Length]);
                 socket.Send(bytes, bytes.Length, SocketFlags.None);
                 success = true;
             }
@@ -676,7 +681,7 @@ namespace caltaVel.Server {
 
         private static string GetRootPath(string fileName) {
             string rootPath = string.Empty;
-            int index = fileName.LastIndexOf("\\");
+            int index = fileName.LastIndexOf(Path.DirectorySeparatorChar);
             if (index != -1) {
                 try {
                     rootPath = fileName.Substring(0, index + 1);
