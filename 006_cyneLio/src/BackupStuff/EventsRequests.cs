@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using Devart.Data.MySql;
 using quaviVia.ExternalComponents;
 using quaviVia.Settings;
@@ -46,7 +47,7 @@ namespace cyneLio.BackupStuff
                 {
                     string serialNumber = Line.GetText("serial_number");
                     string fileName = Line.GetText("event_filename");
-                    string localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\" + fileName;
+                    string localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + Path.DirectorySeparatorChar + fileName;
                     string remotePath = "/" + ftpLocationID + "/" + serialNumber + "/" + fileName;
 
                     if (!ftp.UploadFile(localPath, remotePath))

@@ -164,8 +164,8 @@ namespace cyneLio.Downloads
             {
                 // Setting values are concatenated directly with the version, so they are expected
                 // to end in a path separator; for example a version of 5.2 gives "<backup
-                // root>5.2\".
-                path = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + version + "\\";
+                // root>5.2/".
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolder) + version + Path.DirectorySeparatorChar;
             }
             else if (downloadType == DownloadType.SoftwareT)
             {
@@ -173,23 +173,23 @@ namespace cyneLio.Downloads
             }
             else if (downloadType == DownloadType.Firmware)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmware) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmware) + version + Path.DirectorySeparatorChar;
             }
             else if (downloadType == DownloadType.FirmwareX2)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX2) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX2) + version + Path.DirectorySeparatorChar;
             }
             else if (downloadType == DownloadType.KernelX2)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderKernelX2) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderKernelX2) + version + Path.DirectorySeparatorChar;
             }
             else if (downloadType == DownloadType.FirmwareX3)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX3) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderFirmwareX3) + version + Path.DirectorySeparatorChar;
             }
             else if (downloadType == DownloadType.AospX3)
             {
-                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3) + version + "\\";
+                path = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3) + version + Path.DirectorySeparatorChar;
             }            
             else
             {
@@ -367,7 +367,7 @@ namespace cyneLio.Downloads
                     backPathRoot = PathSettingsExt.GetSettings(PathSettings.PatchFolderAospX3);
                 }
 
-                string localFolder = backPathRoot + version + "\\";
+                string localFolder = backPathRoot + version + Path.DirectorySeparatorChar;
 
                 bool success = true;
                 foreach (quaviVia.ExternalComponents.RemoteFileInfo rFile in rFiles)

@@ -270,7 +270,7 @@ namespace cyneLio.FaceExtract
             if (EventSource.Count == 0)
                 return true;
 
-            string templatesFolder = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + taskCounter.ToString() + "\\";
+            string templatesFolder = PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + taskCounter.ToString() + Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(templatesFolder))
             {
@@ -302,7 +302,7 @@ namespace cyneLio.FaceExtract
 
             // Frames sit in a subfolder so that UploadFiles, which lists only top-level files,
             // sends just the template and picture.
-            string framesFolder = templatesFolder + "\\Frames\\";
+            string framesFolder = templatesFolder + Path.DirectorySeparatorChar + "Frames" + Path.DirectorySeparatorChar;
 
             foreach (DataRow EventLine in EventSource)
             {
@@ -400,7 +400,7 @@ namespace cyneLio.FaceExtract
             // event_filename.
             string eventFilepath = PathSettingsExt.GetSettings(PathSettings.EventsFolder)
                 + EventLine.GetText("serial_number")
-                + "\\"
+                + Path.DirectorySeparatorChar
                 + EventLine.GetText("event_filename");
 
             if (File.Exists(eventFilepath))

@@ -210,7 +210,7 @@ namespace cyneLio.Sync
             {
                 string serialNumber = Settings.DataRowExt.GetText(Line, "serial_number");
                 string fileName = Settings.DataRowExt.GetText(Line, "file_name");
-                string filePath = Settings.PathSettingsExt.GetSettings(Settings.PathSettings.CustomFilesFolder) + serialNumber + "\\" + fileName;
+                string filePath = Settings.PathSettingsExt.GetSettings(Settings.PathSettings.CustomFilesFolder) + serialNumber + Path.DirectorySeparatorChar + fileName;
 
                 bool ret1 = false;
                 string error1 = string.Empty;

@@ -82,7 +82,7 @@ namespace cyneLio.Sync
             {
                 string serialNumber = Line.GetText("serial_number");
                 string fileName = Line.GetText("event_filename");
-                string localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\" + fileName;
+                string localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + Path.DirectorySeparatorChar + fileName;
                 string remotePath = "/" + ftpLocationID + "/" + serialNumber + "/" + fileName;
 
                 if (!ftp.UploadFile(localPath, remotePath))

@@ -330,7 +330,7 @@ namespace cyneLio.Sync
                         throw new Exception(error);
 
                     string driverFolder = quaviVia.Settings.PathSettingsExt.GetSettings(PathSettings.BiometricFolder) + sDriverGuid;
-                    string thumbnailPath = driverFolder + "\\" + quaviVia.Settings.DataRowExt.GetText(row, "thumbnail");
+                    string thumbnailPath = driverFolder + Path.DirectorySeparatorChar + quaviVia.Settings.DataRowExt.GetText(row, "thumbnail");
                     // The thumbnail name comes from the server, so the file is only touched when
                     // its full path stays inside the driver's folder.
                     if (IsInsideFolder(driverFolder, thumbnailPath) && File.Exists(thumbnailPath))
@@ -448,7 +448,7 @@ namespace cyneLio.Sync
                         Directory.CreateDirectory(localFilepath);
 
                     string driverFolder = localFilepath;
-                    localFilepath = localFilepath + "\\" + quaviVia.Settings.DataRowExt.GetText(row, "thumbnail");
+                    localFilepath = localFilepath + Path.DirectorySeparatorChar + quaviVia.Settings.DataRowExt.GetText(row, "thumbnail");
                     string serverFilepath = @"/" + companyId + "/" + quaviVia.Settings.DataRowExt.GetText(row, "thumbnail");
                     // Guards the local path against a server-supplied name that resolves outside
                     // the driver's folder.

@@ -1194,31 +1194,31 @@ BEGIN
 END
 GO
 
--- Custom files received from the devices (in the custom files folder, under the device's serial number),
--- waiting to be uploaded.
+-- The custom files the terminals received (custom_files, written by Common_Custom_Files_Insert) as the sync
+-- sends them: the uid they get on the central server, and whether they were uploaded.
 CREATE TABLE sync_custom_files (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   ID INT NOT NULL PRIMARY KEY,
    uid VARCHAR(64) NOT NULL UNIQUE,
-   file_type_uid VARCHAR(64) NULL,
-   device_uid VARCHAR(64) NULL,
-   vehicle_uid VARCHAR(64) NULL,
-   driver_uid VARCHAR(64) NULL,
-   serial_number VARCHAR(100) NOT NULL,
-   file_name VARCHAR(255) NOT NULL,
-   record_date_local DATETIME NULL,
-   record_date DATETIME NULL,
-   download_date DATETIME NULL,
    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
--- Sync_Custom_Files: the custom files not uploaded yet.
+-- Sync_Custom_Files: the custom files not uploaded yet (in the custom files folder, under the device's serial number).
 CREATE PROCEDURE Sync_Custom_Files()
 BEGIN
-   SELECT f.ID, f.ID AS file_id, REPLACE(i.LocationUid, '-', '') AS location_uid, f.file_type_uid, f.uid AS file_uid, f.device_uid,
-          f.vehicle_uid, f.driver_uid, f.record_date_local, f.record_date, f.download_date, f.file_name, f.serial_number
-      FROM sync_custom_files f JOIN sync_init i
-      WHERE f.sent = 0;
+   INSERT IGNORE INTO sync_custom_files (ID, uid) SELECT custom_file_id, REPLACE(UUID(), '-', '') FROM custom_files;
+
+   SELECT s.ID, s.ID AS file_id, REPLACE(i.LocationUid, '-', '') AS location_uid, ft.uid AS file_type_uid, s.uid AS file_uid,
+          sd.uid AS device_uid, NULL AS vehicle_uid, NULL AS driver_uid, c.record_date_local, c.record_date, c.transfer_date AS download_date,
+          c.file_name, d.serial_number
+      FROM sync_custom_files s
+      JOIN custom_files c ON c.custom_file_id = s.ID
+      JOIN devices d ON d.device_id = c.device_id
+      LEFT JOIN custom_files_types t ON t.type_id = c.type_id
+      LEFT JOIN sync_custom_files_types ft ON ft.name = t.file_extension
+      LEFT JOIN sync_devices sd ON sd.serial_number = d.serial_number
+      JOIN sync_init i
+      WHERE s.sent = 0;
 END
 GO
 

@@ -12,17 +12,20 @@ namespace Enterprise.Tests.Sync
         const string Location = "0a1b2c3d4e5f60718293a4b5c6d7e8f9";
 
         [Fact]
-        public void CustomFileIsUploadedRegisteredAndDeleted()
+        public void CustomFileReceivedByTheTerminalsIsUploadedRegisteredAndDeleted()
         {
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS);
-            string uid = SyncDb.NewUid();
-            string path = SyncStorage.WriteFile(PathSettings.CustomFilesFolder.GetSettings() + "SER1", "\\" + uid + ".txt", "custom");
-            SyncDb.Local("INSERT INTO sync_custom_files (uid, serial_number, file_name, record_date) VALUES ('" + uid + "', 'SER1', '" + uid + ".txt', '2026-01-02 03:04:05')");
+            string name = SyncDb.NewUid() + ".csv";
+            string path = SyncStorage.WriteFile(PathSettings.CustomFilesFolder.GetSettings() + "SER1", Path.DirectorySeparatorChar + name, "custom");
+            SyncDb.Local("INSERT IGNORE INTO devices (serial_number) VALUES ('SER1')");
+            SyncDb.Local("CALL Common_Custom_Files_Insert(NULL, (SELECT device_id FROM devices WHERE serial_number = 'SER1'), NULL, '2026-01-02 03:04:05', NULL, NULL, '" + name + "')");
+            string id = SyncDb.Local("SELECT custom_file_id FROM custom_files WHERE file_name = '" + name + "'").ToString();
 
-            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_custom_files WHERE uid = '" + uid + "'")) == 1));
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_custom_files WHERE sent = 1 AND ID = " + id)) == 1));
 
-            Assert.Equal("custom", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS, "CustomFiles/0/SER1/" + uid + ".txt"));
-            Assert.Equal(uid + ".txt", SyncDb.Central("SELECT file_name FROM custom_files WHERE file_uid = :p0", uid));
+            string uid = (string)SyncDb.Local("SELECT uid FROM sync_custom_files WHERE ID = " + id);
+            Assert.Equal("custom", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS, "CustomFiles/0/SER1/" + name));
+            Assert.Equal(name, SyncDb.Central("SELECT file_name FROM custom_files WHERE file_uid = :p0", uid));
             Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), SyncDb.Central("SELECT record_date FROM custom_files WHERE file_uid = :p0", uid));
             Assert.False(File.Exists(path));
         }
@@ -32,7 +35,7 @@ namespace Enterprise.Tests.Sync
         {
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT);
             string name = SyncDb.NewUid() + ".evt";
-            string path = SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER2", "\\" + name, "event");
+            string path = SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER2", Path.DirectorySeparatorChar + name, "event");
             SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, event_id, serial_number, upload_filename, target_location_uid) VALUES ('event', '77', 'SER2', '" + name + "', '" + Location + "')");
             SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
             try
@@ -62,7 +65,7 @@ namespace Enterprise.Tests.Sync
 
             Assert.True(SyncDb.RunConnectorUntil(() => version.Equals(SyncDb.Local("SELECT setting_value FROM settings WHERE setting_name = 'FirmwareVersion'"))));
 
-            Assert.Equal("firmware", File.ReadAllText(PathSettings.PatchFolderFirmware.GetSettings() + version + "\\fw.bin"));
+            Assert.Equal("firmware", File.ReadAllText(PathSettings.PatchFolderFirmware.GetSettings() + version + Path.DirectorySeparatorChar + "fw.bin"));
             Assert.Equal("1", SyncDb.Local("SELECT setting_value FROM settings WHERE setting_name = 'ForceInstallFirmwareVersion'"));
             Assert.Equal("F", SyncDb.Central("SELECT state FROM software_updates_log WHERE software_key = 'Firmware' ORDER BY id DESC LIMIT 1"));
         }
@@ -95,7 +98,7 @@ namespace Enterprise.Tests.Sync
         {
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
             string name = SyncDb.NewUid() + ".evt";
-            SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER4", "\\" + name, "event");
+            SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER4", Path.DirectorySeparatorChar + name, "event");
             SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, serial_number, upload_filename, target_location_uid) VALUES ('event', 'SER4', '" + name + "', '" + Location + "')");
             SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
             SyncDb.Central("INSERT INTO locations_sync_settings (location_id, StorageTypeDownloadPoint, BucketNameDownloadPoint, RegionNameDownloadPoint, PasswordDownloadPoint) " +

@@ -246,7 +246,7 @@ namespace cyneLio.DownloadPoint.Download
 
             // Each task gets its own subfolder named after its index, so parallel downloads of
             // files with the same name never collide.
-            string localFolder = PathSettingsExt.GetSettings(PathSettings.TempSyncDownloadPoint) + taskCounter.ToString() + "\\";
+            string localFolder = PathSettingsExt.GetSettings(PathSettings.TempSyncDownloadPoint) + taskCounter.ToString() + Path.DirectorySeparatorChar;
             if (!Directory.Exists(localFolder))
             {
                 try

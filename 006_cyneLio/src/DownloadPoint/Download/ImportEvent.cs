@@ -107,7 +107,7 @@ namespace cyneLio.DownloadPoint.Download
             try
             {
                 sourcePath = Path.GetFullPath(filePath);
-                string localFolder = newFolder + "\\";
+                string localFolder = newFolder + Path.DirectorySeparatorChar;
                 destinationPath = Path.GetFullPath(localFolder + fileName);
                 // Overwrites any earlier copy, so an event being imported again replaces its file.
                 File.Copy(sourcePath, destinationPath, true);
@@ -119,7 +119,7 @@ namespace cyneLio.DownloadPoint.Download
 
             string sameFolderImageFile = string.Empty;
             HeaderEvent hev = new HeaderEvent();
-            if (!ExtractEvent.ExtractFirstTimeSameImageFolder(fileName, newFolder + "\\", hev, out sameFolderImageFile))
+            if (!ExtractEvent.ExtractFirstTimeSameImageFolder(fileName, newFolder + Path.DirectorySeparatorChar, hev, out sameFolderImageFile))
             {
                 lastError = "unable to decrypt event " + fileName; return false;
             }

@@ -91,7 +91,7 @@ namespace cyneLio.DownloadPoint.Download
             try
             {
                 string cSourcePath = Path.GetFullPath(filePath);
-                string cDestinationPath = Path.GetFullPath(targetFolder + "\\" + gpsFileName);
+                string cDestinationPath = Path.GetFullPath(targetFolder + Path.DirectorySeparatorChar + gpsFileName);
                 // Overwrites an existing copy, so importing the same file again replaces it
                 // instead of failing.
                 File.Copy(cSourcePath, cDestinationPath, true);

@@ -189,9 +189,9 @@ namespace cyneLio.DownloadPoint.Upload
 
                 string localPath = string.Empty;
                 if (isEvent)
-                    localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + "\\" + fileName;
+                    localPath = PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serialNumber + Path.DirectorySeparatorChar + fileName;
                 else
-                    localPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber + "\\" + fileName;
+                    localPath = PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serialNumber + Path.DirectorySeparatorChar + fileName;
 
                 // When the local file is missing, the row is only marked in the local database,
                 // with no upload and no delete.
