@@ -56,6 +56,25 @@ namespace Enterprise.Tests.Sync
         }
 
         [Fact]
+        public void GpsFileLeftByADownloadPointIsDownloadedAndImported()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT);
+            string name = "X1A000000055_" + SyncDb.NewUid() + ".GPS";
+            SyncStorage.Put(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "1/X1A000000055/" + name,
+                "03152020|08:00:00|START\n03152020|08:00:00|A|45.00|9.00|0\n03152020|08:01:00|A|45.01|9.00|30\n");
+            SyncDb.Local("INSERT IGNORE INTO devices (serial_number) VALUES ('X1A000000055')");
+            string fileId = SyncDb.Central("CALL CC_DownloadPoint_Add (:p0, :p1, '', 2, :p2, 120, 1, :p3)",
+                "ffffffffffffffffffffffffffffffff", Location, "/1/X1A000000055/" + name, GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT).ToString();
+
+            Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Central("SELECT download_date FROM download_point_files WHERE file_id = :p0", fileId) is DateTime));
+
+            string stored = (string)SyncDb.Local("SELECT file_name FROM gps_tracker WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = 'X1A000000055') ORDER BY gps_tracker_id DESC LIMIT 1");
+            Assert.True(File.Exists(PathSettings.GpsFolder.GetSettings() + "X1A000000055" + Path.DirectorySeparatorChar + stored));
+            Assert.Equal(2, Convert.ToInt32(SyncDb.Local("SELECT good_coordinates FROM gps_tracker WHERE file_name = '" + stored + "'")));
+            Assert.ThrowsAny<Exception>(() => SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "1/X1A000000055/" + name));
+        }
+
+        [Fact]
         public void NewFirmwareIsDownloadedAndItsVersionSaved()
         {
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD);
