@@ -13,6 +13,14 @@ namespace Enterprise.Tests.Sync
     {
         public const string LogPath = "/var/tmp/cyneLio.log";
 
+        static SyncDb()
+        {
+            // The service's S3 storage here: moto_server on this machine.
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", "http://127.0.0.1:5000");
+            Environment.SetEnvironmentVariable("AWS_ACCESS_KEY_ID", "test");
+            Environment.SetEnvironmentVariable("AWS_SECRET_ACCESS_KEY", "test");
+        }
+
         public static object Local(string sql)
         {
             Database.SetConnString();

@@ -1,23 +1,17 @@
 using System;
 using System.IO;
+using Amazon.Runtime;
 using Amazon.S3;
 using Amazon.S3.Model;
 
 namespace Enterprise.Tests.Sync
 {
-    // The S3 storage of the tests: moto_server on 127.0.0.1:5000 (started by .ci/run).
+    // The S3 storage of the tests: moto_server on 127.0.0.1:5000 (started by .ci/run; SyncDb points the service there).
     static class SyncStorage
     {
-        static SyncStorage()
-        {
-            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", "http://127.0.0.1:5000");
-            Environment.SetEnvironmentVariable("AWS_ACCESS_KEY_ID", "test");
-            Environment.SetEnvironmentVariable("AWS_SECRET_ACCESS_KEY", "test");
-        }
-
         static AmazonS3Client Client()
         {
-            return new AmazonS3Client(new AmazonS3Config { ServiceURL = "http://127.0.0.1:5000", ForcePathStyle = true });
+            return new AmazonS3Client(new BasicAWSCredentials("test", "test"), new AmazonS3Config { ServiceURL = "http://127.0.0.1:5000", ForcePathStyle = true });
         }
 
         public static void CreateBucket(string bucket)
