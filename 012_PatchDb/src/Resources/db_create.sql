@@ -274,7 +274,7 @@ BEGIN
 END
 GO
 
--- Events sent by the events upload (EventsApi), with where they went.
+-- Events the events upload (EventsApi) sent to the events storage, with where they went.
 CREATE TABLE sync_events_uploads (
    event_id INT NOT NULL PRIMARY KEY,
    remote_path VARCHAR(1000) NOT NULL,
@@ -282,11 +282,13 @@ CREATE TABLE sync_events_uploads (
 )
 GO
 
--- Sync_Events_Api: the events whose file has not been uploaded yet.
+-- Sync_Events_Api: the events the terminals imported (events_x1, in the events folder under the device's
+-- serial number) whose file has not been uploaded yet.
 CREATE PROCEDURE Sync_Events_Api()
 BEGIN
-   SELECT e.ID, e.ID AS event_id, e.serial_number, e.event_filename FROM sync_events e
-      WHERE NOT EXISTS (SELECT 1 FROM sync_events_uploads u WHERE u.event_id = e.ID);
+   SELECT e.event_id AS ID, e.event_id, d.serial_number, e.file_name AS event_filename
+      FROM events_x1 e JOIN devices d ON d.device_id = e.device_id
+      WHERE NOT EXISTS (SELECT 1 FROM sync_events_uploads u WHERE u.event_id = e.event_id);
 END
 GO
 

@@ -1,10 +1,11 @@
 using System;
 using System.IO;
+using quaviVia.Settings;
 using Xunit;
 
 namespace Enterprise.Tests.Sync
 {
-    // The data timer's pass of cyneLio.Connector against the local and central databases.
+    // cyneLio.Connector's data pass against the local and central databases, and its events upload.
     [Collection("Sync service")]
     public class SyncDataTests
     {
@@ -31,6 +32,21 @@ namespace Enterprise.Tests.Sync
 
             Assert.Equal("CD-456", SyncDb.Central("SELECT plate FROM vehicles WHERE uid = :p0", uid));
             Assert.Equal("0a1b2c3d4e5f60718293a4b5c6d7e8f9", SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));
+        }
+
+        [Fact]
+        public void EventImportedByTheTerminalsIsUploadedToTheEventsStorage()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS);
+            string name = "X1A000000066_" + SyncDb.NewUid() + ".2";
+            SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "X1A000000066", Path.DirectorySeparatorChar + name, "event");
+            SyncDb.Local("INSERT IGNORE INTO devices (serial_number) VALUES ('X1A000000066')");
+            SyncDb.Local("INSERT INTO events_x1 (device_id, file_name) SELECT device_id, '" + name + "' FROM devices WHERE serial_number = 'X1A000000066'");
+            string id = SyncDb.Local("SELECT event_id FROM events_x1 WHERE file_name = '" + name + "'").ToString();
+
+            Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT remote_path FROM sync_events_uploads WHERE event_id = " + id) != null));
+
+            Assert.Equal("event", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS, "0/X1A000000066/" + name));
         }
 
         [Fact]
