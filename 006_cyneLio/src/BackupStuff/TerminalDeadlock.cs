@@ -1,23 +1,48 @@
 using System;
+using System.ServiceProcess;
+using System.Threading;
 using quaviVia.DatabaseSql;
+using quaviVia.Settings;
 
 namespace cyneLio.BackupStuff
 {
     /// <summary>
-    /// Lowers the deadlock flag the sync raised, once per backup cycle, after the terminals service had the time to see it (Sync_Terminal_Deadlock).
+    /// The terminals service raises the TerminalDeadlock setting on a MySQL deadlock; this restarts
+    /// that service and lowers the flag. The flag stays up when the restart fails, so the next
+    /// backup cycle tries again.
     /// </summary>
     internal class TerminalDeadlock
     {
-        private string lastError = string.Empty;
-
-        public string LastError { get { return lastError; } }
-
-        public bool DoJob()
+        public void DoJob()
         {
-            try { Database.ExecuteNonQuery("Sync_Terminal_Deadlock"); }
-            catch (Exception ex) { lastError = "Sync_Terminal_Deadlock---" + ex.Message; return false; }
+            object dbValue = Database.ExecuteScalar("Common_Settings_Get", SettingsType.TerminalDeadlock.ToString(), DBNull.Value);
+            if (Conversion.ToInteger(dbValue, 0) != 1)
+                return;
 
-            return true;
+            if (!RestartService("brivedor Connector Terminals"))
+                return;
+
+            Database.ExecuteNonQuery("Common_Settings_Insert", SettingsType.TerminalDeadlock.ToString(), "0", DBNull.Value);
+        }
+
+        private static bool RestartService(string serviceName)
+        {
+            ServiceController service = new ServiceController(serviceName);
+            try
+            {
+                if (service.Status != ServiceControllerStatus.Stopped)
+                {
+                    service.Stop();
+                    service.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                }
+
+                service.Start();
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
     }
 }

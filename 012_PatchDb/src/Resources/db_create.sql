@@ -238,14 +238,6 @@ BEGIN
 END
 GO
 
--- Sync_Terminal_Deadlock: the deadlock flag the sync service raised is lowered again at the next
--- backup cycle, the terminals service having had the cycle's time to see it.
-CREATE PROCEDURE Sync_Terminal_Deadlock()
-BEGIN
-   UPDATE settings SET setting_value = '0' WHERE setting_name = 'SyncDeadlock' AND user_id = 0 AND setting_value = '1';
-END
-GO
-
 -- Sync_Backup_Database: the rows kept for the weekly database copy.
 CREATE PROCEDURE Sync_Backup_Database()
 BEGIN
