@@ -12,7 +12,7 @@ namespace cyneLio.BackupStuff
 {
     /// <summary>
     /// Weekly copy of the local database: the rows Sync_Backup_Database returns are written with
-    /// their schema to the export folder as database_yyyyMMdd.xml and, when UploadDatabase is on, uploaded to the
+    /// their schema to the database backup folder as database_yyyyMMdd.xml and, when UploadDatabase is on, uploaded to the
     /// database storage under /database/ftpLocationID/.
     /// </summary>
     internal class BackupDatabase : StorageJob
@@ -31,9 +31,10 @@ namespace cyneLio.BackupStuff
             lastError = string.Empty;
 
             string fileName = "database_" + DateTime.Now.ToString("yyyyMMdd") + ".xml";
-            string filePath = PathSettingsExt.GetSettings(PathSettings.ExportFolder) + fileName;
+            string filePath = PathSettingsExt.GetSettings(PathSettings.SqlDatabaseBackupFolder) + fileName;
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                 using (DataSet backup = Database.ExecuteDataSet("Sync_Backup_Database"))
                     backup.WriteXml(filePath, XmlWriteMode.WriteSchema);
             }
