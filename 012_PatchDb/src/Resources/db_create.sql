@@ -62,29 +62,6 @@ GO
 -- ==== sync: 006 sync service ====
 -- (only helper 'sync' edits between this line and its end marker)
 
--- Settings of the sync service (Sync_Init reads its one row; NULL takes the service's default).
-CREATE TABLE sync_init (
-   LocationUid VARCHAR(64) NOT NULL PRIMARY KEY,
-   MySqlHost VARCHAR(255) NULL, MySqlPort INT NULL, MySqlUser VARCHAR(100) NULL, MySqlPassword VARCHAR(100) NULL,
-   MySqlDatabase VARCHAR(100) NULL, MySqlPooling TINYINT NULL, MySqlConnectWithoutSsl TINYINT NULL, MySqlEnableMonitor TINYINT NULL,
-   S3EventsBucket VARCHAR(255) NULL, S3EventsRegion VARCHAR(50) NULL, S3DownloadBucket VARCHAR(255) NULL, S3DownloadRegion VARCHAR(50) NULL,
-   S3UploadBucket VARCHAR(255) NULL, S3UploadRegion VARCHAR(50) NULL, S3AttachmentsBucket VARCHAR(255) NULL, S3AttachmentsRegion VARCHAR(50) NULL,
-   S3DownloadPointBucket VARCHAR(255) NULL, S3DownloadPointRegion VARCHAR(50) NULL, S3FaceRecognitionBucket VARCHAR(255) NULL, S3FaceRecognitionRegion VARCHAR(50) NULL,
-   FtpHostEvents VARCHAR(255) NULL, FtpUserEvents VARCHAR(100) NULL, FtpPasswordEvents VARCHAR(100) NULL,
-   FtpHostDownload VARCHAR(255) NULL, FtpUserDownload VARCHAR(100) NULL, FtpPasswordDownload VARCHAR(100) NULL,
-   FtpHostUpload VARCHAR(255) NULL, FtpUserUpload VARCHAR(100) NULL, FtpPasswordUpload VARCHAR(100) NULL,
-   FtpHostAttachments VARCHAR(255) NULL, FtpUserAttachments VARCHAR(100) NULL, FtpPasswordAttachments VARCHAR(100) NULL,
-   FtpHostDownloadPoint VARCHAR(255) NULL, FtpUserDownloadPoint VARCHAR(100) NULL, FtpPasswordDownloadPoint VARCHAR(100) NULL,
-   UseS3Event TINYINT NULL, UseS3Download TINYINT NULL, UseS3Upload TINYINT NULL, UseS3Attachments TINYINT NULL, UseS3DownloadPoint TINYINT NULL,
-   UploadDatabase TINYINT NULL, UploadAttachments TINYINT NULL, UseS3Http TINYINT NULL, FtpLocationID INT NULL,
-   IsDownloadPoint TINYINT NULL, EventsConnections INT NULL, DownloadPointConnections INT NULL, DownloadPointDeleteData TINYINT NULL,
-   TimerDataInterval INT NULL, TimerEventsInterval INT NULL, TimerBackupInterval INT NULL,
-   FlvImageWidth INT NULL, FlvImageHeight INT NULL, FlvQuality INT NULL,
-   ErrorLog TINYINT NULL, ErrorLogPath VARCHAR(500) NULL, DataPathCustom VARCHAR(500) NULL, RunAsDrivePad TINYINT NULL,
-   MapProvider INT NULL, ActivateFaceExtractEvents TINYINT NULL
-)
-GO
-
 -- Errors of the sync service.
 CREATE TABLE sync_errors (
    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -93,11 +70,79 @@ CREATE TABLE sync_errors (
 )
 GO
 
--- Sync_Init: the service's settings row.
+-- Sync_Init: the station's settings (the settings table, one value per SettingsType name) as the sync
+-- service reads them; no row when the station has no LocationUid.
 CREATE PROCEDURE Sync_Init()
 BEGIN
-   SELECT * FROM sync_init LIMIT 1;
+   SELECT MAX(IF(setting_name = 'LocationUid', setting_value, NULL)) AS LocationUid,
+          MAX(IF(setting_name = 'MySqlHost', setting_value, NULL)) AS MySqlHost,
+          MAX(IF(setting_name = 'MySqlPort', setting_value, NULL)) AS MySqlPort,
+          MAX(IF(setting_name = 'MySqlUser', setting_value, NULL)) AS MySqlUser,
+          MAX(IF(setting_name = 'MySqlPassword', setting_value, NULL)) AS MySqlPassword,
+          MAX(IF(setting_name = 'MySqlDatabase', setting_value, NULL)) AS MySqlDatabase,
+          MAX(IF(setting_name = 'MySqlPooling', setting_value, NULL)) AS MySqlPooling,
+          MAX(IF(setting_name = 'MySqlConnectWithoutSsl', setting_value, NULL)) AS MySqlConnectWithoutSsl,
+          MAX(IF(setting_name = 'MySqlEnableMonitor', setting_value, NULL)) AS MySqlEnableMonitor,
+          MAX(IF(setting_name = 'AmazonS3BucketEvents', setting_value, NULL)) AS S3EventsBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketEventsRegion', setting_value, NULL)) AS S3EventsRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketDownload', setting_value, NULL)) AS S3DownloadBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketDownloadRegion', setting_value, NULL)) AS S3DownloadRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketUploadDatabase', setting_value, NULL)) AS S3UploadBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketUploadDatabaseRegion', setting_value, NULL)) AS S3UploadRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketAttachments', setting_value, NULL)) AS S3AttachmentsBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketAttachmentsRegion', setting_value, NULL)) AS S3AttachmentsRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketDownloadPoint', setting_value, NULL)) AS S3DownloadPointBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketDownloadPointRegion', setting_value, NULL)) AS S3DownloadPointRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketFaceRecognition', setting_value, NULL)) AS S3FaceRecognitionBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketFaceRecognitionRegion', setting_value, NULL)) AS S3FaceRecognitionRegion,
+          MAX(IF(setting_name = 'FtpHostEvents', setting_value, NULL)) AS FtpHostEvents,
+          MAX(IF(setting_name = 'FtpUserEvents', setting_value, NULL)) AS FtpUserEvents,
+          MAX(IF(setting_name = 'FtpPasswordEvents', setting_value, NULL)) AS FtpPasswordEvents,
+          MAX(IF(setting_name = 'FtpHostDowload', setting_value, NULL)) AS FtpHostDownload,
+          MAX(IF(setting_name = 'FtpUserDownload', setting_value, NULL)) AS FtpUserDownload,
+          MAX(IF(setting_name = 'FtpPasswordDownload', setting_value, NULL)) AS FtpPasswordDownload,
+          MAX(IF(setting_name = 'FtpHostUploadDatabase', setting_value, NULL)) AS FtpHostUpload,
+          MAX(IF(setting_name = 'FtpUserUploadDatabase', setting_value, NULL)) AS FtpUserUpload,
+          MAX(IF(setting_name = 'FtpPasswordUploadDatabase', setting_value, NULL)) AS FtpPasswordUpload,
+          MAX(IF(setting_name = 'FtpHostAttachments', setting_value, NULL)) AS FtpHostAttachments,
+          MAX(IF(setting_name = 'FtpUserAttachments', setting_value, NULL)) AS FtpUserAttachments,
+          MAX(IF(setting_name = 'FtpPasswordAttachments', setting_value, NULL)) AS FtpPasswordAttachments,
+          MAX(IF(setting_name = 'FtpHostDowloadPoint', setting_value, NULL)) AS FtpHostDownloadPoint,
+          MAX(IF(setting_name = 'FtpUserDownloadPoint', setting_value, NULL)) AS FtpUserDownloadPoint,
+          MAX(IF(setting_name = 'FtpPasswordDownloadPoint', setting_value, NULL)) AS FtpPasswordDownloadPoint,
+          MAX(IF(setting_name = 'UseAmazonS3Events', setting_value, NULL)) AS UseS3Event,
+          MAX(IF(setting_name = 'UseAmazonS3Download', setting_value, NULL)) AS UseS3Download,
+          MAX(IF(setting_name = 'UseAmazonS3UploadDatabase', setting_value, NULL)) AS UseS3Upload,
+          MAX(IF(setting_name = 'UseAmazonS3Attachments', setting_value, NULL)) AS UseS3Attachments,
+          MAX(IF(setting_name = 'UseAmazonS3DownloadPoint', setting_value, NULL)) AS UseS3DownloadPoint,
+          MAX(IF(setting_name = 'UploadDatabase', setting_value, NULL)) AS UploadDatabase,
+          MAX(IF(setting_name = 'UploadAttachments', setting_value, NULL)) AS UploadAttachments,
+          MAX(IF(setting_name = 'UseAmazonS3Http', setting_value, NULL)) AS UseS3Http,
+          MAX(IF(setting_name = 'FtpLocationID', setting_value, NULL)) AS FtpLocationID,
+          MAX(IF(setting_name = 'IsDownloadPoint', setting_value, NULL)) AS IsDownloadPoint,
+          MAX(IF(setting_name = 'SyncEventsConnections', setting_value, NULL)) AS EventsConnections,
+          MAX(IF(setting_name = 'SyncDownloadPointConnections', setting_value, NULL)) AS DownloadPointConnections,
+          MAX(IF(setting_name = 'SyncDownloadPointDeleteData', setting_value, NULL)) AS DownloadPointDeleteData,
+          MAX(IF(setting_name = 'SyncTimerDataInterval', setting_value, NULL)) AS TimerDataInterval,
+          MAX(IF(setting_name = 'SyncTimerEventsInterval', setting_value, NULL)) AS TimerEventsInterval,
+          MAX(IF(setting_name = 'SyncTimerBackupInterval', setting_value, NULL)) AS TimerBackupInterval,
+          MAX(IF(setting_name = 'SyncFlvImageWidth', setting_value, NULL)) AS FlvImageWidth,
+          MAX(IF(setting_name = 'SyncFlvImageHeight', setting_value, NULL)) AS FlvImageHeight,
+          MAX(IF(setting_name = 'SyncFlvQuality', setting_value, NULL)) AS FlvQuality,
+          MAX(IF(setting_name = 'SyncErrorLog', setting_value, NULL)) AS ErrorLog,
+          MAX(IF(setting_name = 'SyncErrorLogPath', setting_value, NULL)) AS ErrorLogPath,
+          MAX(IF(setting_name = 'DataPathCustom', setting_value, NULL)) AS DataPathCustom,
+          MAX(IF(setting_name = 'RunAsDrivePad', setting_value, NULL)) AS RunAsDrivePad,
+          MAX(IF(setting_name = 'MapProvider', setting_value, NULL)) AS MapProvider,
+          MAX(IF(setting_name = 'ActivateFaceExtractEvents', setting_value, NULL)) AS ActivateFaceExtractEvents
+      FROM settings WHERE user_id = 0
+      HAVING LocationUid IS NOT NULL;
 END
+GO
+
+-- Sync_Location_Uid(): the station's location uid without dashes.
+CREATE FUNCTION Sync_Location_Uid() RETURNS VARCHAR(64) READS SQL DATA
+   RETURN (SELECT REPLACE(setting_value, '-', '') FROM settings WHERE setting_name = 'LocationUid' AND user_id = 0)
 GO
 
 -- Sync_Errors(error): keeps one error of the sync service.
@@ -107,8 +152,8 @@ BEGIN
 END
 GO
 
--- Sync_Settings_Update: the intervals, connections and storages the central server set. Each storage
--- comes as (useS3, bucket or FTP host, region or FTP user, FTP password).
+-- Sync_Settings_Update: the intervals, connections and storages the central server set, kept in the station's
+-- settings. Each storage comes as (useS3, bucket or FTP host, region or FTP user, FTP password).
 CREATE PROCEDURE Sync_Settings_Update(IN p_timer_data INT, IN p_timer_events INT, IN p_timer_backup INT, IN p_events_connections INT,
    IN p_flv_width INT, IN p_flv_height INT, IN p_flv_quality INT, IN p_download_point_connections INT,
    IN p_s3_events TINYINT, IN p_events1 VARCHAR(255), IN p_events2 VARCHAR(255), IN p_events3 VARCHAR(100),
@@ -117,29 +162,59 @@ CREATE PROCEDURE Sync_Settings_Update(IN p_timer_data INT, IN p_timer_events INT
    IN p_s3_upload TINYINT, IN p_upload1 VARCHAR(255), IN p_upload2 VARCHAR(255), IN p_upload3 VARCHAR(100),
    IN p_s3_download_point TINYINT, IN p_download_point1 VARCHAR(255), IN p_download_point2 VARCHAR(255), IN p_download_point3 VARCHAR(100))
 BEGIN
-   UPDATE sync_init SET TimerDataInterval = p_timer_data, TimerEventsInterval = p_timer_events, TimerBackupInterval = p_timer_backup,
-      EventsConnections = p_events_connections, FlvImageWidth = p_flv_width, FlvImageHeight = p_flv_height, FlvQuality = p_flv_quality,
-      DownloadPointConnections = p_download_point_connections,
-      UseS3Event = p_s3_events,
-      S3EventsBucket = IF(p_s3_events = 1, p_events1, S3EventsBucket), S3EventsRegion = IF(p_s3_events = 1, p_events2, S3EventsRegion),
-      FtpHostEvents = IF(p_s3_events = 1, FtpHostEvents, p_events1), FtpUserEvents = IF(p_s3_events = 1, FtpUserEvents, p_events2),
-      FtpPasswordEvents = IF(p_s3_events = 1, FtpPasswordEvents, p_events3),
-      UseS3Download = p_s3_download,
-      S3DownloadBucket = IF(p_s3_download = 1, p_download1, S3DownloadBucket), S3DownloadRegion = IF(p_s3_download = 1, p_download2, S3DownloadRegion),
-      FtpHostDownload = IF(p_s3_download = 1, FtpHostDownload, p_download1), FtpUserDownload = IF(p_s3_download = 1, FtpUserDownload, p_download2),
-      FtpPasswordDownload = IF(p_s3_download = 1, FtpPasswordDownload, p_download3),
-      UseS3Attachments = p_s3_attachments,
-      S3AttachmentsBucket = IF(p_s3_attachments = 1, p_attachments1, S3AttachmentsBucket), S3AttachmentsRegion = IF(p_s3_attachments = 1, p_attachments2, S3AttachmentsRegion),
-      FtpHostAttachments = IF(p_s3_attachments = 1, FtpHostAttachments, p_attachments1), FtpUserAttachments = IF(p_s3_attachments = 1, FtpUserAttachments, p_attachments2),
-      FtpPasswordAttachments = IF(p_s3_attachments = 1, FtpPasswordAttachments, p_attachments3),
-      UseS3Upload = p_s3_upload,
-      S3UploadBucket = IF(p_s3_upload = 1, p_upload1, S3UploadBucket), S3UploadRegion = IF(p_s3_upload = 1, p_upload2, S3UploadRegion),
-      FtpHostUpload = IF(p_s3_upload = 1, FtpHostUpload, p_upload1), FtpUserUpload = IF(p_s3_upload = 1, FtpUserUpload, p_upload2),
-      FtpPasswordUpload = IF(p_s3_upload = 1, FtpPasswordUpload, p_upload3),
-      UseS3DownloadPoint = p_s3_download_point,
-      S3DownloadPointBucket = IF(p_s3_download_point = 1, p_download_point1, S3DownloadPointBucket), S3DownloadPointRegion = IF(p_s3_download_point = 1, p_download_point2, S3DownloadPointRegion),
-      FtpHostDownloadPoint = IF(p_s3_download_point = 1, FtpHostDownloadPoint, p_download_point1), FtpUserDownloadPoint = IF(p_s3_download_point = 1, FtpUserDownloadPoint, p_download_point2),
-      FtpPasswordDownloadPoint = IF(p_s3_download_point = 1, FtpPasswordDownloadPoint, p_download_point3);
+   CALL Common_Settings_Insert('SyncTimerDataInterval', p_timer_data, NULL);
+   CALL Common_Settings_Insert('SyncTimerEventsInterval', p_timer_events, NULL);
+   CALL Common_Settings_Insert('SyncTimerBackupInterval', p_timer_backup, NULL);
+   CALL Common_Settings_Insert('SyncEventsConnections', p_events_connections, NULL);
+   CALL Common_Settings_Insert('SyncFlvImageWidth', p_flv_width, NULL);
+   CALL Common_Settings_Insert('SyncFlvImageHeight', p_flv_height, NULL);
+   CALL Common_Settings_Insert('SyncFlvQuality', p_flv_quality, NULL);
+   CALL Common_Settings_Insert('SyncDownloadPointConnections', p_download_point_connections, NULL);
+   CALL Common_Settings_Insert('UseAmazonS3Events', p_s3_events, NULL);
+   IF p_s3_events = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketEvents', p_events1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketEventsRegion', p_events2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostEvents', p_events1, NULL);
+      CALL Common_Settings_Insert('FtpUserEvents', p_events2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordEvents', p_events3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3Download', p_s3_download, NULL);
+   IF p_s3_download = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketDownload', p_download1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketDownloadRegion', p_download2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostDowload', p_download1, NULL);
+      CALL Common_Settings_Insert('FtpUserDownload', p_download2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordDownload', p_download3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3Attachments', p_s3_attachments, NULL);
+   IF p_s3_attachments = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketAttachments', p_attachments1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketAttachmentsRegion', p_attachments2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostAttachments', p_attachments1, NULL);
+      CALL Common_Settings_Insert('FtpUserAttachments', p_attachments2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordAttachments', p_attachments3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3UploadDatabase', p_s3_upload, NULL);
+   IF p_s3_upload = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketUploadDatabase', p_upload1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketUploadDatabaseRegion', p_upload2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostUploadDatabase', p_upload1, NULL);
+      CALL Common_Settings_Insert('FtpUserUploadDatabase', p_upload2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordUploadDatabase', p_upload3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3DownloadPoint', p_s3_download_point, NULL);
+   IF p_s3_download_point = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketDownloadPoint', p_download_point1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketDownloadPointRegion', p_download_point2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostDowloadPoint', p_download_point1, NULL);
+      CALL Common_Settings_Insert('FtpUserDownloadPoint', p_download_point2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordDownloadPoint', p_download_point3, NULL);
+   END IF;
 END
 GO
 
@@ -195,7 +270,7 @@ BEGIN
    EXECUTE sync_stmt;
    DEALLOCATE PREPARE sync_stmt;
 
-   SELECT REPLACE(LocationUid, '-', '') INTO @sync_location FROM sync_init LIMIT 1;
+   SET @sync_location = Sync_Location_Uid();
    SET @sync_sql = CONCAT('SELECT ID, ? AS location_uid, ', v_columns, ' FROM `', p_table, '` WHERE sent = 0');
    PREPARE sync_stmt FROM @sync_sql;
    EXECUTE sync_stmt USING @sync_location;
@@ -241,7 +316,6 @@ GO
 -- Sync_Backup_Database: the rows kept for the weekly database copy.
 CREATE PROCEDURE Sync_Backup_Database()
 BEGIN
-   SELECT * FROM sync_init;
    SELECT * FROM settings;
    SELECT * FROM sync_vehicles;
    SELECT * FROM sync_users;
@@ -307,25 +381,27 @@ BEGIN
 END
 GO
 
--- Which events the station uploads to the central server, as the central server set it.
-CREATE TABLE sync_upload_global_center_data (
-   LocationUid VARCHAR(64) NOT NULL PRIMARY KEY,
-   UploadDoor TINYINT NOT NULL, UploadShock TINYINT NOT NULL, UploadPowerOff TINYINT NOT NULL, UploadPanic TINYINT NOT NULL,
-   UploadWPanic TINYINT NOT NULL, UploadAlarm TINYINT NOT NULL, UploadPeriodic TINYINT NOT NULL, UploadSpeed TINYINT NOT NULL,
-   UploadSuperSpeed TINYINT NOT NULL, UploadTelematics TINYINT NOT NULL, UploadGpsData TINYINT NOT NULL, UploadGpsDataFrequency INT NOT NULL
-)
-GO
-
 -- Sync_Upload_Global_Center_Data(door, shock, powerOff, panic, wpanic, alarm, periodic, speed, superSpeed,
--- telematics, gpsData, gpsFrequency, database, attachments): the central server's upload switches.
+-- telematics, gpsData, gpsFrequency, database, attachments): the central server's upload switches, kept in the
+-- station's settings.
 CREATE PROCEDURE Sync_Upload_Global_Center_Data(IN p_door TINYINT, IN p_shock TINYINT, IN p_power_off TINYINT, IN p_panic TINYINT,
    IN p_wpanic TINYINT, IN p_alarm TINYINT, IN p_periodic TINYINT, IN p_speed TINYINT, IN p_super_speed TINYINT, IN p_telematics TINYINT,
    IN p_gps_data TINYINT, IN p_gps_frequency INT, IN p_database TINYINT, IN p_attachments TINYINT)
 BEGIN
-   REPLACE INTO sync_upload_global_center_data
-      SELECT LocationUid, p_door, p_shock, p_power_off, p_panic, p_wpanic, p_alarm, p_periodic, p_speed, p_super_speed, p_telematics,
-             p_gps_data, p_gps_frequency FROM sync_init;
-   UPDATE sync_init SET UploadDatabase = p_database, UploadAttachments = p_attachments;
+   CALL Common_Settings_Insert('UploadDoorEvents', p_door, NULL);
+   CALL Common_Settings_Insert('UploadShockEvents', p_shock, NULL);
+   CALL Common_Settings_Insert('UploadPowerOffEvents', p_power_off, NULL);
+   CALL Common_Settings_Insert('UploadPanicEvents', p_panic, NULL);
+   CALL Common_Settings_Insert('UploadWirePanicEvents', p_wpanic, NULL);
+   CALL Common_Settings_Insert('UploadAlarmEvents', p_alarm, NULL);
+   CALL Common_Settings_Insert('UploadPeriodicEvents', p_periodic, NULL);
+   CALL Common_Settings_Insert('UploadSpeedEvents', p_speed, NULL);
+   CALL Common_Settings_Insert('UploadSuperSpeedEvents', p_super_speed, NULL);
+   CALL Common_Settings_Insert('UploadTelematicsEvents', p_telematics, NULL);
+   CALL Common_Settings_Insert('UploadGpsFiles', p_gps_data, NULL);
+   CALL Common_Settings_Insert('UploadGpsListModuloN', p_gps_frequency, NULL);
+   CALL Common_Settings_Insert('UploadDatabase', p_database, NULL);
+   CALL Common_Settings_Insert('UploadAttachments', p_attachments, NULL);
 END
 GO
 CREATE TABLE `sync_locations` (
@@ -1202,7 +1278,7 @@ CREATE PROCEDURE Sync_Custom_Files()
 BEGIN
    INSERT IGNORE INTO sync_custom_files (ID, uid) SELECT custom_file_id, REPLACE(UUID(), '-', '') FROM custom_files;
 
-   SELECT s.ID, s.ID AS file_id, REPLACE(i.LocationUid, '-', '') AS location_uid, ft.uid AS file_type_uid, s.uid AS file_uid,
+   SELECT s.ID, s.ID AS file_id, Sync_Location_Uid() AS location_uid, ft.uid AS file_type_uid, s.uid AS file_uid,
           sd.uid AS device_uid, NULL AS vehicle_uid, NULL AS driver_uid, c.record_date_local, c.record_date, c.transfer_date AS download_date,
           c.file_name, d.serial_number
       FROM sync_custom_files s
@@ -1211,7 +1287,6 @@ BEGIN
       LEFT JOIN custom_files_types t ON t.type_id = c.type_id
       LEFT JOIN sync_custom_files_types ft ON ft.name = t.file_extension
       LEFT JOIN sync_devices sd ON sd.serial_number = d.serial_number
-      JOIN sync_init i
       WHERE s.sent = 0;
 END
 GO
@@ -1505,33 +1580,33 @@ BEGIN
    SELECT uid, config_key FROM sync_config_applied;
 
    SELECT DISTINCT device_id FROM (SELECT device_id FROM sync_devices_config_events_general WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_gforce WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_periodic WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_resolution WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_speed WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sleep_mode WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sound WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_inside_camera WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_wifi_transfer_allow WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_cont_recording WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_power_up WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_driving_side WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_gforce_threshold WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_advanced_events WHERE sent = 0) pending;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.event_key, t.event_length, t.event_led, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.event_key, t.event_length, t.event_led, t.uploaded
       FROM sync_devices_config_events_general t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled, t.uploaded
       FROM sync_devices_config_events_gforce t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes, t.uploaded
       FROM sync_devices_config_events_periodic t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.resolution_mode, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.resolution_mode, t.uploaded
       FROM sync_devices_config_events_resolution t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds, t.uploaded
       FROM sync_devices_config_events_speed t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.sleep_minutes, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.sleep_minutes, t.uploaded
       FROM sync_devices_config_sleep_mode t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.sound_enabled, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.sound_enabled, t.uploaded
       FROM sync_devices_config_sound t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.camera_enabled, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.camera_enabled, t.uploaded
       FROM sync_devices_config_inside_camera t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.event_key, t.allow_transfer, t.delete_events_days, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.event_key, t.allow_transfer, t.delete_events_days, t.uploaded
       FROM sync_devices_config_wifi_transfer_allow t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.feature_enabled, t.video_percentage, t.video_minutes, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.feature_enabled, t.video_percentage, t.video_minutes, t.uploaded
       FROM sync_devices_config_cont_recording t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.feature_enabled, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.feature_enabled, t.uploaded
       FROM sync_devices_config_power_up t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.driving_side, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.driving_side, t.uploaded
       FROM sync_devices_config_driving_side t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.gforce_threshold_x, t.gforce_threshold_y, t.gforce_window_x, t.gforce_window_y, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.gforce_threshold_x, t.gforce_threshold_y, t.gforce_window_x, t.gforce_window_y, t.uploaded
       FROM sync_devices_config_gforce_threshold t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS LocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event, t.uploaded
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event, t.uploaded
       FROM sync_devices_config_advanced_events t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
 END
 GO
@@ -1684,27 +1759,27 @@ BEGIN
    SELECT uid, config_key FROM sync_config_applied;
 
    SELECT DISTINCT location_id FROM (SELECT location_id FROM sync_devices_config_events_general_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_gforce_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_periodic_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_resolution_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_speed_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sleep_mode_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sound_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_inside_camera_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_wifi_transfer_allow_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_cont_recording_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_advanced_events_all WHERE sent = 0) pending;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.event_key, t.event_length, t.event_led
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.event_length, t.event_led
       FROM sync_devices_config_events_general_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled
       FROM sync_devices_config_events_gforce_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes
       FROM sync_devices_config_events_periodic_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.resolution_mode
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.resolution_mode
       FROM sync_devices_config_events_resolution_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds
       FROM sync_devices_config_events_speed_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.sleep_minutes
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sleep_minutes
       FROM sync_devices_config_sleep_mode_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.sound_enabled
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sound_enabled
       FROM sync_devices_config_sound_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.camera_enabled
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.camera_enabled
       FROM sync_devices_config_inside_camera_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.event_key, t.allow_transfer, t.delete_events_days
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.allow_transfer, t.delete_events_days
       FROM sync_devices_config_wifi_transfer_allow_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.feature_enabled, t.video_percentage, t.video_minutes
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.feature_enabled, t.video_percentage, t.video_minutes
       FROM sync_devices_config_cont_recording_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, (SELECT REPLACE(LocationUid, '-', '') FROM sync_init LIMIT 1) AS CurrentLocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event
       FROM sync_devices_config_advanced_events_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
 END
 GO

@@ -33,9 +33,8 @@ GO
 -- ==== sync: 006 sync service ====
 -- (only helper 'sync' edits between this line and its end marker)
 
--- The sync service's settings: this base station (the central server's location), its log file, S3
--- over plain HTTP (the storages here are local); everything else takes the service's defaults.
-INSERT INTO sync_init (LocationUid, ErrorLog, ErrorLogPath, UseS3Http) VALUES ('0a1b2c3d4e5f60718293a4b5c6d7e8f9', 1, '/var/tmp/cyneLio.log', 1)
+-- The sync service's settings here: its log file, S3 over plain HTTP (the storages are on this machine).
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('SyncErrorLog', 0, '1'), ('SyncErrorLogPath', 0, '/var/tmp/cyneLio.log'), ('UseAmazonS3Http', 0, '1')
 GO
 
 -- ==== end sync ====

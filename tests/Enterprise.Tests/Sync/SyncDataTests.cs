@@ -31,7 +31,7 @@ namespace Enterprise.Tests.Sync
             Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")) == 1));
 
             Assert.Equal("CD-456", SyncDb.Central("SELECT plate FROM vehicles WHERE uid = :p0", uid));
-            Assert.Equal("0a1b2c3d4e5f60718293a4b5c6d7e8f9", SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));
+            Assert.Equal(SyncDb.Location, SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));
         }
 
         [Fact]
@@ -53,14 +53,14 @@ namespace Enterprise.Tests.Sync
         public void UnreachableCentralServerIsWrittenToSyncErrorsAndLogFile()
         {
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
-            SyncDb.Local("UPDATE sync_init SET MySqlDatabase = 'brivedor_missing'");
+            SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', 'brivedor_missing', NULL)");
             try
             {
                 Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_errors WHERE ID > " + lastError)) > 0));
             }
             finally
             {
-                SyncDb.Local("UPDATE sync_init SET MySqlDatabase = NULL");
+                SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', '" + GlobalSettings.C_DEFAULT_MYSQL_DATABASE + "', NULL)");
             }
 
             string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " ORDER BY ID LIMIT 1");

@@ -13,6 +13,12 @@ namespace Enterprise.Tests.Sync
     {
         public const string LogPath = "/var/tmp/cyneLio.log";
 
+        // The station's location (its LocationUid setting, without dashes).
+        public static string Location
+        {
+            get { return (string)Local("SELECT REPLACE(setting_value, '-', '') FROM settings WHERE setting_name = 'LocationUid' AND user_id = 0"); }
+        }
+
         static SyncDb()
         {
             // The service's S3 storage here: moto_server on this machine.

@@ -9,8 +9,6 @@ namespace Enterprise.Tests.Sync
     [Collection("Sync service")]
     public class SyncFilesTests
     {
-        const string Location = "0a1b2c3d4e5f60718293a4b5c6d7e8f9";
-
         [Fact]
         public void CustomFileReceivedByTheTerminalsIsUploadedRegisteredAndDeleted()
         {
@@ -36,15 +34,15 @@ namespace Enterprise.Tests.Sync
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT);
             string name = SyncDb.NewUid() + ".evt";
             string path = SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER2", Path.DirectorySeparatorChar + name, "event");
-            SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, event_id, serial_number, upload_filename, target_location_uid) VALUES ('event', '77', 'SER2', '" + name + "', '" + Location + "')");
-            SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
+            SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, event_id, serial_number, upload_filename, target_location_uid) VALUES ('event', '77', 'SER2', '" + name + "', '" + SyncDb.Location + "')");
+            SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", SyncDb.Location);
             try
             {
                 Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT uploaded FROM sync_download_point_uploads WHERE upload_filename = '" + name + "'")) == 1));
             }
             finally
             {
-                SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", Location);
+                SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", SyncDb.Location);
             }
 
             Assert.Equal("event", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "0/SER2/" + name));
@@ -64,7 +62,7 @@ namespace Enterprise.Tests.Sync
                 "03152020|08:00:00|START\n03152020|08:00:00|A|45.00|9.00|0\n03152020|08:01:00|A|45.01|9.00|30\n");
             SyncDb.Local("INSERT IGNORE INTO devices (serial_number) VALUES ('X1A000000055')");
             string fileId = SyncDb.Central("CALL CC_DownloadPoint_Add (:p0, :p1, '', 2, :p2, 120, 1, :p3)",
-                "ffffffffffffffffffffffffffffffff", Location, "/1/X1A000000055/" + name, GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT).ToString();
+                "ffffffffffffffffffffffffffffffff", SyncDb.Location, "/1/X1A000000055/" + name, GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT).ToString();
 
             Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Central("SELECT download_date FROM download_point_files WHERE file_id = :p0", fileId) is DateTime));
 
@@ -95,14 +93,14 @@ namespace Enterprise.Tests.Sync
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
             SyncDb.Local("INSERT INTO sync_users_faces_scheduler (ftp_location_id, company_name, location_name) VALUES (0, 'Fleet Co', 'Depot')");
             SyncDb.Local("INSERT INTO sync_users_faces_scheduler_events (scheduler_id, event_id, serial_number, event_filename) SELECT MAX(scheduler_id), 5, 'SER3', 'e5.evt' FROM sync_users_faces_scheduler");
-            SyncDb.Local("UPDATE sync_init SET ActivateFaceExtractEvents = 1");
+            SyncDb.Local("CALL Common_Settings_Insert('ActivateFaceExtractEvents', '1', NULL)");
             try
             {
                 Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'Face extractor error%'") != null));
             }
             finally
             {
-                SyncDb.Local("UPDATE sync_init SET ActivateFaceExtractEvents = NULL");
+                SyncDb.Local("DELETE FROM settings WHERE setting_name = 'ActivateFaceExtractEvents'");
                 SyncDb.Local("UPDATE sync_users_faces_scheduler SET finished = 1");
             }
 
@@ -118,19 +116,19 @@ namespace Enterprise.Tests.Sync
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
             string name = SyncDb.NewUid() + ".evt";
             SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "SER4", Path.DirectorySeparatorChar + name, "event");
-            SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, serial_number, upload_filename, target_location_uid) VALUES ('event', 'SER4', '" + name + "', '" + Location + "')");
-            SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", Location);
+            SyncDb.Local("INSERT INTO sync_download_point_uploads (upload_type, serial_number, upload_filename, target_location_uid) VALUES ('event', 'SER4', '" + name + "', '" + SyncDb.Location + "')");
+            SyncDb.Central("UPDATE locations SET is_download_point = 1 WHERE location_uid = :p0", SyncDb.Location);
             SyncDb.Central("INSERT INTO locations_sync_settings (location_id, StorageTypeDownloadPoint, BucketNameDownloadPoint, RegionNameDownloadPoint, PasswordDownloadPoint) " +
-                "SELECT location_id, 0, '127.0.0.1', 'brivedor', 'wrong' FROM locations WHERE location_uid = :p0", Location);
+                "SELECT location_id, 0, '127.0.0.1', 'brivedor', 'wrong' FROM locations WHERE location_uid = :p0", SyncDb.Location);
             try
             {
                 Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " AND error LIKE 'DownloadPointUpload error%'") != null));
             }
             finally
             {
-                SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", Location);
-                SyncDb.Central("DELETE FROM locations_sync_settings WHERE location_id = (SELECT location_id FROM locations WHERE location_uid = :p0)", Location);
-                SyncDb.Local("UPDATE sync_init SET UseS3DownloadPoint = NULL, FtpHostDownloadPoint = NULL, FtpUserDownloadPoint = NULL, FtpPasswordDownloadPoint = NULL");
+                SyncDb.Central("UPDATE locations SET is_download_point = 0 WHERE location_uid = :p0", SyncDb.Location);
+                SyncDb.Central("DELETE FROM locations_sync_settings WHERE location_id = (SELECT location_id FROM locations WHERE location_uid = :p0)", SyncDb.Location);
+                SyncDb.Local("DELETE FROM settings WHERE setting_name IN ('UseAmazonS3DownloadPoint', 'FtpHostDowloadPoint', 'FtpUserDownloadPoint', 'FtpPasswordDownloadPoint')");
                 SyncDb.Local("DELETE FROM sync_download_point_uploads WHERE upload_filename = '" + name + "'");
             }
 
