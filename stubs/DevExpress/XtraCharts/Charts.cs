@@ -40,8 +40,10 @@ namespace DevExpress.XtraCharts
   }
 
   /// <summary>Base of the labels a series shows at its points.</summary>
-  public class SeriesLabelBase
+  public class SeriesLabelBase : ISupportInitialize
   {
+    public void BeginInit() { }
+    public void EndInit() { }
     public bool Visible { get; set; } = true;
     public bool LineVisible { get; set; }
     public DefaultBoolean LineVisibility { get; set; }
@@ -61,8 +63,10 @@ namespace DevExpress.XtraCharts
   public class StackedBarSeriesLabel : SeriesLabelBase { }
 
   /// <summary>How a series is drawn.</summary>
-  public class SeriesViewBase
+  public class SeriesViewBase : ISupportInitialize
   {
+    public void BeginInit() { }
+    public void EndInit() { }
     public Color Color { get; set; }
     internal virtual ViewType Kind { get { return ViewType.Line; } }
   }
@@ -274,8 +278,6 @@ namespace DevExpress.XtraCharts
   public class DiagramCoordinates
   {
     public double NumericalArgument { get; internal set; }
-    public DateTime DateTimeArgument { get; internal set; }
-    public double NumericalValue { get; internal set; }
     public bool IsEmpty { get; internal set; }
   }
 
@@ -293,8 +295,6 @@ namespace DevExpress.XtraCharts
       DiagramCoordinates coordinates = new DiagramCoordinates();
       if (PlotArea.Width <= 0 || PlotArea.Height <= 0 || !PlotArea.Contains(point)) { coordinates.IsEmpty = true; return coordinates; }
       coordinates.NumericalArgument = MinX + (point.X - PlotArea.Left) / PlotArea.Width * (MaxX - MinX);
-      coordinates.NumericalValue = MaxY - (point.Y - PlotArea.Top) / PlotArea.Height * (MaxY - MinY);
-      if (DateArguments) coordinates.DateTimeArgument = DateTime.FromOADate(coordinates.NumericalArgument);
       return coordinates;
     }
   }
@@ -305,7 +305,6 @@ namespace DevExpress.XtraCharts
     public AxisY AxisY { get; } = new AxisY();
     public XYDiagramDefaultPane DefaultPane { get; } = new XYDiagramDefaultPane();
     public XYDiagramPaneCollection Panes { get; } = new XYDiagramPaneCollection();
-    public bool Rotated { get; set; }
     public void BeginInit() { }
     public void EndInit() { }
   }
@@ -319,7 +318,6 @@ namespace DevExpress.XtraCharts
     public Point HitPoint { get; private set; }
     public object Series { get; private set; }
     public SeriesPoint SeriesPoint { get; private set; }
-    public bool InSeries { get { return Series != null; } }
   }
 
   public class HotTrackEventArgs : EventArgs

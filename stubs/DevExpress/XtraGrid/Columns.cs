@@ -19,12 +19,12 @@ namespace DevExpress.XtraGrid.Columns
   {
     public bool AllowEdit { get; set; } = true;
     public bool AllowFocus { get; set; } = true;
-    public bool AllowGroup { get; set; } = true;
+    public DefaultBoolean AllowGroup { get; set; }
     public bool AllowMove { get; set; } = true;
     public bool AllowMoveToCustomizationForm { get; set; } = true;
     public bool AllowShowHide { get; set; } = true;
     public bool AllowSize { get; set; } = true;
-    public bool AllowSort { get; set; } = true;
+    public DefaultBoolean AllowSort { get; set; }
     public bool FixedWidth { get; set; }
     public bool ReadOnly { get; set; }
     public bool ShowInCustomizationForm { get; set; } = true;
@@ -138,7 +138,7 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
-    public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
+    internal GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
 
     public new void Add(GridColumn column)
     {
@@ -149,7 +149,7 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>Adds a new shown column for a field.</summary>
-    public GridColumn AddField(string fieldName)
+    internal GridColumn AddField(string fieldName)
     {
       GridColumn column = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
       Add(column);
