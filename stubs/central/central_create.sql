@@ -1802,6 +1802,40 @@ BEGIN
    CALL OP_SoftwareUpdate(p_location_uid, 'Software', p_state);
 END
 GO
+
+-- Users' faces (a thumbnail in the face recognition storage under /company_id/), deleted ones kept flagged.
+CREATE TABLE users_faces (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   company_id INT NOT NULL,
+   driver_uid VARCHAR(64) NOT NULL,
+   category_uid VARCHAR(64) NULL,
+   thumbnail VARCHAR(255) NOT NULL,
+   total_faces INT NULL,
+   min_quality INT NULL,
+   max_quality INT NULL,
+   history_log VARCHAR(200) NULL,
+   history_date DATETIME NULL,
+   deleted TINYINT NOT NULL DEFAULT 0,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+-- CC_Faces_Get(locationUid): the faces deleted, then the faces added or changed, since the location took them.
+CREATE PROCEDURE CC_Faces_Get(IN p_location_uid CHAR(32))
+BEGIN
+   SELECT f.uid, f.driver_uid, f.thumbnail, f.history_log, f.history_date FROM users_faces f
+      WHERE f.deleted = 1 AND (f.location_uid IS NULL OR f.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'users_faces'
+                           AND s.uid = f.uid AND s.delivered_at >= f.modified);
+   SELECT f.uid, f.driver_uid, f.category_uid, f.thumbnail, f.total_faces, f.min_quality, f.max_quality, f.history_log, f.history_date, f.company_id
+      FROM users_faces f
+      WHERE f.deleted = 0 AND (f.location_uid IS NULL OR f.location_uid = p_location_uid)
+        AND NOT EXISTS (SELECT 1 FROM sync_delivered s WHERE s.location_uid = p_location_uid AND s.entity_node = 'users_faces'
+                           AND s.uid = f.uid AND s.delivered_at >= f.modified);
+END
+GO
 -- Configuration keys per device (uid), for the location location_uid.
 CREATE TABLE devices_configurations (
    uid VARCHAR(64) NOT NULL,

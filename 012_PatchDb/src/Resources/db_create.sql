@@ -1391,6 +1391,30 @@ BEGIN
       WHERE s.scheduler_id = p_scheduler_id AND NOT EXISTS (SELECT 1 FROM sync_users_faces_scheduler_events e WHERE e.scheduler_id = s.scheduler_id AND e.done = 0);
 END
 GO
+
+-- Users' faces the central server holds (their thumbnails are downloaded into the local faces folder).
+CREATE TABLE sync_users_faces (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   driver_uid VARCHAR(64) NULL,
+   category_uid VARCHAR(64) NULL,
+   thumbnail VARCHAR(255) NULL,
+   total_faces INT NULL,
+   min_quality INT NULL,
+   max_quality INT NULL,
+   history_log VARCHAR(200) NULL,
+   history_date DATETIME NULL,
+   sent TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+-- Sync_Users_Faces(xmlDelete, xmlSync): the faces the central server deleted or sent (UsersFaces, which no
+-- timer calls); returns their uids.
+CREATE PROCEDURE Sync_Users_Faces(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   CALL Sync_Apply('sync_users_faces', 'users_faces', p_xml_delete, p_xml_sync, '');
+END
+GO
 -- The configuration keys the central server set per device (uid: the device's uid).
 CREATE TABLE sync_devices_config_values (
    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
