@@ -4,13 +4,14 @@ using quaviVia.Settings;
 namespace cyneLio.BackupStuff
 {
     /// <summary>
-    /// Empties the temporary folders the sync jobs work in.
+    /// Empties the temporary folders of the sync jobs (the download point download clears its own
+    /// work folder when it starts).
     /// </summary>
     internal class DeleteTemporaryFiles
     {
         public void DoJob()
         {
-            foreach (PathSettings folder in new[] { PathSettings.TempSyncEvents, PathSettings.TempSyncEventsBackup, PathSettings.TempSyncDownloadPoint, PathSettings.TempFramesFolder })
+            foreach (PathSettings folder in new[] { PathSettings.TempSyncEvents, PathSettings.TempSyncEventsBackup, PathSettings.TempFramesFolder })
             {
                 string path = PathSettingsExt.GetSettings(folder);
                 if (!Directory.Exists(path))
