@@ -1,8 +1,29 @@
 #!/usr/bin/env bash
-# Starts the servers the programs and the tests talk to on this machine, and waits until each answers.
+# Starts the servers the programs and the tests talk to on this machine, and waits until each answers:
+#   MariaDB (both databases), vsftpd on 127.0.0.1:21 (FTP storage, local user brivedor/brivedor),
+#   moto_server on 127.0.0.1:5000 (S3 storage).
 set -u
 if ! mariadb-admin ping >/dev/null 2>&1; then
   service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 &))
   for i in $(seq 1 60); do mariadb-admin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 mariadb-admin ping >/dev/null 2>&1 || { echo "MariaDB did not start" >&2; exit 1; }
+
+id brivedor >/dev/null 2>&1 || useradd -m brivedor
+echo 'brivedor:brivedor' | chpasswd
+mkdir -p /var/run/vsftpd/empty
+printf '%s\n' listen=YES listen_address=127.0.0.1 listen_ipv6=NO anonymous_enable=NO local_enable=YES write_enable=YES \
+  local_umask=022 chroot_local_user=YES allow_writeable_chroot=YES secure_chroot_dir=/var/run/vsftpd/empty \
+  pam_service_name=vsftpd ssl_enable=NO background=YES > /etc/vsftpd-brivedor.conf
+if ! pgrep -f "vsftpd /etc/vsftpd-brivedor.conf" >/dev/null; then
+  # The package's own daemon (default settings, no writes) gives way to this one.
+  service vsftpd stop >/dev/null 2>&1; pkill -x vsftpd; sleep 1
+  /usr/sbin/vsftpd /etc/vsftpd-brivedor.conf || { echo "vsftpd did not start" >&2; exit 1; }
+fi
+
+if ! curl -s -o /dev/null http://127.0.0.1:5000/; then
+  command -v moto_server >/dev/null || pip install -q 'moto[server]' || exit 1
+  (cd /tmp && nohup moto_server -p 5000 >/tmp/moto_server.log 2>&1 &)
+  for i in $(seq 1 30); do curl -s -o /dev/null http://127.0.0.1:5000/ && break; sleep 1; done
+fi
+curl -s -o /dev/null http://127.0.0.1:5000/ || { echo "moto_server did not start" >&2; exit 1; }
