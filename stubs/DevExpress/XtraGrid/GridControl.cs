@@ -109,7 +109,9 @@ namespace DevExpress.XtraGrid
     BaseView mainView;
     IBindingList boundList;
     readonly Label navigatorLabel = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false, TextAlign = ContentAlignment.MiddleLeft };
+    readonly TextBox findBox = new TextBox { Dock = DockStyle.Top, Visible = false };
     bool useEmbeddedNavigator;
+    bool showingFindText;
     int initCount;
 
     public GridControl()
@@ -119,6 +121,24 @@ namespace DevExpress.XtraGrid
       RepositoryItems = new RepositoryItemCollection();
       EmbeddedNavigator = new GridControlNavigator();
       Controls.Add(navigatorLabel);
+      Controls.Add(findBox);
+      findBox.TextChanged += (s, e) =>
+      {
+        ColumnView view = mainView as ColumnView;
+        if (!showingFindText && view != null) view.FindFilterText = findBox.Text;
+      };
+    }
+
+    /// <summary>Shows the find box above the view (the view's OptionsFind.AlwaysVisible).</summary>
+    internal void ShowFindPanel(bool visible) { findBox.Visible = visible; }
+
+    /// <summary>Shows find text the code set on the view in the find box.</summary>
+    internal void ShowFindText(string text)
+    {
+      if (findBox.Text == text) return;
+      showingFindText = true;
+      findBox.Text = text;
+      showingFindText = false;
     }
 
     public ViewCollection ViewCollection { get; private set; }

@@ -354,7 +354,13 @@ namespace DevExpress.XtraGrid.Views.Base
     public string FindFilterText
     {
       get { return findFilterText; }
-      set { findFilterText = value ?? ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+      set
+      {
+        findFilterText = value ?? "";
+        GridControl?.ShowFindText(findFilterText);
+        RefreshData();
+        ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
+      }
     }
 
     public void ApplyFindFilter(string text) { FindFilterText = text; }

@@ -399,6 +399,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Applies the options and appearances to the table.</summary>
     internal void ApplyStyle(DataGridView grid)
     {
+      GridControl?.ShowFindPanel(OptionsFind.AlwaysVisible);
       grid.RowHeadersVisible = OptionsView.ShowIndicator;
       grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
       grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -621,6 +622,13 @@ namespace DevExpress.XtraGrid.Views.Grid
       int handle = view.LineHandle(e.RowIndex);
       GridColumn column = ColumnAt(e.ColumnIndex);
       if (column != null && view.IsDataRow(handle)) view.SetRowCellValue(handle, column, e.Value);
+    }
+
+    /// <summary>A check box is written to the row as soon as it is clicked.</summary>
+    protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+    {
+      base.OnCurrentCellDirtyStateChanged(e);
+      if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
     protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
