@@ -226,6 +226,18 @@ namespace DevExpress.XtraGrid.Columns
 
     public int IndexOf(GridColumn column) { return FindIndex(i => i.Column == column); }
 
+    /// <summary>Sorts by one column, keeping the grouping columns (a header click).</summary>
+    internal void SortBy(GridColumn column, ColumnSortOrder order)
+    {
+      for (int i = Count - 1; i >= GroupCount; i--)
+        if (this[i].Column != column)
+        {
+          this[i].Column.SetSortOrderCore(ColumnSortOrder.None);
+          RemoveAt(i);
+        }
+      SetOrder(column, order);
+    }
+
     internal void SetOrder(GridColumn column, ColumnSortOrder order, int index = -1)
     {
       int current = IndexOf(column);

@@ -487,7 +487,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal void OnHeaderClick(GridColumn column)
     {
       if (column == null || !OptionsCustomization.AllowSort || column.OptionsColumn.AllowSort == DefaultBoolean.False) return;
-      column.SortOrder = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+      SortInfo.SortBy(column, column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending);
     }
 
     #endregion
