@@ -241,6 +241,14 @@ namespace DevExpress.XtraGrid.Columns
     internal void SetOrder(GridColumn column, ColumnSortOrder order, int index = -1)
     {
       int current = IndexOf(column);
+      if (current >= 0 && index < 0 && order != ColumnSortOrder.None)
+      {
+        // A sorted (or grouping) column changes direction in its place.
+        this[current] = new GridColumnSortInfo(column, order);
+        column.SetSortOrderCore(order);
+        view.RefreshData();
+        return;
+      }
       if (current >= 0)
       {
         RemoveAt(current);
