@@ -63,8 +63,9 @@ namespace DevExpress.XtraTreeList.Nodes
   public class TreeListNode
   {
     internal object[] values;
-    internal DataRow row;
+    internal object item;                // the data source row (DataRow or object) of a bound node
     internal TreeNode display;
+    internal TreeListColumn checkColumn;  // the column shown as the node's check box
 
     internal TreeListNode(TreeList tree, int id, TreeListNode parent)
     {
@@ -102,7 +103,9 @@ namespace DevExpress.XtraTreeList.Nodes
     {
       TreeListColumn col = column as TreeListColumn ?? TreeList.Columns[Convert.ToString(column)];
       string field = col != null ? col.FieldName : Convert.ToString(column);
+      DataRow row = item as DataRow;
       if (row != null) return row.Table.Columns.Contains(field) && row.RowState != DataRowState.Deleted ? row[field] : null;
+      if (item != null) return TypeDescriptor.GetProperties(item).Find(field, true)?.GetValue(item);
       if (col == null || values == null || col.AbsoluteIndex >= values.Length) return null;
       return values[col.AbsoluteIndex];
     }
@@ -111,7 +114,9 @@ namespace DevExpress.XtraTreeList.Nodes
     {
       TreeListColumn col = column as TreeListColumn ?? TreeList.Columns[Convert.ToString(column)];
       string field = col != null ? col.FieldName : Convert.ToString(column);
+      DataRow row = item as DataRow;
       if (row != null) { if (row.Table.Columns.Contains(field)) row[field] = value ?? DBNull.Value; }
+      else if (item != null) TypeDescriptor.GetProperties(item).Find(field, true)?.SetValue(item, value);
       else if (col != null && values != null && col.AbsoluteIndex < values.Length) values[col.AbsoluteIndex] = value;
       TreeList.RefreshNode(this);
     }
@@ -268,7 +273,6 @@ namespace DevExpress.XtraTreeList
     public event NodeEventHandler AfterExpand;
     public event NodeEventHandler AfterCollapse;
     public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-    public event NodeEventHandler AfterCheckNode;
     public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
     public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
 
@@ -288,22 +292,28 @@ namespace DevExpress.XtraTreeList
     {
       if (dataSource == null) { RebuildDisplay(); return; }
       IList list = ListBindingHelper.GetList(dataSource) as IList;
-      List<TreeListNode> expanded = AllNodes().Where(n => n.Expanded && n.row != null).ToList();
-      HashSet<object> expandedKeys = new HashSet<object>(expanded.Select(n => n.GetValue(KeyFieldName)));
+      HashSet<object> expandedKeys = new HashSet<object>(AllNodes().Where(n => n.Expanded && n.item != null).Select(n => n.GetValue(KeyFieldName)));
+      int focusedIndex = focused?.item == null ? -1 : AllNodes().Where(n => n.item != null).ToList().IndexOf(focused);
       Nodes.Clear();
       if (list == null) return;
-      List<DataRow> rows = list.OfType<DataRowView>().Select(v => v.Row).ToList();
-      bool nested = rows.Count > 0 && rows[0].Table.Columns.Contains(KeyFieldName) && rows[0].Table.Columns.Contains(ParentFieldName);
       Dictionary<object, TreeListNode> byKey = new Dictionary<object, TreeListNode>();
-      foreach (DataRow row in rows)
+      List<TreeListNode> created = new List<TreeListNode>();
+      foreach (object entry in list)
       {
-        object parentKey = nested ? row[ParentFieldName] : null;
+        object item = entry is DataRowView ? ((DataRowView)entry).Row : entry;
+        TreeListNode probe = new TreeListNode(this, -1, null) { item = item };
+        object key = probe.GetValue(KeyFieldName), parentKey = probe.GetValue(ParentFieldName);
         TreeListNode parent = parentKey != null && byKey.ContainsKey(parentKey) ? byKey[parentKey] : null;
-        TreeListNode node = new TreeListNode(this, nextId++, parent) { row = row };
+        TreeListNode node = new TreeListNode(this, nextId++, parent) { item = item };
         (parent == null ? Nodes : parent.Nodes).Add(node);
-        if (nested && row[KeyFieldName] != DBNull.Value) byKey[row[KeyFieldName]] = node;
-        if (nested && expandedKeys.Contains(row[KeyFieldName])) node.Expanded = true;
+        created.Add(node);
+        if (key != null && key != DBNull.Value)
+        {
+          byKey[key] = node;
+          if (expandedKeys.Contains(key)) node.Expanded = true;
+        }
       }
+      if (focusedIndex >= 0 && focusedIndex < created.Count) focused = created[focusedIndex];
       RebuildDisplay();
     }
 
@@ -411,8 +421,8 @@ namespace DevExpress.XtraTreeList
       {
         view.BeginUpdate();
         view.Nodes.Clear();
-        view.CheckBoxes = OptionsView.ShowCheckBoxes || Columns.Any(c => c.Visible && c.ColumnEdit is RepositoryItemCheckEdit);
         foreach (TreeListNode node in Nodes) AddDisplay(view.Nodes, node);
+        view.CheckBoxes = OptionsView.ShowCheckBoxes || AllNodes().Any(n => n.checkColumn != null);
         if (focused?.display != null) view.SelectedNode = focused.display;
       }
       finally { view.EndUpdate(); syncing = false; }
@@ -438,22 +448,26 @@ namespace DevExpress.XtraTreeList
       finally { syncing = false; }
     }
 
+    RepositoryItem GetCellEdit(TreeListNode node, TreeListColumn column)
+    {
+      if (CustomNodeCellEdit == null) return column.ColumnEdit;
+      GetCustomNodeCellEditEventArgs args = new GetCustomNodeCellEditEventArgs(node, column, column.ColumnEdit);
+      CustomNodeCellEdit(this, args);
+      return args.RepositoryItem;
+    }
+
     void Describe(TreeListNode node)
     {
       List<string> texts = new List<string>();
+      node.checkColumn = null;
       AppearanceObject appearance = new AppearanceObject();
       foreach (TreeListColumn column in VisibleColumns())
       {
-        RepositoryItem edit = column.ColumnEdit;
-        if (CustomNodeCellEdit != null)
-        {
-          GetCustomNodeCellEditEventArgs args = new GetCustomNodeCellEditEventArgs(node, column, edit);
-          CustomNodeCellEdit(this, args);
-          edit = args.RepositoryItem;
-        }
+        RepositoryItem edit = GetCellEdit(node, column);
         object value = node.GetValue(column);
         if (edit is RepositoryItemCheckEdit)
         {
+          node.checkColumn = column;
           node.display.Checked = value is bool && (bool)value;
           continue;
         }
@@ -476,9 +490,15 @@ namespace DevExpress.XtraTreeList
       if (syncing) return;
       TreeListNode node = e.Node.Tag as TreeListNode;
       if (node == null) return;
-      TreeListColumn column = Columns.FirstOrDefault(c => c.Visible && c.ColumnEdit is RepositoryItemCheckEdit && c.OptionsColumn.AllowEdit);
-      if (column != null) node.SetValue(column, e.Node.Checked);
-      AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
+      TreeListColumn column = node.checkColumn;
+      if (column == null || !column.OptionsColumn.AllowEdit) return;
+      bool value = e.Node.Checked;
+      FocusedNode = node;
+      node.SetValue(column, value);
+      // The cell's editor reports the change, as an in-place check editor would.
+      RepositoryItemCheckEdit edit = GetCellEdit(node, column) as RepositoryItemCheckEdit;
+      if (edit != null)
+        BeginInvoke(new MethodInvoker(() => edit.RaiseEditValueChanged(new XtraEditors.CheckEdit { Checked = value })));
     }
   }
 }
