@@ -145,7 +145,25 @@ namespace DevExpress.XtraGrid
     public GridLevelNode LevelTree { get; private set; }
     public RepositoryItemCollection RepositoryItems { get; private set; }
     public GridControlNavigator EmbeddedNavigator { get; private set; }
-    public ToolTipController ToolTipController { get; set; }
+    ToolTipController toolTipController;
+
+    /// <summary>Shows its tooltips over the grid (the views' mouse moves come in as the grid's).</summary>
+    public ToolTipController ToolTipController
+    {
+      get { return toolTipController; }
+      set
+      {
+        toolTipController = value;
+        toolTipController?.AddClientControl(this);
+      }
+    }
+
+    internal void RaiseClick(MouseEventArgs e) { OnClick(e); }
+    internal void RaiseDoubleClick(MouseEventArgs e) { OnDoubleClick(e); }
+    internal void RaiseMouseDown(MouseEventArgs e) { OnMouseDown(e); }
+    internal void RaiseMouseUp(MouseEventArgs e) { OnMouseUp(e); }
+    internal void RaiseMouseMove(MouseEventArgs e) { OnMouseMove(e); }
+    internal void RaiseMouseLeave(EventArgs e) { OnMouseLeave(e); }
     public ColumnView FocusedView { get { return mainView as ColumnView; } set { } }
     public BaseView DefaultView { get { return mainView; } }
 
@@ -171,7 +189,6 @@ namespace DevExpress.XtraGrid
         display.Dock = DockStyle.Fill;
         Controls.Add(display);
         display.BringToFront();
-        if (ToolTipController != null) ToolTipController.AddClientControl(display);
         mainView.OnDataSourceChanged();
       }
     }

@@ -39,15 +39,24 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>The control that draws the view inside the grid, made on first use.</summary>
     internal abstract Control DisplayControl { get; }
 
-    /// <summary>Forwards the mouse events of the drawing control as the view's own.</summary>
+    /// <summary>Forwards the mouse events of the drawing control as the view's own and the grid's,
+    /// in the grid's coordinates (as CalcHitInfo takes them).</summary>
     protected void HookMouse(Control control)
     {
-      control.Click += (s, e) => Click?.Invoke(this, e);
-      control.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
-      control.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
-      control.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
-      control.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
-      control.MouseLeave += (s, e) => MouseLeave?.Invoke(this, e);
+      control.Click += (s, e) => { MouseEventArgs args = ToGrid(control, e); Click?.Invoke(this, args); GridControl?.RaiseClick(args); };
+      control.DoubleClick += (s, e) => { MouseEventArgs args = ToGrid(control, e); DoubleClick?.Invoke(this, args); GridControl?.RaiseDoubleClick(args); };
+      control.MouseDown += (s, e) => { MouseEventArgs args = ToGrid(control, e); MouseDown?.Invoke(this, args); GridControl?.RaiseMouseDown(args); };
+      control.MouseUp += (s, e) => { MouseEventArgs args = ToGrid(control, e); MouseUp?.Invoke(this, args); GridControl?.RaiseMouseUp(args); };
+      control.MouseMove += (s, e) => { MouseEventArgs args = ToGrid(control, e); MouseMove?.Invoke(this, args); GridControl?.RaiseMouseMove(args); };
+      control.MouseLeave += (s, e) => { MouseLeave?.Invoke(this, e); GridControl?.RaiseMouseLeave(e); };
+    }
+
+    static MouseEventArgs ToGrid(Control control, EventArgs e)
+    {
+      MouseEventArgs mouse = e as MouseEventArgs;
+      Point point = mouse != null ? mouse.Location : control.PointToClient(Control.MousePosition);
+      return new MouseEventArgs(mouse != null ? mouse.Button : Control.MouseButtons, mouse != null ? mouse.Clicks : 1,
+        point.X + control.Left, point.Y + control.Top, mouse != null ? mouse.Delta : 0);
     }
 
     protected bool IsUpdateLocked { get { return updateCount > 0; } }

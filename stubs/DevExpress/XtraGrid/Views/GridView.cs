@@ -371,7 +371,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
       GridHitInfo info = new GridHitInfo();
       if (display == null) return info;
-      DataGridView.HitTestInfo hit = display.HitTest(point.X, point.Y);
+      DataGridView.HitTestInfo hit = display.HitTest(point.X - display.Left, point.Y - display.Top);
       GridColumn column = hit.ColumnIndex >= 0 ? display.Columns[hit.ColumnIndex].Tag as GridColumn : null;
       int handle = hit.RowIndex >= 0 && hit.RowIndex < lines.Count ? lines[hit.RowIndex].Handle : GridControl.InvalidRowHandle;
       switch (hit.Type)
