@@ -80,6 +80,19 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
   }
 
+  public class TileItemFrameCollection : List<TileItemFrame>
+  {
+    readonly TileItem owner;
+    internal TileItemFrameCollection(TileItem owner) { this.owner = owner; }
+
+    /// <summary>Adds a frame; its elements repaint the tile when their text changes.</summary>
+    public new void Add(TileItemFrame frame)
+    {
+      foreach (TileItemElement element in frame.Elements) element.Owner = owner;
+      base.Add(frame);
+    }
+  }
+
   /// <summary>A clickable tile; once its animation starts it shows its frames in turn.</summary>
   public class TileItem : Component, ITileItem
   {
@@ -90,7 +103,7 @@ namespace DevExpress.XtraEditors
     public TileItem()
     {
       Elements = new TileItemElementCollection(this);
-      Frames = new List<TileItemFrame>();
+      Frames = new TileItemFrameCollection(this);
       AppearanceItem = new TileItemAppearances();
     }
 
@@ -106,7 +119,7 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
     public TileItemSize ItemSize { get; set; }
     public TileItemElementCollection Elements { get; private set; }
-    public List<TileItemFrame> Frames { get; private set; }
+    public TileItemFrameCollection Frames { get; private set; }
     public TileItemAppearances AppearanceItem { get; private set; }
     public TileItemContentAlignment TextAlignment { get; set; }
     public bool Checked { get; set; }
@@ -200,7 +213,7 @@ namespace DevExpress.XtraEditors
 
     public TileControl()
     {
-      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
       Groups = new TileGroupCollection(this);
       AppearanceItem = new TileItemAppearances();
       ItemSize = 120;
@@ -384,6 +397,8 @@ namespace DevExpress.XtraEditors
       Rectangle content = new Rectangle(item.Bounds.X + ItemPadding.Left, item.Bounds.Y + ItemPadding.Top,
         item.Bounds.Width - ItemPadding.Horizontal, item.Bounds.Height - ItemPadding.Vertical);
       List<TileItemElement> elements = item.Animating || item.Elements.Count == 0 && item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
+      Region clip = g.Clip;
+      g.SetClip(item.Bounds);
       Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
       if (frameImage != null)
         g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
@@ -408,6 +423,7 @@ namespace DevExpress.XtraEditors
           using (Brush brush = new SolidBrush(fore)) g.DrawString(element.Text, font, brush, r);
         }
       }
+      g.Clip = clip;
       if (selected && !SelectionColor.IsEmpty)
         using (Pen pen = new Pen(SelectionColor, 3)) g.DrawRectangle(pen, item.Bounds.X + 1, item.Bounds.Y + 1, item.Bounds.Width - 3, item.Bounds.Height - 3);
     }
