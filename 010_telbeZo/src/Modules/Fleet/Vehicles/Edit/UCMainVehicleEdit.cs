@@ -7,12 +7,7 @@ using quaviVia.DevExpressEx;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.DataSets;
-using telbeZo.Enums;
-using telbeZo.Models.BaseEdit;
-using telbeZo.Models.Fleet.Assignments.Edit;
 using telbeZo.Models.Fleet.Vehicles.Edit;
-using telbeZo.Models.Insurers.Base;
-using telbeZo.Models.Nomenclators.FleetManager.Base;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -25,7 +20,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
         /// Event for the owner of this control when a vehicle has been saved; it takes no
         /// arguments, so subscribers have to read any details from elsewhere.
         /// </summary>
-        internal delegate void OnVehicleSaved();
+        internal delegate void OnVehicleSaved(int? vehicleID);
         internal event OnVehicleSaved VehicleSaved;
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using telbeZo.Models.Fleet.Vehicles.Edit;
-using telbeZo.Models.Fleet.Vehicles.Data;
 using System.Threading;
 
 namespace telbeZo.Modules.Fleet.Vehicles.Edit
@@ -37,7 +36,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
             if (!Validation.ValidateLookupEditWithKey(lookUpEdit_bind_weight_id, "weight_id", "Please select the weight for this vehicle !"))
                 return false;
 
-            if (Conversion.ToDecimal(lookUpEdit_bind_gforce_value.EditValue) == 0)
+            if (Conversion.ToDecimal(lookUpEdit_bind_gforce_value.EditValue, 0) == 0)
             {
                 MessageBox.Show("Please select the G-Force value for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 lookUpEdit_bind_gforce_value.Focus();
@@ -50,7 +49,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (!Validation.ValidateTextEdit(textEdit_bind_vehicle_vin, "Please enter the vehicle identification number (VIN#) !"))
                     return false;
 
-                if (Conversion.ToInteger(comboBoxEdit_bind_vehicle_year.EditValue) == 0)
+                if (Conversion.ToInteger(comboBoxEdit_bind_vehicle_year.EditValue, 0) == 0)
                 {
                     MessageBox.Show("Please select the year for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     comboBoxEdit_bind_vehicle_year.Focus();
@@ -60,7 +59,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (!Validation.ValidateLookupEditWithKey(lookUpEdit_bind_fuel_type_id, "type_id", "Please select the fuel type for this vehicle !"))
                     return false;
 
-                if (Conversion.ToInteger(comboBoxEdit_bind_cilinders.EditValue) == 0)
+                if (Conversion.ToInteger(comboBoxEdit_bind_cilinders.EditValue, 0) == 0)
                 {
                     MessageBox.Show("Please select the number of cylinders for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     comboBoxEdit_bind_cilinders.Focus();
@@ -70,7 +69,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 if (!Validation.ValidateTextEdit(textEdit_bind_engine_capacity, "Please enter the engine capacity for this vehicle !"))
                     return false;
 
-                if (Conversion.ToInteger(textEdit_bind_engine_capacity.EditValue) <= 0)
+                if (Conversion.ToInteger(textEdit_bind_engine_capacity.EditValue, 0) <= 0)
                 {
                     MessageBox.Show("Please enter a valid engine capacity for this vehicle !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textEdit_bind_engine_capacity.Focus();
@@ -99,13 +98,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
             }
 
             bool completeDriverList = true;
-            int assignationType = Conversion.ToInteger(radioGroup_bind_vehicle_assignation_type.EditValue, (int)VehicleAssignationType.PublicPool);
+            int assignationType = Conversion.ToInteger(radioGroup_bind_vehicle_assignation_type.EditValue, (int)VehicleAssignationType.AnyDriver);
 
-            if (assignationType == (int)VehicleAssignationType.ByDriver || assignationType == (int)VehicleAssignationType.ByTask)
+            if (assignationType == (int)VehicleAssignationType.SingleDriver || assignationType == (int)VehicleAssignationType.MoreDrivers)
             {
                 foreach (DataRow dr in model.VehicleDriversSource.Rows)
                 {
-                    if (Conversion.ToInteger(dr["driver_id"]) == 0 || Conversion.ToDateTime(dr["assigned_date_start"]) == DateTime.MinValue ||
+                    if (Conversion.ToInteger(dr["driver_id"], 0) == 0 || Conversion.ToDateTime(dr["assigned_date_start"]) == DateTime.MinValue ||
                         Conversion.ToDateTime(dr["assigned_date_end"]) == DateTime.MinValue)
                     {
                         completeDriverList = false;
@@ -134,8 +133,8 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 
             if (checkEdit_bind_unused.Checked)
             {
-                bool anyDeviceOlderGeneration      = Conversion.ToInteger(lookUpEdit_bind_device_id.EditValue) != 0;
-                bool anyDeviceNewGeneration        = Conversion.ToInteger(lookUpEdit_bind_device_id_d4.EditValue) != 0;
+                bool anyDeviceOlderGeneration      = Conversion.ToInteger(lookUpEdit_bind_device_id.EditValue, 0) != 0;
+                bool anyDeviceNewGeneration        = Conversion.ToInteger(lookUpEdit_bind_device_id_d4.EditValue, 0) != 0;
 
                 if (anyDeviceOlderGeneration || anyDeviceNewGeneration)
                 {
@@ -166,10 +165,10 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 
             if (model.SaveVehicle(out UpdateStatus optimisticLockStatus))
             {
-                if (cpe != null)
-                    cpe(model.loadParams.vehicleID);
+                if (VehicleSaved != null)
+                    VehicleSaved(model.loadParams.vehicleID);
 
-                if (optimisticLockStatus != UpdateStatus.Ok)
+                if (optimisticLockStatus != UpdateStatus.UpdateOk)
                 {
                     WaitManager.CloseForm();
 
@@ -215,8 +214,8 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
 
             if (model.DeleteVehicle())
             {
-                if (cpe != null)
-                    cpe(null);
+                if (VehicleSaved != null)
+                    VehicleSaved(null);
 
                 WaitManager.CloseForm();
                 WaitManager.ShowForm("The vehicle has been deleted !");
