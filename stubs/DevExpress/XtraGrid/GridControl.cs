@@ -109,7 +109,9 @@ namespace DevExpress.XtraGrid
     BaseView mainView;
     IBindingList boundList;
     readonly Label navigatorLabel = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false, TextAlign = ContentAlignment.MiddleLeft };
+    readonly TextBox findBox = new TextBox { Dock = DockStyle.Top, Visible = false };
     bool useEmbeddedNavigator;
+    bool showingFindText;
     int initCount;
 
     public GridControl()
@@ -119,13 +121,49 @@ namespace DevExpress.XtraGrid
       RepositoryItems = new RepositoryItemCollection();
       EmbeddedNavigator = new GridControlNavigator();
       Controls.Add(navigatorLabel);
+      Controls.Add(findBox);
+      findBox.TextChanged += (s, e) =>
+      {
+        ColumnView view = mainView as ColumnView;
+        if (!showingFindText && view != null) view.FindFilterText = findBox.Text;
+      };
+    }
+
+    /// <summary>Shows the find box above the view (the view's OptionsFind.AlwaysVisible).</summary>
+    internal void ShowFindPanel(bool visible) { findBox.Visible = visible; }
+
+    /// <summary>Shows find text the code set on the view in the find box.</summary>
+    internal void ShowFindText(string text)
+    {
+      if (findBox.Text == text) return;
+      showingFindText = true;
+      findBox.Text = text;
+      showingFindText = false;
     }
 
     public ViewCollection ViewCollection { get; private set; }
     public GridLevelNode LevelTree { get; private set; }
     public RepositoryItemCollection RepositoryItems { get; private set; }
     public GridControlNavigator EmbeddedNavigator { get; private set; }
-    public ToolTipController ToolTipController { get; set; }
+    ToolTipController toolTipController;
+
+    /// <summary>Shows its tooltips over the grid (the views' mouse moves come in as the grid's).</summary>
+    public ToolTipController ToolTipController
+    {
+      get { return toolTipController; }
+      set
+      {
+        toolTipController = value;
+        toolTipController?.AddClientControl(this);
+      }
+    }
+
+    internal void RaiseClick(MouseEventArgs e) { OnClick(e); }
+    internal void RaiseDoubleClick(MouseEventArgs e) { OnDoubleClick(e); }
+    internal void RaiseMouseDown(MouseEventArgs e) { OnMouseDown(e); }
+    internal void RaiseMouseUp(MouseEventArgs e) { OnMouseUp(e); }
+    internal void RaiseMouseMove(MouseEventArgs e) { OnMouseMove(e); }
+    internal void RaiseMouseLeave(EventArgs e) { OnMouseLeave(e); }
     public ColumnView FocusedView { get { return mainView as ColumnView; } set { } }
     public BaseView DefaultView { get { return mainView; } }
 
@@ -151,7 +189,6 @@ namespace DevExpress.XtraGrid
         display.Dock = DockStyle.Fill;
         Controls.Add(display);
         display.BringToFront();
-        if (ToolTipController != null) ToolTipController.AddClientControl(display);
         mainView.OnDataSourceChanged();
       }
     }

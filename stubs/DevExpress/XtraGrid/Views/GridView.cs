@@ -371,7 +371,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
       GridHitInfo info = new GridHitInfo();
       if (display == null) return info;
-      DataGridView.HitTestInfo hit = display.HitTest(point.X, point.Y);
+      DataGridView.HitTestInfo hit = display.HitTest(point.X - display.Left, point.Y - display.Top);
       GridColumn column = hit.ColumnIndex >= 0 ? display.Columns[hit.ColumnIndex].Tag as GridColumn : null;
       int handle = hit.RowIndex >= 0 && hit.RowIndex < lines.Count ? lines[hit.RowIndex].Handle : GridControl.InvalidRowHandle;
       switch (hit.Type)
@@ -399,6 +399,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Applies the options and appearances to the table.</summary>
     internal void ApplyStyle(DataGridView grid)
     {
+      GridControl?.ShowFindPanel(OptionsFind.AlwaysVisible);
       grid.RowHeadersVisible = OptionsView.ShowIndicator;
       grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
       grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -486,7 +487,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal void OnHeaderClick(GridColumn column)
     {
       if (column == null || !OptionsCustomization.AllowSort || column.OptionsColumn.AllowSort == DefaultBoolean.False) return;
-      column.SortOrder = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+      SortInfo.SortBy(column, column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending);
     }
 
     #endregion
@@ -621,6 +622,13 @@ namespace DevExpress.XtraGrid.Views.Grid
       int handle = view.LineHandle(e.RowIndex);
       GridColumn column = ColumnAt(e.ColumnIndex);
       if (column != null && view.IsDataRow(handle)) view.SetRowCellValue(handle, column, e.Value);
+    }
+
+    /// <summary>A check box is written to the row as soon as it is clicked.</summary>
+    protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+    {
+      base.OnCurrentCellDirtyStateChanged(e);
+      if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
     protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
