@@ -32,6 +32,7 @@ namespace quaviVia.PlayerGps
         private Button buttonLaunch;
         private PictureBox pictureThumbnail;
         private Panel panelMap;
+        private bool hideEventsIgnitionSettings;
         #endregion
 
         #region Properties
@@ -48,8 +49,15 @@ namespace quaviVia.PlayerGps
 
         public bool HideEventsIgnitionSettings
         {
-            get { return !checkEvents.Visible; }
-            set { checkEvents.Visible = !value; }
+            get
+            {
+                return hideEventsIgnitionSettings;
+            }
+            set
+            {
+                hideEventsIgnitionSettings = value;
+                checkEvents.Visible = !value;
+            }
         }
 
         public List<string> GpsPathList
@@ -156,7 +164,7 @@ namespace quaviVia.PlayerGps
                 PlayerGpsSource source = shown.FirstOrDefault(s => s.eventX1 != null && s.eventX1.eventID == gpsInput.selectedEventID.Value);
                 if (source != null)
                 {
-                    Select(source);
+                    SelectSource(source);
                 }
             }
         }
@@ -204,7 +212,7 @@ namespace quaviVia.PlayerGps
         /// Called by the list when a line is chosen: the track marks it, and an event line shows its
         /// thumbnail and can be launched.
         /// </summary>
-        internal void Select(PlayerGpsSource source)
+        internal void SelectSource(PlayerGpsSource source)
         {
             selected = source;
             bool isEvent = source != null && source.eventX1 != null;

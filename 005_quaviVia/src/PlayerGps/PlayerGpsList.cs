@@ -155,7 +155,7 @@ namespace quaviVia.PlayerGps
             {
                 return;
             }
-            Player.Select(gridLines.CurrentRow.Tag as PlayerGpsSource);
+            Player.SelectSource(gridLines.CurrentRow.Tag as PlayerGpsSource);
         }
         #endregion
 
