@@ -1,7 +1,7 @@
 // Stand-in: the event player decoded video with native code (the 011 wrapper over absent C++),
 // which can't be had here. This plain WinForms control plays an event file's frames as read by
 // quaviVia.Events.Extractor, drawn with GDI+, second by second, and feeds the map, speed, g-force
-// and info controls; its buttons raise the export, e-mail, effects, sharpen and zoom requests.
+// and info controls; its buttons raise the export, e-mail, effects, sharpen, zoom and detection requests.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,7 +25,7 @@ namespace quaviVia.Player
         private TrackBar trackPosition;
         private Label labelTime;
         private ListBox listNotes;
-        private Button buttonPlay, buttonStop, buttonExport, buttonEmail, buttonEffects, buttonUnsharp, buttonZoom;
+        private Button buttonPlay, buttonStop, buttonExport, buttonEmail, buttonEffects, buttonUnsharp, buttonZoom, buttonDetection;
         private ImageAdjustX1 imageAdjust = new ImageAdjustX1();
         private PlayerMap playerMap;
         private PlayerSpeed playerSpeed;
@@ -156,6 +156,7 @@ namespace quaviVia.Player
             trackPosition.Value = 1;
             buttonExport.Enabled = allowExport;
             buttonEmail.Enabled = allowEmail;
+            buttonDetection.Enabled = header.FaceRecognitionTime != null || header.SdwFeatureAvailable;
 
             if (playerMap != null)
             {
@@ -424,6 +425,20 @@ namespace quaviVia.Player
             }
         }
 
+        /// <summary>
+        /// Shows the detection the event holds: the face recognised, else the following distance.
+        /// </summary>
+        private void buttonDetection_Click(object sender, EventArgs e)
+        {
+            if (data == null || OnLaunchCustomImageFromOutside == null)
+            {
+                return;
+            }
+            Pause();
+            PlayerCustomImageType type = data.Header.FaceRecognitionTime != null ? PlayerCustomImageType.FaceRecognition : PlayerCustomImageType.Sdw;
+            OnLaunchCustomImageFromOutside(this, new PlayerCustomImageArgs(type, GetFrameImage(frame, 1280, 480)));
+        }
+
         private void listNotes_DoubleClick(object sender, EventArgs e)
         {
             PlayerNote note = listNotes.SelectedItem as PlayerNote;
@@ -484,6 +499,8 @@ namespace quaviVia.Player
             buttonEffects = AddButton(buttons, "Effects", buttonEffects_Click);
             buttonUnsharp = AddButton(buttons, "Sharpen", buttonUnsharp_Click);
             buttonZoom = AddButton(buttons, "Zoom", buttonZoom_Click);
+            buttonDetection = AddButton(buttons, "Detection", buttonDetection_Click);
+            buttonDetection.Enabled = false;
 
             Panel bar = new Panel();
             bar.Dock = DockStyle.Bottom;
