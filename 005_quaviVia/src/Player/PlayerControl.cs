@@ -1,7 +1,8 @@
 // Stand-in: the event player decoded video with native code (the 011 wrapper over absent C++),
 // which can't be had here. This plain WinForms control plays an event file's frames as read by
 // quaviVia.Events.Extractor, drawn with GDI+, second by second, and feeds the map, speed, g-force
-// and info controls; its buttons raise the export, e-mail, effects, sharpen, zoom and detection requests.
+// and info controls; its buttons raise the export, e-mail, effects, sharpen, zoom and detection
+// requests.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
