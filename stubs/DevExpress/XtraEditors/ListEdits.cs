@@ -35,6 +35,7 @@ namespace DevExpress.XtraEditors
       comboBox.SelectedIndexChanged += (s, e) =>
       {
         if (Updating) return;
+        if (Properties.ReadOnly) { OnPropertiesChanged(); return; }
         RowItem item = comboBox.SelectedItem as RowItem;
         InnerValueChanged(item == null ? null : RepositoryItemLookUpEditBase.GetRowValue(item.Row, Properties.ValueMember));
       };
@@ -118,7 +119,12 @@ namespace DevExpress.XtraEditors
     {
       comboBox = new ComboBox();
       HostInner(comboBox);
-      comboBox.SelectedIndexChanged += (s, e) => { if (!Updating && comboBox.SelectedIndex >= 0) InnerValueChanged(comboBox.SelectedItem); SelectedIndexChanged?.Invoke(this, e); };
+      comboBox.SelectedIndexChanged += (s, e) =>
+      {
+        if (Updating) return;
+        if (Properties.ReadOnly) { OnPropertiesChanged(); return; }
+        if (comboBox.SelectedIndex >= 0) InnerValueChanged(comboBox.SelectedItem);
+      };
       comboBox.TextChanged += (s, e) => { if (!Updating && comboBox.DropDownStyle == ComboBoxStyle.DropDown && comboBox.SelectedIndex < 0) InnerValueChanged(comboBox.Text); };
       Size = new Size(100, 20);
     }
@@ -135,6 +141,12 @@ namespace DevExpress.XtraEditors
     }
 
     public object SelectedItem { get { return comboBox.SelectedItem; } set { EditValue = value; } }
+
+    protected override void OnEditValueChanged()
+    {
+      base.OnEditValueChanged();
+      SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+    }
     public override string Text { get { return comboBox.Text; } set { EditValue = value; } }
     public void ShowPopup() { comboBox.DroppedDown = true; }
 
@@ -222,12 +234,13 @@ namespace DevExpress.XtraEditors
       OnPropertiesChanged();
     }
 
-    // Lays the buttons out in Properties.Columns columns (all in one row when 0).
+    // Lays the buttons out in Properties.Columns columns; with 0, as many rows as the height holds.
     void ArrangeButtons()
     {
       int count = panel.Controls.Count;
       if (count == 0) return;
-      int columns = Properties.Columns > 0 ? Properties.Columns : count;
+      int fittingRows = Math.Max(1, panel.ClientSize.Height / 22);
+      int columns = Properties.Columns > 0 ? Properties.Columns : (count + fittingRows - 1) / fittingRows;
       int rows = (count + columns - 1) / columns;
       int width = Math.Max(1, panel.ClientSize.Width / columns), height = Math.Max(20, panel.ClientSize.Height / rows);
       for (int i = 0; i < count; i++)

@@ -33,9 +33,10 @@ namespace DevExpress.XtraEditors
 
   public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
 
+  /// <summary>A control laying out tiles; ViewInfo holds what it shows (the items on screen).</summary>
   public interface ITileControl
   {
-    TileGroupCollection Groups { get; }
+    object ViewInfo { get; }
   }
 
   public interface ITileItem
@@ -79,19 +80,34 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
   }
 
-  /// <summary>A clickable tile.</summary>
+  public class TileItemFrameCollection : List<TileItemFrame>
+  {
+    readonly TileItem owner;
+    internal TileItemFrameCollection(TileItem owner) { this.owner = owner; }
+
+    /// <summary>Adds a frame; its elements repaint the tile when their text changes.</summary>
+    public new void Add(TileItemFrame frame)
+    {
+      foreach (TileItemElement element in frame.Elements) element.Owner = owner;
+      base.Add(frame);
+    }
+  }
+
+  /// <summary>A clickable tile; once its animation starts it shows its frames in turn.</summary>
   public class TileItem : Component, ITileItem
   {
     bool enabled = true, visible = true;
+    int frameIndex;
+    Timer frameTimer;
 
     public TileItem()
     {
       Elements = new TileItemElementCollection(this);
-      Frames = new List<TileItemFrame>();
+      Frames = new TileItemFrameCollection(this);
       AppearanceItem = new TileItemAppearances();
     }
 
-    internal TileGroup Group { get; set; }
+    public TileGroup Group { get; internal set; }
     internal TileControl Control { get { return Group == null ? null : Group.Control; } }
     internal Rectangle Bounds { get; set; }
 
@@ -103,7 +119,7 @@ namespace DevExpress.XtraEditors
     public object Tag { get; set; }
     public TileItemSize ItemSize { get; set; }
     public TileItemElementCollection Elements { get; private set; }
-    public List<TileItemFrame> Frames { get; private set; }
+    public TileItemFrameCollection Frames { get; private set; }
     public TileItemAppearances AppearanceItem { get; private set; }
     public TileItemContentAlignment TextAlignment { get; set; }
     public bool Checked { get; set; }
@@ -114,6 +130,40 @@ namespace DevExpress.XtraEditors
     {
       get { return Elements.Count > 0 ? Elements[0].Text : ""; }
       set { if (Elements.Count == 0) Elements.Add(new TileItemElement()); Elements[0].Text = value; }
+    }
+
+    /// <summary>The frame shown now (the first until the animation moves on).</summary>
+    public TileItemFrame CurrentFrame { get { return Frames.Count == 0 ? null : Frames[frameIndex % Frames.Count]; } }
+
+    /// <summary>Milliseconds each frame stays.</summary>
+    public int FrameAnimationInterval
+    {
+      get { return frameTimer == null ? 3000 : frameTimer.Interval; }
+      set { if (frameTimer == null) frameTimer = new Timer(); frameTimer.Interval = Math.Max(1, value); }
+    }
+
+    /// <summary>Starts showing the frames in turn.</summary>
+    public void StartAnimation()
+    {
+      if (Frames.Count == 0) return;
+      if (frameTimer == null) frameTimer = new Timer { Interval = 3000 };
+      frameTimer.Tick -= FrameTimer_Tick;
+      frameTimer.Tick += FrameTimer_Tick;
+      frameTimer.Start();
+    }
+
+    internal bool Animating { get { return frameTimer != null && frameTimer.Enabled; } }
+
+    void FrameTimer_Tick(object sender, EventArgs e)
+    {
+      frameIndex = (frameIndex + 1) % Math.Max(1, Frames.Count);
+      Invalidate();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && frameTimer != null) frameTimer.Dispose();
+      base.Dispose(disposing);
     }
 
     internal void Invalidate() { Control?.Invalidate(); }
@@ -134,7 +184,7 @@ namespace DevExpress.XtraEditors
   public class TileGroup : Component
   {
     public TileGroup() { Items = new TileItemCollection(this); }
-    internal TileControl Control { get; set; }
+    public TileControl Control { get; internal set; }
     public TileItemCollection Items { get; private set; }
     public string Name { get; set; }
     public string Text { get; set; }
@@ -157,13 +207,13 @@ namespace DevExpress.XtraEditors
   /// Tiles in groups, flowing in columns (horizontal orientation) or rows (vertical); a click selects the
   /// tile (AllowSelectedItem) and raises its ItemClick and the control's ItemClick.
   /// </summary>
-  public class TileControl : Control, ITileControl, ISupportInitialize
+  public class TileControl : Control, ISupportInitialize
   {
     TileItem selectedItem, hoverItem;
 
     public TileControl()
     {
-      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+      SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
       Groups = new TileGroupCollection(this);
       AppearanceItem = new TileItemAppearances();
       ItemSize = 120;
@@ -346,7 +396,12 @@ namespace DevExpress.XtraEditors
       using (Brush brush = new SolidBrush(back)) g.FillRectangle(brush, item.Bounds);
       Rectangle content = new Rectangle(item.Bounds.X + ItemPadding.Left, item.Bounds.Y + ItemPadding.Top,
         item.Bounds.Width - ItemPadding.Horizontal, item.Bounds.Height - ItemPadding.Vertical);
-      List<TileItemElement> elements = item.Elements.Count > 0 || item.Frames.Count == 0 ? item.Elements : item.Frames[0].Elements;
+      List<TileItemElement> elements = item.Animating || item.Elements.Count == 0 && item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
+      Region clip = g.Clip;
+      g.SetClip(item.Bounds);
+      Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
+      if (frameImage != null)
+        g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
       foreach (TileItemElement element in elements)
       {
         if (element.Image != null)
@@ -368,6 +423,7 @@ namespace DevExpress.XtraEditors
           using (Brush brush = new SolidBrush(fore)) g.DrawString(element.Text, font, brush, r);
         }
       }
+      g.Clip = clip;
       if (selected && !SelectionColor.IsEmpty)
         using (Pen pen = new Pen(SelectionColor, 3)) g.DrawRectangle(pen, item.Bounds.X + 1, item.Bounds.Y + 1, item.Bounds.Width - 3, item.Bounds.Height - 3);
     }

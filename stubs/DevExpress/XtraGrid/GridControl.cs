@@ -37,9 +37,7 @@ namespace DevExpress.XtraGrid
     public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, Columns.GridColumn showInGroupColumnFooter, string displayFormat)
       : base(summaryType, fieldName, displayFormat)
     {
-      ShowInGroupColumnFooter = showInGroupColumnFooter;
     }
-    public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
   }
 
   public class GridGroupSummaryItemCollection : List<GridSummaryItem>
@@ -92,12 +90,12 @@ namespace DevExpress.XtraGrid
     {
       Appearance = new AppearanceObject();
       Buttons = new NavigatorButtons();
-      CustomButtons = new List<object>();
+      CustomButtons = new List<XtraEditors.NavigatorCustomButton>();
       TextStringFormat = "Record {0} of {1}";
     }
     public AppearanceObject Appearance { get; private set; }
     public NavigatorButtons Buttons { get; private set; }
-    public List<object> CustomButtons { get; private set; }
+    public List<XtraEditors.NavigatorCustomButton> CustomButtons { get; private set; }
     public string TextStringFormat { get; set; }
   }
 
@@ -180,7 +178,14 @@ namespace DevExpress.XtraGrid
 
     void BoundList_ListChanged(object sender, ListChangedEventArgs e)
     {
-      if (initCount == 0 && mainView != null) mainView.RefreshData();
+      ColumnView view = mainView as ColumnView;
+      if (initCount == 0 && view != null) view.MarkDataChanged();
+    }
+
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      (mainView as ColumnView)?.EnsureData();
     }
 
     /// <summary>The list of rows the data source and data member give.</summary>
@@ -206,7 +211,6 @@ namespace DevExpress.XtraGrid
     public void EndUpdate() { mainView?.EndUpdate(); }
     public void BeginInit() { initCount++; }
     public void EndInit() { if (initCount > 0 && --initCount == 0) mainView?.OnDataSourceChanged(); }
-    public void ForceInitialize() { mainView?.RefreshData(); }
     public void RefreshDataSource() { mainView?.RefreshData(); }
 
     /// <summary>Writes the rows the main view shows, comma separated.</summary>

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.DataAnnotations;
 using telbeZo.DataSets;
 using System;
 using System.Collections.Generic;
@@ -26,7 +25,7 @@ namespace telbeZo.Models.Nomenclator
         {
             get
             {
-                if (nomenclatorType == NomenclatorType.Group)
+                if (nomenclatorType == NomenclatorType.Department)
                 {
                     return "Group/department";
                 }
@@ -42,7 +41,7 @@ namespace telbeZo.Models.Nomenclator
         {
             get
             {
-                if (nomenclatorType == NomenclatorType.Group)
+                if (nomenclatorType == NomenclatorType.Department)
                 {
                     return "Groups/departments";
                 }

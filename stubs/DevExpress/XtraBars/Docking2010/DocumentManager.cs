@@ -110,13 +110,14 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 namespace DevExpress.XtraBars.Docking2010.Views.Widget
 {
-  public enum LayoutMode { Table, TableLayout, Columns, FlowLayout, StackLayout }
-  public enum LengthUnitType { Star, Percent, Relative, Pixel, Pixels, Auto }
+  public enum LayoutMode { Table, TableLayout, Columns, Custom }
+  public enum LengthUnitType { Star, Percent, Relative, Pixel, Pixels, Absolute }
 
+  /// <summary>A row's or column's length: pixels, or a weight (an unset length weighs 100).</summary>
   public class Length
   {
     public LengthUnitType UnitType { get; set; } = LengthUnitType.Star;
-    public double UnitValue { get; set; } = 1;
+    public double UnitValue { get; set; } = 100;
   }
 
   /// <summary>A row or column of the widget table and its length.</summary>
@@ -156,6 +157,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
   public class Document : BaseDocument, ISupportInitialize
   {
     public Document() { Properties = new DocumentProperties(); }
+    public Document(IContainer container) : this() { container?.Add(this); }
 
     public DocumentProperties Properties { get; private set; }
     public int RowIndex { get; set; }
@@ -213,7 +215,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     public WidgetViewDocumentProperties DocumentProperties { get; private set; }
     public WidgetViewController Controller { get; private set; }
     public StackGroupRoot RootContainer { get; private set; }
-    public bool AllowDocumentStateChangeAnimation { get; set; }
+    public DefaultBoolean AllowDocumentStateChangeAnimation { get; set; }
 
     protected override BaseDocument CreateDocument()
     {
@@ -232,6 +234,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
       if (maximize) document.RaiseMaximized(); else document.RaiseRestored();
     }
 
+    static bool IsFixed(Length length)
+    {
+      return length.UnitType == LengthUnitType.Pixel || length.UnitType == LengthUnitType.Pixels || length.UnitType == LengthUnitType.Absolute;
+    }
+
     static int[] Share(IList<TableDefinition> definitions, int count, int total)
     {
       int[] lengths = new int[count];
@@ -240,15 +247,15 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
       for (int i = 0; i < count; i++)
       {
         Length length = i < definitions.Count ? definitions[i].Length : new Length();
-        if (length.UnitType == LengthUnitType.Pixel || length.UnitType == LengthUnitType.Pixels) { lengths[i] = (int)length.UnitValue; fixedTotal += lengths[i]; }
-        else weights += length.UnitValue > 0 ? length.UnitValue : 1;
+        if (IsFixed(length)) { lengths[i] = (int)length.UnitValue; fixedTotal += lengths[i]; }
+        else weights += length.UnitValue > 0 ? length.UnitValue : 100;
       }
       int spare = Math.Max(0, total - fixedTotal);
       for (int i = 0; i < count; i++)
       {
         Length length = i < definitions.Count ? definitions[i].Length : new Length();
-        if (length.UnitType != LengthUnitType.Pixel && length.UnitType != LengthUnitType.Pixels)
-          lengths[i] = (int)(spare * (length.UnitValue > 0 ? length.UnitValue : 1) / weights);
+        if (!IsFixed(length))
+          lengths[i] = (int)(spare * (length.UnitValue > 0 ? length.UnitValue : 100) / weights);
       }
       return lengths;
     }
