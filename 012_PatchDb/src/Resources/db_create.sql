@@ -62,29 +62,6 @@ GO
 -- ==== sync: 006 sync service ====
 -- (only helper 'sync' edits between this line and its end marker)
 
--- Settings of the sync service (Sync_Init reads its one row; NULL takes the service's default).
-CREATE TABLE sync_init (
-   LocationUid VARCHAR(64) NOT NULL PRIMARY KEY,
-   MySqlHost VARCHAR(255) NULL, MySqlPort INT NULL, MySqlUser VARCHAR(100) NULL, MySqlPassword VARCHAR(100) NULL,
-   MySqlDatabase VARCHAR(100) NULL, MySqlPooling TINYINT NULL, MySqlConnectWithoutSsl TINYINT NULL, MySqlEnableMonitor TINYINT NULL,
-   S3EventsBucket VARCHAR(255) NULL, S3EventsRegion VARCHAR(50) NULL, S3DownloadBucket VARCHAR(255) NULL, S3DownloadRegion VARCHAR(50) NULL,
-   S3UploadBucket VARCHAR(255) NULL, S3UploadRegion VARCHAR(50) NULL, S3AttachmentsBucket VARCHAR(255) NULL, S3AttachmentsRegion VARCHAR(50) NULL,
-   S3DownloadPointBucket VARCHAR(255) NULL, S3DownloadPointRegion VARCHAR(50) NULL, S3FaceRecognitionBucket VARCHAR(255) NULL, S3FaceRecognitionRegion VARCHAR(50) NULL,
-   FtpHostEvents VARCHAR(255) NULL, FtpUserEvents VARCHAR(100) NULL, FtpPasswordEvents VARCHAR(100) NULL,
-   FtpHostDownload VARCHAR(255) NULL, FtpUserDownload VARCHAR(100) NULL, FtpPasswordDownload VARCHAR(100) NULL,
-   FtpHostUpload VARCHAR(255) NULL, FtpUserUpload VARCHAR(100) NULL, FtpPasswordUpload VARCHAR(100) NULL,
-   FtpHostAttachments VARCHAR(255) NULL, FtpUserAttachments VARCHAR(100) NULL, FtpPasswordAttachments VARCHAR(100) NULL,
-   FtpHostDownloadPoint VARCHAR(255) NULL, FtpUserDownloadPoint VARCHAR(100) NULL, FtpPasswordDownloadPoint VARCHAR(100) NULL,
-   UseS3Event TINYINT NULL, UseS3Download TINYINT NULL, UseS3Upload TINYINT NULL, UseS3Attachments TINYINT NULL, UseS3DownloadPoint TINYINT NULL,
-   UploadDatabase TINYINT NULL, UploadAttachments TINYINT NULL, UseS3Http TINYINT NULL, FtpLocationID INT NULL,
-   IsDownloadPoint TINYINT NULL, EventsConnections INT NULL, DownloadPointConnections INT NULL, DownloadPointDeleteData TINYINT NULL,
-   TimerDataInterval INT NULL, TimerEventsInterval INT NULL, TimerBackupInterval INT NULL,
-   FlvImageWidth INT NULL, FlvImageHeight INT NULL, FlvQuality INT NULL,
-   ErrorLog TINYINT NULL, ErrorLogPath VARCHAR(500) NULL, DataPathCustom VARCHAR(500) NULL, RunAsDrivePad TINYINT NULL,
-   MapProvider INT NULL, ActivateFaceExtractEvents TINYINT NULL
-)
-GO
-
 -- Errors of the sync service.
 CREATE TABLE sync_errors (
    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -93,11 +70,79 @@ CREATE TABLE sync_errors (
 )
 GO
 
--- Sync_Init: the service's settings row.
+-- Sync_Init: the station's settings (the settings table, one value per SettingsType name) as the sync
+-- service reads them; no row when the station has no LocationUid.
 CREATE PROCEDURE Sync_Init()
 BEGIN
-   SELECT * FROM sync_init LIMIT 1;
+   SELECT MAX(IF(setting_name = 'LocationUid', setting_value, NULL)) AS LocationUid,
+          MAX(IF(setting_name = 'MySqlHost', setting_value, NULL)) AS MySqlHost,
+          MAX(IF(setting_name = 'MySqlPort', setting_value, NULL)) AS MySqlPort,
+          MAX(IF(setting_name = 'MySqlUser', setting_value, NULL)) AS MySqlUser,
+          MAX(IF(setting_name = 'MySqlPassword', setting_value, NULL)) AS MySqlPassword,
+          MAX(IF(setting_name = 'MySqlDatabase', setting_value, NULL)) AS MySqlDatabase,
+          MAX(IF(setting_name = 'MySqlPooling', setting_value, NULL)) AS MySqlPooling,
+          MAX(IF(setting_name = 'MySqlConnectWithoutSsl', setting_value, NULL)) AS MySqlConnectWithoutSsl,
+          MAX(IF(setting_name = 'MySqlEnableMonitor', setting_value, NULL)) AS MySqlEnableMonitor,
+          MAX(IF(setting_name = 'AmazonS3BucketEvents', setting_value, NULL)) AS S3EventsBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketEventsRegion', setting_value, NULL)) AS S3EventsRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketDownload', setting_value, NULL)) AS S3DownloadBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketDownloadRegion', setting_value, NULL)) AS S3DownloadRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketUploadDatabase', setting_value, NULL)) AS S3UploadBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketUploadDatabaseRegion', setting_value, NULL)) AS S3UploadRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketAttachments', setting_value, NULL)) AS S3AttachmentsBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketAttachmentsRegion', setting_value, NULL)) AS S3AttachmentsRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketDownloadPoint', setting_value, NULL)) AS S3DownloadPointBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketDownloadPointRegion', setting_value, NULL)) AS S3DownloadPointRegion,
+          MAX(IF(setting_name = 'AmazonS3BucketFaceRecognition', setting_value, NULL)) AS S3FaceRecognitionBucket,
+          MAX(IF(setting_name = 'AmazonS3BucketFaceRecognitionRegion', setting_value, NULL)) AS S3FaceRecognitionRegion,
+          MAX(IF(setting_name = 'FtpHostEvents', setting_value, NULL)) AS FtpHostEvents,
+          MAX(IF(setting_name = 'FtpUserEvents', setting_value, NULL)) AS FtpUserEvents,
+          MAX(IF(setting_name = 'FtpPasswordEvents', setting_value, NULL)) AS FtpPasswordEvents,
+          MAX(IF(setting_name = 'FtpHostDowload', setting_value, NULL)) AS FtpHostDownload,
+          MAX(IF(setting_name = 'FtpUserDownload', setting_value, NULL)) AS FtpUserDownload,
+          MAX(IF(setting_name = 'FtpPasswordDownload', setting_value, NULL)) AS FtpPasswordDownload,
+          MAX(IF(setting_name = 'FtpHostUploadDatabase', setting_value, NULL)) AS FtpHostUpload,
+          MAX(IF(setting_name = 'FtpUserUploadDatabase', setting_value, NULL)) AS FtpUserUpload,
+          MAX(IF(setting_name = 'FtpPasswordUploadDatabase', setting_value, NULL)) AS FtpPasswordUpload,
+          MAX(IF(setting_name = 'FtpHostAttachments', setting_value, NULL)) AS FtpHostAttachments,
+          MAX(IF(setting_name = 'FtpUserAttachments', setting_value, NULL)) AS FtpUserAttachments,
+          MAX(IF(setting_name = 'FtpPasswordAttachments', setting_value, NULL)) AS FtpPasswordAttachments,
+          MAX(IF(setting_name = 'FtpHostDowloadPoint', setting_value, NULL)) AS FtpHostDownloadPoint,
+          MAX(IF(setting_name = 'FtpUserDownloadPoint', setting_value, NULL)) AS FtpUserDownloadPoint,
+          MAX(IF(setting_name = 'FtpPasswordDownloadPoint', setting_value, NULL)) AS FtpPasswordDownloadPoint,
+          MAX(IF(setting_name = 'UseAmazonS3Events', setting_value, NULL)) AS UseS3Event,
+          MAX(IF(setting_name = 'UseAmazonS3Download', setting_value, NULL)) AS UseS3Download,
+          MAX(IF(setting_name = 'UseAmazonS3UploadDatabase', setting_value, NULL)) AS UseS3Upload,
+          MAX(IF(setting_name = 'UseAmazonS3Attachments', setting_value, NULL)) AS UseS3Attachments,
+          MAX(IF(setting_name = 'UseAmazonS3DownloadPoint', setting_value, NULL)) AS UseS3DownloadPoint,
+          MAX(IF(setting_name = 'UploadDatabase', setting_value, NULL)) AS UploadDatabase,
+          MAX(IF(setting_name = 'UploadAttachments', setting_value, NULL)) AS UploadAttachments,
+          MAX(IF(setting_name = 'UseAmazonS3Http', setting_value, NULL)) AS UseS3Http,
+          MAX(IF(setting_name = 'FtpLocationID', setting_value, NULL)) AS FtpLocationID,
+          MAX(IF(setting_name = 'IsDownloadPoint', setting_value, NULL)) AS IsDownloadPoint,
+          MAX(IF(setting_name = 'SyncEventsConnections', setting_value, NULL)) AS EventsConnections,
+          MAX(IF(setting_name = 'SyncDownloadPointConnections', setting_value, NULL)) AS DownloadPointConnections,
+          MAX(IF(setting_name = 'SyncDownloadPointDeleteData', setting_value, NULL)) AS DownloadPointDeleteData,
+          MAX(IF(setting_name = 'SyncTimerDataInterval', setting_value, NULL)) AS TimerDataInterval,
+          MAX(IF(setting_name = 'SyncTimerEventsInterval', setting_value, NULL)) AS TimerEventsInterval,
+          MAX(IF(setting_name = 'SyncTimerBackupInterval', setting_value, NULL)) AS TimerBackupInterval,
+          MAX(IF(setting_name = 'SyncFlvImageWidth', setting_value, NULL)) AS FlvImageWidth,
+          MAX(IF(setting_name = 'SyncFlvImageHeight', setting_value, NULL)) AS FlvImageHeight,
+          MAX(IF(setting_name = 'SyncFlvQuality', setting_value, NULL)) AS FlvQuality,
+          MAX(IF(setting_name = 'SyncErrorLog', setting_value, NULL)) AS ErrorLog,
+          MAX(IF(setting_name = 'SyncErrorLogPath', setting_value, NULL)) AS ErrorLogPath,
+          MAX(IF(setting_name = 'DataPathCustom', setting_value, NULL)) AS DataPathCustom,
+          MAX(IF(setting_name = 'RunAsDrivePad', setting_value, NULL)) AS RunAsDrivePad,
+          MAX(IF(setting_name = 'MapProvider', setting_value, NULL)) AS MapProvider,
+          MAX(IF(setting_name = 'ActivateFaceExtractEvents', setting_value, NULL)) AS ActivateFaceExtractEvents
+      FROM settings WHERE user_id = 0
+      HAVING LocationUid IS NOT NULL;
 END
+GO
+
+-- Sync_Location_Uid(): the station's location uid without dashes.
+CREATE FUNCTION Sync_Location_Uid() RETURNS VARCHAR(64) READS SQL DATA
+   RETURN (SELECT REPLACE(setting_value, '-', '') FROM settings WHERE setting_name = 'LocationUid' AND user_id = 0)
 GO
 
 -- Sync_Errors(error): keeps one error of the sync service.
@@ -107,8 +152,8 @@ BEGIN
 END
 GO
 
--- Sync_Settings_Update: the intervals, connections and storages the central server set. Each storage
--- comes as (useS3, bucket or FTP host, region or FTP user, FTP password).
+-- Sync_Settings_Update: the intervals, connections and storages the central server set, kept in the station's
+-- settings. Each storage comes as (useS3, bucket or FTP host, region or FTP user, FTP password).
 CREATE PROCEDURE Sync_Settings_Update(IN p_timer_data INT, IN p_timer_events INT, IN p_timer_backup INT, IN p_events_connections INT,
    IN p_flv_width INT, IN p_flv_height INT, IN p_flv_quality INT, IN p_download_point_connections INT,
    IN p_s3_events TINYINT, IN p_events1 VARCHAR(255), IN p_events2 VARCHAR(255), IN p_events3 VARCHAR(100),
@@ -117,29 +162,59 @@ CREATE PROCEDURE Sync_Settings_Update(IN p_timer_data INT, IN p_timer_events INT
    IN p_s3_upload TINYINT, IN p_upload1 VARCHAR(255), IN p_upload2 VARCHAR(255), IN p_upload3 VARCHAR(100),
    IN p_s3_download_point TINYINT, IN p_download_point1 VARCHAR(255), IN p_download_point2 VARCHAR(255), IN p_download_point3 VARCHAR(100))
 BEGIN
-   UPDATE sync_init SET TimerDataInterval = p_timer_data, TimerEventsInterval = p_timer_events, TimerBackupInterval = p_timer_backup,
-      EventsConnections = p_events_connections, FlvImageWidth = p_flv_width, FlvImageHeight = p_flv_height, FlvQuality = p_flv_quality,
-      DownloadPointConnections = p_download_point_connections,
-      UseS3Event = p_s3_events,
-      S3EventsBucket = IF(p_s3_events = 1, p_events1, S3EventsBucket), S3EventsRegion = IF(p_s3_events = 1, p_events2, S3EventsRegion),
-      FtpHostEvents = IF(p_s3_events = 1, FtpHostEvents, p_events1), FtpUserEvents = IF(p_s3_events = 1, FtpUserEvents, p_events2),
-      FtpPasswordEvents = IF(p_s3_events = 1, FtpPasswordEvents, p_events3),
-      UseS3Download = p_s3_download,
-      S3DownloadBucket = IF(p_s3_download = 1, p_download1, S3DownloadBucket), S3DownloadRegion = IF(p_s3_download = 1, p_download2, S3DownloadRegion),
-      FtpHostDownload = IF(p_s3_download = 1, FtpHostDownload, p_download1), FtpUserDownload = IF(p_s3_download = 1, FtpUserDownload, p_download2),
-      FtpPasswordDownload = IF(p_s3_download = 1, FtpPasswordDownload, p_download3),
-      UseS3Attachments = p_s3_attachments,
-      S3AttachmentsBucket = IF(p_s3_attachments = 1, p_attachments1, S3AttachmentsBucket), S3AttachmentsRegion = IF(p_s3_attachments = 1, p_attachments2, S3AttachmentsRegion),
-      FtpHostAttachments = IF(p_s3_attachments = 1, FtpHostAttachments, p_attachments1), FtpUserAttachments = IF(p_s3_attachments = 1, FtpUserAttachments, p_attachments2),
-      FtpPasswordAttachments = IF(p_s3_attachments = 1, FtpPasswordAttachments, p_attachments3),
-      UseS3Upload = p_s3_upload,
-      S3UploadBucket = IF(p_s3_upload = 1, p_upload1, S3UploadBucket), S3UploadRegion = IF(p_s3_upload = 1, p_upload2, S3UploadRegion),
-      FtpHostUpload = IF(p_s3_upload = 1, FtpHostUpload, p_upload1), FtpUserUpload = IF(p_s3_upload = 1, FtpUserUpload, p_upload2),
-      FtpPasswordUpload = IF(p_s3_upload = 1, FtpPasswordUpload, p_upload3),
-      UseS3DownloadPoint = p_s3_download_point,
-      S3DownloadPointBucket = IF(p_s3_download_point = 1, p_download_point1, S3DownloadPointBucket), S3DownloadPointRegion = IF(p_s3_download_point = 1, p_download_point2, S3DownloadPointRegion),
-      FtpHostDownloadPoint = IF(p_s3_download_point = 1, FtpHostDownloadPoint, p_download_point1), FtpUserDownloadPoint = IF(p_s3_download_point = 1, FtpUserDownloadPoint, p_download_point2),
-      FtpPasswordDownloadPoint = IF(p_s3_download_point = 1, FtpPasswordDownloadPoint, p_download_point3);
+   CALL Common_Settings_Insert('SyncTimerDataInterval', p_timer_data, NULL);
+   CALL Common_Settings_Insert('SyncTimerEventsInterval', p_timer_events, NULL);
+   CALL Common_Settings_Insert('SyncTimerBackupInterval', p_timer_backup, NULL);
+   CALL Common_Settings_Insert('SyncEventsConnections', p_events_connections, NULL);
+   CALL Common_Settings_Insert('SyncFlvImageWidth', p_flv_width, NULL);
+   CALL Common_Settings_Insert('SyncFlvImageHeight', p_flv_height, NULL);
+   CALL Common_Settings_Insert('SyncFlvQuality', p_flv_quality, NULL);
+   CALL Common_Settings_Insert('SyncDownloadPointConnections', p_download_point_connections, NULL);
+   CALL Common_Settings_Insert('UseAmazonS3Events', p_s3_events, NULL);
+   IF p_s3_events = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketEvents', p_events1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketEventsRegion', p_events2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostEvents', p_events1, NULL);
+      CALL Common_Settings_Insert('FtpUserEvents', p_events2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordEvents', p_events3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3Download', p_s3_download, NULL);
+   IF p_s3_download = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketDownload', p_download1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketDownloadRegion', p_download2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostDowload', p_download1, NULL);
+      CALL Common_Settings_Insert('FtpUserDownload', p_download2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordDownload', p_download3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3Attachments', p_s3_attachments, NULL);
+   IF p_s3_attachments = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketAttachments', p_attachments1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketAttachmentsRegion', p_attachments2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostAttachments', p_attachments1, NULL);
+      CALL Common_Settings_Insert('FtpUserAttachments', p_attachments2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordAttachments', p_attachments3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3UploadDatabase', p_s3_upload, NULL);
+   IF p_s3_upload = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketUploadDatabase', p_upload1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketUploadDatabaseRegion', p_upload2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostUploadDatabase', p_upload1, NULL);
+      CALL Common_Settings_Insert('FtpUserUploadDatabase', p_upload2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordUploadDatabase', p_upload3, NULL);
+   END IF;
+   CALL Common_Settings_Insert('UseAmazonS3DownloadPoint', p_s3_download_point, NULL);
+   IF p_s3_download_point = 1 THEN
+      CALL Common_Settings_Insert('AmazonS3BucketDownloadPoint', p_download_point1, NULL);
+      CALL Common_Settings_Insert('AmazonS3BucketDownloadPointRegion', p_download_point2, NULL);
+   ELSE
+      CALL Common_Settings_Insert('FtpHostDowloadPoint', p_download_point1, NULL);
+      CALL Common_Settings_Insert('FtpUserDownloadPoint', p_download_point2, NULL);
+      CALL Common_Settings_Insert('FtpPasswordDownloadPoint', p_download_point3, NULL);
+   END IF;
 END
 GO
 
@@ -195,7 +270,7 @@ BEGIN
    EXECUTE sync_stmt;
    DEALLOCATE PREPARE sync_stmt;
 
-   SELECT REPLACE(LocationUid, '-', '') INTO @sync_location FROM sync_init LIMIT 1;
+   SET @sync_location = Sync_Location_Uid();
    SET @sync_sql = CONCAT('SELECT ID, ? AS location_uid, ', v_columns, ' FROM `', p_table, '` WHERE sent = 0');
    PREPARE sync_stmt FROM @sync_sql;
    EXECUTE sync_stmt USING @sync_location;
@@ -238,18 +313,9 @@ BEGIN
 END
 GO
 
--- Sync_Terminal_Deadlock: the deadlock flag the sync service raised is lowered again at the next
--- backup cycle, the terminals service having had the cycle's time to see it.
-CREATE PROCEDURE Sync_Terminal_Deadlock()
-BEGIN
-   UPDATE settings SET setting_value = '0' WHERE setting_name = 'SyncDeadlock' AND user_id = 0 AND setting_value = '1';
-END
-GO
-
 -- Sync_Backup_Database: the rows kept for the weekly database copy.
 CREATE PROCEDURE Sync_Backup_Database()
 BEGIN
-   SELECT * FROM sync_init;
    SELECT * FROM settings;
    SELECT * FROM sync_vehicles;
    SELECT * FROM sync_users;
@@ -274,7 +340,7 @@ BEGIN
 END
 GO
 
--- Events sent by the events upload (EventsApi), with where they went.
+-- Events the events upload (EventsApi) sent to the events storage, with where they went.
 CREATE TABLE sync_events_uploads (
    event_id INT NOT NULL PRIMARY KEY,
    remote_path VARCHAR(1000) NOT NULL,
@@ -282,11 +348,13 @@ CREATE TABLE sync_events_uploads (
 )
 GO
 
--- Sync_Events_Api: the events whose file has not been uploaded yet.
+-- Sync_Events_Api: the events the terminals imported (events_x1, in the events folder under the device's
+-- serial number) whose file has not been uploaded yet.
 CREATE PROCEDURE Sync_Events_Api()
 BEGIN
-   SELECT e.ID, e.ID AS event_id, e.serial_number, e.event_filename FROM sync_events e
-      WHERE NOT EXISTS (SELECT 1 FROM sync_events_uploads u WHERE u.event_id = e.ID);
+   SELECT e.event_id AS ID, e.event_id, d.serial_number, e.file_name AS event_filename
+      FROM events_x1 e JOIN devices d ON d.device_id = e.device_id
+      WHERE NOT EXISTS (SELECT 1 FROM sync_events_uploads u WHERE u.event_id = e.event_id);
 END
 GO
 
@@ -313,25 +381,27 @@ BEGIN
 END
 GO
 
--- Which events the station uploads to the central server, as the central server set it.
-CREATE TABLE sync_upload_global_center_data (
-   LocationUid VARCHAR(64) NOT NULL PRIMARY KEY,
-   UploadDoor TINYINT NOT NULL, UploadShock TINYINT NOT NULL, UploadPowerOff TINYINT NOT NULL, UploadPanic TINYINT NOT NULL,
-   UploadWPanic TINYINT NOT NULL, UploadAlarm TINYINT NOT NULL, UploadPeriodic TINYINT NOT NULL, UploadSpeed TINYINT NOT NULL,
-   UploadSuperSpeed TINYINT NOT NULL, UploadTelematics TINYINT NOT NULL, UploadGpsData TINYINT NOT NULL, UploadGpsDataFrequency INT NOT NULL
-)
-GO
-
 -- Sync_Upload_Global_Center_Data(door, shock, powerOff, panic, wpanic, alarm, periodic, speed, superSpeed,
--- telematics, gpsData, gpsFrequency, database, attachments): the central server's upload switches.
+-- telematics, gpsData, gpsFrequency, database, attachments): the central server's upload switches, kept in the
+-- station's settings.
 CREATE PROCEDURE Sync_Upload_Global_Center_Data(IN p_door TINYINT, IN p_shock TINYINT, IN p_power_off TINYINT, IN p_panic TINYINT,
    IN p_wpanic TINYINT, IN p_alarm TINYINT, IN p_periodic TINYINT, IN p_speed TINYINT, IN p_super_speed TINYINT, IN p_telematics TINYINT,
    IN p_gps_data TINYINT, IN p_gps_frequency INT, IN p_database TINYINT, IN p_attachments TINYINT)
 BEGIN
-   REPLACE INTO sync_upload_global_center_data
-      SELECT LocationUid, p_door, p_shock, p_power_off, p_panic, p_wpanic, p_alarm, p_periodic, p_speed, p_super_speed, p_telematics,
-             p_gps_data, p_gps_frequency FROM sync_init;
-   UPDATE sync_init SET UploadDatabase = p_database, UploadAttachments = p_attachments;
+   CALL Common_Settings_Insert('UploadDoorEvents', p_door, NULL);
+   CALL Common_Settings_Insert('UploadShockEvents', p_shock, NULL);
+   CALL Common_Settings_Insert('UploadPowerOffEvents', p_power_off, NULL);
+   CALL Common_Settings_Insert('UploadPanicEvents', p_panic, NULL);
+   CALL Common_Settings_Insert('UploadWirePanicEvents', p_wpanic, NULL);
+   CALL Common_Settings_Insert('UploadAlarmEvents', p_alarm, NULL);
+   CALL Common_Settings_Insert('UploadPeriodicEvents', p_periodic, NULL);
+   CALL Common_Settings_Insert('UploadSpeedEvents', p_speed, NULL);
+   CALL Common_Settings_Insert('UploadSuperSpeedEvents', p_super_speed, NULL);
+   CALL Common_Settings_Insert('UploadTelematicsEvents', p_telematics, NULL);
+   CALL Common_Settings_Insert('UploadGpsFiles', p_gps_data, NULL);
+   CALL Common_Settings_Insert('UploadGpsListModuloN', p_gps_frequency, NULL);
+   CALL Common_Settings_Insert('UploadDatabase', p_database, NULL);
+   CALL Common_Settings_Insert('UploadAttachments', p_attachments, NULL);
 END
 GO
 CREATE TABLE `sync_locations` (
@@ -1194,31 +1264,30 @@ BEGIN
 END
 GO
 
--- Custom files received from the devices (in the custom files folder, under the device's serial number),
--- waiting to be uploaded.
+-- The custom files the terminals received (custom_files, written by Common_Custom_Files_Insert) as the sync
+-- sends them: the uid they get on the central server, and whether they were uploaded.
 CREATE TABLE sync_custom_files (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   ID INT NOT NULL PRIMARY KEY,
    uid VARCHAR(64) NOT NULL UNIQUE,
-   file_type_uid VARCHAR(64) NULL,
-   device_uid VARCHAR(64) NULL,
-   vehicle_uid VARCHAR(64) NULL,
-   driver_uid VARCHAR(64) NULL,
-   serial_number VARCHAR(100) NOT NULL,
-   file_name VARCHAR(255) NOT NULL,
-   record_date_local DATETIME NULL,
-   record_date DATETIME NULL,
-   download_date DATETIME NULL,
    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
--- Sync_Custom_Files: the custom files not uploaded yet.
+-- Sync_Custom_Files: the custom files not uploaded yet (in the custom files folder, under the device's serial number).
 CREATE PROCEDURE Sync_Custom_Files()
 BEGIN
-   SELECT f.ID, f.ID AS file_id, REPLACE(i.LocationUid, '-', '') AS location_uid, f.file_type_uid, f.uid AS file_uid, f.device_uid,
-          f.vehicle_uid, f.driver_uid, f.record_date_local, f.record_date, f.download_date, f.file_name, f.serial_number
-      FROM sync_custom_files f JOIN sync_init i
-      WHERE f.sent = 0;
+   INSERT IGNORE INTO sync_custom_files (ID, uid) SELECT custom_file_id, REPLACE(UUID(), '-', '') FROM custom_files;
+
+   SELECT s.ID, s.ID AS file_id, Sync_Location_Uid() AS location_uid, ft.uid AS file_type_uid, s.uid AS file_uid,
+          sd.uid AS device_uid, NULL AS vehicle_uid, NULL AS driver_uid, c.record_date_local, c.record_date, c.transfer_date AS download_date,
+          c.file_name, d.serial_number
+      FROM sync_custom_files s
+      JOIN custom_files c ON c.custom_file_id = s.ID
+      JOIN devices d ON d.device_id = c.device_id
+      LEFT JOIN custom_files_types t ON t.type_id = c.type_id
+      LEFT JOIN sync_custom_files_types ft ON ft.name = t.file_extension
+      LEFT JOIN sync_devices sd ON sd.serial_number = d.serial_number
+      WHERE s.sent = 0;
 END
 GO
 
@@ -1320,6 +1389,422 @@ BEGIN
       WHERE scheduler_id = p_scheduler_id AND event_id = p_event_id;
    UPDATE sync_users_faces_scheduler s SET finished = 1
       WHERE s.scheduler_id = p_scheduler_id AND NOT EXISTS (SELECT 1 FROM sync_users_faces_scheduler_events e WHERE e.scheduler_id = s.scheduler_id AND e.done = 0);
+END
+GO
+
+-- Users' faces the central server holds (their thumbnails are downloaded into the local faces folder).
+CREATE TABLE sync_users_faces (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   driver_uid VARCHAR(64) NULL,
+   category_uid VARCHAR(64) NULL,
+   thumbnail VARCHAR(255) NULL,
+   total_faces INT NULL,
+   min_quality INT NULL,
+   max_quality INT NULL,
+   history_log VARCHAR(200) NULL,
+   history_date DATETIME NULL,
+   sent TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+-- Sync_Users_Faces(xmlDelete, xmlSync): the faces the central server deleted or sent (UsersFaces, which no
+-- timer calls); returns their uids.
+CREATE PROCEDURE Sync_Users_Faces(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   CALL Sync_Apply('sync_users_faces', 'users_faces', p_xml_delete, p_xml_sync, '');
+END
+GO
+-- The configuration keys the central server set per device (uid: the device's uid).
+CREATE TABLE sync_devices_config_values (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL,
+   config_key VARCHAR(100) NOT NULL,
+   config_value VARCHAR(255) NULL,
+   UNIQUE (uid, config_key)
+)
+GO
+
+CREATE TABLE sync_devices_config_events_general (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   event_key INT NULL,
+   event_length INT NULL,
+   event_led TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_gforce (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   gforce_value DECIMAL(8,2) NULL,
+   gforce_value_sleep DECIMAL(8,2) NULL,
+   frontal_axis_enabled TINYINT NULL,
+   lateral_axis_enabled TINYINT NULL,
+   vertical_axis_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_periodic (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   periodic TINYINT NULL,
+   trigger_minutes INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_resolution (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   resolution_mode INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_speed (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   trigger_speed DECIMAL(8,2) NULL,
+   trigger_super_speed DECIMAL(8,2) NULL,
+   trigger_seconds INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sleep_mode (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   sleep_minutes INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sound (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   sound_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_inside_camera (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   camera_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_wifi_transfer_allow (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   event_key INT NULL,
+   allow_transfer TINYINT NULL,
+   delete_events_days INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_cont_recording (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   feature_enabled TINYINT NULL,
+   video_percentage INT NULL,
+   video_minutes INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_power_up (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   feature_enabled TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_driving_side (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   driving_side INT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_gforce_threshold (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   gforce_threshold_x DECIMAL(8,2) NULL,
+   gforce_threshold_y DECIMAL(8,2) NULL,
+   gforce_window_x DECIMAL(8,2) NULL,
+   gforce_window_y DECIMAL(8,2) NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_advanced_events (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   device_id INT NOT NULL,
+   trigger_face_rec_event TINYINT NULL,
+   trigger_covered_camera_event TINYINT NULL,
+   uploaded TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- Sync_Devices_Config(xmlDelete, xmlSync): the keys the central server sent are kept (table 0: the uid and key of each);
+-- then the devices with settings waiting to be sent (table 1) and those settings, one table per kind.
+CREATE PROCEDURE Sync_Devices_Config(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT 0;
+
+   CREATE TEMPORARY TABLE IF NOT EXISTS sync_config_applied (uid VARCHAR(64), config_key VARCHAR(100));
+   DELETE FROM sync_config_applied;
+
+   SET n = IFNULL(ExtractValue(p_xml_delete, 'count(/ROOT/devices_config)'), 0);
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_delete, CONCAT('/ROOT/devices_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_delete, CONCAT('/ROOT/devices_config[', i, ']/@config_key'));
+      DELETE FROM sync_devices_config_values WHERE uid = @sync_uid AND config_key = @sync_key;
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SET n = IFNULL(ExtractValue(p_xml_sync, 'count(/ROOT/devices_config)'), 0);
+   SET i = 1;
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_sync, CONCAT('/ROOT/devices_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_sync, CONCAT('/ROOT/devices_config[', i, ']/@config_key'));
+      INSERT INTO sync_devices_config_values (uid, config_key, config_value)
+         VALUES (@sync_uid, @sync_key, ExtractValue(p_xml_sync, CONCAT('/ROOT/devices_config[', i, ']/@config_value')))
+         ON DUPLICATE KEY UPDATE config_value = VALUES(config_value);
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SELECT uid, config_key FROM sync_config_applied;
+
+   SELECT DISTINCT device_id FROM (SELECT device_id FROM sync_devices_config_events_general WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_gforce WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_periodic WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_resolution WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_speed WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sleep_mode WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sound WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_inside_camera WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_wifi_transfer_allow WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_cont_recording WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_power_up WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_driving_side WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_gforce_threshold WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_advanced_events WHERE sent = 0) pending;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.event_key, t.event_length, t.event_led, t.uploaded
+      FROM sync_devices_config_events_general t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled, t.uploaded
+      FROM sync_devices_config_events_gforce t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes, t.uploaded
+      FROM sync_devices_config_events_periodic t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.resolution_mode, t.uploaded
+      FROM sync_devices_config_events_resolution t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds, t.uploaded
+      FROM sync_devices_config_events_speed t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.sleep_minutes, t.uploaded
+      FROM sync_devices_config_sleep_mode t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.sound_enabled, t.uploaded
+      FROM sync_devices_config_sound t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.camera_enabled, t.uploaded
+      FROM sync_devices_config_inside_camera t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.event_key, t.allow_transfer, t.delete_events_days, t.uploaded
+      FROM sync_devices_config_wifi_transfer_allow t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.feature_enabled, t.video_percentage, t.video_minutes, t.uploaded
+      FROM sync_devices_config_cont_recording t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.feature_enabled, t.uploaded
+      FROM sync_devices_config_power_up t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.driving_side, t.uploaded
+      FROM sync_devices_config_driving_side t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.gforce_threshold_x, t.gforce_threshold_y, t.gforce_window_x, t.gforce_window_y, t.uploaded
+      FROM sync_devices_config_gforce_threshold t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event, t.uploaded
+      FROM sync_devices_config_advanced_events t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+END
+GO
+
+-- The configuration keys the central server set per location (uid: the location's uid).
+CREATE TABLE sync_locations_config_values (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL,
+   config_key VARCHAR(100) NOT NULL,
+   config_value VARCHAR(255) NULL,
+   UNIQUE (uid, config_key)
+)
+GO
+
+CREATE TABLE sync_devices_config_events_general_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   event_key INT NULL,
+   event_length INT NULL,
+   event_led TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_gforce_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   gforce_value DECIMAL(8,2) NULL,
+   gforce_value_sleep DECIMAL(8,2) NULL,
+   frontal_axis_enabled TINYINT NULL,
+   lateral_axis_enabled TINYINT NULL,
+   vertical_axis_enabled TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_periodic_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   periodic TINYINT NULL,
+   trigger_minutes INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_resolution_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   resolution_mode INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_events_speed_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   trigger_enabled TINYINT NULL,
+   trigger_speed DECIMAL(8,2) NULL,
+   trigger_super_speed DECIMAL(8,2) NULL,
+   trigger_seconds INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sleep_mode_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   sleep_minutes INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_sound_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   sound_enabled TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_inside_camera_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   camera_enabled TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_wifi_transfer_allow_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   event_key INT NULL,
+   allow_transfer TINYINT NULL,
+   delete_events_days INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_cont_recording_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   feature_enabled TINYINT NULL,
+   video_percentage INT NULL,
+   video_minutes INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE sync_devices_config_advanced_events_all (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_id INT NOT NULL,
+   trigger_face_rec_event TINYINT NULL,
+   trigger_covered_camera_event TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- Sync_Locations_Devices_Config(xmlDelete, xmlSync): the keys the central server sent are kept (table 0: the uid and key of each);
+-- then the locations with settings waiting to be sent (table 1) and those settings, one table per kind.
+CREATE PROCEDURE Sync_Locations_Devices_Config(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT 0;
+
+   CREATE TEMPORARY TABLE IF NOT EXISTS sync_config_applied (uid VARCHAR(64), config_key VARCHAR(100));
+   DELETE FROM sync_config_applied;
+
+   SET n = IFNULL(ExtractValue(p_xml_delete, 'count(/ROOT/locations_config)'), 0);
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_delete, CONCAT('/ROOT/locations_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_delete, CONCAT('/ROOT/locations_config[', i, ']/@config_key'));
+      DELETE FROM sync_locations_config_values WHERE uid = @sync_uid AND config_key = @sync_key;
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SET n = IFNULL(ExtractValue(p_xml_sync, 'count(/ROOT/locations_config)'), 0);
+   SET i = 1;
+   WHILE i <= n DO
+      SET @sync_uid = ExtractValue(p_xml_sync, CONCAT('/ROOT/locations_config[', i, ']/@uid'));
+      SET @sync_key = ExtractValue(p_xml_sync, CONCAT('/ROOT/locations_config[', i, ']/@config_key'));
+      INSERT INTO sync_locations_config_values (uid, config_key, config_value)
+         VALUES (@sync_uid, @sync_key, ExtractValue(p_xml_sync, CONCAT('/ROOT/locations_config[', i, ']/@config_value')))
+         ON DUPLICATE KEY UPDATE config_value = VALUES(config_value);
+      INSERT INTO sync_config_applied VALUES (@sync_uid, @sync_key);
+      SET i = i + 1;
+   END WHILE;
+
+   SELECT uid, config_key FROM sync_config_applied;
+
+   SELECT DISTINCT location_id FROM (SELECT location_id FROM sync_devices_config_events_general_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_gforce_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_periodic_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_resolution_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_speed_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sleep_mode_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sound_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_inside_camera_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_wifi_transfer_allow_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_cont_recording_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_advanced_events_all WHERE sent = 0) pending;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.event_length, t.event_led
+      FROM sync_devices_config_events_general_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled
+      FROM sync_devices_config_events_gforce_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes
+      FROM sync_devices_config_events_periodic_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.resolution_mode
+      FROM sync_devices_config_events_resolution_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds
+      FROM sync_devices_config_events_speed_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sleep_minutes
+      FROM sync_devices_config_sleep_mode_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sound_enabled
+      FROM sync_devices_config_sound_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.camera_enabled
+      FROM sync_devices_config_inside_camera_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.allow_transfer, t.delete_events_days
+      FROM sync_devices_config_wifi_transfer_allow_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.feature_enabled, t.video_percentage, t.video_minutes
+      FROM sync_devices_config_cont_recording_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event
+      FROM sync_devices_config_advanced_events_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
 END
 GO
 -- An event deleted here is kept to be deleted on the central server.
