@@ -5,6 +5,7 @@
 // both.
 using System;
 using System.Collections.Generic;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using quaviVia.Biometrics.Faces;
 using quaviVia.Biometrics.FacesOld;
@@ -18,6 +19,8 @@ namespace quaviVia.DrivePad.Modules.FaceRecognition
     {
         #region Variables
         private StreamPlayerControl streamPlayerControl;
+        private string serverHost;
+        private int serverPort;
         private bool engineReady;
         private bool streaming;
         #endregion
@@ -34,9 +37,11 @@ namespace quaviVia.DrivePad.Modules.FaceRecognition
             : base(connectionManager)
         {
             this.FaceParams = faceParams;
-            // The face server (host, ports, company) matches the faces the stream gives; without a
-            // stream nothing reaches it.
+            // The face server matches the faces the stream gives; the admin port and the company are
+            // for its templates, which nothing sends without a stream.
             this.streamPlayerControl = streamPlayerControl;
+            this.serverHost = serverHost;
+            this.serverPort = serverPort;
         }
 
         /// <summary>
@@ -52,6 +57,30 @@ namespace quaviVia.DrivePad.Modules.FaceRecognition
                     OnError("Biometric engine not available", license.Error);
                 }
             }
+        }
+
+        /// <summary>
+        /// True when the face server answers on its port.
+        /// </summary>
+        public bool CheckServerConnection(out string error)
+        {
+            error = string.Empty;
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    if (client.ConnectAsync(serverHost, serverPort).Wait(ConnectTimeout))
+                    {
+                        return true;
+                    }
+                    error = "No answer from " + serverHost + ":" + serverPort;
+                }
+            }
+            catch (Exception ex)
+            {
+                error = ex.GetBaseException().Message;
+            }
+            return false;
         }
 
         /// <summary>
