@@ -26,8 +26,8 @@ namespace telbeZo.Main
         public static int LocationID;
         public static string LocationGuid = string.Empty;
         public static string LocationName = string.Empty;
-        public static double LocationLatitude;
-        public static double LocationLongitude;
+        public static double? LocationLatitude;
+        public static double? LocationLongitude;
 
         public static List<PermissionLocation> PermissionLocationList = new List<PermissionLocation>();
         public static List<PermissionDepartment> PermissionDepartmentList = new List<PermissionDepartment>();
@@ -170,8 +170,8 @@ namespace telbeZo.Main
             LocationID = 0;
             LocationGuid = string.Empty;
             LocationName = string.Empty;
-            LocationLatitude = 0;
-            LocationLongitude = 0;
+            LocationLatitude = null;
+            LocationLongitude = null;
             PermissionLocationList = new List<PermissionLocation>();
             PermissionDepartmentList = new List<PermissionDepartment>();
             GpsValidationList = new List<GpsTrackerValidation>();

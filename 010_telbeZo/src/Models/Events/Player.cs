@@ -17,6 +17,7 @@ using quaviVia.Settings;
 
 using telbeZo.Common;
 using telbeZo.Modules.Events.Export;
+using telbeZo.Modules.Events.Effects;
 
 using telbeZo.Modules.Terminal.BaseStation;
 using telbeZo.Models.Terminal.BaseStation;

@@ -33,7 +33,7 @@ namespace telbeZo.Modules.ImportViewer
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelBottom = new telbeZo.Modules.ImportViewer.PanelBottom();
+            this.panelBottom = new quaviVia.Controls.PanelBottom();
             this.gridControl = new quaviVia.DevExpressEx.GridControlEx();
             this.gridView = new quaviVia.DevExpressEx.GridViewEx();
             this.col_play = new quaviVia.DevExpressEx.GridColumnEx();

@@ -81,7 +81,7 @@ namespace telbeZo.Modules.ImportViewer
 
             // The wait form is shown and closed under the same item-type test. Both tests must
             // stay identical, or the form is left open or closed when it was never shown.
-            if(item.ItemType != ItemType.VideoEvent)
+            if(item.ItemType != ItemType.Event)
                 WaitManager.ShowForm();
 
             model.Play(item);
@@ -90,7 +90,7 @@ namespace telbeZo.Modules.ImportViewer
 
             this.RequestRestore();
 
-            if (item.ItemType != ItemType.VideoEvent)
+            if (item.ItemType != ItemType.Event)
                 WaitManager.CloseForm();
 
             isPlaying = false;

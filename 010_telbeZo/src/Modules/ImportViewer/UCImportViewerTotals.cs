@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using telbeZo.Common;
 using telbeZo.Models.ImportViewer;
+using telbeZo.Common.CustomInterval;
 using quaviVia.Settings;
 
 namespace telbeZo.Modules.ImportViewer

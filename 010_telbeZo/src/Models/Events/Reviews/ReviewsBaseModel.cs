@@ -177,7 +177,7 @@ namespace telbeZo.Models.Events.Reviews
             parms.Add(eventID);
 
             // EventStatus
-            parms.Add(EventLine.GetValue<int>("event_status", (int)EnumEventStatus.InReview).Value);
+            parms.Add(EventLine.GetValue<int>("event_status", (int)EventStatus.Viewed).Value);
 
             // Comments
             if (EventLine.GetText("comments").Trim() != String.Empty)
@@ -268,8 +268,8 @@ namespace telbeZo.Models.Events.Reviews
             {
                 // Only an event still InReview moves to Reviewed, so Incident and other statuses
                 // are kept.
-                if (EventLine.GetValue<int>("event_status", (int)EnumEventStatus.InReview).Value == (int)EnumEventStatus.InReview)
-                    EventLine["event_status"] = (int)EnumEventStatus.Reviewed;
+                if (EventLine.GetValue<int>("event_status", (int)EventStatus.Viewed).Value == (int)EventStatus.Viewed)
+                    EventLine["event_status"] = (int)EventStatus.Reviewed;
             }
         }
         #endregion
@@ -318,7 +318,7 @@ namespace telbeZo.Models.Events.Reviews
             if (EventLine == null)
                 return;
 
-            EventLine["event_status"] = (int)EnumEventStatus.Incident;
+            EventLine["event_status"] = (int)EventStatus.Incident;
         }
         #endregion
         #region FormatAfterLoad
@@ -328,12 +328,12 @@ namespace telbeZo.Models.Events.Reviews
                 return;
 
             // Get event status
-            switch (EventLine.GetValue<int>("event_status", (int)EnumEventStatus.NotReviewed).Value)
+            switch (EventLine.GetValue<int>("event_status", (int)EventStatus.NotViewed).Value)
             {
                 // Not reviewed and reviewing events are shown as in review once opened.
-                case (int)EnumEventStatus.Reviewing:
-                case (int)EnumEventStatus.NotReviewed:
-                    EventLine["event_status"] = (int)EnumEventStatus.InReview;
+                case (int)EventStatus.Viewed:
+                case (int)EventStatus.NotViewed:
+                    EventLine["event_status"] = (int)EventStatus.Viewed;
                     break;
             }
 

@@ -1431,7 +1431,7 @@ namespace telbeZo.Modules.Events.Base
             this.col_event_size = new quaviVia.DevExpressEx.GridColumnEx();
             this.col_history_log = new quaviVia.DevExpressEx.GridColumnEx();
             this.col_history_date = new quaviVia.DevExpressEx.GridColumnEx();
-            this.panelBottom = new telbeZo.Modules.Events.Base.PanelBottom();
+            this.panelBottom = new quaviVia.Controls.PanelBottom();
             this.layoutControlMain = new DevExpress.XtraLayout.LayoutControl();
             this.layoutControlGroupMain = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItemGrid = new DevExpress.XtraLayout.LayoutControlItem();
