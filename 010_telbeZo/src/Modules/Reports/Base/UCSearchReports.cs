@@ -163,7 +163,7 @@ namespace telbeZo.Modules.Reports.Base
       InitReportInterval(ReportIntervalType.Last);
       ShowReportInterval();
       HideReportStatus();
-      CommonEditors.Set_Languages(lookUpEdit_Language);
+      CommonEditors.Set_Languages(new DevExpress.XtraEditors.LookUpEdit[] { lookUpEdit_Language });
     }
     /*   M E T H O D S      S E C T I O N   */
     public SearchResult GetResult()
