@@ -1,10 +1,11 @@
 using System;
 using System.IO;
+using quaviVia.Settings;
 using Xunit;
 
 namespace Enterprise.Tests.Sync
 {
-    // The data timer's pass of cyneLio.Connector against the local and central databases.
+    // cyneLio.Connector's data pass against the local and central databases, and its events upload.
     [Collection("Sync service")]
     public class SyncDataTests
     {
@@ -30,21 +31,36 @@ namespace Enterprise.Tests.Sync
             Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")) == 1));
 
             Assert.Equal("CD-456", SyncDb.Central("SELECT plate FROM vehicles WHERE uid = :p0", uid));
-            Assert.Equal("0a1b2c3d4e5f60718293a4b5c6d7e8f9", SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));
+            Assert.Equal(SyncDb.Location, SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));
+        }
+
+        [Fact]
+        public void EventImportedByTheTerminalsIsUploadedToTheEventsStorage()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS);
+            string name = "X1A000000066_" + SyncDb.NewUid() + ".2";
+            SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "X1A000000066", Path.DirectorySeparatorChar + name, "event");
+            SyncDb.Local("INSERT IGNORE INTO devices (serial_number) VALUES ('X1A000000066')");
+            SyncDb.Local("INSERT INTO events_x1 (device_id, file_name) SELECT device_id, '" + name + "' FROM devices WHERE serial_number = 'X1A000000066'");
+            string id = SyncDb.Local("SELECT event_id FROM events_x1 WHERE file_name = '" + name + "'").ToString();
+
+            Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT remote_path FROM sync_events_uploads WHERE event_id = " + id) != null));
+
+            Assert.Equal("event", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS, "0/X1A000000066/" + name));
         }
 
         [Fact]
         public void UnreachableCentralServerIsWrittenToSyncErrorsAndLogFile()
         {
             int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
-            SyncDb.Local("UPDATE sync_init SET MySqlDatabase = 'brivedor_missing'");
+            SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', 'brivedor_missing', NULL)");
             try
             {
                 Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_errors WHERE ID > " + lastError)) > 0));
             }
             finally
             {
-                SyncDb.Local("UPDATE sync_init SET MySqlDatabase = NULL");
+                SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', '" + GlobalSettings.C_DEFAULT_MYSQL_DATABASE + "', NULL)");
             }
 
             string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " ORDER BY ID LIMIT 1");

@@ -12,19 +12,17 @@ using quaviVia.PlayerDvr;
 
 using quaviVia.Player.Notes;
 using quaviVia.Player.Effects;
-using quaviVia.Player.Graphics;
 
 using quaviVia.Settings;
 
 using telbeZo.Common;
 using telbeZo.Modules.Events.Export;
+using telbeZo.Modules.Events.Effects;
 
 using telbeZo.Modules.Terminal.BaseStation;
 using telbeZo.Models.Terminal.BaseStation;
 
-using telbeZo.Modules.Events.Effects;
 
-using quaviVia.Player.Statistics;
 using quaviVia.PlayerGps;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
