@@ -9,10 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
-// libgdiplus under Mono is not safe for GDI+ calls from several threads at once (a window test beside
-// another GDI+ test crashed the test host): the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Enterprise.Tests.DevExpressGrid
 {
     public class GridViewTests
