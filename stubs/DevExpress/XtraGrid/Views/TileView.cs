@@ -137,6 +137,7 @@ namespace DevExpress.XtraGrid.Views.Tile
   public class TileView : ColumnView, System.ComponentModel.ISupportInitialize
   {
     TileDisplay display;
+    readonly Dictionary<int, TileViewItem> items = new Dictionary<int, TileViewItem>(); // tiles made, by row handle
 
     public TileView()
     {
@@ -180,14 +181,22 @@ namespace DevExpress.XtraGrid.Views.Tile
       }
     }
 
-    internal override void OnRowsChanged() { display?.LayoutTiles(); }
-    internal override void OnColumnsChanged() { display?.Invalidate(); }
+    internal override void OnRowsChanged() { items.Clear(); display?.LayoutTiles(); }
+    internal override void OnColumnsChanged() { items.Clear(); display?.Invalidate(); }
     internal override void OnFocusedRowChangedCore() { display?.ShowFocus(); }
     internal override void OnSelectionChangedCore() { display?.Invalidate(); }
-    public override void RefreshRow(int rowHandle) { display?.Invalidate(); }
+    public override void RefreshRow(int rowHandle) { items.Remove(rowHandle); display?.Invalidate(); }
 
-    /// <summary>The tile of a row: the template's elements with the row's values, then ItemCustomize.</summary>
+    /// <summary>The tile of a row, made once until its row is refreshed.</summary>
     internal TileViewItem CreateItem(int rowHandle)
+    {
+      TileViewItem item;
+      if (!items.TryGetValue(rowHandle, out item)) items[rowHandle] = item = MakeItem(rowHandle);
+      return item;
+    }
+
+    /// <summary>The template's elements with the row's values, then ItemCustomize.</summary>
+    TileViewItem MakeItem(int rowHandle)
     {
       TileViewItem item = new TileViewItem(rowHandle, TileTemplate.Select(e => e.Clone()));
       foreach (TileViewItemElement element in item.Elements)
