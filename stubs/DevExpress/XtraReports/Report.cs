@@ -586,7 +586,7 @@ namespace DevExpress.XtraReports.UI
       finally { report.ActiveRenderer = previous; }
     }
 
-    /// <summary>The report laid out into pages, page header and footer on each.</summary>
+    /// <summary>The report laid out into pages: margin bands, page header and footer on each.</summary>
     public List<ReportPage> BuildPages()
     {
       XtraReport report = (XtraReport)this.report;
@@ -604,6 +604,9 @@ namespace DevExpress.XtraReports.UI
       {
         page = new ReportPage(pages.Count, pageSize);
         pages.Add(page);
+        List<ReportPageItem> marginItems = new List<ReportPageItem>();
+        ActivateAndRender(FindBand<TopMarginBand>(), marginItems, margins.Left, 0, out float marginHeight);
+        page.Items.AddRange(marginItems);
         y = contentTop;
         List<ReportPageItem> headerItems = new List<ReportPageItem>();
         ActivateAndRender(pageHeader, headerItems, margins.Left, y, out float height);
@@ -642,6 +645,7 @@ namespace DevExpress.XtraReports.UI
       {
         List<ReportPageItem> footerItems = new List<ReportPageItem>();
         ActivateAndRender(pageFooter, footerItems, margins.Left, pageSize.Height - margins.Bottom - footerHeight, out float height);
+        ActivateAndRender(FindBand<BottomMarginBand>(), footerItems, margins.Left, pageSize.Height - margins.Bottom, out height);
         each.Items.AddRange(footerItems);
         foreach (ReportPageItem item in each.Items.ToList())
         {
