@@ -10,7 +10,7 @@ namespace telbeZo.Models.Settings
         /// Procedure parameters go in a fixed order: setting name, then user ID or DBNull. The enum
         /// member name is used as the key.
         /// </summary>
-        public static Object GetSettings(SettingsType settingsType, bool applyToUser)
+        public static Object GetSettings(SettingsType settingsType, bool applyToUser = false)
         {
             var DbList = new List<object>();
             DbList.Add(settingsType.ToString());
@@ -27,7 +27,7 @@ namespace telbeZo.Models.Settings
         /// Parameter order is name, value, then user ID. With applyToUser false, DBNull is sent in
         /// place of the user.
         /// </summary>
-        public static Boolean UpdateSettings(SettingsType settingsType, String settingsValue, bool applyToUser)
+        public static Boolean UpdateSettings(SettingsType settingsType, String settingsValue, bool applyToUser = false)
         {
             var DbList = new List<object>();
             DbList.Add(settingsType.ToString());

@@ -1,6 +1,7 @@
 using quaviVia.Settings;
 
 using telbeZo.DataSets;
+using telbeZo.Models.Transfers.InternalLogs;
 using telbeZo.Models.Transfers.Print;
 using telbeZo.Models.Transfers.TransferActivities;
 using telbeZo.Modules.Transfers;

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using telbeZo.Models.Transfers;
 using telbeZo.Common;
+using telbeZo.Common.CustomInterval;
 using quaviVia.Settings;
 using System.Windows.Forms;
 
@@ -37,7 +38,7 @@ namespace telbeZo.Modules.Transfers
 
         /// <summary>
         /// Reads the model, so it must be set after ModelAdded. When a fleet is selected, the count
-        /// texts are blanked. Any type other than COMP is labelled Devices.
+        /// texts are blanked. Any type other than Vehicles is labelled Devices.
         /// </summary>
         internal FleetType fleetType
         {
@@ -53,7 +54,7 @@ namespace telbeZo.Modules.Transfers
                 }
                 else
                 {
-                    string typeName = (value == FleetType.COMP) ? "Vehicles" : "Devices";
+                    string typeName = (value == FleetType.Vehicles) ? "Vehicles" : "Devices";
                     this.groupControlSearch.Text = typeName + " with transfers";
                 }
             }

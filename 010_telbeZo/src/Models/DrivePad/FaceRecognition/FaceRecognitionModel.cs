@@ -1,6 +1,7 @@
 using quaviVia;
 using quaviVia.Biometrics.Faces;
 using quaviVia.DrivePad.Connection;
+using quaviVia.DrivePad.Modules.FaceRecognition;
 using quaviVia.DrivePad.Modules.Stream;
 using quaviVia.ExternalComponents;
 using telbeZo.Models.DrivePad.Base;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using quaviVia.Settings;
 using telbeZo.Common;
+using telbeZo.Common.CustomInterval;
 using telbeZo.Models.Gps.Dashboard;
 
 namespace telbeZo.Modules.Gps.Dashboard

@@ -2,6 +2,7 @@ using System.Data;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 
+using telbeZo.Models.Transfers.InternalLogs;
 using quaviVia;
 using quaviVia.Settings;
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using DevExpress.Utils.Win;
 using quaviVia.Settings;
+using telbeZo.Modules.Settings.Brivedor.Services;
 
 namespace telbeZo.Models.Settings.Brivedor.Services
 {
