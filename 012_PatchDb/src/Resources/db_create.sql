@@ -3114,3 +3114,387 @@ GO
 
 -- ==== end scr1 ====
 -- ----------------------------------------------------------------------------------------------------
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== scr2: 010 fleet/settings ====
+-- (only helper 'scr2' edits between this line and its end marker)
+
+-- scr2: the transfers screen (telbeZo TransferModel through DbTransfer). A fleet type's view returns
+-- two result sets, Entities then TransferLogs: the vehicles (devices) with connections ended in
+-- [p_start, p_end] the user may see, and their connections (only the last one of each with its
+-- number of earlier ones unless p_show_all). The Entities columns are those of the logs, taken from
+-- the entity's last connection; the desktop copies the last log over them again.
+
+CREATE PROCEDURE CC_Transfer_Vehicles_View(IN p_user_id INT, IN p_fleet_id INT, IN p_start DATETIME, IN p_end DATETIME, IN p_show_all TINYINT)
+BEGIN
+   SELECT * FROM (
+   SELECT tl.vehicle_id AS entity_id, tl.serial_number AS serial_number, v.vehicle_name AS vehicle_name, l.location_name AS location_name,
+             COUNT(*) OVER (PARTITION BY tl.vehicle_id) - 1 AS previous_connections,
+             ROW_NUMBER() OVER (PARTITION BY tl.vehicle_id ORDER BY tl.end_date DESC, tl.transfer_log_id DESC) AS log_order,
+             tl.transfer_log_id AS connection_id,
+             r.router_name AS router_name,
+             tl.start_date AS start_date,
+             tl.end_date AS end_date,
+             CAST(NULL AS CHAR(20)) AS `interval`,
+             (tl.router_id IS NOT NULL) AS is_wifi_connection,
+             tl.transfer_state AS connection_status,
+             (tl.total_events IS NOT NULL) AS found_events,
+             tl.total_events AS total_events,
+             tl.total_events_transferred AS transferred_events,
+             GREATEST(IFNULL(tl.total_events, 0) - IFNULL(tl.total_events_transferred, 0) - IFNULL(tl.total_bad_events, 0) - IFNULL(tl.total_skipped_events, 0), 0) AS pending_events,
+             tl.total_bad_events AS bad_events,
+             tl.total_skipped_events AS skipped_events,
+             tl.total_events_without_gps AS events_without_gps,
+             (tl.total_shock_events IS NOT NULL) AS found_events_details,
+             tl.total_shock_events AS shock_events,
+             tl.total_shock_events_downloaded AS shock_events_transferred,
+             tl.total_door_events AS door_events,
+             tl.total_door_events_downloaded AS door_events_transferred,
+             tl.total_door_events_skipped AS door_events_skipped,
+             tl.total_door_events_deleted AS door_events_deleted,
+             tl.total_panic_events AS panic_events,
+             tl.total_panic_events_downloaded AS panic_events_transferred,
+             tl.total_panic_events_skipped AS panic_events_skipped,
+             tl.total_panic_events_deleted AS panic_events_deleted,
+             tl.total_alarm_events AS alarm_events,
+             tl.total_alarm_events_downloaded AS alarm_events_transferred,
+             tl.total_alarm_events_skipped AS alarm_events_skipped,
+             tl.total_alarm_events_deleted AS alarm_events_deleted,
+             tl.total_wire_panic_events AS wire_panic_events,
+             tl.total_wire_panic_events_downloaded AS wire_panic_events_transferred,
+             tl.total_periodic_events AS periodic_events,
+             tl.total_periodic_events_downloaded AS periodic_events_transferred,
+             tl.total_speed_events AS speed_events,
+             tl.total_speed_events_downloaded AS speed_events_transferred,
+             tl.total_super_speed_events AS super_speed_events,
+             tl.total_super_speed_events_downloaded AS super_speed_events_transferred,
+             tl.total_continuous_events AS continous_events,
+             tl.total_continuous_events_downloaded AS continous_events_transferred,
+             tl.total_telematics_events AS telematics_events,
+             tl.total_telematics_events_downloaded AS telematics_events_transferred,
+             tl.total_sdw_events AS sdw_events,
+             tl.total_sdw_events_downloaded AS sdw_events_transferred,
+             tl.total_face_unrecognized_events AS face_unrecognized_events,
+             tl.total_face_unrecognized_events_downloaded AS face_unrecognized_events_transferred,
+             tl.total_face_recognized_events AS face_recognized_events,
+             tl.total_face_recognized_events_downloaded AS face_recognized_events_transferred,
+             tl.total_distractions_events AS distractions_events,
+             tl.total_distractions_events_downloaded AS distractions_events_transferred,
+             tl.total_covered_camera_events AS covered_camera_events,
+             tl.total_covered_camera_events_downloaded AS covered_camera_events_transferred,
+             tl.total_seatbelt_events AS seatbelt_events,
+             tl.total_seatbelt_events_downloaded AS seatbelt_events_transferred,
+             (tl.gps_file IS NOT NULL) AS found_gps,
+             tl.gps_start_date AS gps_start_date,
+             tl.gps_end_date AS gps_end_date,
+             tl.gps_good_coordinates AS total_good_coordinates,
+             tl.gps_bad_coordinates AS total_bad_coordinates,
+             (tl.max_rate_transfer IS NOT NULL) AS found_other_info,
+             tl.max_rate_transfer AS max_rate,
+             tl.min_rate_transfer AS min_rate,
+             tl.avg_rate_transfer AS avg_rate,
+             tl.total_bytes_before_transfer AS total_bytes_before_transfer,
+             tl.total_bytes_after_transfer AS total_bytes_after_transfer,
+             (tl.network_status_signal_quality IS NOT NULL OR tl.network_status_signal_level IS NOT NULL) AS found_network_status,
+             CAST(NULL AS CHAR(30)) AS signal_strength,
+             tl.network_status_signal_quality AS signal_quality,
+             tl.network_status_signal_level AS signal_level,
+             tl.network_status_noise AS signal_noise,
+             tl.network_status_frequency AS signal_frequency,
+             tl.network_status_total_networks AS total_networks,
+             tl.network_status_ssid AS ssid,
+             tl.networkstatus_flags AS network_flags
+         FROM transfer_logs tl
+         JOIN vehicles v ON v.vehicle_id = tl.vehicle_id
+         LEFT JOIN routers r ON r.router_id = tl.router_id
+         LEFT JOIN locations l ON l.location_id = v.location_id
+         WHERE tl.end_date BETWEEN p_start AND p_end
+           AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+           AND (p_fleet_id IS NULL OR tl.vehicle_id = p_fleet_id)
+   ) logs WHERE log_order = 1 ORDER BY end_date DESC;
+   SELECT * FROM (
+   SELECT tl.vehicle_id AS entity_id, tl.serial_number AS serial_number, v.vehicle_name AS vehicle_name, l.location_name AS location_name,
+             COUNT(*) OVER (PARTITION BY tl.vehicle_id) - 1 AS previous_connections,
+             ROW_NUMBER() OVER (PARTITION BY tl.vehicle_id ORDER BY tl.end_date DESC, tl.transfer_log_id DESC) AS log_order,
+             tl.transfer_log_id AS connection_id,
+             r.router_name AS router_name,
+             tl.start_date AS start_date,
+             tl.end_date AS end_date,
+             CAST(NULL AS CHAR(20)) AS `interval`,
+             (tl.router_id IS NOT NULL) AS is_wifi_connection,
+             tl.transfer_state AS connection_status,
+             (tl.total_events IS NOT NULL) AS found_events,
+             tl.total_events AS total_events,
+             tl.total_events_transferred AS transferred_events,
+             GREATEST(IFNULL(tl.total_events, 0) - IFNULL(tl.total_events_transferred, 0) - IFNULL(tl.total_bad_events, 0) - IFNULL(tl.total_skipped_events, 0), 0) AS pending_events,
+             tl.total_bad_events AS bad_events,
+             tl.total_skipped_events AS skipped_events,
+             tl.total_events_without_gps AS events_without_gps,
+             (tl.total_shock_events IS NOT NULL) AS found_events_details,
+             tl.total_shock_events AS shock_events,
+             tl.total_shock_events_downloaded AS shock_events_transferred,
+             tl.total_door_events AS door_events,
+             tl.total_door_events_downloaded AS door_events_transferred,
+             tl.total_door_events_skipped AS door_events_skipped,
+             tl.total_door_events_deleted AS door_events_deleted,
+             tl.total_panic_events AS panic_events,
+             tl.total_panic_events_downloaded AS panic_events_transferred,
+             tl.total_panic_events_skipped AS panic_events_skipped,
+             tl.total_panic_events_deleted AS panic_events_deleted,
+             tl.total_alarm_events AS alarm_events,
+             tl.total_alarm_events_downloaded AS alarm_events_transferred,
+             tl.total_alarm_events_skipped AS alarm_events_skipped,
+             tl.total_alarm_events_deleted AS alarm_events_deleted,
+             tl.total_wire_panic_events AS wire_panic_events,
+             tl.total_wire_panic_events_downloaded AS wire_panic_events_transferred,
+             tl.total_periodic_events AS periodic_events,
+             tl.total_periodic_events_downloaded AS periodic_events_transferred,
+             tl.total_speed_events AS speed_events,
+             tl.total_speed_events_downloaded AS speed_events_transferred,
+             tl.total_super_speed_events AS super_speed_events,
+             tl.total_super_speed_events_downloaded AS super_speed_events_transferred,
+             tl.total_continuous_events AS continous_events,
+             tl.total_continuous_events_downloaded AS continous_events_transferred,
+             tl.total_telematics_events AS telematics_events,
+             tl.total_telematics_events_downloaded AS telematics_events_transferred,
+             tl.total_sdw_events AS sdw_events,
+             tl.total_sdw_events_downloaded AS sdw_events_transferred,
+             tl.total_face_unrecognized_events AS face_unrecognized_events,
+             tl.total_face_unrecognized_events_downloaded AS face_unrecognized_events_transferred,
+             tl.total_face_recognized_events AS face_recognized_events,
+             tl.total_face_recognized_events_downloaded AS face_recognized_events_transferred,
+             tl.total_distractions_events AS distractions_events,
+             tl.total_distractions_events_downloaded AS distractions_events_transferred,
+             tl.total_covered_camera_events AS covered_camera_events,
+             tl.total_covered_camera_events_downloaded AS covered_camera_events_transferred,
+             tl.total_seatbelt_events AS seatbelt_events,
+             tl.total_seatbelt_events_downloaded AS seatbelt_events_transferred,
+             (tl.gps_file IS NOT NULL) AS found_gps,
+             tl.gps_start_date AS gps_start_date,
+             tl.gps_end_date AS gps_end_date,
+             tl.gps_good_coordinates AS total_good_coordinates,
+             tl.gps_bad_coordinates AS total_bad_coordinates,
+             (tl.max_rate_transfer IS NOT NULL) AS found_other_info,
+             tl.max_rate_transfer AS max_rate,
+             tl.min_rate_transfer AS min_rate,
+             tl.avg_rate_transfer AS avg_rate,
+             tl.total_bytes_before_transfer AS total_bytes_before_transfer,
+             tl.total_bytes_after_transfer AS total_bytes_after_transfer,
+             (tl.network_status_signal_quality IS NOT NULL OR tl.network_status_signal_level IS NOT NULL) AS found_network_status,
+             CAST(NULL AS CHAR(30)) AS signal_strength,
+             tl.network_status_signal_quality AS signal_quality,
+             tl.network_status_signal_level AS signal_level,
+             tl.network_status_noise AS signal_noise,
+             tl.network_status_frequency AS signal_frequency,
+             tl.network_status_total_networks AS total_networks,
+             tl.network_status_ssid AS ssid,
+             tl.networkstatus_flags AS network_flags
+         FROM transfer_logs tl
+         JOIN vehicles v ON v.vehicle_id = tl.vehicle_id
+         LEFT JOIN routers r ON r.router_id = tl.router_id
+         LEFT JOIN locations l ON l.location_id = v.location_id
+         WHERE tl.end_date BETWEEN p_start AND p_end
+           AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+           AND (p_fleet_id IS NULL OR tl.vehicle_id = p_fleet_id)
+   ) logs WHERE p_show_all OR log_order = 1 ORDER BY end_date DESC;
+END
+GO
+
+CREATE PROCEDURE CC_Transfer_Vehicles_Totals(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT COUNT(DISTINCT tl.vehicle_id)
+      FROM transfer_logs tl
+      JOIN vehicles v ON v.vehicle_id = tl.vehicle_id
+      WHERE tl.end_date BETWEEN p_start AND p_end
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id));
+END
+GO
+
+CREATE PROCEDURE CC_Transfer_Devices_View(IN p_user_id INT, IN p_fleet_id INT, IN p_start DATETIME, IN p_end DATETIME, IN p_show_all TINYINT)
+BEGIN
+   SELECT * FROM (
+   SELECT d.device_id AS entity_id, tl.serial_number AS serial_number, v.vehicle_name AS vehicle_name, l.location_name AS location_name,
+             COUNT(*) OVER (PARTITION BY d.device_id) - 1 AS previous_connections,
+             ROW_NUMBER() OVER (PARTITION BY d.device_id ORDER BY tl.end_date DESC, tl.transfer_log_id DESC) AS log_order,
+             tl.transfer_log_id AS connection_id,
+             r.router_name AS router_name,
+             tl.start_date AS start_date,
+             tl.end_date AS end_date,
+             CAST(NULL AS CHAR(20)) AS `interval`,
+             (tl.router_id IS NOT NULL) AS is_wifi_connection,
+             tl.transfer_state AS connection_status,
+             (tl.total_events IS NOT NULL) AS found_events,
+             tl.total_events AS total_events,
+             tl.total_events_transferred AS transferred_events,
+             GREATEST(IFNULL(tl.total_events, 0) - IFNULL(tl.total_events_transferred, 0) - IFNULL(tl.total_bad_events, 0) - IFNULL(tl.total_skipped_events, 0), 0) AS pending_events,
+             tl.total_bad_events AS bad_events,
+             tl.total_skipped_events AS skipped_events,
+             tl.total_events_without_gps AS events_without_gps,
+             (tl.total_shock_events IS NOT NULL) AS found_events_details,
+             tl.total_shock_events AS shock_events,
+             tl.total_shock_events_downloaded AS shock_events_transferred,
+             tl.total_door_events AS door_events,
+             tl.total_door_events_downloaded AS door_events_transferred,
+             tl.total_door_events_skipped AS door_events_skipped,
+             tl.total_door_events_deleted AS door_events_deleted,
+             tl.total_panic_events AS panic_events,
+             tl.total_panic_events_downloaded AS panic_events_transferred,
+             tl.total_panic_events_skipped AS panic_events_skipped,
+             tl.total_panic_events_deleted AS panic_events_deleted,
+             tl.total_alarm_events AS alarm_events,
+             tl.total_alarm_events_downloaded AS alarm_events_transferred,
+             tl.total_alarm_events_skipped AS alarm_events_skipped,
+             tl.total_alarm_events_deleted AS alarm_events_deleted,
+             tl.total_wire_panic_events AS wire_panic_events,
+             tl.total_wire_panic_events_downloaded AS wire_panic_events_transferred,
+             tl.total_periodic_events AS periodic_events,
+             tl.total_periodic_events_downloaded AS periodic_events_transferred,
+             tl.total_speed_events AS speed_events,
+             tl.total_speed_events_downloaded AS speed_events_transferred,
+             tl.total_super_speed_events AS super_speed_events,
+             tl.total_super_speed_events_downloaded AS super_speed_events_transferred,
+             tl.total_continuous_events AS continous_events,
+             tl.total_continuous_events_downloaded AS continous_events_transferred,
+             tl.total_telematics_events AS telematics_events,
+             tl.total_telematics_events_downloaded AS telematics_events_transferred,
+             tl.total_sdw_events AS sdw_events,
+             tl.total_sdw_events_downloaded AS sdw_events_transferred,
+             tl.total_face_unrecognized_events AS face_unrecognized_events,
+             tl.total_face_unrecognized_events_downloaded AS face_unrecognized_events_transferred,
+             tl.total_face_recognized_events AS face_recognized_events,
+             tl.total_face_recognized_events_downloaded AS face_recognized_events_transferred,
+             tl.total_distractions_events AS distractions_events,
+             tl.total_distractions_events_downloaded AS distractions_events_transferred,
+             tl.total_covered_camera_events AS covered_camera_events,
+             tl.total_covered_camera_events_downloaded AS covered_camera_events_transferred,
+             tl.total_seatbelt_events AS seatbelt_events,
+             tl.total_seatbelt_events_downloaded AS seatbelt_events_transferred,
+             (tl.gps_file IS NOT NULL) AS found_gps,
+             tl.gps_start_date AS gps_start_date,
+             tl.gps_end_date AS gps_end_date,
+             tl.gps_good_coordinates AS total_good_coordinates,
+             tl.gps_bad_coordinates AS total_bad_coordinates,
+             (tl.max_rate_transfer IS NOT NULL) AS found_other_info,
+             tl.max_rate_transfer AS max_rate,
+             tl.min_rate_transfer AS min_rate,
+             tl.avg_rate_transfer AS avg_rate,
+             tl.total_bytes_before_transfer AS total_bytes_before_transfer,
+             tl.total_bytes_after_transfer AS total_bytes_after_transfer,
+             (tl.network_status_signal_quality IS NOT NULL OR tl.network_status_signal_level IS NOT NULL) AS found_network_status,
+             CAST(NULL AS CHAR(30)) AS signal_strength,
+             tl.network_status_signal_quality AS signal_quality,
+             tl.network_status_signal_level AS signal_level,
+             tl.network_status_noise AS signal_noise,
+             tl.network_status_frequency AS signal_frequency,
+             tl.network_status_total_networks AS total_networks,
+             tl.network_status_ssid AS ssid,
+             tl.networkstatus_flags AS network_flags
+         FROM transfer_logs tl
+         JOIN devices d ON d.serial_number = tl.serial_number LEFT JOIN vehicles v ON v.vehicle_id = IFNULL(tl.vehicle_id, d.vehicle_id)
+         LEFT JOIN routers r ON r.router_id = tl.router_id
+         LEFT JOIN locations l ON l.location_id = v.location_id
+         WHERE tl.end_date BETWEEN p_start AND p_end
+           AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+           AND (p_fleet_id IS NULL OR d.device_id = p_fleet_id)
+   ) logs WHERE log_order = 1 ORDER BY end_date DESC;
+   SELECT * FROM (
+   SELECT d.device_id AS entity_id, tl.serial_number AS serial_number, v.vehicle_name AS vehicle_name, l.location_name AS location_name,
+             COUNT(*) OVER (PARTITION BY d.device_id) - 1 AS previous_connections,
+             ROW_NUMBER() OVER (PARTITION BY d.device_id ORDER BY tl.end_date DESC, tl.transfer_log_id DESC) AS log_order,
+             tl.transfer_log_id AS connection_id,
+             r.router_name AS router_name,
+             tl.start_date AS start_date,
+             tl.end_date AS end_date,
+             CAST(NULL AS CHAR(20)) AS `interval`,
+             (tl.router_id IS NOT NULL) AS is_wifi_connection,
+             tl.transfer_state AS connection_status,
+             (tl.total_events IS NOT NULL) AS found_events,
+             tl.total_events AS total_events,
+             tl.total_events_transferred AS transferred_events,
+             GREATEST(IFNULL(tl.total_events, 0) - IFNULL(tl.total_events_transferred, 0) - IFNULL(tl.total_bad_events, 0) - IFNULL(tl.total_skipped_events, 0), 0) AS pending_events,
+             tl.total_bad_events AS bad_events,
+             tl.total_skipped_events AS skipped_events,
+             tl.total_events_without_gps AS events_without_gps,
+             (tl.total_shock_events IS NOT NULL) AS found_events_details,
+             tl.total_shock_events AS shock_events,
+             tl.total_shock_events_downloaded AS shock_events_transferred,
+             tl.total_door_events AS door_events,
+             tl.total_door_events_downloaded AS door_events_transferred,
+             tl.total_door_events_skipped AS door_events_skipped,
+             tl.total_door_events_deleted AS door_events_deleted,
+             tl.total_panic_events AS panic_events,
+             tl.total_panic_events_downloaded AS panic_events_transferred,
+             tl.total_panic_events_skipped AS panic_events_skipped,
+             tl.total_panic_events_deleted AS panic_events_deleted,
+             tl.total_alarm_events AS alarm_events,
+             tl.total_alarm_events_downloaded AS alarm_events_transferred,
+             tl.total_alarm_events_skipped AS alarm_events_skipped,
+             tl.total_alarm_events_deleted AS alarm_events_deleted,
+             tl.total_wire_panic_events AS wire_panic_events,
+             tl.total_wire_panic_events_downloaded AS wire_panic_events_transferred,
+             tl.total_periodic_events AS periodic_events,
+             tl.total_periodic_events_downloaded AS periodic_events_transferred,
+             tl.total_speed_events AS speed_events,
+             tl.total_speed_events_downloaded AS speed_events_transferred,
+             tl.total_super_speed_events AS super_speed_events,
+             tl.total_super_speed_events_downloaded AS super_speed_events_transferred,
+             tl.total_continuous_events AS continous_events,
+             tl.total_continuous_events_downloaded AS continous_events_transferred,
+             tl.total_telematics_events AS telematics_events,
+             tl.total_telematics_events_downloaded AS telematics_events_transferred,
+             tl.total_sdw_events AS sdw_events,
+             tl.total_sdw_events_downloaded AS sdw_events_transferred,
+             tl.total_face_unrecognized_events AS face_unrecognized_events,
+             tl.total_face_unrecognized_events_downloaded AS face_unrecognized_events_transferred,
+             tl.total_face_recognized_events AS face_recognized_events,
+             tl.total_face_recognized_events_downloaded AS face_recognized_events_transferred,
+             tl.total_distractions_events AS distractions_events,
+             tl.total_distractions_events_downloaded AS distractions_events_transferred,
+             tl.total_covered_camera_events AS covered_camera_events,
+             tl.total_covered_camera_events_downloaded AS covered_camera_events_transferred,
+             tl.total_seatbelt_events AS seatbelt_events,
+             tl.total_seatbelt_events_downloaded AS seatbelt_events_transferred,
+             (tl.gps_file IS NOT NULL) AS found_gps,
+             tl.gps_start_date AS gps_start_date,
+             tl.gps_end_date AS gps_end_date,
+             tl.gps_good_coordinates AS total_good_coordinates,
+             tl.gps_bad_coordinates AS total_bad_coordinates,
+             (tl.max_rate_transfer IS NOT NULL) AS found_other_info,
+             tl.max_rate_transfer AS max_rate,
+             tl.min_rate_transfer AS min_rate,
+             tl.avg_rate_transfer AS avg_rate,
+             tl.total_bytes_before_transfer AS total_bytes_before_transfer,
+             tl.total_bytes_after_transfer AS total_bytes_after_transfer,
+             (tl.network_status_signal_quality IS NOT NULL OR tl.network_status_signal_level IS NOT NULL) AS found_network_status,
+             CAST(NULL AS CHAR(30)) AS signal_strength,
+             tl.network_status_signal_quality AS signal_quality,
+             tl.network_status_signal_level AS signal_level,
+             tl.network_status_noise AS signal_noise,
+             tl.network_status_frequency AS signal_frequency,
+             tl.network_status_total_networks AS total_networks,
+             tl.network_status_ssid AS ssid,
+             tl.networkstatus_flags AS network_flags
+         FROM transfer_logs tl
+         JOIN devices d ON d.serial_number = tl.serial_number LEFT JOIN vehicles v ON v.vehicle_id = IFNULL(tl.vehicle_id, d.vehicle_id)
+         LEFT JOIN routers r ON r.router_id = tl.router_id
+         LEFT JOIN locations l ON l.location_id = v.location_id
+         WHERE tl.end_date BETWEEN p_start AND p_end
+           AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+           AND (p_fleet_id IS NULL OR d.device_id = p_fleet_id)
+   ) logs WHERE p_show_all OR log_order = 1 ORDER BY end_date DESC;
+END
+GO
+
+CREATE PROCEDURE CC_Transfer_Devices_Totals(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT COUNT(DISTINCT d.device_id)
+      FROM transfer_logs tl
+      JOIN devices d ON d.serial_number = tl.serial_number LEFT JOIN vehicles v ON v.vehicle_id = IFNULL(tl.vehicle_id, d.vehicle_id)
+      WHERE tl.end_date BETWEEN p_start AND p_end
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id));
+END
+GO
+
+-- ==== end scr2 ====
+-- ----------------------------------------------------------------------------------------------------
