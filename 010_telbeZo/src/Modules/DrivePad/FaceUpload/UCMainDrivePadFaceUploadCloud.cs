@@ -6,9 +6,7 @@ namespace telbeZo.Modules.DrivePad.FaceUpload {
     using System.Windows.Forms;
 
     using DevExpress.XtraEditors;
-    using DevExpress.XtraSplashScreen;
     
-    using quaviVia.Layout;
 
     using telbeZo.Common;
     using telbeZo.Modules.DrivePad.Base;
@@ -17,7 +15,6 @@ namespace telbeZo.Modules.DrivePad.FaceUpload {
     using telbeZo.Models.DrivePad.UploadBaseStation;
     using quaviVia.Settings;
     using DevExpress.Utils;
-    using DevExpress.XtraEditors.ButtonPanel;
     using Properties;
     using UpdateMgmtUI;
 

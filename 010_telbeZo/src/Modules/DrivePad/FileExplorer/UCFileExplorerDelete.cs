@@ -4,8 +4,6 @@ namespace telbeZo.Modules.DrivePad.FileExplorer
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using DevExpress.XtraSplashScreen;
-    using DevExpress.XtraEditors.ButtonPanel;
 
     using quaviVia.DrivePad.Modules.Files;
 

@@ -13,18 +13,17 @@ namespace telbeZo.Models.Fleet.Users.Details
     using telbeZo.Models;
     using telbeZo.Models.Attachments;
     using telbeZo.Models.Events;
-    using telbeZo.Models.Fleet.Enums;
     using telbeZo.Models.Fleet.Users.Dashboard;
     using telbeZo.Models.Fleet.Users.Edit;
     using telbeZo.Models.Gps.Tracker;
     using telbeZo.Models.Reports.Base;
     using telbeZo.Modules.Attachments;
-    using telbeZo.Modules.Events.Features;
-    using telbeZo.Modules.Fleet.Users.DetailsPrint;
     using telbeZo.Modules.Gps.Tracker;
     using telbeZo.Modules.Reports;
 
     using SearchEventParams = Models.Events.SearchEventParams;
+    using Thumbnail = telbeZo.Models.Fleet.Users.Dashboard.Thumbnail;
+    using ThumbnailStreamCollection = telbeZo.Models.Fleet.Users.Dashboard.ThumbnailStreamCollection;
 
     /// <summary>
     /// Screen model for one driver: general profile, photo and totals for the last seven days, plus

@@ -7,14 +7,12 @@ namespace telbeZo.Modules.Settings.Brivedor.InstallationLogs
 	using DevExpress.XtraEditors;
 	using System.Windows.Forms;
 	using DevExpress.XtraBars;
-	using DevExpress.XtraBars.Docking;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.Utils;
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 	using DevExpress.Data;
-	using DevExpress.Data.Linq.Helpers;
 	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraLayout;
 	using DevExpress.XtraLayout.Utils;

@@ -1,7 +1,6 @@
 namespace telbeZo.Modules.Settings.Brivedor.InstallationLogs
 {
     using telbeZo.Models.Settings.Brivedor.InstallationLogs;
-    using telbeZo.Views;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

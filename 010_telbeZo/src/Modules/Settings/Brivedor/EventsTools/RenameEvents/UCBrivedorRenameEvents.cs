@@ -4,7 +4,6 @@ namespace telbeZo.Modules.Settings.Brivedor.EventsTools.RenameEvents
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using DevExpress.Data.Filtering;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraLayout;
 
