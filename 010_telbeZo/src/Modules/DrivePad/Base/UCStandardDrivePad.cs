@@ -6,6 +6,7 @@ using DevExpress.XtraBars.Alerter;
 
 using quaviVia;
 using quaviVia.DrivePad;
+using quaviVia.DevExpressEx.Dpi;
 using quaviVia.Settings;
 
 using telbeZo.Common;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using quaviVia.DevExpressEx.Dpi;
 using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Models.DrivePad.Base;

@@ -30,11 +30,11 @@ namespace telbeZo.Modules.DrivePad.Dashboard
             tileRows = tileItemFaceRecognition.Visible ? 3 : 2;
             tileColumns = 2;
 
-            tileItemConnect.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hexa: "336699");
-            tileItemFiles.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hexa: "CC6633");
-            tileItemDiagnose.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hexa: "7E4E45");
-            tileItemFaceRecognition.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hexa: "17A688");
-            tileItemSettings.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hexa: "0E8699");
+            tileItemConnect.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hex: "336699");
+            tileItemFiles.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hex: "CC6633");
+            tileItemDiagnose.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hex: "7E4E45");
+            tileItemFaceRecognition.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hex: "17A688");
+            tileItemSettings.AppearanceItem.Normal.BackColor = ColorExt.GetHexaColor(color: default(Color), hex: "0E8699");
 
             model = GetModel<DashboardModel>();
             // Unsubscribed in OnDisposing, so the model stops calling into this control once it is

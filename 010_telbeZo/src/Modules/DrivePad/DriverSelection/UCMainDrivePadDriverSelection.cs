@@ -313,7 +313,7 @@ namespace telbeZo.Modules.DrivePad.DriverSelection
                 Name = "BtnAdd",
                 MouseEventHandler = (s, e) =>
                 {
-                    model.AddDriver(newRegistration: true);
+                    model.AddDriver(isNewDriver: true);
                 },
             });
             buttonInfo.Add(new ButtonInfo()
@@ -322,7 +322,7 @@ namespace telbeZo.Modules.DrivePad.DriverSelection
                 Name = "BtnEdit",
                 MouseEventHandler = (s, e) =>
                 {
-                    model.AddDriver(newRegistration: false);
+                    model.AddDriver(isNewDriver: false);
                 },
             });
             buttonInfo.Add(new ButtonInfo()
