@@ -5,10 +5,17 @@ namespace telbeZo.Models.Transfers.InternalLogs
     /// </summary>
     class LoadParams
     {
+        public int? deviceID { get; private set; }
         public string serialNumber { get; private set; }
 
         public LoadParams(string serialNumber)
         {
+            this.serialNumber = serialNumber;
+        }
+
+        public LoadParams(int deviceID, string serialNumber)
+        {
+            this.deviceID = deviceID;
             this.serialNumber = serialNumber;
         }
     }

@@ -18,7 +18,7 @@ using quaviVia.DevExpressEx;
 
 namespace telbeZo.Modules.Fleet.Devices.Dashboard
 {
-    public partial class UCX1DashboardList : telbeZo.UCInternal
+    public partial class UCX1DashboardList : UCInternal
     {
         internal delegate void OnFocusedRowChangedEventHandler(DataRow Line);
         private event OnFocusedRowChangedEventHandler focusedRowChanged;
