@@ -10,7 +10,6 @@ namespace telbeZo.Models.Gps.Tracker {
     using telbeZo.DataSets;
     using telbeZo.Models.Events;
     using telbeZo.Modules.Events.Base;
-    using lib_telbeZo;
 
     public class GpsTrackerCreateEventModel : BaseModel {
         internal delegate void OnUnlockEventsHandler(bool selectedEvent);
