@@ -3496,5 +3496,401 @@ BEGIN
 END
 GO
 
+-- scr2: the vehicle editor (VehicleEditModel through DbVehicleEdit). The editor's columns are added to
+-- vehicles if missing; last_update is the row version the editor sends back (a save over a changed
+-- row returns -1, over a deleted one -2). Driver assignations come as comma lists of ids and
+-- invariant dates (MM/dd/yyyy HH:mm:ss). A value the editor leaves unset (DBNull) stores the column's default.
+
+ALTER TABLE vehicles
+   ADD COLUMN IF NOT EXISTS location_id INT NULL,
+   ADD COLUMN IF NOT EXISTS department_id INT NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_type_id INT NULL,
+   ADD COLUMN IF NOT EXISTS odometer_type_id INT NULL,
+   ADD COLUMN IF NOT EXISTS fuel_type_id INT NULL,
+   ADD COLUMN IF NOT EXISTS weight_id INT NULL,
+   ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL,
+   ADD COLUMN IF NOT EXISTS gforce_window_x INT NULL,
+   ADD COLUMN IF NOT EXISTS gforce_window_y INT NULL,
+   ADD COLUMN IF NOT EXISTS gforce_threshold_x DECIMAL(18,4) NULL,
+   ADD COLUMN IF NOT EXISTS gforce_threshold_y DECIMAL(18,4) NULL,
+   ADD COLUMN IF NOT EXISTS power_up TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS driving_side INT NULL,
+   ADD COLUMN IF NOT EXISTS cilinders INT NULL,
+   ADD COLUMN IF NOT EXISTS engine_measure_type_id INT NULL,
+   ADD COLUMN IF NOT EXISTS engine_capacity DECIMAL(18,4) NULL,
+   ADD COLUMN IF NOT EXISTS events_locked TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS events_locked_code VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_assignation_type INT NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_make VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_model VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_year INT NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_color VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_vin VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS plate_tag VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS plate_tag_renewal DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS insurer_first_id INT NULL,
+   ADD COLUMN IF NOT EXISTS insurer_second_id INT NULL,
+   ADD COLUMN IF NOT EXISTS insurer_first_agent_id INT NULL,
+   ADD COLUMN IF NOT EXISTS insurer_second_agent_id INT NULL,
+   ADD COLUMN IF NOT EXISTS overdue_days INT NULL,
+   ADD COLUMN IF NOT EXISTS show_alert_overdue_days TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS license_reference VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS license_comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS license_start_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS license_end_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS license_remainder_days INT NULL,
+   ADD COLUMN IF NOT EXISTS inspection_reference VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS inspection_comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS inspection_start_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS inspection_end_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS inspection_remainder_days INT NULL,
+   ADD COLUMN IF NOT EXISTS first_insurance_reference VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS first_insurance_comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS first_insurance_start_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS first_insurance_end_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS first_insurance_remainder_days INT NULL,
+   ADD COLUMN IF NOT EXISTS second_insurance_reference VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS second_insurance_comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS second_insurance_start_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS second_insurance_end_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS second_insurance_remainder_days INT NULL,
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS unused TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS unused_reasons TEXT NULL,
+   ADD COLUMN IF NOT EXISTS image_id INT NULL,
+   ADD COLUMN IF NOT EXISTS deleted TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
+GO
+
+CREATE TABLE IF NOT EXISTS vehicles_drivers (
+   vehicle_id INT NOT NULL,
+   driver_id INT NOT NULL,
+   assigned_date_start DATETIME NULL,
+   assigned_date_end DATETIME NULL
+)
+GO
+
+ALTER TABLE devices_d4
+   ADD COLUMN IF NOT EXISTS vehicle_id INT NULL
+GO
+
+CREATE PROCEDURE CC_Vehicle_View(IN p_vehicle_id INT)
+BEGIN
+   SELECT v.vehicle_id,
+          v.vehicle_name,
+          v.location_id,
+          v.department_id,
+          v.vehicle_type_id,
+          v.odometer_type_id,
+          v.fuel_type_id,
+          v.weight_id,
+          v.gforce_value,
+          v.gforce_window_x,
+          v.gforce_window_y,
+          v.gforce_threshold_x,
+          v.gforce_threshold_y,
+          v.power_up,
+          v.driving_side,
+          v.cilinders,
+          v.engine_measure_type_id,
+          v.engine_capacity,
+          v.events_locked,
+          v.events_locked_code,
+          v.vehicle_assignation_type,
+          v.vehicle_make,
+          v.vehicle_model,
+          v.vehicle_year,
+          v.vehicle_color,
+          v.vehicle_vin,
+          v.plate_tag,
+          v.plate_tag_renewal,
+          v.insurer_first_id,
+          v.insurer_second_id,
+          v.insurer_first_agent_id,
+          v.insurer_second_agent_id,
+          v.overdue_days,
+          v.show_alert_overdue_days,
+          v.license_reference,
+          v.license_comments,
+          v.license_start_date,
+          v.license_end_date,
+          v.license_remainder_days,
+          v.inspection_reference,
+          v.inspection_comments,
+          v.inspection_start_date,
+          v.inspection_end_date,
+          v.inspection_remainder_days,
+          v.first_insurance_reference,
+          v.first_insurance_comments,
+          v.first_insurance_start_date,
+          v.first_insurance_end_date,
+          v.first_insurance_remainder_days,
+          v.second_insurance_reference,
+          v.second_insurance_comments,
+          v.second_insurance_start_date,
+          v.second_insurance_end_date,
+          v.second_insurance_remainder_days,
+          v.comments,
+          v.unused,
+          v.unused_reasons,
+          v.image_id, '' AS image_upload_path, 0 AS image_delete,
+          (SELECT MIN(d.device_id) FROM devices d WHERE d.vehicle_id = v.vehicle_id) AS device_id,
+          (SELECT MIN(d.device_type) FROM devices d WHERE d.vehicle_id = v.vehicle_id) AS device_type,
+          0 AS device_id_changed, NULL AS device_id_previous, NULL AS device_id_previous_status,
+          (SELECT MIN(d4.device_id) FROM devices_d4 d4 WHERE d4.vehicle_id = v.vehicle_id) AS device_id_d4,
+          0 AS device_id_d4_changed, NULL AS device_id_d4_previous, NULL AS device_id_d4_previous_status,
+          NULL AS gforce_threshold_min_x, NULL AS gforce_threshold_max_x, NULL AS gforce_threshold_min_y, NULL AS gforce_threshold_max_y,
+          v.last_update
+      FROM vehicles v
+      WHERE v.vehicle_id = p_vehicle_id AND v.deleted = 0;
+   SELECT vd.vehicle_id, vd.driver_id, u.full_name AS driver_name, vd.assigned_date_start, vd.assigned_date_end
+      FROM vehicles_drivers vd
+      LEFT JOIN users u ON u.user_id = vd.driver_id
+      WHERE vd.vehicle_id = p_vehicle_id
+      ORDER BY vd.assigned_date_start;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Drivers_Save(IN p_vehicle_id INT, IN p_driver_list TEXT, IN p_start_list TEXT, IN p_end_list TEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DELETE FROM vehicles_drivers WHERE vehicle_id = p_vehicle_id;
+   WHILE p_driver_list IS NOT NULL AND i <= 1 + LENGTH(p_driver_list) - LENGTH(REPLACE(p_driver_list, ',', '')) DO
+      INSERT INTO vehicles_drivers (vehicle_id, driver_id, assigned_date_start, assigned_date_end)
+         VALUES (p_vehicle_id, CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(p_driver_list, ',', i), ',', -1) AS INT),
+                 STR_TO_DATE(SUBSTRING_INDEX(SUBSTRING_INDEX(p_start_list, ',', i), ',', -1), '%m/%d/%Y %H:%i:%s'),
+                 STR_TO_DATE(SUBSTRING_INDEX(SUBSTRING_INDEX(p_end_list, ',', i), ',', -1), '%m/%d/%Y %H:%i:%s'));
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Insert(IN p_user_id INT,
+   IN p_vehicle_name VARCHAR(255),
+   IN p_location_id INT,
+   IN p_department_id INT,
+   IN p_vehicle_type_id INT,
+   IN p_odometer_type_id INT,
+   IN p_fuel_type_id INT,
+   IN p_weight_id INT,
+   IN p_gforce_value DECIMAL(18,4),
+   IN p_gforce_window_x INT,
+   IN p_gforce_window_y INT,
+   IN p_gforce_threshold_x DECIMAL(18,4),
+   IN p_gforce_threshold_y DECIMAL(18,4),
+   IN p_power_up TINYINT,
+   IN p_driving_side INT,
+   IN p_cilinders INT,
+   IN p_engine_measure_type_id INT,
+   IN p_engine_capacity DECIMAL(18,4),
+   IN p_events_locked TINYINT,
+   IN p_events_locked_code VARCHAR(255),
+   IN p_vehicle_assignation_type INT,
+   IN p_vehicle_make VARCHAR(255),
+   IN p_vehicle_model VARCHAR(255),
+   IN p_vehicle_year INT,
+   IN p_vehicle_color VARCHAR(255),
+   IN p_vehicle_vin VARCHAR(255),
+   IN p_plate_tag VARCHAR(255),
+   IN p_plate_tag_renewal DATETIME,
+   IN p_insurer_first_id INT,
+   IN p_insurer_second_id INT,
+   IN p_insurer_first_agent_id INT,
+   IN p_insurer_second_agent_id INT,
+   IN p_overdue_days INT,
+   IN p_show_alert_overdue_days TINYINT,
+   IN p_license_reference VARCHAR(255),
+   IN p_license_comments TEXT,
+   IN p_license_start_date DATETIME,
+   IN p_license_end_date DATETIME,
+   IN p_license_remainder_days INT,
+   IN p_inspection_reference VARCHAR(255),
+   IN p_inspection_comments TEXT,
+   IN p_inspection_start_date DATETIME,
+   IN p_inspection_end_date DATETIME,
+   IN p_inspection_remainder_days INT,
+   IN p_first_insurance_reference VARCHAR(255),
+   IN p_first_insurance_comments TEXT,
+   IN p_first_insurance_start_date DATETIME,
+   IN p_first_insurance_end_date DATETIME,
+   IN p_first_insurance_remainder_days INT,
+   IN p_second_insurance_reference VARCHAR(255),
+   IN p_second_insurance_comments TEXT,
+   IN p_second_insurance_start_date DATETIME,
+   IN p_second_insurance_end_date DATETIME,
+   IN p_second_insurance_remainder_days INT,
+   IN p_comments TEXT,
+   IN p_unused TINYINT,
+   IN p_unused_reasons TEXT,
+   IN p_driver_list TEXT, IN p_start_list TEXT, IN p_end_list TEXT,
+   IN p_device_id INT, IN p_device_id_d4 INT)
+BEGIN
+   DECLARE v_id INT;
+   INSERT INTO vehicles (vehicle_name, location_id, department_id, vehicle_type_id, odometer_type_id, fuel_type_id, weight_id, gforce_value, gforce_window_x, gforce_window_y, gforce_threshold_x, gforce_threshold_y, power_up, driving_side, cilinders, engine_measure_type_id, engine_capacity, events_locked, events_locked_code, vehicle_assignation_type, vehicle_make, vehicle_model, vehicle_year, vehicle_color, vehicle_vin, plate_tag, plate_tag_renewal, insurer_first_id, insurer_second_id, insurer_first_agent_id, insurer_second_agent_id, overdue_days, show_alert_overdue_days, license_reference, license_comments, license_start_date, license_end_date, license_remainder_days, inspection_reference, inspection_comments, inspection_start_date, inspection_end_date, inspection_remainder_days, first_insurance_reference, first_insurance_comments, first_insurance_start_date, first_insurance_end_date, first_insurance_remainder_days, second_insurance_reference, second_insurance_comments, second_insurance_start_date, second_insurance_end_date, second_insurance_remainder_days, comments, unused, unused_reasons, last_update)
+      VALUES (IFNULL(p_vehicle_name, DEFAULT(vehicle_name)), IFNULL(p_location_id, DEFAULT(location_id)), IFNULL(p_department_id, DEFAULT(department_id)), IFNULL(p_vehicle_type_id, DEFAULT(vehicle_type_id)), IFNULL(p_odometer_type_id, DEFAULT(odometer_type_id)), IFNULL(p_fuel_type_id, DEFAULT(fuel_type_id)), IFNULL(p_weight_id, DEFAULT(weight_id)), IFNULL(p_gforce_value, DEFAULT(gforce_value)), IFNULL(p_gforce_window_x, DEFAULT(gforce_window_x)), IFNULL(p_gforce_window_y, DEFAULT(gforce_window_y)), IFNULL(p_gforce_threshold_x, DEFAULT(gforce_threshold_x)), IFNULL(p_gforce_threshold_y, DEFAULT(gforce_threshold_y)), IFNULL(p_power_up, DEFAULT(power_up)), IFNULL(p_driving_side, DEFAULT(driving_side)), IFNULL(p_cilinders, DEFAULT(cilinders)), IFNULL(p_engine_measure_type_id, DEFAULT(engine_measure_type_id)), IFNULL(p_engine_capacity, DEFAULT(engine_capacity)), IFNULL(p_events_locked, DEFAULT(events_locked)), IFNULL(p_events_locked_code, DEFAULT(events_locked_code)), IFNULL(p_vehicle_assignation_type, DEFAULT(vehicle_assignation_type)), IFNULL(p_vehicle_make, DEFAULT(vehicle_make)), IFNULL(p_vehicle_model, DEFAULT(vehicle_model)), IFNULL(p_vehicle_year, DEFAULT(vehicle_year)), IFNULL(p_vehicle_color, DEFAULT(vehicle_color)), IFNULL(p_vehicle_vin, DEFAULT(vehicle_vin)), IFNULL(p_plate_tag, DEFAULT(plate_tag)), IFNULL(p_plate_tag_renewal, DEFAULT(plate_tag_renewal)), IFNULL(p_insurer_first_id, DEFAULT(insurer_first_id)), IFNULL(p_insurer_second_id, DEFAULT(insurer_second_id)), IFNULL(p_insurer_first_agent_id, DEFAULT(insurer_first_agent_id)), IFNULL(p_insurer_second_agent_id, DEFAULT(insurer_second_agent_id)), IFNULL(p_overdue_days, DEFAULT(overdue_days)), IFNULL(p_show_alert_overdue_days, DEFAULT(show_alert_overdue_days)), IFNULL(p_license_reference, DEFAULT(license_reference)), IFNULL(p_license_comments, DEFAULT(license_comments)), IFNULL(p_license_start_date, DEFAULT(license_start_date)), IFNULL(p_license_end_date, DEFAULT(license_end_date)), IFNULL(p_license_remainder_days, DEFAULT(license_remainder_days)), IFNULL(p_inspection_reference, DEFAULT(inspection_reference)), IFNULL(p_inspection_comments, DEFAULT(inspection_comments)), IFNULL(p_inspection_start_date, DEFAULT(inspection_start_date)), IFNULL(p_inspection_end_date, DEFAULT(inspection_end_date)), IFNULL(p_inspection_remainder_days, DEFAULT(inspection_remainder_days)), IFNULL(p_first_insurance_reference, DEFAULT(first_insurance_reference)), IFNULL(p_first_insurance_comments, DEFAULT(first_insurance_comments)), IFNULL(p_first_insurance_start_date, DEFAULT(first_insurance_start_date)), IFNULL(p_first_insurance_end_date, DEFAULT(first_insurance_end_date)), IFNULL(p_first_insurance_remainder_days, DEFAULT(first_insurance_remainder_days)), IFNULL(p_second_insurance_reference, DEFAULT(second_insurance_reference)), IFNULL(p_second_insurance_comments, DEFAULT(second_insurance_comments)), IFNULL(p_second_insurance_start_date, DEFAULT(second_insurance_start_date)), IFNULL(p_second_insurance_end_date, DEFAULT(second_insurance_end_date)), IFNULL(p_second_insurance_remainder_days, DEFAULT(second_insurance_remainder_days)), IFNULL(p_comments, DEFAULT(comments)), IFNULL(p_unused, DEFAULT(unused)), IFNULL(p_unused_reasons, DEFAULT(unused_reasons)), UNHEX(REPLACE(UUID(), '-', '')));
+   SET v_id = LAST_INSERT_ID();
+   CALL CC_Vehicle_Drivers_Save(v_id, p_driver_list, p_start_list, p_end_list);
+   UPDATE devices SET vehicle_id = v_id WHERE device_id = p_device_id;
+   UPDATE devices_d4 SET vehicle_id = v_id WHERE device_id = p_device_id_d4;
+   SELECT v_id;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Update(IN p_user_id INT, IN p_vehicle_id INT,
+   IN p_vehicle_name VARCHAR(255),
+   IN p_location_id INT,
+   IN p_department_id INT,
+   IN p_vehicle_type_id INT,
+   IN p_odometer_type_id INT,
+   IN p_fuel_type_id INT,
+   IN p_weight_id INT,
+   IN p_gforce_value DECIMAL(18,4),
+   IN p_gforce_window_x INT,
+   IN p_gforce_window_y INT,
+   IN p_gforce_threshold_x DECIMAL(18,4),
+   IN p_gforce_threshold_y DECIMAL(18,4),
+   IN p_power_up TINYINT,
+   IN p_driving_side INT,
+   IN p_cilinders INT,
+   IN p_engine_measure_type_id INT,
+   IN p_engine_capacity DECIMAL(18,4),
+   IN p_events_locked TINYINT,
+   IN p_events_locked_code VARCHAR(255),
+   IN p_vehicle_assignation_type INT,
+   IN p_vehicle_make VARCHAR(255),
+   IN p_vehicle_model VARCHAR(255),
+   IN p_vehicle_year INT,
+   IN p_vehicle_color VARCHAR(255),
+   IN p_vehicle_vin VARCHAR(255),
+   IN p_plate_tag VARCHAR(255),
+   IN p_plate_tag_renewal DATETIME,
+   IN p_insurer_first_id INT,
+   IN p_insurer_second_id INT,
+   IN p_insurer_first_agent_id INT,
+   IN p_insurer_second_agent_id INT,
+   IN p_overdue_days INT,
+   IN p_show_alert_overdue_days TINYINT,
+   IN p_license_reference VARCHAR(255),
+   IN p_license_comments TEXT,
+   IN p_license_start_date DATETIME,
+   IN p_license_end_date DATETIME,
+   IN p_license_remainder_days INT,
+   IN p_inspection_reference VARCHAR(255),
+   IN p_inspection_comments TEXT,
+   IN p_inspection_start_date DATETIME,
+   IN p_inspection_end_date DATETIME,
+   IN p_inspection_remainder_days INT,
+   IN p_first_insurance_reference VARCHAR(255),
+   IN p_first_insurance_comments TEXT,
+   IN p_first_insurance_start_date DATETIME,
+   IN p_first_insurance_end_date DATETIME,
+   IN p_first_insurance_remainder_days INT,
+   IN p_second_insurance_reference VARCHAR(255),
+   IN p_second_insurance_comments TEXT,
+   IN p_second_insurance_start_date DATETIME,
+   IN p_second_insurance_end_date DATETIME,
+   IN p_second_insurance_remainder_days INT,
+   IN p_comments TEXT,
+   IN p_unused TINYINT,
+   IN p_unused_reasons TEXT,
+   IN p_driver_list TEXT, IN p_start_list TEXT, IN p_end_list TEXT,
+   IN p_device_id_changed TINYINT, IN p_device_id INT, IN p_device_id_previous INT, IN p_device_id_previous_status INT,
+   IN p_device_id_d4_changed TINYINT, IN p_device_id_d4 INT, IN p_device_id_d4_previous INT, IN p_device_id_d4_previous_status INT,
+   IN p_last_update VARBINARY(16))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM vehicles WHERE vehicle_id = p_vehicle_id AND deleted = 0) THEN
+      SELECT -2;
+   ELSEIF NOT EXISTS (SELECT 1 FROM vehicles WHERE vehicle_id = p_vehicle_id AND last_update <=> p_last_update) THEN
+      SELECT -1;
+   ELSE
+      UPDATE vehicles
+         SET vehicle_name = IFNULL(p_vehicle_name, DEFAULT(vehicle_name)),
+          location_id = IFNULL(p_location_id, DEFAULT(location_id)),
+          department_id = IFNULL(p_department_id, DEFAULT(department_id)),
+          vehicle_type_id = IFNULL(p_vehicle_type_id, DEFAULT(vehicle_type_id)),
+          odometer_type_id = IFNULL(p_odometer_type_id, DEFAULT(odometer_type_id)),
+          fuel_type_id = IFNULL(p_fuel_type_id, DEFAULT(fuel_type_id)),
+          weight_id = IFNULL(p_weight_id, DEFAULT(weight_id)),
+          gforce_value = IFNULL(p_gforce_value, DEFAULT(gforce_value)),
+          gforce_window_x = IFNULL(p_gforce_window_x, DEFAULT(gforce_window_x)),
+          gforce_window_y = IFNULL(p_gforce_window_y, DEFAULT(gforce_window_y)),
+          gforce_threshold_x = IFNULL(p_gforce_threshold_x, DEFAULT(gforce_threshold_x)),
+          gforce_threshold_y = IFNULL(p_gforce_threshold_y, DEFAULT(gforce_threshold_y)),
+          power_up = IFNULL(p_power_up, DEFAULT(power_up)),
+          driving_side = IFNULL(p_driving_side, DEFAULT(driving_side)),
+          cilinders = IFNULL(p_cilinders, DEFAULT(cilinders)),
+          engine_measure_type_id = IFNULL(p_engine_measure_type_id, DEFAULT(engine_measure_type_id)),
+          engine_capacity = IFNULL(p_engine_capacity, DEFAULT(engine_capacity)),
+          events_locked = IFNULL(p_events_locked, DEFAULT(events_locked)),
+          events_locked_code = IFNULL(p_events_locked_code, DEFAULT(events_locked_code)),
+          vehicle_assignation_type = IFNULL(p_vehicle_assignation_type, DEFAULT(vehicle_assignation_type)),
+          vehicle_make = IFNULL(p_vehicle_make, DEFAULT(vehicle_make)),
+          vehicle_model = IFNULL(p_vehicle_model, DEFAULT(vehicle_model)),
+          vehicle_year = IFNULL(p_vehicle_year, DEFAULT(vehicle_year)),
+          vehicle_color = IFNULL(p_vehicle_color, DEFAULT(vehicle_color)),
+          vehicle_vin = IFNULL(p_vehicle_vin, DEFAULT(vehicle_vin)),
+          plate_tag = IFNULL(p_plate_tag, DEFAULT(plate_tag)),
+          plate_tag_renewal = IFNULL(p_plate_tag_renewal, DEFAULT(plate_tag_renewal)),
+          insurer_first_id = IFNULL(p_insurer_first_id, DEFAULT(insurer_first_id)),
+          insurer_second_id = IFNULL(p_insurer_second_id, DEFAULT(insurer_second_id)),
+          insurer_first_agent_id = IFNULL(p_insurer_first_agent_id, DEFAULT(insurer_first_agent_id)),
+          insurer_second_agent_id = IFNULL(p_insurer_second_agent_id, DEFAULT(insurer_second_agent_id)),
+          overdue_days = IFNULL(p_overdue_days, DEFAULT(overdue_days)),
+          show_alert_overdue_days = IFNULL(p_show_alert_overdue_days, DEFAULT(show_alert_overdue_days)),
+          license_reference = IFNULL(p_license_reference, DEFAULT(license_reference)),
+          license_comments = IFNULL(p_license_comments, DEFAULT(license_comments)),
+          license_start_date = IFNULL(p_license_start_date, DEFAULT(license_start_date)),
+          license_end_date = IFNULL(p_license_end_date, DEFAULT(license_end_date)),
+          license_remainder_days = IFNULL(p_license_remainder_days, DEFAULT(license_remainder_days)),
+          inspection_reference = IFNULL(p_inspection_reference, DEFAULT(inspection_reference)),
+          inspection_comments = IFNULL(p_inspection_comments, DEFAULT(inspection_comments)),
+          inspection_start_date = IFNULL(p_inspection_start_date, DEFAULT(inspection_start_date)),
+          inspection_end_date = IFNULL(p_inspection_end_date, DEFAULT(inspection_end_date)),
+          inspection_remainder_days = IFNULL(p_inspection_remainder_days, DEFAULT(inspection_remainder_days)),
+          first_insurance_reference = IFNULL(p_first_insurance_reference, DEFAULT(first_insurance_reference)),
+          first_insurance_comments = IFNULL(p_first_insurance_comments, DEFAULT(first_insurance_comments)),
+          first_insurance_start_date = IFNULL(p_first_insurance_start_date, DEFAULT(first_insurance_start_date)),
+          first_insurance_end_date = IFNULL(p_first_insurance_end_date, DEFAULT(first_insurance_end_date)),
+          first_insurance_remainder_days = IFNULL(p_first_insurance_remainder_days, DEFAULT(first_insurance_remainder_days)),
+          second_insurance_reference = IFNULL(p_second_insurance_reference, DEFAULT(second_insurance_reference)),
+          second_insurance_comments = IFNULL(p_second_insurance_comments, DEFAULT(second_insurance_comments)),
+          second_insurance_start_date = IFNULL(p_second_insurance_start_date, DEFAULT(second_insurance_start_date)),
+          second_insurance_end_date = IFNULL(p_second_insurance_end_date, DEFAULT(second_insurance_end_date)),
+          second_insurance_remainder_days = IFNULL(p_second_insurance_remainder_days, DEFAULT(second_insurance_remainder_days)),
+          comments = IFNULL(p_comments, DEFAULT(comments)),
+          unused = IFNULL(p_unused, DEFAULT(unused)),
+          unused_reasons = IFNULL(p_unused_reasons, DEFAULT(unused_reasons)),
+          last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE vehicle_id = p_vehicle_id;
+      CALL CC_Vehicle_Drivers_Save(p_vehicle_id, p_driver_list, p_start_list, p_end_list);
+      IF p_device_id_changed THEN
+         UPDATE devices SET vehicle_id = NULL, device_status = IFNULL(p_device_id_previous_status, device_status) WHERE device_id = p_device_id_previous;
+         UPDATE devices SET vehicle_id = p_vehicle_id WHERE device_id = p_device_id;
+      END IF;
+      IF p_device_id_d4_changed THEN
+         UPDATE devices_d4 SET vehicle_id = NULL WHERE device_id = p_device_id_d4_previous;
+         UPDATE devices_d4 SET vehicle_id = p_vehicle_id WHERE device_id = p_device_id_d4;
+      END IF;
+      SELECT 1;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Unique(IN p_vehicle_id INT, IN p_vehicle_name VARCHAR(255), IN p_vehicle_vin VARCHAR(255))
+BEGIN
+   SELECT NOT EXISTS (SELECT 1 FROM vehicles WHERE deleted = 0 AND vehicle_name = p_vehicle_name AND NOT (vehicle_id <=> p_vehicle_id)) AS vehicle_name_unique,
+          p_vehicle_vin IS NULL OR NOT EXISTS (SELECT 1 FROM vehicles WHERE deleted = 0 AND vehicle_vin = p_vehicle_vin AND NOT (vehicle_id <=> p_vehicle_id)) AS vehicle_vin_unique;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Delete(IN p_user_id INT, IN p_vehicle_id INT)
+BEGIN
+   UPDATE vehicles SET deleted = 1, last_update = UNHEX(REPLACE(UUID(), '-', '')) WHERE vehicle_id = p_vehicle_id;
+   UPDATE devices SET vehicle_id = NULL WHERE vehicle_id = p_vehicle_id;
+   UPDATE devices_d4 SET vehicle_id = NULL WHERE vehicle_id = p_vehicle_id;
+   DELETE FROM vehicles_drivers WHERE vehicle_id = p_vehicle_id;
+END
+GO
+
 -- ==== end scr2 ====
 -- ----------------------------------------------------------------------------------------------------

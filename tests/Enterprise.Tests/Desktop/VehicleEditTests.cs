@@ -1,0 +1,68 @@
+using System;
+using MySqlConnector;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo;
+using telbeZo.Main;
+using telbeZo.Models.Fleet.Vehicles.Edit;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh.
+    public class VehicleEditTests
+    {
+        private static object Execute(string sql)
+        {
+            var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
+                UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static VehicleEditModel Open(int vehicleId)
+        {
+            var model = new VehicleEditModel();
+            model.Parameter = new LoadParams(vehicleId, "SCR2 Edit");
+            Assert.True(model.LoadData());
+            return model;
+        }
+
+        [Fact]
+        public void EditedVehicleIsSavedAndAStaleEditIsRefused()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('SCR2 Edit', 1) RETURNING vehicle_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var editor = Open(vehicleId);
+                var stale = Open(vehicleId);
+
+                editor.VehicleLine["vehicle_make"] = "Volvo";
+                editor.VehicleLine["license_end_date"] = new DateTime(2030, 6, 30);
+                UpdateStatus status;
+                Assert.True(editor.SaveVehicle(out status), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(UpdateStatus.UpdateOk, status);
+
+                var reloaded = Open(vehicleId);
+                Assert.Equal("Volvo", reloaded.VehicleLine.GetText("vehicle_make"));
+                Assert.Equal(new DateTime(2030, 6, 30), reloaded.VehicleLine.GetValue<DateTime>("license_end_date"));
+
+                // The second editor still holds the row version read before the save.
+                stale.VehicleLine["vehicle_make"] = "Scania";
+                Assert.True(stale.SaveVehicle(out status));
+                Assert.Equal(UpdateStatus.Modified, status);
+                Assert.Equal("Volvo", Execute($"SELECT vehicle_make FROM vehicles WHERE vehicle_id = {vehicleId}"));
+            }
+            finally
+            {
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+    }
+}
