@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Linq;
 using System.Threading.Tasks;
+using quaviVia.Player;
+using quaviVia.PlayerDvr;
+using quaviVia.Settings;
+using telbeZo.Modules.Events.Base;
 
 namespace telbeZo.Models.Events
 {
@@ -16,7 +23,28 @@ namespace telbeZo.Models.Events
 
         internal DataTable EventsSource { get { return DataSource.Tables["Events"]; } }
         internal DataTable TotalsSource { get { return DataSource.Tables["Totals"]; } }
-        private DataTable SearchSource { get { return DataSource.Tables["Search"]; } }
+        internal DataTable SearchSource { get { return DataSource.Tables["Search"]; } }
+        internal DataTable ScoresSource { get { return DataSource.Tables["Scores"]; } }
+        internal DataTable ReviewsSource { get { return DataSource.Tables["Reviews"]; } }
+        internal DataView EventsView { get { return EventsSource.DefaultView; } }
+        internal bool HasEvents { get { return EventsSource.Rows.Count != 0; } }
+
+        /// <summary>
+        /// Set once an event of the list was changed (status, vehicle, driver, lock), so the screen
+        /// that opened this one reloads.
+        /// </summary>
+        internal bool DataChanged { get; private set; }
+
+        internal event EventHandler<LoadEventsArgs> OnRequestLoadData;
+        internal event EventHandler<NewWifiRequestsArgs> OnGetWifiRequests;
+        internal event EventHandler OnRefreshFocusedLine;
+        internal event Action<int> OnSetLineFocusByRowHandle;
+        internal event Action<DataRow> OnSetLineFocusByRowData;
+        internal event EventHandler<UnlockEventsArgs> OnUnlockEvents;
+        internal event EventHandler<SelectedEventsArgs> OnBeforeDeleteSelected;
+
+        private Player player = new Player();
+        private Thumbnail thumbnail = new Thumbnail();
 
         private EventsSearch eventsSearch;
 
@@ -36,6 +64,377 @@ namespace telbeZo.Models.Events
             DataSource = new DataSets.Events();
             eventsSearch = new EventsSearch(SearchSource);
         }
+
+        #region Players
+
+        internal PlayerControl Player_X1 { set { player.Player_X1 = value; } }
+        internal PlayerMap PlayerX1_Map { set { player.PlayerX1_Map = value; } }
+        internal PlayerSpeed PlayerX1_Speed { set { player.PlayerX1_Speed = value; } }
+        internal PlayerGforce PlayerX1_Gforce { set { player.PlayerX1_Gforce = value; } }
+        internal PlayerInfo PlayerX1_Info { set { player.PlayerX1_Info = value; } }
+        internal PlayerDvrControl Player_D4 { set { player.Player_D4 = value; } }
+        internal PlayerGps PlayerGpsModel { get { return player.PlayerGpsModel; } }
+        internal quaviVia.PlayerGps.PlayerGpsControl Player_Gps { set { player.Player_Gps = value; } }
+        internal quaviVia.PlayerGps.PlayerGpsReport PlayerGps_Report { set { player.PlayerGps_Report = value; } }
+        internal quaviVia.PlayerGps.PlayerGpsList PlayerGps_List { set { player.PlayerGps_List = value; } }
+        internal quaviVia.PlayerGps.PlayerGpsSpeed PlayerGps_Speed { set { player.PlayerGps_Speed = value; } }
+        internal quaviVia.PlayerGps.PlayerGpsTimes PlayerGps_Times { set { player.PlayerGps_Times = value; } }
+        internal quaviVia.PlayerGps.PlayerGpsRoute PlayerGps_Route { set { player.PlayerGps_Route = value; } }
+
+        #endregion
+
+        #region Load
+
+        /// <summary>
+        /// The events of the search (the event types and reviews chosen in the screen narrow it) and their totals.
+        /// </summary>
+        protected override async Task<bool> LoadingDataAsync(object param = null)
+        {
+            LoadEventsArgs args = param as LoadEventsArgs ?? new LoadEventsArgs();
+            if (ScoresSource.Rows.Count == 0)
+                DbEvents.LoadScores(ScoresSource);
+            SearchEventType searchEventType = searchParams.searchEventType;
+            bool result = await DbEvents.LoadEvents(EventsSource, eventsSearch.CreateDbList(true, args.xmlSelectedEvents, args.xmlSelectedReviews), searchEventType);
+            if (result)
+                result = await DbEvents.LoadTotals(TotalsSource, eventsSearch.CreateDbListTotals(true), searchEventType);
+            if (result && OnGetTotalEvents != null)
+                OnGetTotalEvents(this, new TotalEventArgs(TotalsSource));
+            return result;
+        }
+
+        internal bool LoadReviews()
+        {
+            return DbEvents.LoadReviews(ReviewsSource, new List<object>() { MainSettings.UserID });
+        }
+
+        internal Task<bool> LoadReviewsEvents()
+        {
+            return DbEvents.LoadReviewsEvents(ReviewsSource, new List<object>() { MainSettings.UserID });
+        }
+
+        internal void RequestLoadData()
+        {
+            if (OnRequestLoadData != null)
+                OnRequestLoadData(this, new LoadEventsArgs());
+        }
+
+        #endregion
+
+        #region Permissions
+
+        private static UserPermisionType Permission(SoftwareModules module, DataRow EventLine)
+        {
+            if (EventLine == null)
+                return UserPermisionType.NoAccess;
+            int? locationID = EventLine.GetValue<int>("location_id");
+            return locationID.HasValue ? MainSettings.GetUserPermission(module, locationID.Value) : MainSettings.GetUserPermission(module);
+        }
+
+        private static bool CanWrite(SoftwareModules module, DataRow EventLine)
+        {
+            UserPermisionType permission = Permission(module, EventLine);
+            return permission == UserPermisionType.FullPermission || permission == UserPermisionType.ReadWrite;
+        }
+
+        private static bool CanRead(SoftwareModules module, DataRow EventLine)
+        {
+            return Permission(module, EventLine) != UserPermisionType.NoAccess;
+        }
+
+        internal bool PermsReviews(DataRow EventLine) { return CanWrite(SoftwareModules.EventsReview, EventLine); }
+        internal bool PermsSaveEvent(DataRow EventLine) { return CanWrite(SoftwareModules.EventsReview, EventLine); }
+        internal bool PermsAttachments(DataRow EventLine) { return CanWrite(SoftwareModules.EventsReview, EventLine); }
+        internal bool PermsExport(DataRow EventLine) { return CanRead(SoftwareModules.EventsExport, EventLine); }
+        internal bool PermsAllowEmail(DataRow EventLine) { return CanRead(SoftwareModules.EventsExport, EventLine); }
+        internal bool PermsEditEvent(DataRow EventLine) { return CanWrite(SoftwareModules.EventsExport, EventLine); }
+
+        internal bool PermsGpsTracker(DataRow EventLine)
+        {
+            return CanRead(SoftwareModules.GpsTracker, EventLine) && (EventLine.GetValue<bool>("valid_gps_line") ?? false);
+        }
+
+        internal bool PermsMultipleEventsView(DataRow EventLine)
+        {
+            return CanRead(SoftwareModules.EventsPlayer, EventLine) && (EventLine.GetValue<int>("additional_events") ?? 0) > 0;
+        }
+
+        internal bool PermsDeleteEvents(List<DataRow> EventLines)
+        {
+            return EventLines.Count != 0 && EventLines.All(Line => Permission(SoftwareModules.EventsReview, Line) == UserPermisionType.FullPermission);
+        }
+
+        internal bool PermsWifiRequests()
+        {
+            return MainSettings.GetUserPermission(SoftwareModules.EventsImport) != UserPermisionType.NoAccess;
+        }
+
+        #endregion
+
+        #region Lock
+
+        private bool IsLocked(DataRow EventLine)
+        {
+            return (EventLine.GetValue<bool>(thumbnail.EventColumns.eventLocked) ?? false)
+                || (EventLine.GetValue<bool>(thumbnail.EventColumns.eventLockedVehicle) ?? false);
+        }
+
+        /// <summary>
+        /// A locked event opens with its event password, or its vehicle's when the vehicle locks it.
+        /// </summary>
+        internal bool CanEventBeUnlocked(DataRow EventLine)
+        {
+            return EventLine != null && IsLocked(EventLine);
+        }
+
+        /// <summary>
+        /// True when the event is not locked; else the password flyout is shown and the event opens (and the
+        /// list is redrawn) once the password is entered, and false is returned.
+        /// </summary>
+        internal bool UnlockEvent(DataRow EventLine)
+        {
+            if (!IsLocked(EventLine))
+                return true;
+            bool byVehicle = EventLine.GetValue<bool>(thumbnail.EventColumns.eventLockedVehicle) ?? false;
+            UCEventUnlock unlock = new UCEventUnlock();
+            unlock.EventPassword = EventLine.GetText(byVehicle ? thumbnail.EventColumns.eventLockedVehicleCode : thumbnail.EventColumns.eventLockedCode);
+            unlock.OnUnlockEvent += () =>
+            {
+                // Every listed event locked the same way opens with the same password.
+                int count = 0;
+                foreach (DataRow Line in EventsSource.Rows)
+                {
+                    if (byVehicle ? Line.GetText(thumbnail.EventColumns.eventLockedVehicleCode) == EventLine.GetText(thumbnail.EventColumns.eventLockedVehicleCode) && (Line.GetValue<bool>(thumbnail.EventColumns.eventLockedVehicle) ?? false)
+                                  : Line == EventLine)
+                    {
+                        Line[byVehicle ? thumbnail.EventColumns.eventLockedVehicle : thumbnail.EventColumns.eventLocked] = false;
+                        count++;
+                    }
+                }
+                if (OnUnlockEvents != null)
+                    OnUnlockEvents(this, new UnlockEventsArgs(count <= 1));
+            };
+            unlock.ShowFlyout(DevExpress.Utils.Win.PopupToolWindowAnchor.Center, DevExpress.Utils.Win.PopupToolWindowAnimation.Fade);
+            return false;
+        }
+
+        /// <summary>
+        /// Locks or unlocks the event in the database (CC_Event_Lock_Update gives 0 done, 1 modified, 2 deleted).
+        /// </summary>
+        internal bool LockEvent(DataRow EventLine, out UpdateStatus updateStatus, out string message)
+        {
+            updateStatus = UpdateStatus.UpdateOk;
+            message = string.Empty;
+            bool locked = EventLine.GetValue<bool>(thumbnail.EventColumns.eventLocked) ?? false;
+            int updateMessage = 0;
+            List<object> DbList = new List<object>() { EventLine.GetValue<int>("event_id").Value, !locked, MainSettings.UserID };
+            if (!DbEvents.UpdateEvent_Lock(DbList, ref updateMessage))
+            {
+                message = BaseDb.LastError;
+                return false;
+            }
+            updateStatus = (UpdateStatus)updateMessage;
+            if (updateStatus != UpdateStatus.UpdateOk)
+            {
+                message = updateStatus == UpdateStatus.Deleted ? "The event was deleted by another user !" : "The event was modified by another user !";
+                return false;
+            }
+            EventLine[thumbnail.EventColumns.eventLocked] = !locked;
+            DataChanged = true;
+            return true;
+        }
+
+        #endregion
+
+        #region Edit
+
+        internal bool SaveVehicle(DataRow EventLine, int? vehicleID, string vehicleName, out UpdateStatus updateStatus)
+        {
+            int updateMessage = 0;
+            object lastUpdate = EventLine["last_update"];
+            List<object> DbList = new List<object>() { EventLine.GetValue<int>("event_id").Value, (object)vehicleID ?? DBNull.Value, lastUpdate };
+            bool result = DbEvents.UpdateEvent_Vehicle(DbList, ref updateMessage, ref lastUpdate);
+            updateStatus = (UpdateStatus)updateMessage;
+            if (result && updateStatus == UpdateStatus.UpdateOk)
+            {
+                EventLine["vehicle_id"] = (object)vehicleID ?? DBNull.Value;
+                EventLine["vehicle_name"] = vehicleName;
+                EventLine["last_update"] = lastUpdate;
+                DataChanged = true;
+            }
+            return result;
+        }
+
+        internal bool SaveDriver(DataRow EventLine, int? driverID, string driverName, out UpdateStatus updateStatus)
+        {
+            int updateMessage = 0;
+            object lastUpdate = EventLine["last_update"];
+            List<object> DbList = new List<object>() { EventLine.GetValue<int>("event_id").Value, (object)driverID ?? DBNull.Value, lastUpdate };
+            bool result = DbEvents.UpdateEvent_Driver(DbList, ref updateMessage, ref lastUpdate);
+            updateStatus = (UpdateStatus)updateMessage;
+            if (result && updateStatus == UpdateStatus.UpdateOk)
+            {
+                EventLine["driver_id"] = (object)driverID ?? DBNull.Value;
+                EventLine["driver_name"] = driverName;
+                EventLine["last_update"] = lastUpdate;
+                DataChanged = true;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// A not viewed event becomes viewed once played.
+        /// </summary>
+        private void SetViewed(DataRow EventLine)
+        {
+            if ((EventLine.GetValue<int>("event_status") ?? (int)EventStatus.NotViewed) != (int)EventStatus.NotViewed)
+                return;
+            int eventStatus = (int)EventStatus.Viewed;
+            object lastUpdate = EventLine["last_update"];
+            List<object> DbList = new List<object>() { EventLine.GetValue<int>("event_id").Value, eventStatus, lastUpdate };
+            if (DbEvents.UpdateEvent_Status(DbList, ref eventStatus, ref lastUpdate))
+            {
+                EventLine["event_status"] = eventStatus;
+                EventLine["last_update"] = lastUpdate;
+                DataChanged = true;
+                if (OnRefreshFocusedLine != null)
+                    OnRefreshFocusedLine(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the events from the database, then from the list (through OnBeforeDeleteSelected).
+        /// </summary>
+        internal bool DeleteSelectedEvents(List<DataRow> EventLines)
+        {
+            if (EventLines.Count == 0)
+                return false;
+            if (System.Windows.Forms.MessageBox.Show("Delete " + EventLines.Count + " event(s) ?", "Delete", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
+                return false;
+            string xmlEvents = "<ROOT>" + string.Concat(EventLines.Select(Line => "<events event_id=\"" + Line.GetValue<int>("event_id").Value + "\"/>")) + "</ROOT>";
+            string error;
+            if (!DbEvents.DeleteMultipleEvents(new List<object>() { xmlEvents, loadAdditionalEventsInDeletion, MainSettings.UserID }, out error))
+            {
+                System.Windows.Forms.MessageBox.Show(error, "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
+            }
+            if (OnBeforeDeleteSelected != null)
+                OnBeforeDeleteSelected(this, new SelectedEventsArgs(EventLines));
+            DataChanged = true;
+            return true;
+        }
+
+        #endregion
+
+        #region Player and sub screens
+
+        internal bool PlayEvent(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            bool result;
+            DateTime eventDate = EventLine.GetValue<DateTime>("record_date") ?? DateTime.Now;
+            switch (searchParams.searchEventType)
+            {
+                case SearchEventType.D4Event:
+                case SearchEventType.D4Video:
+                    result = player.LoadEvent_D4(EventLine.GetText("event_filename"), EventLine.GetText("serial_number"), EventLine.GetText("vehicle_name"), EventLine.GetText("driver_name"), eventDate, out message);
+                    break;
+                case SearchEventType.Vedr:
+                    result = player.LoadEvent_Vedr(EventLine.GetText("event_filename"), out message);
+                    break;
+                case SearchEventType.Gps:
+                    result = player.LoadEvent_Gps(EventLine.GetValue<int>("event_id").Value, eventDate, EventLine.GetValue<DateTime>("end_date") ?? eventDate, out message);
+                    break;
+                default:
+                    result = player.LoadEvent_X1(EventLine.GetText("event_filename"), EventLine.GetText("event_backup_filename"), EventLine.GetText("serial_number"),
+                        EventLine.GetText("vehicle_name"), EventLine.GetText("driver_name"), Common.CommonStrings.GetEventName(EventLine.GetValue<int>("event_type_id") ?? 0, EventLine.GetText("event_type_custom_name")),
+                        eventDate, EventLine.GetText("brivedor_id"), PermsExport(EventLine), PermsAllowEmail(EventLine), out message);
+                    break;
+            }
+            if (result)
+                SetViewed(EventLine);
+            return result;
+        }
+
+        internal bool ReviewEvent(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            int eventType = EventLine.GetValue<int>("event_type_id") ?? 0;
+            OpenSubModule(searchParams.searchEventType == SearchEventType.Gps ? MainModule.EventsReviewsGps : MainModule.EventsReviews,
+                new Reviews.ReviewsParams(EventLine.GetValue<int>("event_id").Value, eventType, null));
+            return true;
+        }
+
+        internal bool ExportEvent(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            string eventPath = EventLine.GetText("event_filename");
+            if (!player.CheckAndTransferEvent(Player.TransferType.X1, eventPath, System.IO.Path.GetFileName(eventPath), EventLine.GetText("serial_number"), out message))
+                return false;
+            player.OpenExport(eventPath, PermsExport(EventLine), player.GetEventNotes_X1(eventPath));
+            return true;
+        }
+
+        internal bool EmailEvent(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            OpenSubModule(MainModule.SendEmail, EventLine);
+            return true;
+        }
+
+        internal bool EditEvent(DataRow EventLine, int rowHandle, out string message)
+        {
+            message = string.Empty;
+            OpenSubModule(MainModule.EventEdit, EventLine);
+            return true;
+        }
+
+        internal bool LaunchAttachments(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            OpenSubModule(MainModule.EventSingleX1, new SingleEventSearchParams(EventLine.GetValue<int>("event_id").Value, searchParams.searchEventType));
+            return true;
+        }
+
+        internal bool LaunchGpsTracker(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            OpenSubModule(MainModule.GpsTracker, EventLine);
+            return true;
+        }
+
+        internal bool LaunchMultipleEvents(DataRow EventLine, out string message)
+        {
+            message = string.Empty;
+            List<int> events = new List<int>();
+            string error;
+            if (!DbEvents.GetAdditionalEvents(events, new List<object>() { EventLine.GetValue<int>("event_id").Value }, out error))
+            {
+                message = error;
+                return false;
+            }
+            OpenSubModule(MainModule.EventsMultipleX1, new MultipleEventsSearchParams(events, EventLine.GetValue<int>("event_id").Value));
+            return true;
+        }
+
+        internal void LaunchWifiRequests(DataRow EventLine)
+        {
+            OpenSubModule(MainModule.EventsWifiRequestsX1, EventLine);
+        }
+
+        internal void PrintEvents(List<DataRow> EventLines, bool populateReviews)
+        {
+            OpenSubModule(populateReviews ? MainModule.EventsX1PrintReviews : MainModule.EventsX1Print, EventLines);
+        }
+
+        #endregion
+
+        #region Thumbnails
+
+        internal Image GetEventImage(DataRow EventLine) { return thumbnail.GetImage(EventLine); }
+        internal void UnsetEventImage(string imageFileName) { thumbnail.UnsetImage(imageFileName); }
+        internal void StreamEventImages(ThumbnailStreamCollection streamCollection) { thumbnail.StreamImages(streamCollection); }
+
+        #endregion
 
         /// <summary>
         /// Totals of the X events of the default search, for the main dashboard.

@@ -871,7 +871,7 @@ namespace telbeZo.Modules.Events.Base
             bool hasValidGPS = true;
             // The GPS flag is read only for the All search. For other searches the row is treated
             // as having valid GPS.
-            if (searchEventType == SearchEventType.All) { 
+            if (searchEventType == SearchEventType.X1) { 
                 hasValidGPS = EventLine.GetValue<bool>("valid_gps_line").Value;
             }
 
@@ -885,7 +885,7 @@ namespace telbeZo.Modules.Events.Base
                 e.Item.Elements[4].Text = eventDate.ToShortTimeString();
 
                 // Display element 5 - Speed
-                if (searchEventType == SearchEventType.All || searchEventType == SearchEventType.Gps) {
+                if (searchEventType == SearchEventType.X1 || searchEventType == SearchEventType.Gps) {
                     e.Item.Elements[5].Text = EventLine.GetValue<decimal>("speed_max").Value.ToString("N2") + " " + CommonStrings.GetSpeedSufix();
                 }
                 else {
@@ -940,7 +940,7 @@ namespace telbeZo.Modules.Events.Base
             }
 
             // Check if can show extended events			
-            if (searchEventType == SearchEventType.All) { 
+            if (searchEventType == SearchEventType.X1) { 
                 EventsRequest eventRequest = EventsRequest.Create(EventLine);
                 if (eventRequest.requestStatus == EventRequestStatus.HasEvents)
                 {
@@ -1107,7 +1107,7 @@ namespace telbeZo.Modules.Events.Base
                     return;
                 }
                 SearchEventType searchEventType = this.GetSearchEventType();
-                if (searchEventType != SearchEventType.All) { 
+                if (searchEventType != SearchEventType.X1) { 
                     return;
                 }
 
@@ -1306,7 +1306,7 @@ namespace telbeZo.Modules.Events.Base
                     return;
                 }
                 SearchEventType searchEventType = this.GetSearchEventType();
-                if (searchEventType != SearchEventType.All) { 
+                if (searchEventType != SearchEventType.X1) { 
                     return;
                 }
 
@@ -1462,7 +1462,7 @@ namespace telbeZo.Modules.Events.Base
                     return;
                 }
                 SearchEventType searchEventType = this.GetSearchEventType();
-                if (searchEventType != SearchEventType.All) { 
+                if (searchEventType != SearchEventType.X1) { 
                     return;
                 }
 

@@ -375,7 +375,7 @@ namespace telbeZo.Modules.Events.Base
             {
                 // A save that ran but reports Modified or Deleted is treated as a conflict. The
                 // user is warned and the whole list is reloaded, so the stale row is replaced.
-                if (updateStatus != UpdateStatus.Ok)
+                if (updateStatus != UpdateStatus.UpdateOk)
                 {
                     WaitManager.CloseForm();
 
@@ -423,7 +423,7 @@ namespace telbeZo.Modules.Events.Base
             UpdateStatus updateStatus;
             if (this.model.SaveDriver(EventLine, driverID, driverName, out updateStatus))
             {
-                if (updateStatus != UpdateStatus.Ok)
+                if (updateStatus != UpdateStatus.UpdateOk)
                 {
                     WaitManager.CloseForm();
 
@@ -538,7 +538,7 @@ namespace telbeZo.Modules.Events.Base
 
             // The print buttons exist only for AllEvents searches, and they need at least one
             // selected event.
-            if (this.model.searchParams.searchEventType == SearchEventType.AllEvents)
+            if (this.model.searchParams.searchEventType == SearchEventType.X1)
             { 
                 if (iEvents < 1)
                 {
@@ -555,7 +555,7 @@ namespace telbeZo.Modules.Events.Base
             // The delete button is enabled only when something is selected and the model grants
             // delete rights on that exact selection.
             if (GlobalSettings.C_IS_BASE_STATION ||
-                this.model.searchParams.searchEventType == SearchEventType.AllEvents ||
+                this.model.searchParams.searchEventType == SearchEventType.X1 ||
                 this.model.searchParams.searchEventType == SearchEventType.D4Event
                 )
             {
@@ -876,12 +876,12 @@ namespace telbeZo.Modules.Events.Base
         /// </summary>
         private void HideMoreInfo()
         {
-            if (this.searchEventType != SearchEventType.AllEvents)
+            if (this.searchEventType != SearchEventType.X1)
             {
                 this.col_gforce_max.Visible = false;
                 this.tile_col_gforce_max.Visible = false;
             }
-            if (this.searchEventType != SearchEventType.AllEvents &&
+            if (this.searchEventType != SearchEventType.X1 &&
                 this.searchEventType != SearchEventType.Gps)
             {
                 this.col_speed_max.Visible = false;
@@ -897,7 +897,7 @@ namespace telbeZo.Modules.Events.Base
                 this.searchEventType == SearchEventType.Gps)
                 this.col_email.Visible = false;
 
-            if (this.searchEventType != SearchEventType.AllEvents)
+            if (this.searchEventType != SearchEventType.X1)
                 this.col_extended_videos.Visible = false;
 
             this.col_speed_avg.Visible = false;
@@ -964,7 +964,7 @@ namespace telbeZo.Modules.Events.Base
             lastVisibleIndex++;
             lastTileVisibleIndex++;
 
-            if (this.searchEventType == SearchEventType.AllEvents)
+            if (this.searchEventType == SearchEventType.X1)
             {
                 this.col_gforce_trigger.VisibleIndex = lastVisibleIndex++;
                 this.col_gforce_trigger.Visible = true;
@@ -973,7 +973,7 @@ namespace telbeZo.Modules.Events.Base
                 this.tile_col_gforce_trigger.Visible = true;
             }
 
-            if (this.searchEventType == SearchEventType.AllEvents ||
+            if (this.searchEventType == SearchEventType.X1 ||
                 this.searchEventType == SearchEventType.Gps)
             {
                 this.col_speed_avg.VisibleIndex = lastVisibleIndex++;
@@ -1005,7 +1005,7 @@ namespace telbeZo.Modules.Events.Base
                 this.tile_col_serial_number.Visible = true;
             }
 
-            if (this.searchEventType == SearchEventType.AllEvents)
+            if (this.searchEventType == SearchEventType.X1)
             {
                 this.col_download_date.VisibleIndex = lastVisibleIndex++;
                 this.col_download_date.Visible = true;
@@ -1014,7 +1014,7 @@ namespace telbeZo.Modules.Events.Base
                 this.tile_col_download_date.Visible = true;
             }
 
-            if (this.searchEventType == SearchEventType.AllEvents ||
+            if (this.searchEventType == SearchEventType.X1 ||
                 this.searchEventType == SearchEventType.D4Event ||
                 this.searchEventType == SearchEventType.D4Video ||
                 this.searchEventType == SearchEventType.Vedr)
@@ -1125,7 +1125,7 @@ namespace telbeZo.Modules.Events.Base
 
             // The print and export buttons are added only for AllEvents searches and not when
             // running as DrivePad.
-            if (this.model.searchParams.searchEventType == SearchEventType.AllEvents &&
+            if (this.model.searchParams.searchEventType == SearchEventType.X1 &&
                 !MainSettings.RunAsDrivePad)
             {
                 panelButtons.Add(new ButtonInfo()
@@ -1150,7 +1150,7 @@ namespace telbeZo.Modules.Events.Base
             }
 
             if (GlobalSettings.C_IS_BASE_STATION ||
-                this.model.searchParams.searchEventType == SearchEventType.AllEvents ||
+                this.model.searchParams.searchEventType == SearchEventType.X1 ||
                 this.model.searchParams.searchEventType == SearchEventType.D4Event)
             {
                 string buttonText = "Delete Selected ";
@@ -1232,7 +1232,7 @@ namespace telbeZo.Modules.Events.Base
                 }
                 else if (info2.Column.Name == this.col_extended_videos.Name &&
 
-                    this.searchEventType == SearchEventType.AllEvents
+                    this.searchEventType == SearchEventType.X1
                     )
                 {
                     DataRow EventLine = view.GetDataRow(info2.RowHandle);

@@ -41,7 +41,7 @@ namespace telbeZo.Modules.Events.Base
             // Speed and g-force ranges belong only to Sudden events. Each range is valid when both
             // ends are empty or both are filled; a single end is rejected. For example, min "30"
             // with an empty max fails, while both empty passes.
-            if (model.searchParams.searchEventType == EventTypes.Sudden)
+            if (model.searchParams.searchEventType == SearchEventType.X1)
             {
                 string valueMinSpeedBetween = textEdit_bind_max_speed_between_start.Text;
                 string valueMaxSpeedBetween = textEdit_bind_max_speed_between_end.Text;
@@ -96,7 +96,7 @@ namespace telbeZo.Modules.Events.Base
             {
                 // Unconvertible values fall back to 1, which is neither 5 nor 4 and so forces a
                 // custom search.
-                evtStatus = Settings.Conversion.ToInteger(lookUpEdit_bind_event_status.EditValue, 1);
+                evtStatus = quaviVia.Settings.Conversion.ToInteger(lookUpEdit_bind_event_status.EditValue, 1);
 
                 // Only statuses 5 and 4 have a standard total; any other status needs a custom
                 // search.
@@ -202,7 +202,7 @@ namespace telbeZo.Modules.Events.Base
                 }           
             };
 
-            if (model.searchParams.searchEventType == EventTypes.Sudden)
+            if (model.searchParams.searchEventType == SearchEventType.X1)
             {
                 topButtons.Add( new ButtonInfo()
                 {

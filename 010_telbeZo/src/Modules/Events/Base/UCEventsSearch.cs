@@ -312,13 +312,11 @@ namespace telbeZo.Modules.Events.Base
 
         private async void LoadReviews()
         {
-            var reviewsModule = new ReviewsModuleClient();
-            // A ticket is requested for this module before the reviews tree is read.
-            reviewsModule.SendTicketRequest(ModuleToken.Token, MainSettings.ModuleInfo.tald);
-            uReviewsTree.XmlReviewsSource = await reviewsModule.ReadReviewsAllowedTreeXmlAsync();
-            // Line breaks are removed from the XML before InitData parses it.
-            uReviewsTree.XmlReviewsSource = uReviewsTree.XmlReviewsSource.Replace(Environment.NewLine, string.Empty);
-            uReviewsTree.InitData();
+            // The reviews tree is filled from the reviews the user may give, then from those of the events.
+            model.LoadReviews();
+            uReviewsTree.FeelTreeList(model.ReviewsSource);
+            await model.LoadReviewsEvents();
+            uReviewsTree.FeelTreeList(model.ReviewsSource);
         }
 
         private void LoadEventsTypes()

@@ -17,7 +17,7 @@ using quaviVia.Settings;
 
 namespace telbeZo.Modules.Events.Gps
 {
-    public partial class UCMainGpsEvents : telbeZo.UCStandard
+    public partial class UCMainGpsEvents : telbeZo.Modules.UCStandard
     {
         EventsModel model;
         UCEventsTotals uEventsTotals;
