@@ -2967,8 +2967,16 @@ GO
 -- (only helper 'scr1' edits between this line and its end marker)
 
 -- Reviews given to events, their comments and the GPS day totals the reports read.
+CREATE TABLE IF NOT EXISTS reviews_groups (
+   group_id INT AUTO_INCREMENT PRIMARY KEY,
+   group_name VARCHAR(100) NOT NULL,
+   group_type INT NOT NULL DEFAULT 0
+)
+GO
+
 CREATE TABLE IF NOT EXISTS reviews (
    review_id INT AUTO_INCREMENT PRIMARY KEY,
+   group_id INT NULL,
    review_name VARCHAR(100) NOT NULL,
    review_key VARCHAR(100) NULL,
    score_value INT NULL,
@@ -3109,6 +3117,182 @@ BEGIN
         AND (p_fleet_id IS NULL OR e.vehicle_id = p_fleet_id OR e.driver_id = CAST(p_fleet_id AS CHAR))
         AND (p_all_fleet OR p_device_id IS NOT NULL OR p_company_id IS NOT NULL OR p_fleet_id IS NOT NULL)
       GROUP BY e.event_type;
+END
+GO
+
+-- The lock of an event (its password) and the row version the events list checks before a change.
+ALTER TABLE events_x1
+   ADD COLUMN IF NOT EXISTS event_locked TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS event_locked_code VARCHAR(20) NULL,
+   ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
+GO
+
+CREATE PROCEDURE CC_Scores_Lookup()
+BEGIN
+   SELECT score_value, score_name FROM scores ORDER BY score_value;
+END
+GO
+
+-- CC_Reviews_Lookup(userId): the reviews by group, for the reviews tree.
+CREATE PROCEDURE CC_Reviews_Lookup(IN p_user_id INT)
+BEGIN
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      ORDER BY g.group_name, r.review_name;
+END
+GO
+
+-- CC_Reviews_Events_Lookup(userId): the reviews given to events the user sees.
+CREATE PROCEDURE CC_Reviews_Events_Lookup(IN p_user_id INT)
+BEGIN
+   SELECT DISTINCT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value
+      FROM events_reviews er
+      JOIN reviews r ON r.review_id = er.review_id
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      JOIN events_x1 e ON e.event_id = er.event_id
+      JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      WHERE CC_User_Sees_Location(p_user_id, v.location_id)
+      ORDER BY g.group_name, r.review_name;
+END
+GO
+
+-- CC_Event__X1_View(userId, global, deviceId, vehicleId, driverId, locationId, downloadLocationId, departmentId,
+-- brivedorId, scoreId, highScores, status, newEvents, fromDate, toDate, fromTime, toTime, locked, sleep,
+-- unassignedKeys, extendedVideos, gforceFrom, gforceTo, speedFrom, speedTo, useLocalTime, useMph, byRecordDate,
+-- onlyWithVehicles, xmlEventTypes, xmlReviews, allReviews): the X events of the search, newest first. A value
+-- "from" without "to" means "higher than"; the event types and reviews come as <ROOT><x event_type|review_id=".."/></ROOT>.
+CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_global INT, IN p_device_id INT, IN p_vehicle_id INT,
+    IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_sleep TINYINT, IN p_unassigned_keys TINYINT, IN p_extended TINYINT, IN p_gforce_from DECIMAL(10,2),
+    IN p_gforce_to DECIMAL(10,2), IN p_speed_from DECIMAL(10,2), IN p_speed_to DECIMAL(10,2), IN p_use_local_time TINYINT,
+    IN p_use_mph TINYINT, IN p_by_record_date TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_event_types TEXT,
+    IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
+BEGIN
+   DECLARE v_types TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_event_types, ''), '//@event_type')), ' ', ',');
+   DECLARE v_reviews TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
+          COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
+          e.file_name AS event_filename, e.image_file_name AS event_image_filename, d.serial_number, e.device_id,
+          e.vehicle_id, v.vehicle_name, CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
+          v.location_id, l.location_name, NULL AS department_name,
+          IF(p_use_local_time, e.record_date_local, e.record_date) AS record_date, e.transfer_date AS download_date,
+          e.total_seconds AS duration, e.file_size_mb AS event_size, e.max_gforce AS gforce_max, e.trigger_gforce AS gforce_trigger,
+          e.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, e.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+          e.event_status, e.event_score, e.event_status = 1 AS event_new,
+          e.event_locked, e.event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
+          IFNULL(e.valid_gps, 0) AS valid_gps_line, e.face_driver_uid IS NOT NULL AS event_face_recognized,
+          0 AS event_edited, 0 AS show_alert_driver_key,
+          (SELECT COUNT(*) FROM events_x1 a WHERE a.event_session_id = e.event_session_id AND a.event_id <> e.event_id AND a.deleted = 0) AS additional_events,
+          0 AS additional_events_available, 0 AS event_request_status,
+          (SELECT COUNT(*) FROM events_reviews er WHERE er.event_id = e.event_id) AS reviews,
+          (SELECT COUNT(*) FROM events_comments c WHERE c.event_id = e.event_id) AS comments,
+          e.last_update
+      FROM events_x1 e
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN devices d ON d.device_id = e.device_id
+      LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
+      LEFT JOIN events_types t ON t.type_id = e.event_type
+      WHERE e.deleted = 0
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+        AND (p_device_id IS NULL OR e.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
+        AND (p_location_id IS NULL OR v.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR e.event_uid = p_brivedor_id OR CAST(e.event_id AS CHAR) = p_brivedor_id)
+        AND (p_score IS NULL OR e.event_score = p_score)
+        AND (NOT p_high_scores OR e.event_score >= 3)
+        AND (p_status IS NULL OR e.event_status = p_status)
+        AND (NOT p_new OR e.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, e.record_date_local, e.record_date)) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(IF(p_use_local_time, e.record_date_local, e.record_date)) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(IF(p_use_local_time, e.record_date_local, e.record_date)) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(IF(p_use_local_time, e.record_date_local, e.record_date)) <= TIME(p_to_time))
+        AND (NOT p_locked OR e.event_locked = 1)
+        AND (NOT p_extended OR e.event_type = 133)
+        AND (p_gforce_from IS NULL OR e.max_gforce >= p_gforce_from)
+        AND (p_gforce_to IS NULL OR e.max_gforce <= p_gforce_to)
+        AND (p_speed_from IS NULL OR e.max_speed * IF(p_use_mph, 0.621371, 1) >= p_speed_from)
+        AND (p_speed_to IS NULL OR e.max_speed * IF(p_use_mph, 0.621371, 1) <= p_speed_to)
+        AND (NOT p_only_with_vehicles OR e.vehicle_id IS NOT NULL)
+        AND (v_types = '' OR FIND_IN_SET(e.event_type, v_types))
+        AND (v_reviews = '' OR EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = e.event_id AND FIND_IN_SET(er.review_id, v_reviews)))
+      ORDER BY e.record_date DESC;
+END
+GO
+
+-- Changes of one event: each answers 0 done, 1 changed by someone else since it was read, 2 deleted; the
+-- vehicle, driver and status changes also give the new row version.
+CREATE PROCEDURE CC_Event_Lock_Update(IN p_event_id INT, IN p_lock TINYINT, IN p_user_id INT)
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT 2;
+   ELSE
+      UPDATE events_x1 SET event_locked = p_lock, last_update = NOW(6) WHERE event_id = p_event_id;
+      SELECT 0;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Event_Vehicle_Update(IN p_event_id INT, IN p_vehicle_id INT, IN p_last_update DATETIME(6))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT 2, p_last_update;
+   ELSEIF NOT (SELECT last_update <=> p_last_update FROM events_x1 WHERE event_id = p_event_id) THEN
+      SELECT 1, p_last_update;
+   ELSE
+      UPDATE events_x1 SET vehicle_id = p_vehicle_id, last_update = NOW(6) WHERE event_id = p_event_id;
+      SELECT 0, last_update FROM events_x1 WHERE event_id = p_event_id;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Event_Driver_Update(IN p_event_id INT, IN p_driver_id INT, IN p_last_update DATETIME(6))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT 2, p_last_update;
+   ELSEIF NOT (SELECT last_update <=> p_last_update FROM events_x1 WHERE event_id = p_event_id) THEN
+      SELECT 1, p_last_update;
+   ELSE
+      UPDATE events_x1 SET driver_id = CAST(p_driver_id AS CHAR), last_update = NOW(6) WHERE event_id = p_event_id;
+      SELECT 0, last_update FROM events_x1 WHERE event_id = p_event_id;
+   END IF;
+END
+GO
+
+-- CC_Event_Status_Update(eventId, status, lastUpdate): the status the event has afterwards (0 when it is gone)
+-- and its row version.
+CREATE PROCEDURE CC_Event_Status_Update(IN p_event_id INT, IN p_status INT, IN p_last_update DATETIME(6))
+BEGIN
+   UPDATE events_x1 SET event_status = p_status, last_update = NOW(6)
+      WHERE event_id = p_event_id AND deleted = 0 AND last_update <=> p_last_update;
+   SELECT IFNULL((SELECT event_status FROM events_x1 WHERE event_id = p_event_id AND deleted = 0), 0),
+          (SELECT last_update FROM events_x1 WHERE event_id = p_event_id);
+END
+GO
+
+-- CC_Event_Delete_Multiple(xmlEvents, withAdditional, userId): marks the events deleted, with the other events of
+-- their recording session when asked.
+CREATE PROCEDURE CC_Event_Delete_Multiple(IN p_xml TEXT, IN p_with_additional TINYINT, IN p_user_id INT)
+BEGIN
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(p_xml, '//@event_id')), ' ', ',');
+   UPDATE events_x1 e SET e.deleted = 1, e.last_update = NOW(6)
+      WHERE FIND_IN_SET(e.event_id, v_events)
+         OR (p_with_additional AND e.event_session_id IS NOT NULL AND e.event_session_id IN
+             (SELECT s.event_session_id FROM (SELECT event_session_id FROM events_x1 WHERE FIND_IN_SET(event_id, v_events)) s));
+END
+GO
+
+-- CC_Event_Get_Additional_Events(eventId): the event and the other events of its recording session.
+CREATE PROCEDURE CC_Event_Get_Additional_Events(IN p_event_id INT)
+BEGIN
+   SELECT a.event_id FROM events_x1 e
+      JOIN events_x1 a ON a.event_id = e.event_id OR (e.event_session_id IS NOT NULL AND a.event_session_id = e.event_session_id)
+      WHERE e.event_id = p_event_id AND a.deleted = 0
+      ORDER BY a.record_date;
 END
 GO
 
