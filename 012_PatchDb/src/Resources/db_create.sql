@@ -3225,13 +3225,13 @@ END
 GO
 
 -- Changes of one event: each answers 0 done, 1 changed by someone else since it was read, 2 deleted; the
--- vehicle, driver and status changes also give the new row version.
+-- vehicle, driver and status changes check and give the row version (the lock leaves it as it is).
 CREATE PROCEDURE CC_Event_Lock_Update(IN p_event_id INT, IN p_lock TINYINT, IN p_user_id INT)
 BEGIN
    IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
       SELECT 2;
    ELSE
-      UPDATE events_x1 SET event_locked = p_lock, last_update = NOW(6) WHERE event_id = p_event_id;
+      UPDATE events_x1 SET event_locked = p_lock WHERE event_id = p_event_id;
       SELECT 0;
    END IF;
 END

@@ -1,0 +1,52 @@
+using System.Data;
+using System.Linq;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo;
+using telbeZo.Main;
+using telbeZo.Models.Events;
+using Xunit;
+using UpdateStatus = telbeZo.UpdateStatus;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh (the events of db_populate.sql).
+    public class EventsTests
+    {
+        private static DataRow Load(EventsModel model, int? eventID)
+        {
+            Assert.True(model.LoadDataAsync().Result);
+            return model.EventsView.Cast<DataRowView>().Select(v => v.Row)
+                .First(r => eventID == null ? r.GetText("vehicle_name") == "Truck 01" : r.GetValue<int>("event_id") == eventID);
+        }
+
+        [Fact]
+        public void TheListedEventIsLockedAndAChangeFromAStaleRowIsRefused()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            var first = new EventsModel();
+            var second = new EventsModel();
+            DataRow line = Load(first, null);
+            int eventID = line.GetValue<int>("event_id").Value;
+            DataRow stale = Load(second, eventID);
+            UpdateStatus status;
+            string message;
+
+            Assert.True(first.LockEvent(line, out status, out message), message);
+            Assert.True(first.CanEventBeUnlocked(line));
+            Assert.True(Load(new EventsModel(), eventID).GetValue<bool>("event_locked").Value);
+            Assert.True(first.LockEvent(line, out status, out message), message);
+
+            // The first list changes the vehicle; the second, still holding the row read before, is refused.
+            Assert.True(first.SaveVehicle(line, 2, "Truck 02", out status));
+            Assert.Equal(UpdateStatus.UpdateOk, status);
+            Assert.True(second.SaveVehicle(stale, 3, "Van 01", out status));
+            Assert.Equal(UpdateStatus.Modified, status);
+            Assert.Equal("Truck 02", Load(new EventsModel(), eventID).GetText("vehicle_name"));
+
+            Assert.True(first.SaveVehicle(line, 1, "Truck 01", out status));
+            Assert.Equal(UpdateStatus.UpdateOk, status);
+        }
+    }
+}
