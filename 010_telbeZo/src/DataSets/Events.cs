@@ -1,7 +1,7 @@
 namespace telbeZo.DataSets {
     /// <summary>
     /// Events of a search ("Events", filled by the CC_Event__*_View procedures), their totals
-    /// ("Totals"), the scores and reviews to filter by ("Scores", "Reviews") and the one-row search line ("Search") the procedures' parameters are built from.
+    /// ("Totals"), the scores and reviews to filter by ("Scores", "Reviews") and the one-row search line ("SearchEvents") the procedures' parameters are built from.
     /// </summary>
     public class Events : global::System.Data.DataSet {
         public Events() {
@@ -10,7 +10,7 @@ namespace telbeZo.DataSets {
             this.Tables.Add("Totals");
             this.Tables.Add("Scores");
             this.Tables.Add("Reviews");
-            var search = this.Tables.Add("Search");
+            var search = this.Tables.Add("SearchEvents");
             foreach (string name in new[] { "all_days", "today", "last_three_days", "last_seven_days", "last_month", "interval_days",
                                             "all_times", "interval_times", "search_by_record_date", "search_by_download_date",
                                             "new_events", "event_high_scores", "locked_events", "sleep_events", "unassigned_keys_events",

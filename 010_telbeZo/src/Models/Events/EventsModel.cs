@@ -23,7 +23,7 @@ namespace telbeZo.Models.Events
 
         internal DataTable EventsSource { get { return DataSource.Tables["Events"]; } }
         internal DataTable TotalsSource { get { return DataSource.Tables["Totals"]; } }
-        internal DataTable SearchSource { get { return DataSource.Tables["Search"]; } }
+        internal DataTable SearchSource { get { return DataSource.Tables["SearchEvents"]; } }
         internal DataTable ScoresSource { get { return DataSource.Tables["Scores"]; } }
         internal DataTable ReviewsSource { get { return DataSource.Tables["Reviews"]; } }
         internal DataView EventsView { get { return EventsSource.DefaultView; } }
