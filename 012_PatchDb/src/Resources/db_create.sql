@@ -3157,13 +3157,42 @@ BEGIN
 END
 GO
 
--- CC_Event__X1_View(userId, global, deviceId, vehicleId, driverId, locationId, downloadLocationId, departmentId,
+-- The X events as the lists show them (vehicle, device, driver, location, type name, reviews, comments and
+-- the other events of the recording session); the procedures below pick and convert from it.
+CREATE OR REPLACE VIEW events_x1_list AS
+   SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
+          COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
+          e.file_name AS event_filename, e.image_file_name AS event_image_filename, d.serial_number, e.device_id,
+          e.vehicle_id, v.vehicle_name, CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
+          v.location_id, l.location_name, NULL AS department_name, e.record_date AS record_date_utc, e.record_date_local,
+          e.transfer_date AS download_date, e.total_seconds AS duration, e.file_size_mb AS event_size,
+          e.max_gforce AS gforce_max, e.trigger_gforce AS gforce_trigger, e.max_speed, e.avg_speed,
+          e.event_status, e.event_score, e.event_status = 1 AS event_new,
+          e.event_locked, e.event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
+          IFNULL(e.valid_gps, 0) AS valid_gps_line, e.face_driver_uid IS NOT NULL AS event_face_recognized,
+          0 AS event_edited, 0 AS show_alert_driver_key,
+          (SELECT COUNT(*) FROM events_x1 a WHERE a.event_session_id = e.event_session_id AND a.event_id <> e.event_id AND a.deleted = 0) AS additional_events,
+          0 AS additional_events_available, 0 AS event_request_status,
+          (SELECT COUNT(*) FROM events_reviews er WHERE er.event_id = e.event_id) AS reviews,
+          (SELECT COUNT(*) FROM events_comments c WHERE c.event_id = e.event_id) AS comments,
+          e.last_update, e.event_session_id
+      FROM events_x1 e
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN devices d ON d.device_id = e.device_id
+      LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
+      LEFT JOIN events_types t ON t.type_id = e.event_type
+      WHERE e.deleted = 0
+GO
+
+-- CC_Event__X1_View(userId, eventId, global, deviceId, vehicleId, driverId, locationId, downloadLocationId, departmentId,
 -- brivedorId, scoreId, highScores, status, newEvents, fromDate, toDate, fromTime, toTime, locked, sleep,
 -- unassignedKeys, extendedVideos, gforceFrom, gforceTo, speedFrom, speedTo, useLocalTime, useMph, byRecordDate,
--- onlyWithVehicles, xmlEventTypes, xmlReviews, allReviews): the X events of the search, newest first. A value
--- "from" without "to" means "higher than"; the event types and reviews come as <ROOT><x event_type|review_id=".."/></ROOT>.
-CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_global INT, IN p_device_id INT, IN p_vehicle_id INT,
-    IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+-- onlyWithVehicles, xmlEventTypes, xmlReviews, allReviews): the X events of the search (or the one event), newest
+-- first. A value "from" without "to" means "higher than"; the event types and reviews come as
+-- <ROOT><x event_type|review_id=".."/></ROOT>.
+CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
     IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_sleep TINYINT, IN p_unassigned_keys TINYINT, IN p_extended TINYINT, IN p_gforce_from DECIMAL(10,2),
@@ -3173,54 +3202,48 @@ CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_global INT, IN p_devic
 BEGIN
    DECLARE v_types TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_event_types, ''), '//@event_type')), ' ', ',');
    DECLARE v_reviews TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
-   SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
-          COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
-          e.file_name AS event_filename, e.image_file_name AS event_image_filename, d.serial_number, e.device_id,
-          e.vehicle_id, v.vehicle_name, CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
-          v.location_id, l.location_name, NULL AS department_name,
-          IF(p_use_local_time, e.record_date_local, e.record_date) AS record_date, e.transfer_date AS download_date,
-          e.total_seconds AS duration, e.file_size_mb AS event_size, e.max_gforce AS gforce_max, e.trigger_gforce AS gforce_trigger,
-          e.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, e.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
-          e.event_status, e.event_score, e.event_status = 1 AS event_new,
-          e.event_locked, e.event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
-          IFNULL(e.valid_gps, 0) AS valid_gps_line, e.face_driver_uid IS NOT NULL AS event_face_recognized,
-          0 AS event_edited, 0 AS show_alert_driver_key,
-          (SELECT COUNT(*) FROM events_x1 a WHERE a.event_session_id = e.event_session_id AND a.event_id <> e.event_id AND a.deleted = 0) AS additional_events,
-          0 AS additional_events_available, 0 AS event_request_status,
-          (SELECT COUNT(*) FROM events_reviews er WHERE er.event_id = e.event_id) AS reviews,
-          (SELECT COUNT(*) FROM events_comments c WHERE c.event_id = e.event_id) AS comments,
-          e.last_update
-      FROM events_x1 e
-      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
-      LEFT JOIN locations l ON l.location_id = v.location_id
-      LEFT JOIN devices d ON d.device_id = e.device_id
-      LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
-      LEFT JOIN events_types t ON t.type_id = e.event_type
-      WHERE e.deleted = 0
-        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
-        AND (p_device_id IS NULL OR e.device_id = p_device_id)
-        AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
-        AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
-        AND (p_location_id IS NULL OR v.location_id = p_location_id)
-        AND (p_brivedor_id IS NULL OR e.event_uid = p_brivedor_id OR CAST(e.event_id AS CHAR) = p_brivedor_id)
-        AND (p_score IS NULL OR e.event_score = p_score)
-        AND (NOT p_high_scores OR e.event_score >= 3)
-        AND (p_status IS NULL OR e.event_status = p_status)
-        AND (NOT p_new OR e.event_status = 1)
-        AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, e.record_date_local, e.record_date)) >= DATE(p_from_date))
-        AND (p_to_date IS NULL OR DATE(IF(p_use_local_time, e.record_date_local, e.record_date)) <= DATE(p_to_date))
-        AND (p_from_time IS NULL OR TIME(IF(p_use_local_time, e.record_date_local, e.record_date)) >= TIME(p_from_time))
-        AND (p_to_time IS NULL OR TIME(IF(p_use_local_time, e.record_date_local, e.record_date)) <= TIME(p_to_time))
-        AND (NOT p_locked OR e.event_locked = 1)
-        AND (NOT p_extended OR e.event_type = 133)
-        AND (p_gforce_from IS NULL OR e.max_gforce >= p_gforce_from)
-        AND (p_gforce_to IS NULL OR e.max_gforce <= p_gforce_to)
-        AND (p_speed_from IS NULL OR e.max_speed * IF(p_use_mph, 0.621371, 1) >= p_speed_from)
-        AND (p_speed_to IS NULL OR e.max_speed * IF(p_use_mph, 0.621371, 1) <= p_speed_to)
-        AND (NOT p_only_with_vehicles OR e.vehicle_id IS NOT NULL)
-        AND (v_types = '' OR FIND_IN_SET(e.event_type, v_types))
-        AND (v_reviews = '' OR EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = e.event_id AND FIND_IN_SET(er.review_id, v_reviews)))
-      ORDER BY e.record_date DESC;
+   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+      FROM events_x1_list x
+      WHERE (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (NOT p_high_scores OR x.event_score >= 3)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= TIME(p_to_time))
+        AND (NOT p_locked OR x.event_locked = 1)
+        AND (NOT p_extended OR x.event_type_id = 133)
+        AND (p_gforce_from IS NULL OR x.gforce_max >= p_gforce_from)
+        AND (p_gforce_to IS NULL OR x.gforce_max <= p_gforce_to)
+        AND (p_speed_from IS NULL OR x.max_speed * IF(p_use_mph, 0.621371, 1) >= p_speed_from)
+        AND (p_speed_to IS NULL OR x.max_speed * IF(p_use_mph, 0.621371, 1) <= p_speed_to)
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+        AND (v_types = '' OR FIND_IN_SET(x.event_type_id, v_types))
+        AND (v_reviews = '' OR EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = x.event_id AND FIND_IN_SET(er.review_id, v_reviews)))
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__X1_View_Multiple_Events(userId, xmlEvents, useLocalTime, useMph): the listed X events, in time order.
+CREATE PROCEDURE CC_Event__X1_View_Multiple_Events(IN p_user_id INT, IN p_xml_events TEXT, IN p_use_local_time TINYINT,
+    IN p_use_mph TINYINT)
+BEGIN
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
+   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+      FROM events_x1_list x
+      WHERE FIND_IN_SET(x.event_id, v_events)
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+      ORDER BY x.record_date_utc;
 END
 GO
 

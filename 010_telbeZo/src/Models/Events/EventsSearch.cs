@@ -306,6 +306,9 @@ namespace telbeZo.Models.Events
             // The user ID is always the first parameter.
             dbList.Add(MainSettings.UserID);
 
+            // No single event: the event ID slot the single-event search fills stays empty.
+            dbList.Add(DBNull.Value);
+
             // Global search
             dbList.Add(DBNull.Value);
 
