@@ -17,11 +17,11 @@ using quaviVia.Settings;
 
 using telbeZo.Common;
 using telbeZo.Modules.Events.Export;
-using telbeZo.Modules.Events.Effects;
 
 using telbeZo.Modules.Terminal.BaseStation;
 using telbeZo.Models.Terminal.BaseStation;
 
+using telbeZo.Modules.Events.Effects;
 
 using quaviVia.PlayerGps;
 using System.Windows.Forms;
