@@ -396,6 +396,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public GridViewInfo GetViewInfo() { return new GridViewInfo(this); }
 
+    /// <summary>The options the table shows, to notice when the code changes them.</summary>
+    internal string StyleKey()
+    {
+      return string.Join("|", OptionsFind.AlwaysVisible, OptionsView.ShowIndicator, OptionsView.ShowColumnHeaders, OptionsView.ColumnAutoWidth,
+        OptionsSelection.MultiSelect, OptionsSelection.MultiSelectMode, OptionsBehavior.Editable, OptionsBehavior.ReadOnly,
+        OptionsCustomization.AllowColumnResizing, OptionsCustomization.AllowColumnMoving, RowHeight, ColumnPanelRowHeight, HorzScrollVisibility);
+    }
+
     /// <summary>Applies the options and appearances to the table.</summary>
     internal void ApplyStyle(DataGridView grid)
     {
@@ -498,6 +506,7 @@ namespace DevExpress.XtraGrid.Views.Grid
   {
     readonly GridView view;
     bool building;
+    string styleKey;
 
     public GridDisplay(GridView view)
     {
@@ -715,6 +724,16 @@ namespace DevExpress.XtraGrid.Views.Grid
       base.OnColumnWidthChanged(e);
       GridColumn column = ColumnAt(e.Column.Index);
       if (!building && column != null && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) column.Width = e.Column.Width;
+    }
+
+    /// <summary>Options the code changed after the table was made are applied before it is next used.</summary>
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      string key = view.StyleKey();
+      if (key == styleKey) return;
+      styleKey = key;
+      BeginInvoke(new MethodInvoker(() => view.ApplyStyle(this)));
     }
 
     protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
