@@ -327,6 +327,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal override void OnSelectionChangedCore()
     {
       if (display == null || syncing) return;
+      display.EnsureStyle();
       syncing = true;
       try
       {
@@ -730,10 +731,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     protected override void OnPaint(PaintEventArgs e)
     {
       base.OnPaint(e);
+      if (view.StyleKey() != styleKey) BeginInvoke(new MethodInvoker(EnsureStyle));
+    }
+
+    public void EnsureStyle()
+    {
       string key = view.StyleKey();
       if (key == styleKey) return;
       styleKey = key;
-      BeginInvoke(new MethodInvoker(() => view.ApplyStyle(this)));
+      view.ApplyStyle(this);
     }
 
     protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
