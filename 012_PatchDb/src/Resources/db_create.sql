@@ -4099,5 +4099,75 @@ BEGIN
 END
 GO
 
+-- scr2: the access points' settings (RoutersSettingsModel through DbRoutersSettings). A MAC address
+-- or an IP address already listed is refused with -1 or -2; each connection test is logged.
+
+ALTER TABLE routers
+   ADD COLUMN IF NOT EXISTS router_ip VARCHAR(64) NULL,
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL
+GO
+
+CREATE TABLE IF NOT EXISTS routers_connections (
+   router_connection_id INT AUTO_INCREMENT PRIMARY KEY,
+   router_id INT NOT NULL,
+   connection_status INT NOT NULL,
+   connection_date DATETIME NOT NULL,
+   router_ip VARCHAR(64) NULL
+)
+GO
+
+CREATE PROCEDURE CC_Routers_View()
+BEGIN
+   SELECT r.router_id, r.router_name, r.mac_address, r.router_ip, r.comments,
+          c.connection_status, c.connection_date
+      FROM routers r
+      LEFT JOIN routers_connections c ON c.router_connection_id =
+           (SELECT MAX(router_connection_id) FROM routers_connections WHERE router_id = r.router_id)
+      ORDER BY r.router_name;
+END
+GO
+
+CREATE PROCEDURE CC_Routers_Insert(IN p_mac_address VARCHAR(64), IN p_router_name VARCHAR(255), IN p_router_ip VARCHAR(64), IN p_comments TEXT)
+BEGIN
+   IF EXISTS (SELECT 1 FROM routers WHERE mac_address = p_mac_address) THEN
+      SELECT -1;
+   ELSEIF p_router_ip <> '' AND EXISTS (SELECT 1 FROM routers WHERE router_ip = p_router_ip) THEN
+      SELECT -2;
+   ELSE
+      INSERT INTO routers (mac_address, router_name, router_ip, comments) VALUES (p_mac_address, p_router_name, p_router_ip, p_comments);
+      SELECT LAST_INSERT_ID();
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Routers_Update(IN p_router_id INT, IN p_mac_address VARCHAR(64), IN p_router_name VARCHAR(255), IN p_router_ip VARCHAR(64), IN p_comments TEXT)
+BEGIN
+   IF EXISTS (SELECT 1 FROM routers WHERE mac_address = p_mac_address AND router_id <> p_router_id) THEN
+      SELECT -1;
+   ELSEIF p_router_ip <> '' AND EXISTS (SELECT 1 FROM routers WHERE router_ip = p_router_ip AND router_id <> p_router_id) THEN
+      SELECT -2;
+   ELSE
+      UPDATE routers SET mac_address = p_mac_address, router_name = p_router_name, router_ip = p_router_ip, comments = p_comments
+         WHERE router_id = p_router_id;
+      SELECT p_router_id;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Routers_Delete(IN p_router_id INT)
+BEGIN
+   DELETE FROM routers_connections WHERE router_id = p_router_id;
+   DELETE FROM routers WHERE router_id = p_router_id;
+END
+GO
+
+CREATE PROCEDURE Common_Routers_Connections_Insert(IN p_router_id INT, IN p_connection_status INT, IN p_connection_date DATETIME, IN p_router_ip VARCHAR(64))
+BEGIN
+   INSERT INTO routers_connections (router_id, connection_status, connection_date, router_ip)
+      VALUES (p_router_id, p_connection_status, p_connection_date, p_router_ip);
+   UPDATE routers SET router_ip = p_router_ip WHERE router_id = p_router_id AND p_router_ip <> '';
+END
+GO
+
 -- ==== end scr2 ====
 -- ----------------------------------------------------------------------------------------------------
