@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using quaviVia;
 using quaviVia.Settings;
+using quaviVia.DrivePad;
 using quaviVia.DrivePad.BaseStation;
 using System.Threading;
 using telbeZo.Models.DrivePad.Settings;
