@@ -16,7 +16,6 @@ namespace telbeZo.Modules.DrivePad.FaceUpload {
     using quaviVia.Settings;
     using DevExpress.Utils;
     using Properties;
-    using UpdateMgmtUI;
 
     /// <summary>
     /// Screen that connects to the cloud service and uploads recorded faces. The bottom buttons
