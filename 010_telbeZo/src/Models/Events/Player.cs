@@ -12,7 +12,6 @@ using quaviVia.PlayerDvr;
 
 using quaviVia.Player.Notes;
 using quaviVia.Player.Effects;
-using quaviVia.Player.Graphics;
 
 using quaviVia.Settings;
 
@@ -24,7 +23,6 @@ using telbeZo.Models.Terminal.BaseStation;
 
 using telbeZo.Modules.Events.Effects;
 
-using quaviVia.Player.Statistics;
 using quaviVia.PlayerGps;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
