@@ -186,19 +186,6 @@ namespace DevExpress.XtraReports.UI
       foreach (ReportPageItem item in Items) item.Draw(graphics);
       graphics.Restore(state);
     }
-
-    /// <summary>The page as a picture at 96 dpi.</summary>
-    public Bitmap ToBitmap()
-    {
-      Bitmap bitmap = new Bitmap((int)(Size.Width * 0.96F), (int)(Size.Height * 0.96F));
-      using (Graphics graphics = Graphics.FromImage(bitmap))
-      {
-        graphics.Clear(Color.White);
-        graphics.PageUnit = GraphicsUnit.Pixel;
-        Draw(graphics, 96);
-      }
-      return bitmap;
-    }
   }
 }
 
@@ -259,13 +246,6 @@ namespace DevExpress.XtraReports.UI
     {
       return ActiveRenderer == null ? null : ActiveRenderer.GetCurrentValue(columnName);
     }
-
-    public T GetCurrentColumnValue<T>(string columnName)
-    {
-      object value = GetCurrentColumnValue(columnName);
-      return value == null || value == DBNull.Value ? default(T) : (T)Convert.ChangeType(value, typeof(T));
-    }
-
   }
 
   /// <summary>A report: bands of controls printed over the rows of its data source.</summary>
@@ -319,8 +299,6 @@ namespace DevExpress.XtraReports.UI
       PrintingSystem.Pages.AddRange(new ReportRenderer(this).BuildPages());
     }
 
-    public void CreateDocument(bool buildPagesInBackground) { CreateDocument(); }
-
     void EnsureDocument() { if (Pages.Count == 0) CreateDocument(); }
 
     /// <summary>Writes the pages' texts, at their places, into a PDF.</summary>
@@ -334,24 +312,8 @@ namespace DevExpress.XtraReports.UI
       PlainDocumentWriter.WritePdf(pages, PageWidth * 0.72F, PageHeight * 0.72F, path);
     }
 
-    public void ExportToPdf(System.IO.Stream stream)
-    {
-      string path = System.IO.Path.GetTempFileName();
-      ExportToPdf(path);
-      byte[] bytes = System.IO.File.ReadAllBytes(path);
-      stream.Write(bytes, 0, bytes.Length);
-      System.IO.File.Delete(path);
-    }
-
-    /// <summary>Writes the first page as a picture.</summary>
-    public void ExportToImage(string path)
-    {
-      EnsureDocument();
-      using (Bitmap bitmap = Pages[0].ToBitmap()) bitmap.Save(path);
-    }
-
     /// <summary>A PrintDocument that prints the pages.</summary>
-    public PrintDocument CreatePrintDocument()
+    internal PrintDocument CreatePrintDocument()
     {
       EnsureDocument();
       PrintDocument document = new PrintDocument();
@@ -371,19 +333,11 @@ namespace DevExpress.XtraReports.UI
 
     public void Print() { CreatePrintDocument().Print(); }
 
-    public void Print(string printerName)
-    {
-      PrintDocument document = CreatePrintDocument();
-      document.PrinterSettings.PrinterName = printerName;
-      document.Print();
-    }
-
     public DialogResult ShowPreviewDialog()
     {
       using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = CreatePrintDocument() })
         return dialog.ShowDialog();
     }
-
   }
 
   /// <summary>Lays a report out: bands in order, groups, a detail band per row, bindings, events, pages.</summary>

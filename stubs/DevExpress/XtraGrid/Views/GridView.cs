@@ -252,7 +252,6 @@ namespace DevExpress.XtraGrid.Views.Grid
       {
         int dataLevel = GroupCount;
         int hiddenBelow = int.MaxValue; // level under which lines are hidden by a collapsed group
-        int nextData = 0;
         for (int g = 0; g < groups.Count; g++)
         {
           Line group = groups[g];
@@ -264,7 +263,6 @@ namespace DevExpress.XtraGrid.Views.Grid
           foreach (int handle in groupRows[g])
           {
             if (hiddenBelow == int.MaxValue) lines.Add(new Line { Handle = handle, Level = dataLevel });
-            nextData = handle + 1;
           }
         }
       }
