@@ -356,7 +356,6 @@ namespace DevExpress.XtraTreeList
       return AllNodes().FirstOrDefault(n => Equals(Convert.ToString(n.GetValue(fieldName)), Convert.ToString(value)));
     }
 
-
     TreeListNode focused;
 
     public TreeListNode FocusedNode

@@ -320,7 +320,6 @@ namespace DevExpress.XtraGrid.Views.Base
       SetRowCellValue(rowHandle, column, value);
     }
 
-
     /// <summary>Text of a cell: formatted by the column, then changed by CustomColumnDisplayText.</summary>
     internal string GetListSourceDisplayText(int listSourceIndex, GridColumn column)
     {
@@ -341,7 +340,6 @@ namespace DevExpress.XtraGrid.Views.Base
       int listIndex = GetDataSourceRowIndex(rowHandle);
       return listIndex < 0 || column == null ? "" : GetListSourceDisplayText(listIndex, column);
     }
-
 
     #endregion
 
