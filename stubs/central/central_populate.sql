@@ -41,9 +41,6 @@ GO
 -- ==== sync: 006 sync service ====
 -- (only helper 'sync' edits between this line and its end marker)
 
--- The base station of the local database (its settings' LocationUid, without dashes), known to the central server.
-INSERT INTO locations (location_uid, location_name) VALUES ('6f1c2a9e4b7d4e219a3c5d8e7f601b2a', 'Base station')
-GO
 
 -- ==== end sync ====
 -- ----------------------------------------------------------------------------------------------------

@@ -218,10 +218,46 @@ BEGIN
 END
 GO
 
+-- The entities the sync keeps in the programs' own tables (node: the sync's XML node): the table, its key, its
+-- column holding the central uid, and the columns in the order the central add procedure takes them, each
+-- "column" or "column=central name"; sends 0: nothing of the table goes up.
+CREATE TABLE sync_entities (
+   node VARCHAR(64) NOT NULL PRIMARY KEY,
+   table_name VARCHAR(64) NOT NULL,
+   key_column VARCHAR(64) NOT NULL,
+   uid_column VARCHAR(64) NOT NULL,
+   columns_list VARCHAR(500) NOT NULL,
+   sends TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+INSERT INTO sync_entities (node, table_name, key_column, uid_column, columns_list, sends) VALUES
+   ('locations', 'locations', 'location_id', 'location_guid', 'location_guid=uid,location_name=name,is_download_point,run_as_drive_pad', 1),
+   ('devices', 'devices', 'device_id', 'uid', 'uid,serial_number,device_type', 1),
+   ('custom_files_types', 'custom_files_types', 'type_id', 'uid', 'uid,file_extension=name', 0),
+   ('custom_files', 'custom_files', 'custom_file_id', 'uid', 'uid', 0),
+   ('vehicles', 'vehicles', 'vehicle_id', 'uid', 'uid,vehicle_name=name,plate,department_uid,vehicle_type_uid', 1),
+   ('users', 'users', 'user_id', 'user_guid', 'user_guid=uid,first_name,last_name,department_uid', 1),
+   ('routers', 'routers', 'router_id', 'uid', 'uid,router_name=name,mac_address=mac', 1),
+   ('wifi_requests', 'wifi_requests', 'request_id', 'uid', 'uid,device_uid,request_status=status', 1),
+   ('events', 'events_x1', 'event_id', 'event_uid', 'event_uid=uid,serial_number,file_name=event_filename,record_date=event_date', 1),
+   ('gps_tracker_files', 'gps_tracker', 'gps_tracker_id', 'uid', 'uid,device_uid,file_name', 1),
+   ('bad_files_sd_card', 'bad_files_sd_card', 'bad_file_id', 'uid', 'uid,device_uid,bad_file_name=file_name', 1),
+   ('transfer_logs', 'transfer_logs', 'transfer_log_id', 'uid', 'uid,device_uid,log', 1),
+   ('transfer_issues', 'transfer_issues', 'transfer_issue_id', 'uid', 'uid,device_uid,issue', 1),
+   ('users_logins', 'login_history', 'login_id', 'uid', 'uid,user_uid,login_date', 1)
+GO
+
+-- Sync_Location_Id(): the station's own row in locations.
+CREATE FUNCTION Sync_Location_Id() RETURNS INT READS SQL DATA
+   RETURN (SELECT location_id FROM locations WHERE REPLACE(location_guid, '-', '') = Sync_Location_Uid() LIMIT 1)
+GO
+
 -- Sync_Apply(table, node, xmlDelete, xmlSync, ackColumns): the rows the central server sent, as
 -- <ROOT><node uid=".." column=".."/></ROOT>: deleted ones are removed, the others written (marked as
 -- sent). Returns the uids applied (with ackColumns of the row, e.g. "t.serial_number"), then the local
--- rows waiting to be sent: ID, the location's uid and the table's columns.
+-- rows waiting to be sent: ID, the location's uid and the table's columns. A table of sync_entities takes
+-- the columns listed there (a local row without uid gets one); another one all its columns but ID and sent.
 CREATE PROCEDURE Sync_Apply(IN p_table VARCHAR(64), IN p_node VARCHAR(64), IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT, IN p_ack_columns VARCHAR(200))
 BEGIN
    DECLARE i INT DEFAULT 1;
@@ -229,20 +265,51 @@ BEGIN
    DECLARE v_columns TEXT;
    DECLARE v_values TEXT;
    DECLARE v_updates TEXT;
+   DECLARE v_select TEXT;
+   DECLARE v_key VARCHAR(64) DEFAULT 'ID';
+   DECLARE v_uid VARCHAR(64) DEFAULT 'uid';
+   DECLARE v_list VARCHAR(500) DEFAULT NULL;
+   DECLARE v_sends TINYINT DEFAULT 1;
+   DECLARE v_item VARCHAR(200);
+   DECLARE v_local VARCHAR(64);
+   DECLARE v_attr VARCHAR(64);
 
    CREATE TEMPORARY TABLE IF NOT EXISTS sync_applied (uid VARCHAR(64));
    DELETE FROM sync_applied;
 
-   SELECT GROUP_CONCAT(CONCAT('`', COLUMN_NAME, '`') ORDER BY ORDINAL_POSITION),
-          GROUP_CONCAT(CONCAT('NULLIF(ExtractValue(@sync_xml, CONCAT(@sync_row, ''/@', COLUMN_NAME, ''')), '''')') ORDER BY ORDINAL_POSITION),
-          GROUP_CONCAT(CONCAT('`', COLUMN_NAME, '` = VALUES(`', COLUMN_NAME, '`)') ORDER BY ORDINAL_POSITION)
-      INTO v_columns, v_values, v_updates
-      FROM information_schema.COLUMNS
-      WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = p_table AND COLUMN_NAME NOT IN ('ID', 'sent');
+   SELECT key_column, uid_column, columns_list, sends INTO v_key, v_uid, v_list, v_sends
+      FROM sync_entities WHERE node = p_node AND table_name = p_table;
+
+   IF v_list IS NULL THEN
+      SELECT GROUP_CONCAT(CONCAT('`', COLUMN_NAME, '`') ORDER BY ORDINAL_POSITION),
+             GROUP_CONCAT(CONCAT('NULLIF(ExtractValue(@sync_xml, CONCAT(@sync_row, ''/@', COLUMN_NAME, ''')), '''')') ORDER BY ORDINAL_POSITION),
+             GROUP_CONCAT(CONCAT('`', COLUMN_NAME, '` = VALUES(`', COLUMN_NAME, '`)') ORDER BY ORDINAL_POSITION)
+         INTO v_columns, v_values, v_updates
+         FROM information_schema.COLUMNS
+         WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = p_table AND COLUMN_NAME NOT IN ('ID', 'sent');
+      SET v_select = v_columns;
+   ELSE
+      SET n = 1 + LENGTH(v_list) - LENGTH(REPLACE(v_list, ',', ''));
+      WHILE i <= n DO
+         SET v_item = SUBSTRING_INDEX(SUBSTRING_INDEX(v_list, ',', i), ',', -1);
+         SET v_local = SUBSTRING_INDEX(v_item, '=', 1);
+         SET v_attr = SUBSTRING_INDEX(v_item, '=', -1);
+         SET v_columns = CONCAT_WS(', ', v_columns, CONCAT('`', v_local, '`'));
+         SET v_values = CONCAT_WS(', ', v_values, CONCAT('NULLIF(ExtractValue(@sync_xml, CONCAT(@sync_row, ''/@', v_attr, ''')), '''')'));
+         SET v_updates = CONCAT_WS(', ', v_updates, CONCAT('`', v_local, '` = VALUES(`', v_local, '`)'));
+         SET v_select = CONCAT_WS(', ', v_select, CONCAT('`', v_local, '` AS `', v_attr, '`'));
+         SET i = i + 1;
+      END WHILE;
+      SET @sync_sql = CONCAT('UPDATE `', p_table, '` SET `', v_uid, '` = REPLACE(UUID(), ''-'', '''') WHERE `', v_uid, '` IS NULL');
+      PREPARE sync_stmt FROM @sync_sql;
+      EXECUTE sync_stmt;
+      DEALLOCATE PREPARE sync_stmt;
+   END IF;
 
    SET @sync_xml = p_xml_delete;
    SET n = IFNULL(ExtractValue(p_xml_delete, CONCAT('count(/ROOT/', p_node, ')')), 0);
-   SET @sync_sql = CONCAT('DELETE FROM `', p_table, '` WHERE uid = ?');
+   SET i = 1;
+   SET @sync_sql = CONCAT('DELETE FROM `', p_table, '` WHERE `', v_uid, '` = ?');
    PREPARE sync_stmt FROM @sync_sql;
    WHILE i <= n DO
       SET @sync_uid = ExtractValue(p_xml_delete, CONCAT('/ROOT/', p_node, '[', i, ']/@uid'));
@@ -265,27 +332,30 @@ BEGIN
    END WHILE;
    DEALLOCATE PREPARE sync_stmt;
 
-   SET @sync_sql = CONCAT('SELECT a.uid', IF(p_ack_columns = '', '', CONCAT(', ', p_ack_columns)), ' FROM sync_applied a LEFT JOIN `', p_table, '` t ON t.uid = a.uid');
+   SET @sync_sql = CONCAT('SELECT a.uid', IF(p_ack_columns = '', '', CONCAT(', ', p_ack_columns)), ' FROM sync_applied a LEFT JOIN `', p_table, '` t ON t.`', v_uid, '` = a.uid');
    PREPARE sync_stmt FROM @sync_sql;
    EXECUTE sync_stmt;
    DEALLOCATE PREPARE sync_stmt;
 
    SET @sync_location = Sync_Location_Uid();
-   SET @sync_sql = CONCAT('SELECT ID, ? AS location_uid, ', v_columns, ' FROM `', p_table, '` WHERE sent = 0');
+   SET @sync_sql = CONCAT('SELECT `', v_key, '` AS ID, ? AS location_uid, ', v_select, ' FROM `', p_table, '` WHERE sent = 0', IF(v_sends, '', ' AND 0'));
    PREPARE sync_stmt FROM @sync_sql;
    EXECUTE sync_stmt USING @sync_location;
    DEALLOCATE PREPARE sync_stmt;
 END
 GO
 
--- Sync_After(node, <ROOT><upd>ID</upd>...</ROOT>): the local rows (table sync_<node>) the central server took are marked as sent
--- (for events, also the deletions it took).
+-- Sync_After(node, <ROOT><upd>ID</upd>...</ROOT>): the local rows (the node's table of sync_entities, else table
+-- sync_<node>) the central server took are marked as sent (for events, also the deletions it took).
 CREATE PROCEDURE Sync_After(IN p_node VARCHAR(64), IN p_xml LONGTEXT)
 BEGIN
    DECLARE i INT DEFAULT 1;
    DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/upd)'), 0);
+   DECLARE v_table VARCHAR(64) DEFAULT CONCAT('sync_', p_node);
+   DECLARE v_key VARCHAR(64) DEFAULT 'ID';
 
-   SET @sync_sql = CONCAT('UPDATE `sync_', p_node, '` SET sent = 1 WHERE ID = ?');
+   SELECT table_name, key_column INTO v_table, v_key FROM sync_entities WHERE node = p_node;
+   SET @sync_sql = CONCAT('UPDATE `', v_table, '` SET sent = 1 WHERE `', v_key, '` = ?');
    PREPARE sync_stmt FROM @sync_sql;
    WHILE i <= n DO
       SET @sync_id = ExtractValue(p_xml, CONCAT('/ROOT/upd[', i, ']'));
@@ -317,9 +387,9 @@ GO
 CREATE PROCEDURE Sync_Backup_Database()
 BEGIN
    SELECT * FROM settings;
-   SELECT * FROM sync_vehicles;
-   SELECT * FROM sync_users;
-   SELECT * FROM sync_devices;
+   SELECT * FROM vehicles;
+   SELECT * FROM users;
+   SELECT * FROM devices;
 END
 GO
 
@@ -404,19 +474,9 @@ BEGIN
    CALL Common_Settings_Insert('UploadAttachments', p_attachments, NULL);
 END
 GO
-CREATE TABLE `sync_locations` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   is_download_point TINYINT NULL,
-   run_as_drive_pad TINYINT NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Locations(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_locations', 'locations', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('locations', 'locations', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -463,18 +523,9 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_devices` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   serial_number VARCHAR(200) NULL,
-   device_type INT NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Devices(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_devices', 'devices', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('devices', 'devices', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -591,34 +642,16 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_custom_files_types` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Custom_Files_Types(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_custom_files_types', 'custom_files_types', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('custom_files_types', 'custom_files_types', p_xml_delete, p_xml_sync, '');
 END
-GO
-
-CREATE TABLE `sync_vehicles` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   plate VARCHAR(200) NULL,
-   department_uid VARCHAR(200) NULL,
-   vehicle_type_uid VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
 GO
 
 CREATE PROCEDURE Sync_Vehicles(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT, IN p_xml1 LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_vehicles', 'vehicles', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('vehicles', 'vehicles', p_xml_delete, p_xml_sync, '');
+   UPDATE vehicles SET location_id = Sync_Location_Id() WHERE location_id IS NULL AND sent = 1;
 END
 GO
 
@@ -637,19 +670,11 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_users` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   first_name VARCHAR(200) NULL,
-   last_name VARCHAR(200) NULL,
-   department_uid VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Users(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT, IN p_xml1 LONGTEXT, IN p_xml2 LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_users', 'users', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('users', 'users', p_xml_delete, p_xml_sync, '');
+   UPDATE users SET location_id = Sync_Location_Id(), full_name = IFNULL(full_name, TRIM(CONCAT_WS(' ', first_name, last_name)))
+      WHERE location_id IS NULL AND sent = 1;
 END
 GO
 
@@ -740,18 +765,9 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_routers` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   mac VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Routers(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_routers', 'routers', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('routers', 'routers', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -948,18 +964,11 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_wifi_requests` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   device_uid VARCHAR(200) NULL,
-   status INT NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Wifi_Requests(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_wifi_requests', 'wifi_requests', p_xml_delete, p_xml_sync, '');
+   UPDATE wifi_requests w JOIN devices d ON d.device_id = w.device_id SET w.device_uid = d.uid WHERE w.sent = 0 AND w.device_uid IS NULL;
+   CALL Sync_Apply('wifi_requests', 'wifi_requests', p_xml_delete, p_xml_sync, '');
+   UPDATE wifi_requests w JOIN devices d ON d.uid = w.device_uid SET w.device_id = d.device_id WHERE w.device_id IS NULL;
 END
 GO
 
@@ -993,19 +1002,11 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_events` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   serial_number VARCHAR(200) NULL,
-   event_filename VARCHAR(200) NULL,
-   event_date DATETIME NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Events(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_events', 'events', p_xml_delete, p_xml_sync, '');
+   UPDATE events_x1 e JOIN devices d ON d.device_id = e.device_id SET e.serial_number = d.serial_number WHERE e.sent = 0 AND e.serial_number IS NULL;
+   CALL Sync_Apply('events_x1', 'events', p_xml_delete, p_xml_sync, '');
+   UPDATE events_x1 e JOIN devices d ON d.serial_number = e.serial_number SET e.device_id = d.device_id WHERE e.device_id IS NULL;
 END
 GO
 
@@ -1099,18 +1100,10 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_gps_tracker_files` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   device_uid VARCHAR(200) NULL,
-   file_name VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Gps_Tracker_Files(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_gps_tracker_files', 'gps_tracker_files', p_xml_delete, p_xml_sync, '');
+   UPDATE gps_tracker g JOIN devices d ON d.device_id = g.device_id SET g.device_uid = d.uid WHERE g.sent = 0 AND g.device_uid IS NULL;
+   CALL Sync_Apply('gps_tracker', 'gps_tracker_files', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -1144,18 +1137,10 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_bad_files_sd_card` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   device_uid VARCHAR(200) NULL,
-   file_name VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Bad_Files_Sdcard(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_bad_files_sd_card', 'bad_files_sd_card', p_xml_delete, p_xml_sync, '');
+   UPDATE bad_files_sd_card b JOIN devices d ON d.device_id = b.device_id SET b.device_uid = d.uid WHERE b.sent = 0 AND b.device_uid IS NULL;
+   CALL Sync_Apply('bad_files_sd_card', 'bad_files_sd_card', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -1173,18 +1158,10 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_transfer_logs` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   device_uid VARCHAR(200) NULL,
-   log VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Transfer_Logs(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_transfer_logs', 'transfer_logs', p_xml_delete, p_xml_sync, '');
+   UPDATE transfer_logs t JOIN devices d ON d.device_id = t.device_id SET t.device_uid = d.uid WHERE t.sent = 0 AND t.device_uid IS NULL;
+   CALL Sync_Apply('transfer_logs', 'transfer_logs', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -1203,18 +1180,10 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_transfer_issues` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   device_uid VARCHAR(200) NULL,
-   issue VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Transfer_Issues(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_transfer_issues', 'transfer_issues', p_xml_delete, p_xml_sync, '');
+   UPDATE transfer_issues t JOIN devices d ON d.device_id = t.device_id SET t.device_uid = d.uid WHERE t.sent = 0 AND t.device_uid IS NULL;
+   CALL Sync_Apply('transfer_issues', 'transfer_issues', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -1233,18 +1202,11 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_users_logins` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   user_uid VARCHAR(200) NULL,
-   login_date DATETIME NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Login_History(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_users_logins', 'users_logins', p_xml_delete, p_xml_sync, '');
+   UPDATE login_history h JOIN users u ON u.user_id = h.user_id SET h.user_uid = u.user_guid WHERE h.sent = 0 AND h.user_uid IS NULL;
+   CALL Sync_Apply('login_history', 'users_logins', p_xml_delete, p_xml_sync, '');
+   UPDATE login_history h JOIN users u ON u.user_guid = h.user_uid SET h.user_id = u.user_id WHERE h.user_id IS NULL;
 END
 GO
 
@@ -1264,30 +1226,20 @@ BEGIN
 END
 GO
 
--- The custom files the terminals received (custom_files, written by Common_Custom_Files_Insert) as the sync
--- sends them: the uid they get on the central server, and whether they were uploaded.
-CREATE TABLE sync_custom_files (
-   ID INT NOT NULL PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
--- Sync_Custom_Files: the custom files not uploaded yet (in the custom files folder, under the device's serial number).
+-- Sync_Custom_Files: the custom files the terminals received (custom_files, written by Common_Custom_Files_Insert)
+-- not uploaded yet (in the custom files folder, under the device's serial number), each with the uid it gets on
+-- the central server.
 CREATE PROCEDURE Sync_Custom_Files()
 BEGIN
-   INSERT IGNORE INTO sync_custom_files (ID, uid) SELECT custom_file_id, REPLACE(UUID(), '-', '') FROM custom_files;
+   UPDATE custom_files SET uid = REPLACE(UUID(), '-', '') WHERE uid IS NULL;
 
-   SELECT s.ID, s.ID AS file_id, Sync_Location_Uid() AS location_uid, ft.uid AS file_type_uid, s.uid AS file_uid,
-          sd.uid AS device_uid, NULL AS vehicle_uid, NULL AS driver_uid, c.record_date_local, c.record_date, c.transfer_date AS download_date,
+   SELECT c.custom_file_id AS ID, c.custom_file_id AS file_id, Sync_Location_Uid() AS location_uid, t.uid AS file_type_uid, c.uid AS file_uid,
+          d.uid AS device_uid, NULL AS vehicle_uid, NULL AS driver_uid, c.record_date_local, c.record_date, c.transfer_date AS download_date,
           c.file_name, d.serial_number
-      FROM sync_custom_files s
-      JOIN custom_files c ON c.custom_file_id = s.ID
+      FROM custom_files c
       JOIN devices d ON d.device_id = c.device_id
       LEFT JOIN custom_files_types t ON t.type_id = c.type_id
-      LEFT JOIN sync_custom_files_types ft ON ft.name = t.file_extension
-      LEFT JOIN sync_devices sd ON sd.serial_number = d.serial_number
-      WHERE s.sent = 0;
+      WHERE c.sent = 0;
 END
 GO
 
@@ -1605,33 +1557,33 @@ BEGIN
 
    SELECT DISTINCT device_id FROM (SELECT device_id FROM sync_devices_config_events_general WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_gforce WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_periodic WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_resolution WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_events_speed WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sleep_mode WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_sound WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_inside_camera WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_wifi_transfer_allow WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_cont_recording WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_power_up WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_driving_side WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_gforce_threshold WHERE sent = 0 UNION SELECT device_id FROM sync_devices_config_advanced_events WHERE sent = 0) pending;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.event_key, t.event_length, t.event_led, t.uploaded
-      FROM sync_devices_config_events_general t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_events_general t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled, t.uploaded
-      FROM sync_devices_config_events_gforce t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_events_gforce t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes, t.uploaded
-      FROM sync_devices_config_events_periodic t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_events_periodic t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.resolution_mode, t.uploaded
-      FROM sync_devices_config_events_resolution t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_events_resolution t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds, t.uploaded
-      FROM sync_devices_config_events_speed t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_events_speed t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.sleep_minutes, t.uploaded
-      FROM sync_devices_config_sleep_mode t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_sleep_mode t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.sound_enabled, t.uploaded
-      FROM sync_devices_config_sound t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_sound t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.camera_enabled, t.uploaded
-      FROM sync_devices_config_inside_camera t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_inside_camera t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.event_key, t.allow_transfer, t.delete_events_days, t.uploaded
-      FROM sync_devices_config_wifi_transfer_allow t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_wifi_transfer_allow t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.feature_enabled, t.video_percentage, t.video_minutes, t.uploaded
-      FROM sync_devices_config_cont_recording t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_cont_recording t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.feature_enabled, t.uploaded
-      FROM sync_devices_config_power_up t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_power_up t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.driving_side, t.uploaded
-      FROM sync_devices_config_driving_side t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_driving_side t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.gforce_threshold_x, t.gforce_threshold_y, t.gforce_window_x, t.gforce_window_y, t.uploaded
-      FROM sync_devices_config_gforce_threshold t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_gforce_threshold t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
    SELECT t.ID AS SqlId, t.device_id, j.uid AS DeviceUId, Sync_Location_Uid() AS LocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event, t.uploaded
-      FROM sync_devices_config_advanced_events t JOIN sync_devices j ON j.ID = t.device_id WHERE t.sent = 0;
+      FROM sync_devices_config_advanced_events t JOIN devices j ON j.device_id = t.device_id WHERE t.sent = 0;
 END
 GO
 
@@ -1783,33 +1735,29 @@ BEGIN
    SELECT uid, config_key FROM sync_config_applied;
 
    SELECT DISTINCT location_id FROM (SELECT location_id FROM sync_devices_config_events_general_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_gforce_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_periodic_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_resolution_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_events_speed_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sleep_mode_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_sound_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_inside_camera_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_wifi_transfer_allow_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_cont_recording_all WHERE sent = 0 UNION SELECT location_id FROM sync_devices_config_advanced_events_all WHERE sent = 0) pending;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.event_length, t.event_led
-      FROM sync_devices_config_events_general_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled
-      FROM sync_devices_config_events_gforce_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes
-      FROM sync_devices_config_events_periodic_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.resolution_mode
-      FROM sync_devices_config_events_resolution_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds
-      FROM sync_devices_config_events_speed_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sleep_minutes
-      FROM sync_devices_config_sleep_mode_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sound_enabled
-      FROM sync_devices_config_sound_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.camera_enabled
-      FROM sync_devices_config_inside_camera_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.allow_transfer, t.delete_events_days
-      FROM sync_devices_config_wifi_transfer_allow_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.feature_enabled, t.video_percentage, t.video_minutes
-      FROM sync_devices_config_cont_recording_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
-   SELECT t.ID AS SqlId, t.location_id, j.uid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event
-      FROM sync_devices_config_advanced_events_all t JOIN sync_locations j ON j.ID = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.event_length, t.event_led
+      FROM sync_devices_config_events_general_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.gforce_value, t.gforce_value_sleep, t.frontal_axis_enabled, t.lateral_axis_enabled, t.vertical_axis_enabled
+      FROM sync_devices_config_events_gforce_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.periodic, t.trigger_minutes
+      FROM sync_devices_config_events_periodic_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.resolution_mode
+      FROM sync_devices_config_events_resolution_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_enabled, t.trigger_speed, t.trigger_super_speed, t.trigger_seconds
+      FROM sync_devices_config_events_speed_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sleep_minutes
+      FROM sync_devices_config_sleep_mode_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.sound_enabled
+      FROM sync_devices_config_sound_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.camera_enabled
+      FROM sync_devices_config_inside_camera_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.event_key, t.allow_transfer, t.delete_events_days
+      FROM sync_devices_config_wifi_transfer_allow_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.feature_enabled, t.video_percentage, t.video_minutes
+      FROM sync_devices_config_cont_recording_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
+   SELECT t.ID AS SqlId, t.location_id, j.location_guid AS LocationUId, Sync_Location_Uid() AS CurrentLocationUId, t.trigger_face_rec_event, t.trigger_covered_camera_event
+      FROM sync_devices_config_advanced_events_all t JOIN locations j ON j.location_id = t.location_id WHERE t.sent = 0;
 END
-GO
--- An event deleted here is kept to be deleted on the central server.
-CREATE TRIGGER sync_events_deleted_add AFTER DELETE ON sync_events FOR EACH ROW
-   INSERT INTO sync_events_deleted (SqlId, EventUId) VALUES (OLD.ID, OLD.uid) ON DUPLICATE KEY UPDATE EventUId = OLD.uid
 GO
 
 -- ==== end sync ====
@@ -1845,7 +1793,9 @@ CREATE TABLE devices (
     firmware_update_pending TINYINT NOT NULL DEFAULT 0,
     kernel_update_pending TINYINT NOT NULL DEFAULT 0,
     aosp_update_pending TINYINT NOT NULL DEFAULT 0,
-    config_update_pending TINYINT NOT NULL DEFAULT 0
+    config_update_pending TINYINT NOT NULL DEFAULT 0,
+    uid VARCHAR(64) NULL UNIQUE,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -1889,13 +1839,21 @@ CREATE TABLE events_x1 (
     transfer_status TINYINT NOT NULL DEFAULT 0,
     source_type INT NULL,
     device_event_id VARCHAR(64) NULL,
-    event_uid VARCHAR(64) NULL,
+    event_uid VARCHAR(64) NULL UNIQUE,
     event_session_id VARCHAR(64) NULL,
     xml_videos TEXT NULL,
     xml_internal_info TEXT NULL,
     deleted TINYINT NOT NULL DEFAULT 0,
+    serial_number VARCHAR(200) NULL,
+    sent TINYINT NOT NULL DEFAULT 0,
     KEY ix_events_x1_file (device_id, file_name)
 )
+GO
+
+-- An event deleted here after it was sent is kept to be deleted on the central server.
+CREATE TRIGGER sync_events_deleted_add AFTER DELETE ON events_x1 FOR EACH ROW
+    INSERT INTO sync_events_deleted (SqlId, EventUId) SELECT OLD.event_id, OLD.event_uid FROM DUAL WHERE OLD.sent = 1
+        ON DUPLICATE KEY UPDATE EventUId = OLD.event_uid
 GO
 
 CREATE TABLE gps_locations (
@@ -1918,7 +1876,10 @@ CREATE TABLE gps_tracker (
     bad_coordinates INT NULL,
     xml_drivers TEXT NULL,
     xml_report TEXT NULL,
-    file_name VARCHAR(255) NULL
+    file_name VARCHAR(255) NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    device_uid VARCHAR(200) NULL,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2078,7 +2039,9 @@ GO
 
 CREATE TABLE custom_files_types (
     type_id INT AUTO_INCREMENT PRIMARY KEY,
-    file_extension VARCHAR(32) NOT NULL
+    file_extension VARCHAR(32) NOT NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2090,7 +2053,9 @@ CREATE TABLE custom_files (
     record_date DATETIME NULL,
     record_date_local DATETIME NULL,
     transfer_date DATETIME NULL,
-    file_name VARCHAR(255) NOT NULL
+    file_name VARCHAR(255) NOT NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2140,8 +2105,10 @@ GO
 
 CREATE TABLE routers (
     router_id INT AUTO_INCREMENT PRIMARY KEY,
-    mac_address VARCHAR(64) NOT NULL UNIQUE,
-    router_name VARCHAR(255) NULL
+    mac_address VARCHAR(64) NULL UNIQUE,
+    router_name VARCHAR(255) NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2157,12 +2124,15 @@ GO
 
 CREATE TABLE wifi_requests (
     request_id INT AUTO_INCREMENT PRIMARY KEY,
-    device_id INT NOT NULL,
+    device_id INT NULL,
     event_id INT NULL,
     request_date DATETIME NULL,
     requested_file VARCHAR(255) NULL,
     request_status INT NULL,
-    updated_at DATETIME NULL
+    updated_at DATETIME NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    device_uid VARCHAR(200) NULL,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2173,6 +2143,10 @@ CREATE TABLE bad_files_sd_card (
     bad_file_read_count INT NOT NULL DEFAULT 0,
     fixed_status INT NULL,
     updated_at DATETIME NULL,
+    bad_file_id INT NOT NULL AUTO_INCREMENT UNIQUE,
+    uid VARCHAR(64) NULL UNIQUE,
+    device_uid VARCHAR(200) NULL,
+    sent TINYINT NOT NULL DEFAULT 0,
     PRIMARY KEY (device_id, bad_file_name)
 )
 GO
@@ -2395,7 +2369,11 @@ CREATE TABLE transfer_logs (
     device_log LONGTEXT NULL,
     internal_log_status INT NULL,
     internal_log_too_many_retries INT NULL,
-    device_log_too_many_retries INT NULL
+    device_log_too_many_retries INT NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    device_uid VARCHAR(200) NULL,
+    log VARCHAR(200) NULL,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2502,7 +2480,11 @@ CREATE TABLE transfer_issues (
     total_speed_events_per_minute INT NULL,
     total_super_speed_events_per_minute INT NULL,
     gps_percent_bad_events INT NULL,
-    gps_percent_bad_coordinates INT NULL
+    gps_percent_bad_coordinates INT NULL,
+    uid VARCHAR(64) NULL UNIQUE,
+    device_uid VARCHAR(200) NULL,
+    issue VARCHAR(200) NULL,
+    sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2550,8 +2532,10 @@ GO
 
 CREATE TABLE IF NOT EXISTS locations (
    location_id INT AUTO_INCREMENT PRIMARY KEY,
-   location_guid VARCHAR(40) NOT NULL DEFAULT '',
-   location_name VARCHAR(100) NOT NULL DEFAULT ''
+   location_guid VARCHAR(40) NULL UNIQUE,
+   location_name VARCHAR(100) NOT NULL DEFAULT '',
+   run_as_drive_pad TINYINT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2565,7 +2549,11 @@ GO
 
 CREATE TABLE IF NOT EXISTS users (
    user_id INT AUTO_INCREMENT PRIMARY KEY,
-   user_guid VARCHAR(40) NOT NULL DEFAULT ''
+   user_guid VARCHAR(40) NULL UNIQUE,
+   first_name VARCHAR(200) NULL,
+   last_name VARCHAR(200) NULL,
+   department_uid VARCHAR(200) NULL,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2620,17 +2608,25 @@ GO
 -- One row per session; logout_date is set when the same login is written again.
 CREATE TABLE IF NOT EXISTS login_history (
    login_id INT AUTO_INCREMENT PRIMARY KEY,
-   user_id INT NOT NULL,
+   user_id INT NULL,
    location_id INT NULL,
-   source_type INT NOT NULL,
-   login_date DATETIME NOT NULL,
-   logout_date DATETIME NULL
+   source_type INT NULL,
+   login_date DATETIME NULL,
+   logout_date DATETIME NULL,
+   uid VARCHAR(64) NULL UNIQUE,
+   user_uid VARCHAR(200) NULL,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
 CREATE TABLE IF NOT EXISTS vehicles (
    vehicle_id INT AUTO_INCREMENT PRIMARY KEY,
-   vehicle_name VARCHAR(100) NOT NULL DEFAULT ''
+   vehicle_name VARCHAR(100) NOT NULL DEFAULT '',
+   uid VARCHAR(64) NULL UNIQUE,
+   plate VARCHAR(200) NULL,
+   department_uid VARCHAR(200) NULL,
+   vehicle_type_uid VARCHAR(200) NULL,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 

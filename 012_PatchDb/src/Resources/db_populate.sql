@@ -52,7 +52,7 @@ GO
 -- ports and addresses on this machine, the central server on this machine's MariaDB.
 -- DataPathCustom is left unset: the data folder is then the default one.
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES
-    ('LocationUid', 0, '6f1c2a9e-4b7d-4e21-9a3c-5d8e7f601b2a'),
+    ('LocationUid', 0, '0a1b2c3d-4e5f-6071-8293-a4b5c6d7e8f9'),
     ('LocationName', 0, 'Base station'),
     ('MySqlHost', 0, '127.0.0.1'),
     ('MySqlPort', 0, '3306'),
@@ -92,8 +92,9 @@ GO
 INSERT INTO company (company_id, company_name, company_highlighted) VALUES (1, 'Brivedor Demo Fleet', 0)
 GO
 
+-- The station's own location: its LocationUid, as the central server keeps it (without dashes).
 INSERT INTO locations (location_id, location_guid, location_name, company_id, is_download_point, latitude, longitude, radius)
-   VALUES (1, '6f1c2a8e-2b57-4d0e-9a43-0c1f6b7e2d11', 'Main Depot', 1, 0, 40.4168, -3.7038, 500)
+   VALUES (1, '0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Main Depot', 1, 0, 40.4168, -3.7038, 500)
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, read_eula)

@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using Xunit;
 
@@ -18,17 +20,31 @@ namespace Enterprise.Tests.Sync
             Assert.True(SyncDb.RunConnectorUntil(() =>
                 SyncDb.Central("SELECT uid FROM sync_delivered WHERE entity_node = 'vehicles' AND uid = :p0", uid) != null));
 
-            Assert.Equal("AB-123", SyncDb.Local("SELECT plate FROM sync_vehicles WHERE uid = '" + uid + "'"));
-            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")));
+            Assert.Equal("AB-123", SyncDb.Local("SELECT plate FROM vehicles WHERE uid = '" + uid + "'"));
+            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT sent FROM vehicles WHERE uid = '" + uid + "'")));
+        }
+
+        [Fact]
+        public void VehicleSyncedDownIsListedByTheDesktopsDashboard()
+        {
+            string uid = SyncDb.NewUid();
+            SyncDb.Central("INSERT INTO vehicles (uid, location_uid, name) VALUES (:p0, :p1, :p0)", uid, SyncDb.Location);
+
+            Assert.True(SyncDb.RunConnectorUntil(() =>
+                SyncDb.Central("SELECT uid FROM sync_delivered WHERE entity_node = 'vehicles' AND uid = :p0", uid) != null));
+
+            // The administrator of the seed (user 1) sees the station's location.
+            DataTable vehicles = Database.ExecuteDataSet("CC_Vehicles_Dashboard_View", 1).Tables[0];
+            Assert.Single(vehicles.Select("vehicle_name = '" + uid + "'"));
         }
 
         [Fact]
         public void VehicleWaitingLocallyArrivesCentrallyAndIsMarkedSent()
         {
             string uid = SyncDb.NewUid();
-            SyncDb.Local("INSERT INTO sync_vehicles (uid, name, plate) VALUES ('" + uid + "', 'Van 3', 'CD-456')");
+            SyncDb.Local("INSERT INTO vehicles (uid, vehicle_name, plate) VALUES ('" + uid + "', 'Van 3', 'CD-456')");
 
-            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")) == 1));
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM vehicles WHERE uid = '" + uid + "'")) == 1));
 
             Assert.Equal("CD-456", SyncDb.Central("SELECT plate FROM vehicles WHERE uid = :p0", uid));
             Assert.Equal(SyncDb.Location, SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));

@@ -19,9 +19,9 @@ namespace Enterprise.Tests.Sync
             SyncDb.Local("CALL Common_Custom_Files_Insert(NULL, (SELECT device_id FROM devices WHERE serial_number = 'SER1'), NULL, '2026-01-02 03:04:05', NULL, NULL, '" + name + "')");
             string id = SyncDb.Local("SELECT custom_file_id FROM custom_files WHERE file_name = '" + name + "'").ToString();
 
-            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_custom_files WHERE sent = 1 AND ID = " + id)) == 1));
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM custom_files WHERE sent = 1 AND custom_file_id = " + id)) == 1));
 
-            string uid = (string)SyncDb.Local("SELECT uid FROM sync_custom_files WHERE ID = " + id);
+            string uid = (string)SyncDb.Local("SELECT uid FROM custom_files WHERE custom_file_id = " + id);
             Assert.Equal("custom", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_ATTACHMENTS, "CustomFiles/0/SER1/" + name));
             Assert.Equal(name, SyncDb.Central("SELECT file_name FROM custom_files WHERE file_uid = :p0", uid));
             Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), SyncDb.Central("SELECT record_date FROM custom_files WHERE file_uid = :p0", uid));
