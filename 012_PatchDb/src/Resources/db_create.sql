@@ -1776,6 +1776,7 @@ GO
 
 -- ---- devices, events, gps (008 Import/*, 009 WlanBridge) ----
 
+-- device_status: 1 in use, 2 unused, 3 unassigned, 4 RMA.
 CREATE TABLE devices (
     device_id INT AUTO_INCREMENT PRIMARY KEY,
     serial_number VARCHAR(64) NOT NULL UNIQUE,
@@ -1794,11 +1795,14 @@ CREATE TABLE devices (
     kernel_update_pending TINYINT NOT NULL DEFAULT 0,
     aosp_update_pending TINYINT NOT NULL DEFAULT 0,
     config_update_pending TINYINT NOT NULL DEFAULT 0,
+    location_id INT NULL,
+    device_status INT NOT NULL DEFAULT 3,
     uid VARCHAR(64) NULL UNIQUE,
     sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
+-- event_status: 1 not viewed, 2 viewed, 3 nothing important, 4 reviewed, 5 incident.
 CREATE TABLE events_x1 (
     event_id INT AUTO_INCREMENT PRIMARY KEY,
     event_type INT NULL,
@@ -1844,6 +1848,8 @@ CREATE TABLE events_x1 (
     xml_videos TEXT NULL,
     xml_internal_info TEXT NULL,
     deleted TINYINT NOT NULL DEFAULT 0,
+    event_status INT NOT NULL DEFAULT 1,
+    event_score INT NULL,
     serial_number VARCHAR(200) NULL,
     sent TINYINT NOT NULL DEFAULT 0,
     KEY ix_events_x1_file (device_id, file_name)
@@ -2599,12 +2605,6 @@ CREATE TABLE IF NOT EXISTS events_types (
 )
 GO
 
-CREATE TABLE IF NOT EXISTS custom_files_types (
-   type_id INT PRIMARY KEY,
-   file_extension VARCHAR(20) NOT NULL
-)
-GO
-
 -- One row per session; logout_date is set when the same login is written again.
 CREATE TABLE IF NOT EXISTS login_history (
    login_id INT AUTO_INCREMENT PRIMARY KEY,
@@ -2646,20 +2646,6 @@ ALTER TABLE vehicles
    ADD COLUMN IF NOT EXISTS second_insurance_remainder_days INT NOT NULL DEFAULT 0
 GO
 
-CREATE TABLE IF NOT EXISTS devices (
-   device_id INT AUTO_INCREMENT PRIMARY KEY,
-   serial_number VARCHAR(64) NOT NULL UNIQUE
-)
-GO
-
--- device_status: 1 in use, 2 unused, 3 unassigned, 4 RMA.
-ALTER TABLE devices
-   ADD COLUMN IF NOT EXISTS vehicle_id INT NULL,
-   ADD COLUMN IF NOT EXISTS last_connection DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS location_id INT NULL,
-   ADD COLUMN IF NOT EXISTS device_status INT NOT NULL DEFAULT 3
-GO
-
 CREATE TABLE IF NOT EXISTS devices_d4 (
    device_id INT AUTO_INCREMENT PRIMARY KEY,
    serial_number VARCHAR(64) NOT NULL UNIQUE
@@ -2671,22 +2657,6 @@ ALTER TABLE devices_d4
    ADD COLUMN IF NOT EXISTS last_connection DATETIME NULL,
    ADD COLUMN IF NOT EXISTS location_id INT NULL,
    ADD COLUMN IF NOT EXISTS device_status INT NOT NULL DEFAULT 3
-GO
-
-CREATE TABLE IF NOT EXISTS events_x1 (
-   event_id INT AUTO_INCREMENT PRIMARY KEY,
-   file_name VARCHAR(255) NOT NULL
-)
-GO
-
--- event_status: 1 not viewed, 2 viewed, 3 nothing important, 4 reviewed, 5 incident.
-ALTER TABLE events_x1
-   ADD COLUMN IF NOT EXISTS device_id INT NULL,
-   ADD COLUMN IF NOT EXISTS vehicle_id INT NULL,
-   ADD COLUMN IF NOT EXISTS record_date DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS record_date_local DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS event_status INT NOT NULL DEFAULT 1,
-   ADD COLUMN IF NOT EXISTS event_score INT NULL
 GO
 
 CREATE TABLE IF NOT EXISTS scores (
