@@ -2928,3 +2928,362 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
+-- ----------------------------------------------------------------------------------------------------
+-- ==== scr1: 010 reports/events ====
+-- (only helper 'scr1' edits between this line and its end marker)
+
+-- Reviews given to events, their comments and the GPS day totals the reports read.
+CREATE TABLE IF NOT EXISTS reviews_groups (
+   group_id INT AUTO_INCREMENT PRIMARY KEY,
+   group_name VARCHAR(100) NOT NULL,
+   group_type INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS reviews (
+   review_id INT AUTO_INCREMENT PRIMARY KEY,
+   group_id INT NULL,
+   review_name VARCHAR(100) NOT NULL,
+   review_key VARCHAR(100) NULL,
+   score_value INT NULL,
+   compliant_behavior TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_reviews (
+   event_id INT NOT NULL,
+   review_id INT NOT NULL,
+   PRIMARY KEY (event_id, review_id)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_comments (
+   comment_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_id INT NOT NULL,
+   user_id INT NULL,
+   comment_date DATETIME NULL,
+   comment_text TEXT NULL
+)
+GO
+
+CREATE TABLE IF NOT EXISTS gps_tracker_days (
+   gps_id INT AUTO_INCREMENT PRIMARY KEY,
+   vehicle_id INT NULL,
+   driver_id INT NULL,
+   gps_date DATE NOT NULL,
+   max_speed DECIMAL(10,2) NULL,
+   distance DECIMAL(12,2) NULL,
+   journey_time INT NULL,
+   idle_time INT NULL,
+   journey_time_higher_speed INT NULL,
+   journey_time_lower_speed INT NULL,
+   stops INT NULL
+)
+GO
+
+-- CC_Report_Main_View(userId, entityId, fleetType 1 drivers / 2 vehicles, start, end, loadReviews, loadEvents,
+-- onlyIncidents, loadEventsReviews, loadEventsComments, loadGps): the entities of the user's locations (one when
+-- entityId is set), then, each only when asked, the reviews, the events of the interval, their reviews, their
+-- comments and the GPS days, in that order.
+CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
+    IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
+    IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
+    IN p_load_gps TINYINT)
+BEGIN
+   IF p_fleet_type = 1 THEN
+      SELECT u.user_id AS driver_id, u.full_name AS driver_name
+         FROM users u
+         WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
+           AND (p_entity_id IS NULL OR u.user_id = p_entity_id)
+         ORDER BY u.full_name;
+   ELSE
+      SELECT v.vehicle_id, v.vehicle_name
+         FROM vehicles v
+         WHERE CC_User_Sees_Location(p_user_id, v.location_id)
+           AND (p_entity_id IS NULL OR v.vehicle_id = p_entity_id)
+         ORDER BY v.vehicle_name;
+   END IF;
+
+   IF p_load_reviews THEN
+      SELECT r.review_id, r.review_name, r.review_key, r.score_value, r.compliant_behavior FROM reviews r;
+   END IF;
+
+   IF p_load_events THEN
+      SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
+             COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
+             e.record_date_local AS event_date, e.event_status, e.event_score, e.vehicle_id, v.vehicle_name,
+             CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
+             e.max_speed, e.max_gforce, e.deleted
+         FROM events_x1 e
+         JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+         LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
+         LEFT JOIN events_types t ON t.type_id = e.event_type
+         WHERE e.record_date_local BETWEEN p_start AND p_end
+           AND CC_User_Sees_Location(p_user_id, v.location_id)
+           AND (NOT p_only_incidents OR e.event_status = 5)
+         ORDER BY e.record_date_local;
+   END IF;
+
+   IF p_load_events_reviews THEN
+      SELECT er.event_id, er.review_id, r.review_name, r.score_value, e.record_date_local AS event_date
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         JOIN events_x1 e ON e.event_id = er.event_id
+         WHERE e.record_date_local BETWEEN p_start AND p_end;
+   END IF;
+
+   IF p_load_events_comments THEN
+      SELECT c.comment_id, c.event_id, c.user_id, c.comment_date, c.comment_text
+         FROM events_comments c
+         JOIN events_x1 e ON e.event_id = c.event_id
+         WHERE e.record_date_local BETWEEN p_start AND p_end;
+   END IF;
+
+   IF p_load_gps THEN
+      SELECT g.gps_id, g.vehicle_id, g.driver_id, g.gps_date, g.max_speed, g.distance, g.journey_time, g.idle_time,
+             g.journey_time_higher_speed, g.journey_time_lower_speed, g.stops
+         FROM gps_tracker_days g
+         WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+           AND (p_fleet_type = 1 AND g.driver_id IS NOT NULL OR p_fleet_type <> 1 AND g.vehicle_id IS NOT NULL);
+   END IF;
+END
+GO
+
+-- Wire inputs a device can report as events: their event type and the name the fleet gave them.
+CREATE TABLE IF NOT EXISTS wire_types (
+   wire_type_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_type INT NOT NULL,
+   wire_name VARCHAR(100) NOT NULL,
+   active TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+-- CC_Events_Wire_Types_View(activeOnly): the wire event types, selected, for the events filter.
+CREATE PROCEDURE CC_Events_Wire_Types_View(IN p_active_only TINYINT)
+BEGIN
+   SELECT w.event_type, w.wire_name AS event_name, 1 AS selected
+      FROM wire_types w
+      WHERE w.active = 1 OR NOT p_active_only
+      ORDER BY w.wire_type_id;
+END
+GO
+
+-- CC_Events_Types_Totals_View(userId, deviceId, companyId, fleetId, allFleet): the events of each type in the
+-- user's locations, of one device, one company's locations or one vehicle/driver when given.
+CREATE PROCEDURE CC_Events_Types_Totals_View(IN p_user_id INT, IN p_device_id INT, IN p_company_id INT,
+    IN p_fleet_id INT, IN p_all_fleet TINYINT)
+BEGIN
+   SELECT e.event_type, COUNT(*) AS total_events
+      FROM events_x1 e
+      JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE e.deleted = 0 AND CC_User_Sees_Location(p_user_id, v.location_id)
+        AND (p_device_id IS NULL OR e.device_id = p_device_id)
+        AND (p_company_id IS NULL OR l.company_id = p_company_id)
+        AND (p_fleet_id IS NULL OR e.vehicle_id = p_fleet_id OR e.driver_id = CAST(p_fleet_id AS CHAR))
+        AND (p_all_fleet OR p_device_id IS NOT NULL OR p_company_id IS NOT NULL OR p_fleet_id IS NOT NULL)
+      GROUP BY e.event_type;
+END
+GO
+
+-- The lock of an event (its password) and the row version the events list checks before a change.
+ALTER TABLE events_x1
+   ADD COLUMN IF NOT EXISTS event_locked TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS event_locked_code VARCHAR(20) NULL,
+   ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
+GO
+
+CREATE PROCEDURE CC_Scores_Lookup()
+BEGIN
+   SELECT score_value, score_name FROM scores ORDER BY score_value;
+END
+GO
+
+-- CC_Reviews_Lookup(userId): the reviews by group, for the reviews tree.
+CREATE PROCEDURE CC_Reviews_Lookup(IN p_user_id INT)
+BEGIN
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      ORDER BY g.group_name, r.review_name;
+END
+GO
+
+-- CC_Reviews_Events_Lookup(userId): the reviews given to events the user sees.
+CREATE PROCEDURE CC_Reviews_Events_Lookup(IN p_user_id INT)
+BEGIN
+   SELECT DISTINCT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value
+      FROM events_reviews er
+      JOIN reviews r ON r.review_id = er.review_id
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      JOIN events_x1 e ON e.event_id = er.event_id
+      JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      WHERE CC_User_Sees_Location(p_user_id, v.location_id)
+      ORDER BY g.group_name, r.review_name;
+END
+GO
+
+-- The X events as the lists show them (vehicle, device, driver, location, type name, reviews, comments and
+-- the other events of the recording session); the procedures below pick and convert from it.
+CREATE OR REPLACE VIEW events_x1_list AS
+   SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
+          COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
+          e.file_name AS event_filename, e.image_file_name AS event_image_filename, d.serial_number, e.device_id,
+          e.vehicle_id, v.vehicle_name, CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
+          v.location_id, l.location_name, NULL AS department_name, e.record_date AS record_date_utc, e.record_date_local,
+          e.transfer_date AS download_date, e.total_seconds AS duration, e.file_size_mb AS event_size,
+          e.max_gforce AS gforce_max, e.trigger_gforce AS gforce_trigger, e.max_speed, e.avg_speed,
+          e.event_status, e.event_score, e.event_status = 1 AS event_new,
+          e.event_locked, e.event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
+          IFNULL(e.valid_gps, 0) AS valid_gps_line, e.face_driver_uid IS NOT NULL AS event_face_recognized,
+          0 AS event_edited, 0 AS show_alert_driver_key,
+          (SELECT COUNT(*) FROM events_x1 a WHERE a.event_session_id = e.event_session_id AND a.event_id <> e.event_id AND a.deleted = 0) AS additional_events,
+          0 AS additional_events_available, 0 AS event_request_status,
+          (SELECT COUNT(*) FROM events_reviews er WHERE er.event_id = e.event_id) AS reviews,
+          (SELECT COUNT(*) FROM events_comments c WHERE c.event_id = e.event_id) AS comments,
+          e.last_update, e.event_session_id
+      FROM events_x1 e
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN devices d ON d.device_id = e.device_id
+      LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
+      LEFT JOIN events_types t ON t.type_id = e.event_type
+      WHERE e.deleted = 0
+GO
+
+-- CC_Event__X1_View(userId, eventId, global, deviceId, vehicleId, driverId, locationId, downloadLocationId, departmentId,
+-- brivedorId, scoreId, highScores, status, newEvents, fromDate, toDate, fromTime, toTime, locked, sleep,
+-- unassignedKeys, extendedVideos, gforceFrom, gforceTo, speedFrom, speedTo, useLocalTime, useMph, byRecordDate,
+-- onlyWithVehicles, xmlEventTypes, xmlReviews, allReviews): the X events of the search (or the one event), newest
+-- first. A value "from" without "to" means "higher than"; the event types and reviews come as
+-- <ROOT><x event_type|review_id=".."/></ROOT>.
+CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_sleep TINYINT, IN p_unassigned_keys TINYINT, IN p_extended TINYINT, IN p_gforce_from DECIMAL(10,2),
+    IN p_gforce_to DECIMAL(10,2), IN p_speed_from DECIMAL(10,2), IN p_speed_to DECIMAL(10,2), IN p_use_local_time TINYINT,
+    IN p_use_mph TINYINT, IN p_by_record_date TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_event_types TEXT,
+    IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
+BEGIN
+   DECLARE v_types TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_event_types, ''), '//@event_type')), ' ', ',');
+   DECLARE v_reviews TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+      FROM events_x1_list x
+      WHERE (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (NOT p_high_scores OR x.event_score >= 3)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= TIME(p_to_time))
+        AND (NOT p_locked OR x.event_locked = 1)
+        AND (NOT p_extended OR x.event_type_id = 133)
+        AND (p_gforce_from IS NULL OR x.gforce_max >= p_gforce_from)
+        AND (p_gforce_to IS NULL OR x.gforce_max <= p_gforce_to)
+        AND (p_speed_from IS NULL OR x.max_speed * IF(p_use_mph, 0.621371, 1) >= p_speed_from)
+        AND (p_speed_to IS NULL OR x.max_speed * IF(p_use_mph, 0.621371, 1) <= p_speed_to)
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+        AND (v_types = '' OR FIND_IN_SET(x.event_type_id, v_types))
+        AND (v_reviews = '' OR EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = x.event_id AND FIND_IN_SET(er.review_id, v_reviews)))
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__X1_View_Multiple_Events(userId, xmlEvents, useLocalTime, useMph): the listed X events, in time order.
+CREATE PROCEDURE CC_Event__X1_View_Multiple_Events(IN p_user_id INT, IN p_xml_events TEXT, IN p_use_local_time TINYINT,
+    IN p_use_mph TINYINT)
+BEGIN
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
+   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+      FROM events_x1_list x
+      WHERE FIND_IN_SET(x.event_id, v_events)
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+      ORDER BY x.record_date_utc;
+END
+GO
+
+-- Changes of one event: each answers 0 done, 1 changed by someone else since it was read, 2 deleted; the
+-- vehicle, driver and status changes check and give the row version (the lock leaves it as it is).
+CREATE PROCEDURE CC_Event_Lock_Update(IN p_event_id INT, IN p_lock TINYINT, IN p_user_id INT)
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT 2;
+   ELSE
+      UPDATE events_x1 SET event_locked = p_lock WHERE event_id = p_event_id;
+      SELECT 0;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Event_Vehicle_Update(IN p_event_id INT, IN p_vehicle_id INT, IN p_last_update DATETIME(6))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT 2, p_last_update;
+   ELSEIF NOT (SELECT last_update <=> p_last_update FROM events_x1 WHERE event_id = p_event_id) THEN
+      SELECT 1, p_last_update;
+   ELSE
+      UPDATE events_x1 SET vehicle_id = p_vehicle_id, last_update = NOW(6) WHERE event_id = p_event_id;
+      SELECT 0, last_update FROM events_x1 WHERE event_id = p_event_id;
+   END IF;
+END
+GO
+
+CREATE PROCEDURE CC_Event_Driver_Update(IN p_event_id INT, IN p_driver_id INT, IN p_last_update DATETIME(6))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT 2, p_last_update;
+   ELSEIF NOT (SELECT last_update <=> p_last_update FROM events_x1 WHERE event_id = p_event_id) THEN
+      SELECT 1, p_last_update;
+   ELSE
+      UPDATE events_x1 SET driver_id = CAST(p_driver_id AS CHAR), last_update = NOW(6) WHERE event_id = p_event_id;
+      SELECT 0, last_update FROM events_x1 WHERE event_id = p_event_id;
+   END IF;
+END
+GO
+
+-- CC_Event_Status_Update(eventId, status, lastUpdate): the status the event has afterwards (0 when it is gone)
+-- and its row version.
+CREATE PROCEDURE CC_Event_Status_Update(IN p_event_id INT, IN p_status INT, IN p_last_update DATETIME(6))
+BEGIN
+   UPDATE events_x1 SET event_status = p_status, last_update = NOW(6)
+      WHERE event_id = p_event_id AND deleted = 0 AND last_update <=> p_last_update;
+   SELECT IFNULL((SELECT event_status FROM events_x1 WHERE event_id = p_event_id AND deleted = 0), 0),
+          (SELECT last_update FROM events_x1 WHERE event_id = p_event_id);
+END
+GO
+
+-- CC_Event_Delete_Multiple(xmlEvents, withAdditional, userId): marks the events deleted, with the other events of
+-- their recording session when asked.
+CREATE PROCEDURE CC_Event_Delete_Multiple(IN p_xml TEXT, IN p_with_additional TINYINT, IN p_user_id INT)
+BEGIN
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(p_xml, '//@event_id')), ' ', ',');
+   UPDATE events_x1 e SET e.deleted = 1, e.last_update = NOW(6)
+      WHERE FIND_IN_SET(e.event_id, v_events)
+         OR (p_with_additional AND e.event_session_id IS NOT NULL AND e.event_session_id IN
+             (SELECT s.event_session_id FROM (SELECT event_session_id FROM events_x1 WHERE FIND_IN_SET(event_id, v_events)) s));
+END
+GO
+
+-- CC_Event_Get_Additional_Events(eventId): the event and the other events of its recording session.
+CREATE PROCEDURE CC_Event_Get_Additional_Events(IN p_event_id INT)
+BEGIN
+   SELECT a.event_id FROM events_x1 e
+      JOIN events_x1 a ON a.event_id = e.event_id OR (e.event_session_id IS NOT NULL AND a.event_session_id = e.event_session_id)
+      WHERE e.event_id = p_event_id AND a.deleted = 0
+      ORDER BY a.record_date;
+END
+GO
+
+-- ==== end scr1 ====
+-- ----------------------------------------------------------------------------------------------------

@@ -1,23 +1,10 @@
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using quaviVia.Settings;
-using telbeZo.AppModel.BindingModels.BindingValueTypes;
-using telbeZo.Classes;
-using telbeZo.Classes.AdvancedSearches;
-using telbeZo.Classes.Bindings;
-using telbeZo.Classes.Language;
 using telbeZo.Common.EventsTypes;
 using telbeZo.Common.ReviewsTree;
 using telbeZo.Common.Scores;
-using telbeZo.Controls.DockContents.EventsVideoDetails;
-using telbeZo.Controls.Events.EventsDownloadDialog;
-using telbeZo.Controls.Events.EventsMap;
-using telbeZo.Controls.Events.EventsReportsEmail;
-using telbeZo.Controls.Events.EventsReportsParams;
-using telbeZo.Controls.Events.EventsReportViewer;
-using telbeZo.Controls.Events.ReportsTranslations;
 using telbeZo.Models.Events;
-using telbeZo.Utilities.Globals.XmlValues;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -54,7 +41,7 @@ namespace telbeZo.Modules.Events.Base
             // Speed and g-force ranges belong only to Sudden events. Each range is valid when both
             // ends are empty or both are filled; a single end is rejected. For example, min "30"
             // with an empty max fails, while both empty passes.
-            if (model.searchParams.searchEventType == EventTypes.Sudden)
+            if (model.searchParams.searchEventType == SearchEventType.X1)
             {
                 string valueMinSpeedBetween = textEdit_bind_max_speed_between_start.Text;
                 string valueMaxSpeedBetween = textEdit_bind_max_speed_between_end.Text;
@@ -109,7 +96,7 @@ namespace telbeZo.Modules.Events.Base
             {
                 // Unconvertible values fall back to 1, which is neither 5 nor 4 and so forces a
                 // custom search.
-                evtStatus = Settings.Conversion.ToInteger(lookUpEdit_bind_event_status.EditValue, 1);
+                evtStatus = quaviVia.Settings.Conversion.ToInteger(lookUpEdit_bind_event_status.EditValue, 1);
 
                 // Only statuses 5 and 4 have a standard total; any other status needs a custom
                 // search.
@@ -215,7 +202,7 @@ namespace telbeZo.Modules.Events.Base
                 }           
             };
 
-            if (model.searchParams.searchEventType == EventTypes.Sudden)
+            if (model.searchParams.searchEventType == SearchEventType.X1)
             {
                 topButtons.Add( new ButtonInfo()
                 {
