@@ -245,7 +245,13 @@ INSERT INTO sync_entities (node, table_name, key_column, uid_column, columns_lis
    ('bad_files_sd_card', 'bad_files_sd_card', 'bad_file_id', 'uid', 'uid,device_uid,bad_file_name=file_name', 1),
    ('transfer_logs', 'transfer_logs', 'transfer_log_id', 'uid', 'uid,device_uid,log', 1),
    ('transfer_issues', 'transfer_issues', 'transfer_issue_id', 'uid', 'uid,device_uid,issue', 1),
-   ('users_logins', 'login_history', 'login_id', 'uid', 'uid,user_uid,login_date', 1)
+   ('users_logins', 'login_history', 'login_id', 'uid', 'uid,user_uid,login_date', 1),
+   ('wire_types', 'wire_types', 'wire_type_id', 'uid', 'uid,wire_name=name', 0),
+   ('reviews_groups', 'reviews_groups', 'group_id', 'uid', 'uid,group_name=name', 0),
+   ('reviews', 'reviews', 'review_id', 'uid', 'uid,review_name=name', 0),
+   ('reviews_scores', 'scores', 'score_value', 'uid', 'uid,score_name=name,score_value=score', 0),
+   ('events_reviews', 'events_reviews', 'event_review_id', 'uid', 'uid,event_uid,review_uid', 1),
+   ('events_comments', 'events_comments', 'comment_id', 'uid', 'uid,event_uid,comment_text=comment', 1)
 GO
 
 -- Sync_Location_Id(): the station's own row in locations.
@@ -529,17 +535,9 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_wire_types` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Devices_Config_Wire_Types(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_wire_types', 'wire_types', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('wire_types', 'wire_types', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -722,46 +720,21 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_reviews_groups` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Reviews_Groups(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_reviews_groups', 'reviews_groups', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('reviews_groups', 'reviews_groups', p_xml_delete, p_xml_sync, '');
 END
-GO
-
-CREATE TABLE `sync_reviews` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
 GO
 
 CREATE PROCEDURE Sync_Reviews(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_reviews', 'reviews', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('reviews', 'reviews', p_xml_delete, p_xml_sync, '');
 END
-GO
-
-CREATE TABLE `sync_reviews_scores` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   name VARCHAR(200) NULL,
-   score INT NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
 GO
 
 CREATE PROCEDURE Sync_Reviews_Scores(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_reviews_scores', 'reviews_scores', p_xml_delete, p_xml_sync, '');
+   CALL Sync_Apply('scores', 'reviews_scores', p_xml_delete, p_xml_sync, '');
 END
 GO
 
@@ -1010,18 +983,13 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_events_reviews` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   event_uid VARCHAR(200) NULL,
-   review_uid VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Events_Reviews(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_events_reviews', 'events_reviews', p_xml_delete, p_xml_sync, '');
+   UPDATE events_reviews er JOIN events_x1 e ON e.event_id = er.event_id SET er.event_uid = e.event_uid WHERE er.sent = 0 AND er.event_uid IS NULL;
+   UPDATE events_reviews er JOIN reviews r ON r.review_id = er.review_id SET er.review_uid = r.uid WHERE er.sent = 0 AND er.review_uid IS NULL;
+   CALL Sync_Apply('events_reviews', 'events_reviews', p_xml_delete, p_xml_sync, '');
+   UPDATE events_reviews er JOIN events_x1 e ON e.event_uid = er.event_uid SET er.event_id = e.event_id WHERE er.event_id IS NULL;
+   UPDATE events_reviews er JOIN reviews r ON r.uid = er.review_uid SET er.review_id = r.review_id WHERE er.review_id IS NULL;
 END
 GO
 
@@ -1040,18 +1008,11 @@ BEGIN
 END
 GO
 
-CREATE TABLE `sync_events_comments` (
-   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-   uid VARCHAR(64) NOT NULL UNIQUE,
-   event_uid VARCHAR(200) NULL,
-   comment VARCHAR(200) NULL,
-   sent TINYINT NOT NULL DEFAULT 0
-)
-GO
-
 CREATE PROCEDURE Sync_Events_Comments(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
 BEGIN
-   CALL Sync_Apply('sync_events_comments', 'events_comments', p_xml_delete, p_xml_sync, '');
+   UPDATE events_comments c JOIN events_x1 e ON e.event_id = c.event_id SET c.event_uid = e.event_uid WHERE c.sent = 0 AND c.event_uid IS NULL;
+   CALL Sync_Apply('events_comments', 'events_comments', p_xml_delete, p_xml_sync, '');
+   UPDATE events_comments c JOIN events_x1 e ON e.event_uid = c.event_uid SET c.event_id = e.event_id WHERE c.event_id IS NULL;
 END
 GO
 
@@ -2661,7 +2622,9 @@ GO
 
 CREATE TABLE IF NOT EXISTS scores (
    score_value INT PRIMARY KEY,
-   score_name VARCHAR(50) NOT NULL
+   score_name VARCHAR(50) NOT NULL,
+   uid VARCHAR(64) NULL UNIQUE,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2936,7 +2899,9 @@ GO
 CREATE TABLE IF NOT EXISTS reviews_groups (
    group_id INT AUTO_INCREMENT PRIMARY KEY,
    group_name VARCHAR(100) NOT NULL,
-   group_type INT NOT NULL DEFAULT 0
+   group_type INT NOT NULL DEFAULT 0,
+   uid VARCHAR(64) NULL UNIQUE,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -2946,23 +2911,33 @@ CREATE TABLE IF NOT EXISTS reviews (
    review_name VARCHAR(100) NOT NULL,
    review_key VARCHAR(100) NULL,
    score_value INT NULL,
-   compliant_behavior TINYINT NOT NULL DEFAULT 0
+   compliant_behavior TINYINT NOT NULL DEFAULT 0,
+   uid VARCHAR(64) NULL UNIQUE,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
 CREATE TABLE IF NOT EXISTS events_reviews (
-   event_id INT NOT NULL,
-   review_id INT NOT NULL,
-   PRIMARY KEY (event_id, review_id)
+   event_review_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_id INT NULL,
+   review_id INT NULL,
+   uid VARCHAR(64) NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   review_uid VARCHAR(200) NULL,
+   sent TINYINT NOT NULL DEFAULT 0,
+   UNIQUE (event_id, review_id)
 )
 GO
 
 CREATE TABLE IF NOT EXISTS events_comments (
    comment_id INT AUTO_INCREMENT PRIMARY KEY,
-   event_id INT NOT NULL,
+   event_id INT NULL,
    user_id INT NULL,
    comment_date DATETIME NULL,
-   comment_text TEXT NULL
+   comment_text TEXT NULL,
+   uid VARCHAR(64) NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
@@ -3052,9 +3027,11 @@ GO
 -- Wire inputs a device can report as events: their event type and the name the fleet gave them.
 CREATE TABLE IF NOT EXISTS wire_types (
    wire_type_id INT AUTO_INCREMENT PRIMARY KEY,
-   event_type INT NOT NULL,
+   event_type INT NOT NULL DEFAULT 0,
    wire_name VARCHAR(100) NOT NULL,
-   active TINYINT NOT NULL DEFAULT 1
+   active TINYINT NOT NULL DEFAULT 1,
+   uid VARCHAR(64) NULL UNIQUE,
+   sent TINYINT NOT NULL DEFAULT 0
 )
 GO
 
