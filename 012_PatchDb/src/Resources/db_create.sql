@@ -1758,7 +1758,7 @@ CREATE TABLE devices (
     config_update_pending TINYINT NOT NULL DEFAULT 0,
     location_id INT NULL,
     device_status INT NOT NULL DEFAULT 3,
-    uid VARCHAR(64) NULL UNIQUE,
+    uid VARCHAR(64) NULL UNIQUE DEFAULT (REPLACE(UUID(), '-', '')),
     sent TINYINT NOT NULL DEFAULT 0
 )
 GO
@@ -2516,7 +2516,7 @@ GO
 
 CREATE TABLE IF NOT EXISTS users (
    user_id INT AUTO_INCREMENT PRIMARY KEY,
-   user_guid VARCHAR(40) NULL UNIQUE,
+   user_guid VARCHAR(40) NULL UNIQUE DEFAULT (REPLACE(UUID(), '-', '')),
    first_name VARCHAR(200) NULL,
    last_name VARCHAR(200) NULL,
    department_uid VARCHAR(200) NULL,
