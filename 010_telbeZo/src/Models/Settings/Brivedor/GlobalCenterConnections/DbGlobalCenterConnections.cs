@@ -98,7 +98,7 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterConnections
 
             // Each FtpType has its own host, user and password keys, written in that order. A new
             // FtpType value needs its own branch here, or it silently returns true.
-            if (ftpType == FtpType.Upload)
+            if (ftpType == FtpType.Events)
             {
                 retorno = DbSettings.UpdateSettings(SettingsType.FtpHostEvents, ftpHost, false);
 
@@ -223,7 +223,7 @@ namespace telbeZo.Models.Settings.Brivedor.GlobalCenterConnections
             // name paired with the old region.
             bool retorno = true;
 
-            if (ftpType == FtpType.Upload)
+            if (ftpType == FtpType.Events)
             {
                 retorno = DbSettings.UpdateSettings(SettingsType.AmazonS3BucketEvents, bucketName, false);
 
