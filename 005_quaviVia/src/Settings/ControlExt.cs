@@ -7,17 +7,17 @@ namespace quaviVia.Settings
     {
         /// <summary>
         /// Runs the action on the control's UI thread; asynchronous posts it (BeginInvoke) instead of waiting.
-        /// Nothing runs on a disposed control.
+        /// Nothing runs on a disposed control. True when the action ran or was posted.
         /// </summary>
-        public static void SafeInvoke(this Control control, Action action, bool asynchronous = false)
+        public static bool SafeInvoke(this Control control, Action action, bool asynchronous = false)
         {
             if (control == null || control.IsDisposed || control.Disposing)
-                return;
+                return false;
 
             if (!control.InvokeRequired)
             {
                 action();
-                return;
+                return true;
             }
 
             try
@@ -26,6 +26,7 @@ namespace quaviVia.Settings
                     control.BeginInvoke(action);
                 else
                     control.Invoke(action);
+                return true;
             }
             catch (ObjectDisposedException)
             {
@@ -34,6 +35,7 @@ namespace quaviVia.Settings
             {
                 // the handle went away while the call was pending
             }
+            return false;
         }
     }
 }

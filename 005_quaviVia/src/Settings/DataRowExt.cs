@@ -6,11 +6,11 @@ namespace quaviVia.Settings
     public static class DataRowExt
     {
         /// <summary>
-        /// Value of the column converted to T; defValue when it is null or DBNull.
+        /// Value of the column converted to T; defaultValue when it is null or DBNull.
         /// </summary>
-        public static T? GetValue<T>(this DataRow row, string column, T defValue = default(T)) where T : struct
+        public static T? GetValue<T>(this DataRow row, string column, T defaultValue = default(T)) where T : struct
         {
-            return ToValue<T>(row[column], defValue);
+            return ToValue<T>(row[column], defaultValue);
         }
 
         public static T? GetValueWithVersion<T>(this DataRow row, string column, DataRowVersion version, T defValue = default(T)) where T : struct

@@ -7,6 +7,7 @@ namespace quaviVia.Biometrics.Faces
     {
         Warning,
         Error,
-        BiometricError
+        BiometricError,
+        Extract
     }
 }

@@ -38,7 +38,7 @@ namespace quaviVia.Biometrics.Faces
             {
                 face.Image = NImage.FromFile(imagePath);
                 NBiometricStatus status = engine.CreateTemplate(subject);
-                if (status == NBiometricStatus.Ok && face.Objects.Count == 1 && face.Objects[0].Quality >= faceParams.QualityThreshold)
+                if (status == NBiometricStatus.Ok && face.Objects.Count == 1 && face.Objects[0].Quality >= faceParams.FacesQualityThreshold)
                     return new FaceExtractionTemplate(subject);
 
                 using (Bitmap image = face.Image.ToBitmap())

@@ -323,7 +323,7 @@ namespace telbeZo.Models.Biometrics.FaceTraining
 					thumbFile = driverFolder + templateUid + ".jpg";
 					// A failure is rethrown so it reaches the shared catch below. Files already
 					// written for earlier templates stay on disk.
-					if (template.SaveTemplate(templateFile, thumbFile, faceSize, ref error) == false)
+					if (template.SaveTemplate(templateFile, thumbFile, faceSize, out error) == false)
 					{
 						throw new Exception(error);
 					}

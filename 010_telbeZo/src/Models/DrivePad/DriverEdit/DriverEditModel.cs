@@ -100,8 +100,8 @@ namespace telbeZo.Models.DrivePad.DriverEdit
                 DriverEditSource.Clear();
 
                 DriverEditSource.Rows.Add(DriverEditSource.NewRow());
-                DriverLine["user_type"] = (int)TrackingUser.TypeUser.Driver;
-                DriverLine["user_accout_type"] = (int)TrackingUser.AccountType.Exclud;
+                DriverLine["user_type"] = (int)UserType.Driver;
+                DriverLine["user_accout_type"] = (int)UserAccountType.NoUser;
             }
 
             // Faces are always reloaded here; for a new driver the faces table is just cleared.
@@ -207,7 +207,7 @@ namespace telbeZo.Models.DrivePad.DriverEdit
                 }
 
                 //UserType
-                dbParams.Add(DriverLine.GetValue<int>("user_type", defaultValue: (int)TrackingUser.TypeUser.Driver).Value);
+                dbParams.Add(DriverLine.GetValue<int>("user_type", defaultValue: (int)UserType.Driver).Value);
 
                 //LocationID
                 if (DriverLine.GetValue<int>("location_id").Value != 0)
@@ -264,7 +264,7 @@ namespace telbeZo.Models.DrivePad.DriverEdit
 
                     // On success Parameter is replaced with the new ID and name, so later loads
                     // and saves work on the existing driver instead of inserting again.
-                    bool result = DbDriverEdit.InsertDriver(dbParams, out driverID);
+                    bool result = DbDriverEdit.InsertDriver(dbParams, ref driverID);
 
                     if (result)
                     {

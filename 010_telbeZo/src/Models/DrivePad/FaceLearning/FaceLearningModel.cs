@@ -7,6 +7,7 @@ using System.Linq;
 
 using quaviVia.DrivePad.Modules.FaceLearning;
 using quaviVia.Biometrics.Faces;
+using quaviVia.Biometrics.FacesOld;
 using quaviVia.Settings;
 
 using telbeZo.Modules.DrivePad.FaceLearning;

@@ -1,5 +1,6 @@
 using quaviVia;
 using quaviVia.Biometrics.Faces;
+using quaviVia.Biometrics.FacesOld;
 using quaviVia.DrivePad.Connection;
 using quaviVia.DrivePad.Modules.FaceRecognition;
 using quaviVia.DrivePad.Modules.Stream;

@@ -8,6 +8,7 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
+using quaviVia.Biometrics.Faces;
 using quaviVia.Biometrics.FacesOld;
 using quaviVia.Settings;
 using telbeZo.Common;
@@ -310,17 +311,17 @@ namespace telbeZo.Modules.Biometrics.FaceTraining
 
             // Warning and Error show the model's message as it is. Extract wraps the message in a
             // retry hint and adds a failure image.
-            if (e.errorType == ErrorType.Warning)
+            if (e.errorType == FaceErrorType.Warning)
             {
                 alertCaption = "Warning";
                 alertContent = e.errorMessage;
             }
-            else if (e.errorType == ErrorType.Error)
+            else if (e.errorType == FaceErrorType.Error)
             {
                 alertCaption = "Error";
                 alertContent = e.errorMessage;
             }
-            else if (e.errorType == ErrorType.Extract)
+            else if (e.errorType == FaceErrorType.Extract)
             {
                 alertCaption = "Extract Error";
                 alertContent = "Unable to extract the driver's face" + Environment.NewLine;

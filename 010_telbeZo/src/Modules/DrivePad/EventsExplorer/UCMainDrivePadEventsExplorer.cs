@@ -247,7 +247,7 @@ namespace telbeZo.Modules.DrivePad.EventsExplorer
             caption += "Please click on 'Retry' button.";
 
             // Events
-            WriteError(nameof(telbeZo.Resources.Strings.Error), caption);
+            WriteError("Error", caption);
         }
 
         #region Toaster Messages

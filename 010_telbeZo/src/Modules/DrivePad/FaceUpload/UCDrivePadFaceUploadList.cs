@@ -139,7 +139,7 @@ namespace telbeZo.Modules.DrivePad.FaceUpload
                 if (source == null)
                     return;
 
-                if (source.UploadStatus == UploadFaceCloud.UploadStatusType.NotUpload)
+                if (source.UploadStatus == UploadFaceCloud.UploadStatusType.None)
                 {
                     e.DisplayText = String.Empty;
                     return;

@@ -22,6 +22,8 @@ namespace telbeZo.Models.Fleet.Users.Edit
             private set;
         }
 
+        public bool isFaceTrainingParent { get; set; }
+
         #region CONTRUCTORS
 
         public LoadParams()
