@@ -72,7 +72,7 @@ namespace cyneLio.Sync
                 // Each device gets its own list, so only the items of devices whose push succeeded
                 // reach syncItemsList and get marked as synced locally.
                 var itemSyncInfoList = new List<SqlConfigType>();
-                int deviceId = Conversion.ToInteger(deviceIdsRow["device_id"], 0);
+                int deviceId = Conversion.ToInteger(deviceIdsRow["device_id"]);
 
                 string error_str = string.Empty;
 
@@ -401,7 +401,7 @@ namespace cyneLio.Sync
 
             // Rows are matched on device_id, so a device may have several rows per table. For
             // example, the general table may hold one row per event key.
-            generalConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            generalConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetGeneralConfigXml(Line, ref _deviceUID, ref _locationUID);
@@ -410,150 +410,150 @@ namespace cyneLio.Sync
                         xmlString += strXml;
                         // The SqlId is recorded only together with a non-empty fragment. A skipped
                         // row is therefore never marked as synced.
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_general, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_general, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            gforceConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            gforceConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetGforceConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_gforce, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_gforce, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            periodicConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            periodicConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetPeriodicConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_periodic, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_periodic, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            resolutionConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            resolutionConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetResolutionConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_resolution, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_resolution, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            speedConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            speedConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetSpeedConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_speed, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_events_speed, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            sleepModeConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            sleepModeConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetSleepModeConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_sleep_mode, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_sleep_mode, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            soundConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            soundConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetSoundConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_sound, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_sound, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            insideCameraConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            insideCameraConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetInsideCameraConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_inside_camera, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_inside_camera, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            allowWifiTransferConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            allowWifiTransferConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetAllowWiFiTransferConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_wifi_transfer_allow, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_wifi_transfer_allow, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            continousRecordingConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            continousRecordingConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetContinousRecordingConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_cont_recording, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_cont_recording, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            powerUpConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            powerUpConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetPowerUpConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_power_up, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_power_up, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            drivingSideConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            drivingSideConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetDrivingSideConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_driving_side, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_driving_side, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            gforceThresholdConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            gforceThresholdConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetGforceThresholdConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_gforce_threshold, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_gforce_threshold, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
-            advancedEventsConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"], 0) == deviceID).ToList()
+            advancedEventsConfigTable.AsEnumerable().Where(Line => Conversion.ToInteger(Line["device_id"]) == deviceID).ToList()
                 .ForEach(Line =>
                 {
                     string strXml = GetAdvancedEventsConfigXml(Line, ref _deviceUID, ref _locationUID);
                     if (strXml != string.Empty)
                     {
                         xmlString += strXml;
-                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_advanced_events, Conversion.ToInteger(Line["SqlId"], 0)));
+                        SqlConfigList.Add(new SqlConfigType(ConfigType.devices_config_advanced_events, Conversion.ToInteger(Line["SqlId"])));
                     }
                 });
 
@@ -571,7 +571,7 @@ namespace cyneLio.Sync
         /// </summary>
         private static string GetGeneralConfigXml(System.Data.DataRow Line, ref string deviceUID, ref string locationUID)
         {
-            int eventType = Conversion.ToInteger(Line["event_key"], 0);
+            int eventType = Conversion.ToInteger(Line["event_key"]);
 
             string eventLengthKey; string eventLedKey; string eventUploadedKey;
             if (GetEventConfigKeys(eventType, out eventLengthKey, out eventLedKey, out eventUploadedKey) == false)
@@ -750,7 +750,7 @@ namespace cyneLio.Sync
         {            
             // Only event keys 1, 8 and 32 produce output here. Rows with any other key are skipped
             // and not marked.
-            int eventType = Conversion.ToInteger(Line["event_key"], 0);
+            int eventType = Conversion.ToInteger(Line["event_key"]);
 
             string allowTransferEventKey; string deleteEventsDaysKey;
             if (GetAllowWiFiTransferConfigKeys(eventType, out allowTransferEventKey, out deleteEventsDaysKey) == false)
