@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 
 using quaviVia.Settings;
+using Settings = quaviVia.Settings;
 using quaviVia.Extract;
 using cyteTec.Lib;
 
@@ -121,7 +122,7 @@ namespace cyteTec.WiFi
             try
             {
                 // if it's an event
-                quaviVia.Settings.X1EventType x1EventType;
+                Settings.X1EventType x1EventType;
                 if (ExtractFile.IsBrivedorEvent(fileNameUpper, out x1EventType))
                 {
                     // check file name vs serial number
@@ -136,37 +137,37 @@ namespace cyteTec.WiFi
                         if(deviceSerialNumber.ToUpper() == serialNumberUpper)
                         {
                             // checkt event type
-                            if (x1EventType == quaviVia.Settings.X1EventType.Door)
+                            if (x1EventType == Settings.X1EventType.Door)
                                 this.fileType = EventFileType.Door;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Shock)
+                            else if (x1EventType == Settings.X1EventType.Shock)
                                 this.fileType = EventFileType.Shock;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.PowerOff)
+                            else if (x1EventType == Settings.X1EventType.PowerOff)
                                 this.fileType = EventFileType.PowerOff;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Panic)
+                            else if (x1EventType == Settings.X1EventType.Panic)
                                 this.fileType = EventFileType.Panic;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.WirePanic)
+                            else if (x1EventType == Settings.X1EventType.WirePanic)
                                 this.fileType = EventFileType.WirePanic;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Alarm)
+                            else if (x1EventType == Settings.X1EventType.Alarm)
                                 this.fileType = EventFileType.Alarm;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Periodic)
+                            else if (x1EventType == Settings.X1EventType.Periodic)
                                 this.fileType = EventFileType.Periodic;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.ContinuousRecording)
+                            else if (x1EventType == Settings.X1EventType.ContinuousRecording)
                                 this.fileType = EventFileType.ContinuousRecording;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Speed)
+                            else if (x1EventType == Settings.X1EventType.Speed)
                                 this.fileType = EventFileType.Speed;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Telematics)
+                            else if (x1EventType == Settings.X1EventType.Telematics)
                                 this.fileType = EventFileType.Telematics;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Sdw)
+                            else if (x1EventType == Settings.X1EventType.Sdw)
                                 this.fileType = EventFileType.Sdw;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.FaceUnrecognized)
+                            else if (x1EventType == Settings.X1EventType.FaceUnrecognized)
                                 this.fileType = EventFileType.FaceUnrecognized; 
-                            else if (x1EventType == quaviVia.Settings.X1EventType.FaceRecognized)
+                            else if (x1EventType == Settings.X1EventType.FaceRecognized)
                                 this.fileType = EventFileType.FaceRecognized;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Distractions)
+                            else if (x1EventType == Settings.X1EventType.Distractions)
                                 this.fileType = EventFileType.Distractions;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.CoveredCamera)
+                            else if (x1EventType == Settings.X1EventType.CoveredCamera)
                                 this.fileType = EventFileType.CoveredCamera;
-                            else if (x1EventType == quaviVia.Settings.X1EventType.Seatbelt)
+                            else if (x1EventType == Settings.X1EventType.Seatbelt)
                                 this.fileType = EventFileType.Seatbelt;
                             else
                                 this.fileType = EventFileType.SuperSpeed;
