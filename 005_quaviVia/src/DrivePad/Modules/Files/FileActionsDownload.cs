@@ -1,50 +1,26 @@
 // Stand-in: part of the DrivePad file explorer, whose camera was reached over SSH; a device is not
-// rebuilt here, so the download runs through FileManager, which refuses it without a session.
-using System;
-using System.Windows.Forms;
-
+// rebuilt here, so the download runs through FileManager (see FileActionsRun), which refuses it without a session.
 namespace quaviVia.DrivePad.Modules.Files
 {
-    public class FileActionsDownload : UserControl
+    public class FileActionsDownload : FileActionsRun
     {
-        private Button buttonRun;
-        private TextBox textLog;
-
-        public FileManager FileManager { get; set; }
-
-        public bool IsDownloading { get; private set; }
+        public bool IsDownloading
+        {
+            get { return IsRunning; }
+        }
 
         /// <summary>
         /// Asks the running download to stop after the file in progress.
         /// </summary>
-        public bool CancelDownload { get; set; }
-
-        public FileActionsDownload()
+        public bool CancelDownload
         {
-            buttonRun = new Button();
-            buttonRun.Text = "Download";
-            buttonRun.Dock = DockStyle.Top;
-            buttonRun.Click += buttonRun_Click;
-            textLog = new TextBox();
-            textLog.Multiline = true;
-            textLog.ReadOnly = true;
-            textLog.Dock = DockStyle.Fill;
-            this.Controls.Add(textLog);
-            this.Controls.Add(buttonRun);
+            get { return CancelRun; }
+            set { CancelRun = value; }
         }
 
-        private void buttonRun_Click(object sender, EventArgs e)
+        public FileActionsDownload()
+            : base("Download")
         {
-            if (FileManager == null)
-            {
-                return;
-            }
-            IsDownloading = true;
-            CancelDownload = false;
-            string error;
-            bool done = FileManager.Run("Download", out error);
-            textLog.AppendText("Download: " + (done ? "OK" : error) + Environment.NewLine);
-            IsDownloading = false;
         }
     }
 }
