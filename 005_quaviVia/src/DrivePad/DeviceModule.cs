@@ -6,6 +6,8 @@ using System;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using quaviVia.DrivePad.Connection;
+using quaviVia.DrivePad.Modules.Stream;
+using quaviVia.Settings;
 
 namespace quaviVia.DrivePad
 {
@@ -91,6 +93,21 @@ namespace quaviVia.DrivePad
             }
             OnError("Device not connected", IsCameraConnected ? "There is no session on the device" : "Please wait until the connection will be established");
             return false;
+        }
+
+        /// <summary>
+        /// Shows on the player why no stream runs; false, with the error raised, while there is no
+        /// session.
+        /// </summary>
+        protected bool ShowStreamState(StreamPlayerControl streamPlayerControl)
+        {
+            if (!CheckSession())
+            {
+                streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("Device not connected"));
+                return false;
+            }
+            streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("The device stream is not available"));
+            return true;
         }
 
         protected void OnWaitShow(string message)

@@ -1,12 +1,9 @@
-// Stand-in: face learning took the driver's faces from the camera's live stream (over the device
-// session) through the biometric engine; a device is not rebuilt here. The engine starts only with
-// its licence (Biometrics.Faces.License, whose stand-in always refuses), the stream needs the device
-// session (refused where no device is), and capturing needs both. The faces kept are counted per
-// category, and those of the current category are merged into the template to save.
+// Stand-in: face learning took the driver's faces from the camera's live stream through the
+// biometric engine (see FaceModule); capturing needs both. The faces kept are counted per category,
+// and those of the current category are merged into the template to save.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using quaviVia.Biometrics.Faces;
 using quaviVia.Biometrics.FacesOld;
 using quaviVia.DrivePad.Connection;
@@ -15,23 +12,15 @@ using quaviVia.Settings;
 
 namespace quaviVia.DrivePad.Modules.FaceLearning
 {
-    public class FaceManager : DeviceModule
+    public class FaceManager : FaceModule
     {
         #region Variables
-        private StreamPlayerControl streamPlayerControl;
         private FaceGalleryControl faceGalleryControl;
         private Dictionary<int, List<FaceTemplate>> categories = new Dictionary<int, List<FaceTemplate>>();
         private int? currentCategory;
-        private bool engineReady;
-        private bool streaming;
         #endregion
 
-        public FaceParams FaceParams { get; set; }
-
-        public bool isCapturing { get; private set; }
-
         #region Events
-        public event EventHandler StreamStarted;
         public event EventHandler CaptureStarted;
         public event EventHandler CaptureFinished;
         public event EventHandler<FaceTemplateCountChangedEventArgs> TemplateCountChanged;
@@ -39,26 +28,9 @@ namespace quaviVia.DrivePad.Modules.FaceLearning
         #endregion
 
         public FaceManager(ConnectionManager connectionManager, FaceParams faceParams, StreamPlayerControl streamPlayerControl, FaceGalleryControl faceGalleryControl)
-            : base(connectionManager)
+            : base(connectionManager, faceParams, streamPlayerControl)
         {
-            this.FaceParams = faceParams;
-            this.streamPlayerControl = streamPlayerControl;
             this.faceGalleryControl = faceGalleryControl;
-        }
-
-        /// <summary>
-        /// Starts the biometric engine: ready only when its licence is obtained.
-        /// </summary>
-        public async Task InitializeEngineAsync()
-        {
-            using (License license = new License())
-            {
-                engineReady = await license.GetLicenseAsync();
-                if (!engineReady)
-                {
-                    OnError("Biometric engine not available", license.Error);
-                }
-            }
         }
 
         public void AddCategory(int categoryID)
@@ -93,13 +65,7 @@ namespace quaviVia.DrivePad.Modules.FaceLearning
         /// </summary>
         public void Stream(int camera)
         {
-            streaming = false;
-            if (!CheckSession())
-            {
-                streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("Device not connected"));
-                return;
-            }
-            streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("The device stream is not available"));
+            StartStream();
         }
 
         /// <summary>

@@ -3,7 +3,6 @@
 // where no device is), and the player shows why no stream runs.
 using System;
 using quaviVia.DrivePad.Connection;
-using quaviVia.Settings;
 
 namespace quaviVia.DrivePad.Modules.Stream
 {
@@ -24,12 +23,10 @@ namespace quaviVia.DrivePad.Modules.Stream
         /// </summary>
         public void Stream(byte camera)
         {
-            if (!CheckSession())
+            if (!ShowStreamState(streamPlayerControl))
             {
-                streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("Device not connected"));
                 return;
             }
-            streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("The device stream is not available"));
             if (StreamStarted != null)
             {
                 StreamStarted(this, new StreamStartedEventArgs(camera));
