@@ -1,24 +1,14 @@
 // Stand-in for the Neurotec Biometric SDK licensing (the SDK cannot be had here). There is no
 // licence server: every component request is refused, so nothing biometric runs.
-using System;
-using System.Collections.Generic;
-
 namespace Neurotec.Licensing
 {
     public static class NLicense
     {
-        private static readonly List<string> licenses = new List<string>();
-
         /// <summary>
-        /// Keeps the licence text for the licence server; an empty one is left out.
+        /// The licence text was for the licence server, and there is none to hand it to.
         /// </summary>
         public static void Add(string license)
         {
-            if (string.IsNullOrEmpty(license))
-                return;
-
-            lock (licenses)
-                licenses.Add(license);
         }
 
         /// <summary>
