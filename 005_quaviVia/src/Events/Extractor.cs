@@ -140,6 +140,22 @@ namespace quaviVia.Events
             public int[] FrameCount = new int[2];
             public SortedDictionary<int, GpsLine> Gps = new SortedDictionary<int, GpsLine>();
             public List<double[]> Gforce = new List<double[]>();
+
+            /// <summary>
+            /// Pads the shorter camera (Frames.DoCorrections). Frames needs two entries on a camera
+            /// whose first frame is missing; a single frame then stays as it is.
+            /// </summary>
+            public void CorrectFrames()
+            {
+                int lostImages;
+                try
+                {
+                    Frames.DoCorrections(out lostImages);
+                }
+                catch
+                {
+                }
+            }
         }
 
         /// <summary>

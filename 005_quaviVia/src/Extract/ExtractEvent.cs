@@ -137,16 +137,7 @@ namespace quaviVia.Extract
 
             try
             {
-                int lostImages;
-                // Frames needs two entries on a camera whose first frame is missing; a single
-                // frame then stays as it is.
-                try
-                {
-                    data.Frames.DoCorrections(out lostImages);
-                }
-                catch
-                {
-                }
+                data.CorrectFrames();
                 int impactFrame = Math.Min(data.TriggerSecond * data.Fps + 1, Math.Max(1, data.Frames.FrameCount));
                 Image impactImage = Extractor.GetImage(data, impactFrame, ReportImageWidth, ReportImageHeight, showInsideMovie);
                 reportEvent.Fill(data, recordDate, useMilesPerHour, impactImage);

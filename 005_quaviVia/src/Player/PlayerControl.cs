@@ -142,15 +142,7 @@ namespace quaviVia.Player
                 return;
             }
 
-            int lostImages;
-            try
-            {
-                // Pads the shorter camera; a camera whose only frame is missing stays as it is.
-                data.Frames.DoCorrections(out lostImages);
-            }
-            catch
-            {
-            }
+            data.CorrectFrames();
 
             trackPosition.Minimum = 1;
             trackPosition.Maximum = Math.Max(1, FrameCount);

@@ -103,14 +103,7 @@ namespace quaviVia.Player
             }
             try
             {
-                int lostImages;
-                try
-                {
-                    data.Frames.DoCorrections(out lostImages);
-                }
-                catch
-                {
-                }
+                data.CorrectFrames();
                 Directory.CreateDirectory(folder);
                 int frames = Math.Max(data.FrameCount[0], data.FrameCount[1]);
                 int seconds = Math.Max(1, (frames + data.Fps - 1) / data.Fps);
