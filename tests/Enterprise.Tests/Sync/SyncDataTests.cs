@@ -18,17 +18,17 @@ namespace Enterprise.Tests.Sync
             Assert.True(SyncDb.RunConnectorUntil(() =>
                 SyncDb.Central("SELECT uid FROM sync_delivered WHERE entity_node = 'vehicles' AND uid = :p0", uid) != null));
 
-            Assert.Equal("AB-123", SyncDb.Local("SELECT plate FROM sync_vehicles WHERE uid = '" + uid + "'"));
-            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")));
+            Assert.Equal("AB-123", SyncDb.Local("SELECT plate FROM sync_vehicles WHERE uid = :p0", uid));
+            Assert.Equal(1, Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = :p0", uid)));
         }
 
         [Fact]
         public void VehicleWaitingLocallyArrivesCentrallyAndIsMarkedSent()
         {
             string uid = SyncDb.NewUid();
-            SyncDb.Local("INSERT INTO sync_vehicles (uid, name, plate) VALUES ('" + uid + "', 'Van 3', 'CD-456')");
+            SyncDb.Local("INSERT INTO sync_vehicles (uid, name, plate) VALUES (:p0, 'Van 3', 'CD-456')", uid);
 
-            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = '" + uid + "'")) == 1));
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_vehicles WHERE uid = :p0", uid)) == 1));
 
             Assert.Equal("CD-456", SyncDb.Central("SELECT plate FROM vehicles WHERE uid = :p0", uid));
             Assert.Equal(SyncDb.Location, SyncDb.Central("SELECT location_uid FROM vehicles WHERE uid = :p0", uid));
@@ -41,10 +41,10 @@ namespace Enterprise.Tests.Sync
             string name = "X1A000000066_" + SyncDb.NewUid() + ".2";
             SyncStorage.WriteFile(PathSettings.EventsFolder.GetSettings() + "X1A000000066", Path.DirectorySeparatorChar + name, "event");
             SyncDb.Local("INSERT IGNORE INTO devices (serial_number) VALUES ('X1A000000066')");
-            SyncDb.Local("INSERT INTO events_x1 (device_id, file_name) SELECT device_id, '" + name + "' FROM devices WHERE serial_number = 'X1A000000066'");
-            string id = SyncDb.Local("SELECT event_id FROM events_x1 WHERE file_name = '" + name + "'").ToString();
+            SyncDb.Local("INSERT INTO events_x1 (device_id, file_name) SELECT device_id, :p0 FROM devices WHERE serial_number = 'X1A000000066'", name);
+            string id = SyncDb.Local("SELECT event_id FROM events_x1 WHERE file_name = :p0", name).ToString();
 
-            Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT remote_path FROM sync_events_uploads WHERE event_id = " + id) != null));
+            Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT remote_path FROM sync_events_uploads WHERE event_id = :p0", id) != null));
 
             Assert.Equal("event", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS, "0/X1A000000066/" + name));
         }
@@ -56,14 +56,14 @@ namespace Enterprise.Tests.Sync
             SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', 'brivedor_missing', NULL)");
             try
             {
-                Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_errors WHERE ID > " + lastError)) > 0));
+                Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT COUNT(*) FROM sync_errors WHERE ID > :p0", lastError)) > 0));
             }
             finally
             {
-                SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', '" + GlobalSettings.C_DEFAULT_MYSQL_DATABASE + "', NULL)");
+                SyncDb.Local("CALL Common_Settings_Insert('MySqlDatabase', :p0, NULL)", GlobalSettings.C_DEFAULT_MYSQL_DATABASE);
             }
 
-            string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > " + lastError + " ORDER BY ID LIMIT 1");
+            string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > :p0 ORDER BY ID LIMIT 1", lastError);
             Assert.Contains("brivedor_missing", error);
             Assert.Contains(error, File.ReadAllText(SyncDb.LogPath));
         }

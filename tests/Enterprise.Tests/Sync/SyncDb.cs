@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using Devart.Data.MySql;
-using quaviVia.DatabaseSql;
 using quaviVia.ExternalComponents;
 using quaviVia.Settings;
 
@@ -27,16 +26,21 @@ namespace Enterprise.Tests.Sync
             Environment.SetEnvironmentVariable("AWS_SECRET_ACCESS_KEY", "test");
         }
 
-        public static object Local(string sql)
+        // Both take their values as :p0, :p1... parameters.
+        public static object Local(string sql, params object[] args)
         {
-            Database.SetConnString();
-            return Database.ExecuteScalar(new Query(sql));
+            return Scalar(GlobalSettings.C_SQL_DB_NAME, sql, args);
         }
 
         public static object Central(string sql, params object[] args)
         {
+            return Scalar(GlobalSettings.C_DEFAULT_MYSQL_DATABASE, sql, args);
+        }
+
+        static object Scalar(string database, string sql, object[] args)
+        {
             var connection = new MySqlConnectionEx(GlobalSettings.C_DEFAULT_MYSQL_HOST, GlobalSettings.C_DEFAULT_MYSQL_PORT,
-                GlobalSettings.C_DEFAULT_MYSQL_USER, GlobalSettings.C_DEFAULT_MYSQL_PASSWORD, GlobalSettings.C_DEFAULT_MYSQL_DATABASE, true, false, true);
+                GlobalSettings.C_DEFAULT_MYSQL_USER, GlobalSettings.C_DEFAULT_MYSQL_PASSWORD, database, true, false, true);
             string error;
             if (!connection.TryOpen(out error))
                 throw new Exception(error);
