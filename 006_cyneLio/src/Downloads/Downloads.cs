@@ -76,7 +76,8 @@ namespace cyneLio.Downloads
             if (!DownloadUtil.CreateFtpFiles(downloadType, serverVersion, ftpFileList, out error))
                 return false;
 
-            Ftp ftp = useAmazonS3 ? new Ftp(s3BucketName, s3RegionName, useS3Http) : new Ftp(ftpHost, ftpUser, ftpPassword);
+            // GetFtpFiles connects it.
+            Ftp ftp = NewStorage();
             try
             {
                 if (!DownloadUtil.GetFtpFiles(ftp, downloadType, serverVersion, ftpFileList, out error))

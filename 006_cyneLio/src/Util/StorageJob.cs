@@ -82,6 +82,14 @@ namespace cyneLio.Util
         }
 
         /// <summary>
+        /// The storage client for the configured mode (Amazon S3 or FTP), not connected yet.
+        /// </summary>
+        protected Ftp NewStorage()
+        {
+            return useAmazonS3 ? new Ftp(s3BucketName, s3RegionName, useS3Http) : new Ftp(ftpHost, ftpUser, ftpPassword);
+        }
+
+        /// <summary>
         /// The storage client for the configured mode, already connected; null with the error when
         /// the connection is refused.
         /// </summary>
@@ -89,7 +97,7 @@ namespace cyneLio.Util
         {
             error = string.Empty;
 
-            Ftp ftp = useAmazonS3 ? new Ftp(s3BucketName, s3RegionName, useS3Http) : new Ftp(ftpHost, ftpUser, ftpPassword);
+            Ftp ftp = NewStorage();
             if (!ftp.Connect())
             {
                 error = ftp.LastError;
