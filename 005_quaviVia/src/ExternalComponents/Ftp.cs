@@ -249,8 +249,8 @@ namespace quaviVia.ExternalComponents
         }
 
         /// <summary>
-        /// Runs one transfer on the connected storage; false with the reason when it throws or when
-        /// Connect was not called first.
+        /// Runs one transfer on the storage, connecting first when Connect was not called; false with
+        /// the reason when the connection is refused or the transfer throws.
         /// </summary>
         private bool Transfer(Action action)
         {
