@@ -52,7 +52,7 @@ namespace quaviVia.Settings
 
         public static string ToString(DateTime date, int hour, int minute, int second)
         {
-            return date.Date.AddHours(hour).AddMinutes(minute).AddSeconds(second).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            return date.ToDateMinute(hour, minute, second).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
