@@ -1,5 +1,7 @@
 using System;
+using DevExpress.LookAndFeel;
 using System.Drawing;
+using System.Windows.Media;
 
 namespace quaviVia.Settings
 {
