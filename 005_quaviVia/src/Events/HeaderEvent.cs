@@ -142,7 +142,12 @@ namespace quaviVia.Events
 
         #region Private methods
 
-        private static string GetXml<T>(string element, List<T> items, Func<T, string[]> getAttributes)
+        /// <summary>
+        /// &lt;ROOT&gt;&lt;element name="value".../&gt;...&lt;/ROOT&gt;, one element per item with the
+        /// attribute names and values getAttributes gives in pairs; the GPS file's lists (ExtractGps)
+        /// are written the same way.
+        /// </summary>
+        internal static string GetXml<T>(string element, IEnumerable<T> items, Func<T, string[]> getAttributes)
         {
             StringWriter sWriter = new StringWriter();
             XmlTextWriter xWriter = new XmlTextWriter(sWriter);

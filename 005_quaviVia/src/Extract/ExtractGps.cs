@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Xml;
+using quaviVia.Events;
 using quaviVia.Gps;
 
 namespace quaviVia.Extract
@@ -193,20 +193,10 @@ namespace quaviVia.Extract
                 return string.Empty;
             }
 
-            StringWriter sWriter = new StringWriter();
-            XmlTextWriter xWriter = new XmlTextWriter(sWriter);
-            xWriter.WriteStartElement("ROOT");
-            foreach (DriverLine driver in drivers)
-            {
-                xWriter.WriteStartElement("drivers");
-                xWriter.WriteAttributeString("driver_id", driver.driverID);
-                xWriter.WriteAttributeString("id_type", ((int)driver.idType).ToString());
-                xWriter.WriteAttributeString("record_date", driver.recordDate.ToString("s", CultureInfo.InvariantCulture));
-                xWriter.WriteEndElement();
-            }
-            xWriter.WriteEndElement();
-            xWriter.Close();
-            return sWriter.ToString();
+            return HeaderEvent.GetXml("drivers", drivers, driver => new string[] {
+                "driver_id", driver.driverID,
+                "id_type", ((int)driver.idType).ToString(),
+                "record_date", driver.recordDate.ToString("s", CultureInfo.InvariantCulture) });
         }
 
         /// <summary>
@@ -262,23 +252,13 @@ namespace quaviVia.Extract
                 return string.Empty;
             }
 
-            StringWriter sWriter = new StringWriter();
-            XmlTextWriter xWriter = new XmlTextWriter(sWriter);
-            xWriter.WriteStartElement("ROOT");
-            foreach (KeyValuePair<DateTime, double[]> day in days)
-            {
-                xWriter.WriteStartElement("report");
-                xWriter.WriteAttributeString("gps_date", day.Key.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-                xWriter.WriteAttributeString("distance", Math.Round(day.Value[0], 3).ToString(CultureInfo.InvariantCulture));
-                xWriter.WriteAttributeString("max_speed", day.Value[1].ToString(CultureInfo.InvariantCulture));
-                xWriter.WriteAttributeString("journey_time", ((int)day.Value[2]).ToString());
-                xWriter.WriteAttributeString("idle_time", ((int)day.Value[3]).ToString());
-                xWriter.WriteAttributeString("stops", ((int)day.Value[4]).ToString());
-                xWriter.WriteEndElement();
-            }
-            xWriter.WriteEndElement();
-            xWriter.Close();
-            return sWriter.ToString();
+            return HeaderEvent.GetXml("report", days, day => new string[] {
+                "gps_date", day.Key.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
+                "distance", Math.Round(day.Value[0], 3).ToString(CultureInfo.InvariantCulture),
+                "max_speed", day.Value[1].ToString(CultureInfo.InvariantCulture),
+                "journey_time", ((int)day.Value[2]).ToString(),
+                "idle_time", ((int)day.Value[3]).ToString(),
+                "stops", ((int)day.Value[4]).ToString() });
         }
 
         /// <summary>
