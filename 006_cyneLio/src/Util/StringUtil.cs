@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Xml;
 
@@ -101,11 +102,7 @@ namespace cyneLio.Util
 
             try
             {
-                StringBuilder sb = new StringBuilder("<ROOT>");
-                foreach (DataRow row in rows)
-                    sb.Append("<upd>" + SecurityElementEscape(Conversion.ToString(row[0])) + "</upd>");
-                sb.Append("</ROOT>");
-                xml = sb.ToString();
+                xml = UpdList(rows.Select(row => Conversion.ToString(row[0])));
             }
             catch (Exception ex)
             {
@@ -153,11 +150,7 @@ namespace cyneLio.Util
             xml = string.Empty;
             error = string.Empty;
 
-            StringBuilder sb = new StringBuilder("<ROOT>");
-            foreach (int id in ids)
-                sb.Append("<upd>" + id + "</upd>");
-            sb.Append("</ROOT>");
-            xml = sb.ToString();
+            xml = UpdList(ids.Select(id => id.ToString()));
 
             return true;
         }
@@ -214,9 +207,16 @@ namespace cyneLio.Util
             return Conversion.ToMySqlDate(date);
         }
 
-        private static string SecurityElementEscape(string s)
+        /// <summary>
+        /// &lt;ROOT&gt;&lt;upd&gt;value&lt;/upd&gt;...&lt;/ROOT&gt;, each value escaped for XML.
+        /// </summary>
+        private static string UpdList(IEnumerable<string> values)
         {
-            return System.Security.SecurityElement.Escape(s);
+            StringBuilder sb = new StringBuilder("<ROOT>");
+            foreach (string value in values)
+                sb.Append("<upd>" + System.Security.SecurityElement.Escape(value) + "</upd>");
+            sb.Append("</ROOT>");
+            return sb.ToString();
         }
     }
 }
