@@ -1,5 +1,6 @@
 // Stand-in: part of the DrivePad file explorer, whose camera was reached over SSH; a device is not
-// rebuilt here, so the upload runs through FileManager (see FileActionsRun), which refuses it without a session.
+// rebuilt here, so the upload runs through FileManager (see FileActionsRun), which refuses it without
+// a session.
 namespace quaviVia.DrivePad.Modules.Files
 {
     public class FileActionsUpload : FileActionsRun
