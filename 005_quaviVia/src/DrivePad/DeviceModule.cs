@@ -96,6 +96,38 @@ namespace quaviVia.DrivePad
         }
 
         /// <summary>
+        /// True when files are picked (selectedFiles of them) on a connected camera; else the error
+        /// is raised.
+        /// </summary>
+        protected bool CheckSelection(int selectedFiles)
+        {
+            if (!CheckSession())
+            {
+                return false;
+            }
+            if (selectedFiles == 0)
+            {
+                OnError("No file selected", "Please select the files first");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs one operation on the camera; without a session it reports why and does nothing.
+        /// </summary>
+        protected bool RunOnDevice(string operation, out string error)
+        {
+            if (!IsSshConnected)
+            {
+                error = "Device not connected";
+                return false;
+            }
+            error = operation + ": the device session is not available";
+            return false;
+        }
+
+        /// <summary>
         /// Shows on the player why no stream runs; false, with the error raised, while there is no
         /// session.
         /// </summary>

@@ -45,16 +45,7 @@ namespace quaviVia.DrivePad.Modules.Events
         /// </summary>
         public bool ValidateSelection()
         {
-            if (!CheckSession())
-            {
-                return false;
-            }
-            if (eventsList.SelectedFiles.Count == 0)
-            {
-                OnError("No file selected", "Please select the files first");
-                return false;
-            }
-            return true;
+            return CheckSelection(eventsList.SelectedFiles.Count);
         }
 
         public bool ValidateImport()
@@ -67,14 +58,7 @@ namespace quaviVia.DrivePad.Modules.Events
         /// </summary>
         public bool DeleteAfterImport(string remotePath, out string error)
         {
-            error = string.Empty;
-            if (!IsSshConnected)
-            {
-                error = "Device not connected";
-                return false;
-            }
-            error = "Unable to delete " + remotePath + ": the device session is not available";
-            return false;
+            return RunOnDevice("Unable to delete " + remotePath, out error);
         }
 
         public override void Dispose()

@@ -23,16 +23,7 @@ namespace quaviVia.DrivePad.Modules.Files
         /// </summary>
         public bool ValidateSelection()
         {
-            if (!CheckSession())
-            {
-                return false;
-            }
-            if (fileExplorer == null || fileExplorer.SelectedFiles.Count == 0)
-            {
-                OnError("No file selected", "Please select the files first");
-                return false;
-            }
-            return true;
+            return CheckSelection(fileExplorer == null ? 0 : fileExplorer.SelectedFiles.Count);
         }
 
         /// <summary>
@@ -40,14 +31,7 @@ namespace quaviVia.DrivePad.Modules.Files
         /// </summary>
         internal bool Run(string operation, out string error)
         {
-            error = string.Empty;
-            if (!IsSshConnected)
-            {
-                error = "Device not connected";
-                return false;
-            }
-            error = operation + ": the device session is not available";
-            return false;
+            return RunOnDevice(operation, out error);
         }
     }
 }
