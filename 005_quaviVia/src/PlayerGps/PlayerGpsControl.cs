@@ -322,7 +322,7 @@ namespace quaviVia.PlayerGps
 
         private void panelMap_Paint(object sender, PaintEventArgs e)
         {
-            List<PlayerGpsSource> lines = shown.Where(source => source.eventX1 == null && source.gpsLine.validGps).ToList();
+            List<PlayerGpsSource> lines = shown.Where(source => source.IsValidGpsLine).ToList();
             List<PointF> track = lines.Select(source => new PointF((float)source.gpsLine.longitude, (float)source.gpsLine.latitude)).ToList();
             List<PointF> events = shown.Where(source => source.eventX1 != null && source.gpsLine.validGps)
                 .Select(source => new PointF((float)source.gpsLine.longitude, (float)source.gpsLine.latitude)).ToList();

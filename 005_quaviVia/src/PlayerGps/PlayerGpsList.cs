@@ -78,7 +78,7 @@ namespace quaviVia.PlayerGps
             DateTime startDate = picked.Min(source => source.gpsLine.gpsDate);
             DateTime endDate = picked.Max(source => source.gpsLine.gpsDate);
             List<PlayerGpsSource> period = sources.Where(source => source.gpsLine.gpsDate >= startDate && source.gpsLine.gpsDate <= endDate).ToList();
-            List<PlayerGpsSource> lines = period.Where(source => source.eventX1 == null && source.gpsLine.validGps).ToList();
+            List<PlayerGpsSource> lines = period.Where(source => source.IsValidGpsLine).ToList();
 
             PlayerGpsEventArgs result = new PlayerGpsEventArgs();
             result.startDate = startDate;

@@ -26,7 +26,7 @@ namespace quaviVia.PlayerGps
         internal void Fill(List<PlayerGpsSource> sources, bool useMiles)
         {
             listReport.Items.Clear();
-            List<PlayerGpsSource> lines = sources.Where(source => source.eventX1 == null && source.gpsLine.validGps).ToList();
+            List<PlayerGpsSource> lines = sources.Where(source => source.IsValidGpsLine).ToList();
             string unit = useMiles ? "mi" : "km";
             double distance = lines.Sum(source => source.distance);
             int idleMinutes = lines.Sum(source => source.idleMinutes);

@@ -23,7 +23,7 @@ namespace quaviVia.PlayerGps
 
         internal void Fill(List<PlayerGpsSource> sources)
         {
-            route = sources.Where(source => source.eventX1 == null && source.gpsLine.validGps)
+            route = sources.Where(source => source.IsValidGpsLine)
                 .Select(source => new PointF((float)source.gpsLine.longitude, (float)source.gpsLine.latitude)).ToList();
             events = sources.Where(source => source.eventX1 != null && source.gpsLine.validGps)
                 .Select(source => new PointF((float)source.gpsLine.longitude, (float)source.gpsLine.latitude)).ToList();

@@ -20,6 +20,14 @@ namespace quaviVia.PlayerGps
         public EventX1Source eventX1;
 
         /// <summary>
+        /// A GPS line (not an event) with a valid fix: what the player's views draw and sum up.
+        /// </summary>
+        internal bool IsValidGpsLine
+        {
+            get { return eventX1 == null && gpsLine.validGps; }
+        }
+
+        /// <summary>
         /// The time shown: local when useLocalTime, else as recorded.
         /// </summary>
         public DateTime GetDate(bool useLocalTime)

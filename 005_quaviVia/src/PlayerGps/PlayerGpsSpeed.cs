@@ -26,7 +26,7 @@ namespace quaviVia.PlayerGps
 
         internal void Fill(List<PlayerGpsSource> sources, bool useMiles, bool useLocalTime)
         {
-            this.sources = sources.Where(source => source.eventX1 == null && source.gpsLine.validGps).ToList();
+            this.sources = sources.Where(source => source.IsValidGpsLine).ToList();
             this.useMiles = useMiles;
             this.useLocalTime = useLocalTime;
             selected = null;

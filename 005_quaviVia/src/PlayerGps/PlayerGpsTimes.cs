@@ -28,7 +28,7 @@ namespace quaviVia.PlayerGps
         internal void Fill(List<PlayerGpsSource> sources, bool useLocalTime)
         {
             listTimes.Items.Clear();
-            foreach (IGrouping<DateTime, PlayerGpsSource> day in sources.Where(source => source.eventX1 == null && source.gpsLine.validGps)
+            foreach (IGrouping<DateTime, PlayerGpsSource> day in sources.Where(source => source.IsValidGpsLine)
                 .GroupBy(source => source.GetDate(useLocalTime).Date))
             {
                 DateTime first = day.Min(source => source.GetDate(useLocalTime)), last = day.Max(source => source.GetDate(useLocalTime));
