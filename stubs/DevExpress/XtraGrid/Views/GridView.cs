@@ -252,7 +252,6 @@ namespace DevExpress.XtraGrid.Views.Grid
       {
         int dataLevel = GroupCount;
         int hiddenBelow = int.MaxValue; // level under which lines are hidden by a collapsed group
-        int nextData = 0;
         for (int g = 0; g < groups.Count; g++)
         {
           Line group = groups[g];
@@ -264,7 +263,6 @@ namespace DevExpress.XtraGrid.Views.Grid
           foreach (int handle in groupRows[g])
           {
             if (hiddenBelow == int.MaxValue) lines.Add(new Line { Handle = handle, Level = dataLevel });
-            nextData = handle + 1;
           }
         }
       }
@@ -327,6 +325,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal override void OnSelectionChangedCore()
     {
       if (display == null || syncing) return;
+      display.EnsureStyle();
       syncing = true;
       try
       {
@@ -395,6 +394,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
 
     public GridViewInfo GetViewInfo() { return new GridViewInfo(this); }
+
+    /// <summary>The options the table shows, to notice when the code changes them.</summary>
+    internal string StyleKey()
+    {
+      return string.Join("|", OptionsFind.AlwaysVisible, OptionsView.ShowIndicator, OptionsView.ShowColumnHeaders, OptionsView.ColumnAutoWidth,
+        OptionsSelection.MultiSelect, OptionsSelection.MultiSelectMode, OptionsBehavior.Editable, OptionsBehavior.ReadOnly,
+        OptionsCustomization.AllowColumnResizing, OptionsCustomization.AllowColumnMoving, RowHeight, ColumnPanelRowHeight, HorzScrollVisibility);
+    }
 
     /// <summary>Applies the options and appearances to the table.</summary>
     internal void ApplyStyle(DataGridView grid)
@@ -498,6 +505,7 @@ namespace DevExpress.XtraGrid.Views.Grid
   {
     readonly GridView view;
     bool building;
+    string styleKey;
 
     public GridDisplay(GridView view)
     {
@@ -715,6 +723,21 @@ namespace DevExpress.XtraGrid.Views.Grid
       base.OnColumnWidthChanged(e);
       GridColumn column = ColumnAt(e.Column.Index);
       if (!building && column != null && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) column.Width = e.Column.Width;
+    }
+
+    /// <summary>Options the code changed after the table was made are applied before it is next used.</summary>
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      if (view.StyleKey() != styleKey) BeginInvoke(new MethodInvoker(EnsureStyle));
+    }
+
+    public void EnsureStyle()
+    {
+      string key = view.StyleKey();
+      if (key == styleKey) return;
+      styleKey = key;
+      view.ApplyStyle(this);
     }
 
     protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

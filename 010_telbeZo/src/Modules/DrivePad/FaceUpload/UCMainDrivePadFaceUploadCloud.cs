@@ -6,9 +6,7 @@ namespace telbeZo.Modules.DrivePad.FaceUpload {
     using System.Windows.Forms;
 
     using DevExpress.XtraEditors;
-    using DevExpress.XtraSplashScreen;
     
-    using quaviVia.Layout;
 
     using telbeZo.Common;
     using telbeZo.Modules.DrivePad.Base;
@@ -17,9 +15,7 @@ namespace telbeZo.Modules.DrivePad.FaceUpload {
     using telbeZo.Models.DrivePad.UploadBaseStation;
     using quaviVia.Settings;
     using DevExpress.Utils;
-    using DevExpress.XtraEditors.ButtonPanel;
     using Properties;
-    using UpdateMgmtUI;
 
     /// <summary>
     /// Screen that connects to the cloud service and uploads recorded faces. The bottom buttons
