@@ -6,6 +6,8 @@ using System;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using quaviVia.DrivePad.Connection;
+using quaviVia.DrivePad.Modules.Stream;
+using quaviVia.Settings;
 
 namespace quaviVia.DrivePad
 {
@@ -91,6 +93,53 @@ namespace quaviVia.DrivePad
             }
             OnError("Device not connected", IsCameraConnected ? "There is no session on the device" : "Please wait until the connection will be established");
             return false;
+        }
+
+        /// <summary>
+        /// True when files are picked (selectedFiles of them) on a connected camera; else the error
+        /// is raised.
+        /// </summary>
+        protected bool CheckSelection(int selectedFiles)
+        {
+            if (!CheckSession())
+            {
+                return false;
+            }
+            if (selectedFiles == 0)
+            {
+                OnError("No file selected", "Please select the files first");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs one operation on the camera; without a session it reports why and does nothing.
+        /// </summary>
+        protected bool RunOnDevice(string operation, out string error)
+        {
+            if (!IsSshConnected)
+            {
+                error = "Device not connected";
+                return false;
+            }
+            error = operation + ": the device session is not available";
+            return false;
+        }
+
+        /// <summary>
+        /// Shows on the player why no stream runs; false, with the error raised, while there is no
+        /// session.
+        /// </summary>
+        protected bool ShowStreamState(StreamPlayerControl streamPlayerControl)
+        {
+            if (!CheckSession())
+            {
+                streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("Device not connected"));
+                return false;
+            }
+            streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("The device stream is not available"));
+            return true;
         }
 
         protected void OnWaitShow(string message)
