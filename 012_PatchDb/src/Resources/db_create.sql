@@ -4114,3 +4114,317 @@ GO
 
 -- ==== end scr2 ====
 -- ----------------------------------------------------------------------------------------------------
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== procs2: GPS, events views, transfers, imports, settings and the other missing procedures ====
+-- (only helper 'procs2' edits between this line and its end marker)
+
+-- The events of a D4 recorder cut from its videos, the GPS events cut from a track and the external videos
+-- imported; their lists have the columns of the X events list.
+CREATE TABLE IF NOT EXISTS events_d4 (
+   event_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   is_read TINYINT NOT NULL DEFAULT 0,
+   device_id INT NULL,
+   vehicle_id INT NULL,
+   file_size_mb DECIMAL(18,4) NULL,
+   file_name VARCHAR(255) NOT NULL,
+   start_date DATETIME NULL,
+   end_date DATETIME NULL,
+   duration INT NULL,
+   formatted_duration VARCHAR(20) NULL,
+   created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   event_status INT NOT NULL DEFAULT 1,
+   deleted TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_gps (
+   event_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   device_id INT NULL,
+   vehicle_id INT NULL,
+   driver_id INT NULL,
+   start_date DATETIME NULL,
+   start_date_local DATETIME NULL,
+   end_date DATETIME NULL,
+   end_date_local DATETIME NULL,
+   max_speed DECIMAL(10,2) NULL,
+   avg_speed DECIMAL(10,2) NULL,
+   comments TEXT NULL,
+   xml_gps_files TEXT NULL,
+   xml_events TEXT NULL,
+   created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   event_status INT NOT NULL DEFAULT 1,
+   deleted TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_vedr (
+   event_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   vehicle_id INT NULL,
+   file_size_mb DECIMAL(18,4) NULL,
+   session_name VARCHAR(300) NOT NULL,
+   created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   event_status INT NOT NULL DEFAULT 1,
+   deleted TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- D4, GPS and external video events as the events list shows them; event_kind 2 D4, 3 GPS, 4 external video.
+CREATE OR REPLACE VIEW events_other_list AS
+   SELECT 2 AS event_kind, e.event_id, NULL AS event_type_id, 'D4' AS event_type_custom_name,
+          CAST(e.event_id AS CHAR) AS brivedor_id, e.file_name AS event_filename, NULL AS event_image_filename,
+          d.serial_number, e.device_id, e.vehicle_id, v.vehicle_name, NULL AS driver_id, NULL AS driver_name,
+          v.location_id, l.location_name, e.start_date AS record_date_utc, e.start_date AS record_date_local,
+          e.created_at AS download_date, e.duration, e.formatted_duration, e.file_size_mb AS event_size,
+          NULL AS max_speed, NULL AS avg_speed, e.event_status, NULL AS event_score, e.event_status = 1 AS event_new,
+          0 AS event_locked, NULL AS event_locked_code, e.end_date AS end_date_utc, e.end_date AS end_date_local,
+          NULL AS comments, e.user_id
+      FROM events_d4 e
+      LEFT JOIN devices_d4 d ON d.device_id = e.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE e.deleted = 0
+   UNION ALL
+   SELECT 3, e.event_id, NULL, 'GPS', CAST(e.event_id AS CHAR), NULL, NULL, d.serial_number, e.device_id, e.vehicle_id,
+          v.vehicle_name, e.driver_id, u.full_name, v.location_id, l.location_name, e.start_date, e.start_date_local,
+          e.created_at, TIMESTAMPDIFF(SECOND, e.start_date, e.end_date), NULL, NULL, e.max_speed, e.avg_speed,
+          e.event_status, NULL, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id
+      FROM events_gps e
+      LEFT JOIN devices d ON d.device_id = e.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN users u ON u.user_id = e.driver_id
+      WHERE e.deleted = 0
+   UNION ALL
+   SELECT 4, e.event_id, NULL, 'VEDR', CAST(e.event_id AS CHAR), e.session_name, NULL, NULL, NULL, e.vehicle_id,
+          v.vehicle_name, NULL, NULL, v.location_id, l.location_name, e.created_at, e.created_at, e.created_at, NULL,
+          NULL, e.file_size_mb, NULL, NULL, e.event_status, NULL, e.event_status = 1, 0, NULL, NULL, NULL, NULL, e.user_id
+      FROM events_vedr e
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE e.deleted = 0
+GO
+
+-- CC_Event__D4_View(userId, eventId, global, deviceId, vehicleId, driverId, locationId, downloadLocationId,
+-- departmentId, brivedorId, scoreId, highScores, status, newEvents, fromDate, toDate, fromTime, toTime, locked,
+-- videoD4, onlyWithVehicles, xmlReviews, allReviews): the D4 events of the search, newest first.
+CREATE PROCEDURE CC_Event__D4_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_video_d4 TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
+BEGIN
+   SELECT x.*, x.record_date_local AS record_date
+      FROM events_other_list x
+      WHERE x.event_kind = 2
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(x.record_date_local) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(x.record_date_local) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(x.record_date_local) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(x.record_date_local) <= TIME(p_to_time))
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__Gps_View(the D4 list's parameters up to locked, then useLocalTime, useMph, onlyWithVehicles,
+-- xmlReviews, allReviews): the GPS events of the search, newest first.
+CREATE PROCEDURE CC_Event__Gps_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_use_local_time TINYINT, IN p_use_mph TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT,
+    IN p_all_reviews TINYINT)
+BEGIN
+   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+      FROM events_other_list x
+      WHERE x.event_kind = 3
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= TIME(p_to_time))
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__Vedr_View(the D4 list's parameters up to locked, then onlyWithVehicles, xmlReviews, allReviews): the
+-- external videos of the search, newest first.
+CREATE PROCEDURE CC_Event__Vedr_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
+BEGIN
+   SELECT x.*, x.record_date_local AS record_date
+      FROM events_other_list x
+      WHERE x.event_kind = 4
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(x.record_date_local) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(x.record_date_local) <= DATE(p_to_date))
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__D4_View_Totals / CC_Event__Gps_View_Totals(userId, deviceId, vehicleId, driverId, from, to,
+-- useLocalTime, onlyWithVehicles): the counts of the X events' totals for D4 and GPS events.
+CREATE PROCEDURE CC_Event__D4_View_Totals(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
+   IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
+BEGIN
+   SELECT COUNT(*) AS all_events, IFNULL(SUM(x.event_status = 1), 0) AS new_events,
+          IFNULL(SUM(x.event_status = 5), 0) AS incidents, 0 AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
+      FROM events_other_list x
+      WHERE x.event_kind = 2
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_only_with_vehicles = 0 OR x.vehicle_id IS NOT NULL)
+        AND (p_from IS NULL OR x.record_date_local >= p_from)
+        AND (p_to IS NULL OR x.record_date_local <= p_to);
+END
+GO
+
+CREATE PROCEDURE CC_Event__Gps_View_Totals(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
+   IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
+BEGIN
+   SELECT COUNT(*) AS all_events, IFNULL(SUM(x.event_status = 1), 0) AS new_events,
+          IFNULL(SUM(x.event_status = 5), 0) AS incidents, 0 AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
+      FROM events_other_list x
+      WHERE x.event_kind = 3
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
+        AND (p_only_with_vehicles = 0 OR x.vehicle_id IS NOT NULL)
+        AND (p_from IS NULL OR IF(p_use_local_time, x.record_date_local, x.record_date_utc) >= p_from)
+        AND (p_to IS NULL OR IF(p_use_local_time, x.record_date_local, x.record_date_utc) <= p_to);
+END
+GO
+
+-- CC_Event__D4_Insert(userId, isRead, deviceId, vehicleId, sizeMb, name, start, end, duration, formattedDuration):
+-- the new event's id.
+CREATE PROCEDURE CC_Event__D4_Insert(IN p_user_id INT, IN p_is_read TINYINT, IN p_device_id INT, IN p_vehicle_id INT,
+   IN p_size_mb DECIMAL(18,4), IN p_name VARCHAR(255), IN p_start DATETIME, IN p_end DATETIME, IN p_duration INT,
+   IN p_formatted_duration VARCHAR(20))
+BEGIN
+   INSERT INTO events_d4 (user_id, is_read, device_id, vehicle_id, file_size_mb, file_name, start_date, end_date,
+                          duration, formatted_duration)
+      VALUES (p_user_id, IFNULL(p_is_read, 0), p_device_id, p_vehicle_id, p_size_mb, p_name, p_start, p_end, p_duration,
+              p_formatted_duration);
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+-- CC_Event__D4_Delete(userId, eventId)
+CREATE PROCEDURE CC_Event__D4_Delete(IN p_user_id INT, IN p_event_id INT)
+BEGIN
+   UPDATE events_d4 SET deleted = 1 WHERE event_id = p_event_id;
+END
+GO
+
+-- CC_Import_GetInfo_DvrEvents(deviceId, start, end): the events already cut from the D4 device's videos of the interval.
+CREATE PROCEDURE CC_Import_GetInfo_DvrEvents(IN p_device_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT x.event_id, x.event_filename AS event_name, x.record_date_local AS start_date, x.end_date_local AS end_date,
+          x.duration, x.formatted_duration, x.event_size, x.vehicle_id, x.vehicle_name
+      FROM events_other_list x
+      WHERE x.event_kind = 2 AND x.device_id = p_device_id
+        AND x.record_date_local < p_end AND IFNULL(x.end_date_local, x.record_date_local) > p_start
+      ORDER BY x.record_date_local;
+END
+GO
+
+-- CC_Event__Gps_Insert(userId, deviceId, vehicleId, driverId, start, startLocal, end, endLocal, maxSpeed, avgSpeed,
+-- comments, xmlGpsFiles, xmlEvents)
+CREATE PROCEDURE CC_Event__Gps_Insert(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
+   IN p_start DATETIME, IN p_start_local DATETIME, IN p_end DATETIME, IN p_end_local DATETIME,
+   IN p_max_speed DECIMAL(10,2), IN p_avg_speed DECIMAL(10,2), IN p_comments TEXT, IN p_xml_gps_files TEXT,
+   IN p_xml_events TEXT)
+BEGIN
+   INSERT INTO events_gps (user_id, device_id, vehicle_id, driver_id, start_date, start_date_local, end_date,
+                           end_date_local, max_speed, avg_speed, comments, xml_gps_files, xml_events)
+      VALUES (p_user_id, p_device_id, p_vehicle_id, p_driver_id, p_start, p_start_local, p_end, p_end_local, p_max_speed,
+              p_avg_speed, p_comments, p_xml_gps_files, p_xml_events);
+END
+GO
+
+-- CC_Event_Delete(userId, eventId): deletes a GPS event.
+CREATE PROCEDURE CC_Event_Delete(IN p_user_id INT, IN p_event_id INT)
+BEGIN
+   UPDATE events_gps SET deleted = 1 WHERE event_id = p_event_id;
+END
+GO
+
+-- CC_Event__Gps_GetFiles(eventId): the GPS files of a GPS event (<ROOT><files serial_number=".." event_filename=".."/>)
+-- with the event's device, vehicle and driver, then the X events it lists (<ROOT><x event_id=".."/></ROOT>).
+CREATE PROCEDURE CC_Event__Gps_GetFiles(IN p_event_id INT)
+BEGIN
+   DECLARE v_xml TEXT DEFAULT (SELECT IFNULL(xml_gps_files, '<ROOT/>') FROM events_gps WHERE event_id = p_event_id);
+   DECLARE v_serials TEXT DEFAULT TRIM(ExtractValue(IFNULL(v_xml, ''), '/ROOT/files/@serial_number'));
+   DECLARE v_files TEXT DEFAULT TRIM(ExtractValue(IFNULL(v_xml, ''), '/ROOT/files/@event_filename'));
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL((SELECT xml_events FROM events_gps WHERE event_id = p_event_id), ''), '//@event_id')), ' ', ',');
+   WITH RECURSIVE n AS (SELECT 1 AS i UNION ALL SELECT i + 1 FROM n WHERE i < ExtractValue(IFNULL(v_xml, ''), 'count(/ROOT/files)')),
+        f AS (SELECT SUBSTRING_INDEX(SUBSTRING_INDEX(v_serials, ' ', n.i), ' ', -1) AS serial_number,
+                     SUBSTRING_INDEX(SUBSTRING_INDEX(v_files, ' ', n.i), ' ', -1) AS event_filename FROM n)
+   SELECT IFNULL(d.device_id, e.device_id) AS device_id, f.serial_number, e.vehicle_id, v.vehicle_name, e.driver_id,
+          u.full_name AS driver_name, NULL AS driver_detected_serial_number, f.event_filename
+      FROM f
+      JOIN events_gps e ON e.event_id = p_event_id
+      LEFT JOIN devices d ON d.serial_number = f.serial_number
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN users u ON u.user_id = e.driver_id
+      WHERE f.event_filename <> '';
+   SELECT x.* FROM events_x1_list x WHERE FIND_IN_SET(x.event_id, v_events) ORDER BY x.record_date_utc;
+END
+GO
+
+-- CC_Event__Vedr_Insert(userId, vehicleId, sizeMb, sessionName): the new external video's id.
+CREATE PROCEDURE CC_Event__Vedr_Insert(IN p_user_id INT, IN p_vehicle_id INT, IN p_size_mb DECIMAL(18,4),
+   IN p_session_name VARCHAR(300))
+BEGIN
+   INSERT INTO events_vedr (user_id, vehicle_id, file_size_mb, session_name)
+      VALUES (p_user_id, NULLIF(p_vehicle_id, 0), p_size_mb, p_session_name);
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+-- CC_Event__Vedr_Update(userId, eventId, vehicleId, sizeMb, sessionName)
+CREATE PROCEDURE CC_Event__Vedr_Update(IN p_user_id INT, IN p_event_id INT, IN p_vehicle_id INT,
+   IN p_size_mb DECIMAL(18,4), IN p_session_name VARCHAR(300))
+BEGIN
+   UPDATE events_vedr SET vehicle_id = NULLIF(p_vehicle_id, 0), file_size_mb = p_size_mb, session_name = p_session_name
+      WHERE event_id = p_event_id;
+END
+GO
+
+-- ==== end procs2 ====
+-- ----------------------------------------------------------------------------------------------------
