@@ -4426,5 +4426,101 @@ BEGIN
 END
 GO
 
+-- The GPS tracks and the X events of one fleet entity in an interval, as the GPS tracker reads them:
+-- gps_source_type 1 a track file (gps_id its gps_tracker_id), 2 an event (gps_id its event_id).
+CREATE OR REPLACE VIEW gps_tracker_sources AS
+   SELECT 1 AS gps_source_type, g.gps_tracker_id AS gps_id, g.file_name AS gps_file_name, g.device_id,
+          d.serial_number AS device_serial_number, g.vehicle_id, v.vehicle_name, NULL AS driver_id, NULL AS driver_name,
+          NULL AS driver_detected_serial_number, NULL AS brivedor_id, NULL AS event_type_id, NULL AS event_type_custom_name,
+          NULL AS event_image_filename, g.start_date AS event_record_date, g.start_date_local AS event_record_date_local,
+          g.end_date, g.end_date_local, NULL AS event_valid_gps_line, NULL AS event_max_gforce, NULL AS event_trigger_gforce,
+          NULL AS event_max_speed, NULL AS event_latitude, NULL AS event_longitude, l.location_name AS event_location_name,
+          0 AS event_locked, NULL AS event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
+          IFNULL(v.location_id, d.location_id) AS location_id
+      FROM gps_tracker g
+      LEFT JOIN devices d ON d.device_id = g.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+   UNION ALL
+   SELECT 2, x.event_id, x.event_filename, x.device_id, x.serial_number, x.vehicle_id, x.vehicle_name, x.driver_id,
+          x.driver_name, NULL, x.brivedor_id, x.event_type_id, x.event_type_custom_name, x.event_image_filename,
+          x.record_date_utc, x.record_date_local, x.record_date_utc, x.record_date_local, x.valid_gps_line, x.gforce_max,
+          x.gforce_trigger, x.max_speed, e.latitude, e.longitude, x.location_name, x.event_locked, x.event_locked_code,
+          x.event_locked_vehicle, x.event_locked_vehicle_code, x.location_id
+      FROM events_x1_list x
+      JOIN events_x1 e ON e.event_id = x.event_id
+GO
+
+-- CC_GpsTracker_Vehicles_View(vehicleId, start, end, useLocalTime, useMph): the vehicle's tracks and events of the
+-- interval, then the drivers assigned to the vehicle while each track was recorded.
+CREATE PROCEDURE CC_GpsTracker_Vehicles_View(IN p_vehicle_id INT, IN p_start DATETIME, IN p_end DATETIME,
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT s.*, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+      FROM gps_tracker_sources s
+      WHERE s.vehicle_id = p_vehicle_id
+        AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
+        AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
+      ORDER BY s.event_record_date;
+   SELECT g.gps_tracker_id AS gps_id, u.user_id AS driver_id, u.full_name AS driver_name, NULL AS driver_detected_serial_number
+      FROM gps_tracker g
+      JOIN vehicles_drivers vd ON vd.vehicle_id = g.vehicle_id
+         AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= g.end_date)
+         AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= g.start_date)
+      JOIN users u ON u.user_id = vd.driver_id
+      WHERE g.vehicle_id = p_vehicle_id
+        AND IF(p_use_local_time, g.start_date_local, g.start_date) <= p_end
+        AND IF(p_use_local_time, g.end_date_local, g.end_date) >= p_start;
+END
+GO
+
+-- CC_GpsTracker_Devices_X1_View(deviceId, start, end, useLocalTime, useMph): the device's tracks and events.
+CREATE PROCEDURE CC_GpsTracker_Devices_X1_View(IN p_device_id INT, IN p_start DATETIME, IN p_end DATETIME,
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT s.*, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+      FROM gps_tracker_sources s
+      WHERE s.device_id = p_device_id
+        AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
+        AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
+      ORDER BY s.event_record_date;
+END
+GO
+
+-- CC_GpsTracker_Drivers_View(driverId, start, end, useLocalTime, useMph): the tracks of the vehicles the driver was
+-- assigned to while they were recorded, and the driver's events.
+CREATE PROCEDURE CC_GpsTracker_Drivers_View(IN p_driver_id INT, IN p_start DATETIME, IN p_end DATETIME,
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT s.gps_source_type, s.gps_id, s.gps_file_name, s.device_id, s.device_serial_number, s.vehicle_id, s.vehicle_name,
+          p_driver_id AS driver_id, u.full_name AS driver_name, s.driver_detected_serial_number, s.brivedor_id,
+          s.event_type_id, s.event_type_custom_name, s.event_image_filename, s.event_record_date, s.event_record_date_local,
+          s.end_date, s.end_date_local, s.event_valid_gps_line, s.event_max_gforce, s.event_trigger_gforce, s.event_max_speed,
+          s.event_latitude, s.event_longitude, s.event_location_name, s.event_locked, s.event_locked_code,
+          s.event_locked_vehicle, s.event_locked_vehicle_code, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+      FROM gps_tracker_sources s
+      JOIN users u ON u.user_id = p_driver_id
+      WHERE IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
+        AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
+        AND (s.gps_source_type = 2 AND s.driver_id = p_driver_id
+             OR s.gps_source_type = 1 AND EXISTS (SELECT 1 FROM vehicles_drivers vd
+                   WHERE vd.vehicle_id = s.vehicle_id AND vd.driver_id = p_driver_id
+                     AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= s.end_date)
+                     AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= s.event_record_date)))
+      ORDER BY s.event_record_date;
+END
+GO
+
+-- CC_GpsTracker_Vehicles_Scan_Around_Date(vehicleId, date, useLocalTime): the start of the vehicle's last track
+-- begun by the date and the end of its first track still running after it.
+CREATE PROCEDURE CC_GpsTracker_Vehicles_Scan_Around_Date(IN p_vehicle_id INT, IN p_date DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   SELECT (SELECT MAX(IF(p_use_local_time, start_date_local, start_date)) FROM gps_tracker
+              WHERE vehicle_id = p_vehicle_id AND IF(p_use_local_time, start_date_local, start_date) <= p_date) AS max_date_before,
+          (SELECT MIN(IF(p_use_local_time, end_date_local, end_date)) FROM gps_tracker
+              WHERE vehicle_id = p_vehicle_id AND IF(p_use_local_time, end_date_local, end_date) >= p_date) AS min_date_after;
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
