@@ -4522,5 +4522,27 @@ BEGIN
 END
 GO
 
+-- CC_Transfer_Routers_Report(userId, entityId, kind 1 router / 2 other, start, end, showAll): per router and day, the
+-- connections that ended with nothing left, ended with events still to transfer, or never ended; of the router (kind 1)
+-- or the device (kind 2) when given, only days with events transferred unless showAll.
+CREATE PROCEDURE CC_Transfer_Routers_Report(IN p_user_id INT, IN p_entity_id INT, IN p_kind INT, IN p_start DATETIME,
+   IN p_end DATETIME, IN p_show_all TINYINT)
+BEGIN
+   SELECT r.router_id, IFNULL(r.router_name, r.mac_address) AS router_name, DATE(tl.start_date) AS `date`,
+          SUM(tl.end_date IS NOT NULL AND IFNULL(tl.total_events, 0) <= IFNULL(tl.total_events_transferred, 0) + IFNULL(tl.total_bad_events, 0) + IFNULL(tl.total_skipped_events, 0)) AS total_connections_good,
+          SUM(tl.end_date IS NOT NULL AND IFNULL(tl.total_events, 0) > IFNULL(tl.total_events_transferred, 0) + IFNULL(tl.total_bad_events, 0) + IFNULL(tl.total_skipped_events, 0)) AS total_connections_interrupted,
+          SUM(tl.end_date IS NULL) AS total_connections_pending
+      FROM transfer_logs tl
+      JOIN routers r ON r.router_id = tl.router_id
+      LEFT JOIN vehicles v ON v.vehicle_id = tl.vehicle_id
+      WHERE tl.start_date BETWEEN p_start AND p_end
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+        AND (p_entity_id IS NULL OR IF(p_kind = 1, tl.router_id, tl.device_id) = p_entity_id)
+        AND (p_show_all OR IFNULL(tl.total_events_transferred, 0) > 0)
+      GROUP BY r.router_id, router_name, DATE(tl.start_date)
+      ORDER BY router_name, `date`;
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
