@@ -2009,3 +2009,290 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
+
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== procs2: reports, notifications, persons and the events' data sent up ====
+-- (only helper 'procs2' edits between this line and its end marker)
+
+-- The events' data a location sends up on its own (one row per event, the location's uid and the event's).
+CREATE TABLE IF NOT EXISTS `events_data_internal` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   xml_internal_info LONGTEXT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS `events_data_smart` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   smart_shock_type INT NULL,
+   smart_incident_status INT NULL,
+   smart_incident_probability DOUBLE NULL,
+   smart_incident_probability_threshold DOUBLE NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS `events_data_sdw` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   sdw_distance_type INT NULL,
+   sdw_weight DOUBLE NULL,
+   sdw_top_left_x INT NULL,
+   sdw_top_left_y INT NULL,
+   sdw_bottom_right_x INT NULL,
+   sdw_bottom_right_y INT NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS `events_sessions` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   location_uid CHAR(32) NULL,
+   event_uid VARCHAR(200) NULL,
+   event_session_id VARCHAR(64) NULL,
+   modified DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6) ON UPDATE CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE PROCEDURE CC_EventDataInternal_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(200), IN p_event_uid VARCHAR(200),
+   IN p_xml_internal_info LONGTEXT)
+BEGIN
+   INSERT INTO `events_data_internal` (location_uid, uid, event_uid, xml_internal_info)
+      VALUES (p_location_uid, p_uid, p_event_uid, p_xml_internal_info)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, event_uid = p_event_uid, xml_internal_info = p_xml_internal_info;
+   SELECT 1;
+END
+GO
+
+CREATE PROCEDURE CC_EventDataSmart_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(200), IN p_event_uid VARCHAR(200),
+   IN p_smart_shock_type INT, IN p_smart_incident_status INT, IN p_smart_incident_probability DOUBLE,
+   IN p_smart_incident_probability_threshold DOUBLE)
+BEGIN
+   INSERT INTO `events_data_smart` (location_uid, uid, event_uid, smart_shock_type, smart_incident_status,
+                                    smart_incident_probability, smart_incident_probability_threshold)
+      VALUES (p_location_uid, p_uid, p_event_uid, p_smart_shock_type, p_smart_incident_status, p_smart_incident_probability,
+              p_smart_incident_probability_threshold)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, event_uid = p_event_uid, smart_shock_type = p_smart_shock_type,
+         smart_incident_status = p_smart_incident_status, smart_incident_probability = p_smart_incident_probability,
+         smart_incident_probability_threshold = p_smart_incident_probability_threshold;
+   SELECT 1;
+END
+GO
+
+CREATE PROCEDURE CC_EventDataSdw_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(200), IN p_event_uid VARCHAR(200),
+   IN p_sdw_distance_type INT, IN p_sdw_weight DOUBLE, IN p_sdw_top_left_x INT, IN p_sdw_top_left_y INT,
+   IN p_sdw_bottom_right_x INT, IN p_sdw_bottom_right_y INT)
+BEGIN
+   INSERT INTO `events_data_sdw` (location_uid, uid, event_uid, sdw_distance_type, sdw_weight, sdw_top_left_x, sdw_top_left_y,
+                                  sdw_bottom_right_x, sdw_bottom_right_y)
+      VALUES (p_location_uid, p_uid, p_event_uid, p_sdw_distance_type, p_sdw_weight, p_sdw_top_left_x, p_sdw_top_left_y,
+              p_sdw_bottom_right_x, p_sdw_bottom_right_y)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, event_uid = p_event_uid, sdw_distance_type = p_sdw_distance_type,
+         sdw_weight = p_sdw_weight, sdw_top_left_x = p_sdw_top_left_x, sdw_top_left_y = p_sdw_top_left_y,
+         sdw_bottom_right_x = p_sdw_bottom_right_x, sdw_bottom_right_y = p_sdw_bottom_right_y;
+   SELECT 1;
+END
+GO
+
+CREATE PROCEDURE CC_EventSession_Add(IN p_location_uid CHAR(32), IN p_uid VARCHAR(200), IN p_event_uid VARCHAR(200),
+   IN p_event_session_id VARCHAR(64))
+BEGIN
+   INSERT INTO `events_sessions` (location_uid, uid, event_uid, event_session_id)
+      VALUES (p_location_uid, p_uid, p_event_uid, p_event_session_id)
+      ON DUPLICATE KEY UPDATE location_uid = p_location_uid, event_uid = p_event_uid, event_session_id = p_event_session_id;
+   SELECT 1;
+END
+GO
+
+-- The customers (companies) the central server keeps, each location belonging to one.
+CREATE TABLE IF NOT EXISTS `companies` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   company_name VARCHAR(200) NOT NULL DEFAULT ''
+)
+GO
+
+ALTER TABLE locations
+   ADD COLUMN IF NOT EXISTS company_uid VARCHAR(64) NULL
+GO
+
+ALTER TABLE `personnel`
+   ADD COLUMN IF NOT EXISTS email VARCHAR(100) NULL
+GO
+
+-- CC_Companies_Get(): the customers, by name.
+CREATE PROCEDURE CC_Companies_Get()
+BEGIN
+   SELECT uid, company_name FROM `companies` ORDER BY company_name;
+END
+GO
+
+-- CC_CompanyLocations_Get(customerUid): the customer's locations.
+CREATE PROCEDURE CC_CompanyLocations_Get(IN p_customer_uid VARCHAR(64))
+BEGIN
+   SELECT location_uid AS uid, location_name FROM locations WHERE company_uid = p_customer_uid ORDER BY location_name;
+END
+GO
+
+-- CC_CompanyDepartments_Get(customerUid): the departments of the customer's locations.
+CREATE PROCEDURE CC_CompanyDepartments_Get(IN p_customer_uid VARCHAR(64))
+BEGIN
+   SELECT d.uid, d.name AS department_name
+      FROM `departments` d
+      JOIN locations l ON l.location_uid = d.location_uid
+      WHERE l.company_uid = p_customer_uid
+      ORDER BY d.name;
+END
+GO
+
+-- CC_Person_Check(userUid, email): 1 when another person already has the email, else 0.
+CREATE PROCEDURE CC_Person_Check(IN p_user_uid VARCHAR(64), IN p_email VARCHAR(100))
+BEGIN
+   SELECT EXISTS (SELECT 1 FROM `personnel` WHERE email = p_email AND (p_user_uid IS NULL OR uid <> p_user_uid));
+END
+GO
+
+-- Notices the central server shows to the users of a location (or of every location): the newest one in force.
+CREATE TABLE IF NOT EXISTS `notifications` (
+   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   location_uid CHAR(32) NULL,
+   user_uid VARCHAR(64) NULL,
+   kill_app TINYINT NOT NULL DEFAULT 0,
+   title VARCHAR(200) NOT NULL,
+   message TEXT NOT NULL,
+   is_html TINYINT NOT NULL DEFAULT 0,
+   valid_from DATETIME NULL,
+   valid_to DATETIME NULL
+)
+GO
+
+-- CC_NotificationsCheck(locationUid, userUid): show, killApp, title, message, isHtml of the notice in force, if any.
+CREATE PROCEDURE CC_NotificationsCheck(IN p_location_uid CHAR(32), IN p_user_uid VARCHAR(64))
+BEGIN
+   SELECT 1 AS show_notification, n.kill_app, n.title, n.message, n.is_html
+      FROM `notifications` n
+      WHERE (n.location_uid IS NULL OR n.location_uid = p_location_uid)
+        AND (n.user_uid IS NULL OR n.user_uid = p_user_uid)
+        AND (n.valid_from IS NULL OR n.valid_from <= NOW()) AND (n.valid_to IS NULL OR n.valid_to >= NOW())
+      ORDER BY n.id DESC
+      LIMIT 1;
+END
+GO
+
+-- CC_Reports_Get(customerUid, locationUid, departmentUid, userUid, entityUid, fleetType '1' drivers / '2' vehicles,
+-- start, end, loadReviews, loadEvents, onlyIncidents, loadEventsReviews, loadEventsComments, loadGps, languageId): the
+-- report data of the customer's locations (one location, department or entity when given) in the result sets and
+-- columns of the local CC_Report_Main_View: the entities, then, each only when asked, the reviews, the events of the
+-- interval, their reviews, their comments and the GPS days.
+CREATE PROCEDURE CC_Reports_Get(IN p_customer_uid VARCHAR(64), IN p_location_uid CHAR(32), IN p_department_uid VARCHAR(200),
+   IN p_user_uid VARCHAR(64), IN p_entity_uid VARCHAR(200), IN p_fleet_type VARCHAR(2), IN p_start DATETIME, IN p_end DATETIME,
+   IN p_load_reviews VARCHAR(5), IN p_load_events VARCHAR(5), IN p_only_incidents VARCHAR(5), IN p_load_events_reviews VARCHAR(5),
+   IN p_load_events_comments VARCHAR(5), IN p_load_gps VARCHAR(5), IN p_language_id VARCHAR(10))
+BEGIN
+   CREATE TEMPORARY TABLE IF NOT EXISTS cc_reports_locations (location_uid CHAR(32) PRIMARY KEY);
+   DELETE FROM cc_reports_locations;
+   INSERT INTO cc_reports_locations
+      SELECT location_uid FROM locations
+      WHERE (company_uid = p_customer_uid OR company_uid IS NULL) AND (p_location_uid IS NULL OR location_uid = p_location_uid);
+
+   CREATE TEMPORARY TABLE IF NOT EXISTS cc_reports_events (event_id INT PRIMARY KEY, uid VARCHAR(64), vehicle_id INT,
+      driver_id INT, event_date DATETIME, event_score INT);
+   DELETE FROM cc_reports_events;
+   INSERT INTO cc_reports_events
+      SELECT e.id, e.uid, MIN(v.id), MIN(p.id), e.event_date, MAX(s.score)
+         FROM `events` e
+         JOIN cc_reports_locations rl ON rl.location_uid = e.location_uid
+         LEFT JOIN `devices` d ON d.serial_number = e.serial_number
+         LEFT JOIN `devices_vehicles` dv ON dv.device_uid = d.uid
+         LEFT JOIN `vehicles` v ON v.uid = dv.vehicle_uid
+         LEFT JOIN `personnel_vehicles` pv ON pv.vehicle_uid = v.uid
+         LEFT JOIN `personnel` p ON p.uid = pv.user_uid
+         LEFT JOIN `events_scores` s ON s.event_uid = e.uid
+         WHERE e.event_date BETWEEN p_start AND p_end
+         GROUP BY e.id, e.uid, e.event_date;
+
+   IF p_fleet_type = '1' THEN
+      SELECT p.id AS driver_id, CONCAT_WS(' ', p.first_name, p.last_name) AS driver_name
+         FROM `personnel` p
+         JOIN cc_reports_locations rl ON rl.location_uid = p.location_uid
+         WHERE (p_department_uid IS NULL OR p.department_uid = p_department_uid)
+           AND (p_entity_uid IS NULL OR p.uid = p_entity_uid)
+         ORDER BY driver_name;
+   ELSE
+      SELECT v.id AS vehicle_id, v.name AS vehicle_name
+         FROM `vehicles` v
+         JOIN cc_reports_locations rl ON rl.location_uid = v.location_uid
+         WHERE (p_department_uid IS NULL OR v.department_uid = p_department_uid)
+           AND (p_entity_uid IS NULL OR v.uid = p_entity_uid)
+         ORDER BY vehicle_name;
+   END IF;
+
+   IF p_load_reviews = '1' THEN
+      SELECT r.id AS review_id, r.name AS review_name, LOWER(REPLACE(r.name, ' ', '_')) AS review_key,
+             rs.score AS score_value, LOWER(REPLACE(r.name, ' ', '_')) IN ('compliant_behavior', 'compliant_behaviour') AS compliant_behavior
+         FROM `reviews` r
+         LEFT JOIN `reviews_scores` rs ON rs.name = r.name
+         WHERE r.location_uid IS NULL OR r.location_uid IN (SELECT location_uid FROM cc_reports_locations);
+   END IF;
+
+   IF p_load_events = '1' THEN
+      SELECT e.event_id, NULL AS event_type_id, NULL AS event_type_custom_name, e.uid AS brivedor_id, e.event_date,
+             NULL AS event_status, e.event_score, e.vehicle_id, v.name AS vehicle_name, e.driver_id,
+             CONCAT_WS(' ', p.first_name, p.last_name) AS driver_name, NULL AS max_speed, NULL AS max_gforce, 0 AS deleted
+         FROM cc_reports_events e
+         LEFT JOIN `vehicles` v ON v.id = e.vehicle_id
+         LEFT JOIN `personnel` p ON p.id = e.driver_id
+         WHERE p_only_incidents <> '1' OR EXISTS (SELECT 1 FROM `events_locked` l WHERE l.event_uid = e.uid AND l.locked = 1)
+         ORDER BY e.event_date;
+   END IF;
+
+   IF p_load_events_reviews = '1' THEN
+      SELECT e.event_id, r.id AS review_id, r.name AS review_name, rs.score AS score_value, e.event_date
+         FROM `events_reviews` er
+         JOIN cc_reports_events e ON e.uid = er.event_uid
+         JOIN `reviews` r ON r.uid = er.review_uid
+         LEFT JOIN `reviews_scores` rs ON rs.name = r.name;
+   END IF;
+
+   IF p_load_events_comments = '1' THEN
+      SELECT c.id AS comment_id, e.event_id, NULL AS user_id, c.modified AS comment_date, c.comment AS comment_text
+         FROM `events_reviews_comments` c
+         JOIN cc_reports_events e ON e.uid = c.event_uid;
+   END IF;
+
+   IF p_load_gps = '1' THEN
+      IF p_fleet_type = '1' THEN
+         SELECT g.id AS gps_id, NULL AS vehicle_id, p.id AS driver_id, DATE(g.day) AS gps_date, NULL AS max_speed,
+                NULL AS distance, NULL AS journey_time, NULL AS idle_time, NULL AS journey_time_higher_speed,
+                NULL AS journey_time_lower_speed, NULL AS stops
+            FROM `gps_tracker_days_drivers` g
+            JOIN cc_reports_locations rl ON rl.location_uid = g.location_uid
+            JOIN `personnel` p ON p.uid = g.user_uid
+            WHERE g.day BETWEEN DATE(p_start) AND p_end;
+      ELSE
+         SELECT g.id AS gps_id, v.id AS vehicle_id, NULL AS driver_id, DATE(g.day) AS gps_date, NULL AS max_speed,
+                NULL AS distance, NULL AS journey_time, NULL AS idle_time, NULL AS journey_time_higher_speed,
+                NULL AS journey_time_lower_speed, NULL AS stops
+            FROM `gps_tracker_days_vehicles` g
+            JOIN cc_reports_locations rl ON rl.location_uid = g.location_uid
+            JOIN `vehicles` v ON v.uid = g.vehicle_uid
+            WHERE g.day BETWEEN DATE(p_start) AND p_end;
+      END IF;
+   END IF;
+END
+GO
+
+-- ==== end procs2 ====
+-- ----------------------------------------------------------------------------------------------------

@@ -4544,5 +4544,95 @@ BEGIN
 END
 GO
 
+-- The data of the X events the sync service sends up on its own (internal info, smart shock, SDW, recording
+-- session): each kept in a sync_ table, one row per event, filled from events_x1 when the sync asks for it.
+CREATE TABLE IF NOT EXISTS sync_events_data_internal (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   xml_internal_info LONGTEXT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS sync_events_data_smart (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   smart_shock_type INT NULL,
+   smart_incident_status INT NULL,
+   smart_incident_probability DOUBLE NULL,
+   smart_incident_probability_threshold DOUBLE NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS sync_events_data_sdw (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   sdw_distance_type INT NULL,
+   sdw_weight DOUBLE NULL,
+   sdw_top_left_x INT NULL,
+   sdw_top_left_y INT NULL,
+   sdw_bottom_right_x INT NULL,
+   sdw_bottom_right_y INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS sync_events_sessions (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   event_session_id VARCHAR(64) NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- Sync_Events_Data_Internal / _Smart / _Sdw / Sync_Events_Sessions(xmlDelete, xmlSync): the events with that data
+-- not taken yet are added, then the rows waiting to be sent are given as Sync_Apply gives them.
+CREATE PROCEDURE Sync_Events_Data_Internal(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_data_internal (uid, event_uid, xml_internal_info)
+      SELECT e.event_uid, e.event_uid, e.xml_internal_info FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND IFNULL(e.xml_internal_info, '') <> '';
+   CALL Sync_Apply('sync_events_data_internal', 'events_data_internal', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+CREATE PROCEDURE Sync_Events_Data_Smart(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_data_smart (uid, event_uid, smart_shock_type, smart_incident_status,
+                                              smart_incident_probability, smart_incident_probability_threshold)
+      SELECT e.event_uid, e.event_uid, e.smart_shock_type, e.smart_incident_status, e.smart_incident_probability,
+             e.smart_incident_probability_threshold
+      FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND e.smart_shock_type IS NOT NULL;
+   CALL Sync_Apply('sync_events_data_smart', 'events_data_smart', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+CREATE PROCEDURE Sync_Events_Data_Sdw(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_data_sdw (uid, event_uid, sdw_distance_type, sdw_weight, sdw_top_left_x, sdw_top_left_y,
+                                            sdw_bottom_right_x, sdw_bottom_right_y)
+      SELECT e.event_uid, e.event_uid, e.sdw_distance_type, e.sdw_weight, e.sdw_top_left_x, e.sdw_top_left_y,
+             e.sdw_bottom_right_x, e.sdw_bottom_right_y
+      FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND e.sdw_distance_type IS NOT NULL;
+   CALL Sync_Apply('sync_events_data_sdw', 'events_data_sdw', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+CREATE PROCEDURE Sync_Events_Sessions(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_sessions (uid, event_uid, event_session_id)
+      SELECT e.event_uid, e.event_uid, e.event_session_id FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND e.event_session_id IS NOT NULL;
+   CALL Sync_Apply('sync_events_sessions', 'events_sessions', p_xml_delete, p_xml_sync, '');
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
