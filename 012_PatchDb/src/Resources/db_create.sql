@@ -4634,5 +4634,232 @@ BEGIN
 END
 GO
 
+-- Common_GetEntity_UID_By_EntityID(entityId, entityType 'Company' | 'User' | 'Vehicle'): the uid the central
+-- server knows the entity by (the company: the first one when no id is given).
+ALTER TABLE company
+   ADD COLUMN IF NOT EXISTS uid VARCHAR(64) NULL DEFAULT (REPLACE(UUID(), '-', ''))
+GO
+
+CREATE PROCEDURE Common_GetEntity_UID_By_EntityID(IN p_entity_id INT, IN p_entity_type VARCHAR(20))
+BEGIN
+   IF p_entity_type = 'Company' THEN
+      SELECT uid FROM company WHERE p_entity_id IS NULL OR company_id = p_entity_id ORDER BY company_id LIMIT 1;
+   ELSEIF p_entity_type = 'User' THEN
+      SELECT user_guid FROM users WHERE user_id = p_entity_id;
+   ELSE
+      SELECT uid FROM vehicles WHERE vehicle_id = p_entity_id;
+   END IF;
+END
+GO
+
+-- Common_Settings_Server_Insert(name, value, userId): a setting of the central server, kept (one per name) to be sent up.
+CREATE PROCEDURE Common_Settings_Server_Insert(IN p_name VARCHAR(200), IN p_value VARCHAR(200), IN p_user_id INT)
+BEGIN
+   INSERT INTO sync_settings_server (uid, name, value, sent) VALUES (p_name, p_name, p_value, 0)
+      ON DUPLICATE KEY UPDATE value = p_value, sent = 0;
+END
+GO
+
+-- What the installers (1 the desktop, 2 the patch installer) wrote, by whom and how it ended.
+CREATE TABLE IF NOT EXISTS installer_logs (
+   installer_log_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   log_type INT NOT NULL,
+   log_status INT NOT NULL,
+   log_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   internal_log LONGTEXT NULL
+)
+GO
+
+-- Common_Installer_Logs_Insert(userId, type, status, log): the log is kept, and its start is sent up.
+CREATE PROCEDURE Common_Installer_Logs_Insert(IN p_user_id INT, IN p_type INT, IN p_status INT, IN p_log LONGTEXT)
+BEGIN
+   INSERT INTO installer_logs (user_id, log_type, log_status, internal_log) VALUES (p_user_id, p_type, p_status, p_log);
+   INSERT INTO sync_installer_logs (uid, log, log_date) VALUES (REPLACE(UUID(), '-', ''), LEFT(p_log, 200), NOW());
+END
+GO
+
+-- CC_Installer_Logs_View(): the last log of each installer.
+CREATE PROCEDURE CC_Installer_Logs_View()
+BEGIN
+   SELECT l.log_type, l.log_date, l.log_status, u.full_name AS person_name, l.internal_log
+      FROM installer_logs l
+      LEFT JOIN users u ON u.user_id = l.user_id
+      WHERE l.installer_log_id IN (SELECT MAX(installer_log_id) FROM installer_logs GROUP BY log_type);
+END
+GO
+
+-- The errors the services (0 Wi-Fi, 1 sync, 2 terminals) met; the sync service keeps its own in sync_errors.
+CREATE TABLE IF NOT EXISTS services_errors (
+   service_error_id INT AUTO_INCREMENT PRIMARY KEY,
+   service_type INT NOT NULL,
+   error_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   error TEXT NULL
+)
+GO
+
+-- CC_Service_Error_View(serviceType): the service's last error.
+CREATE PROCEDURE CC_Service_Error_View(IN p_service_type INT)
+BEGIN
+   SELECT error_date, error FROM (
+      SELECT error_date, error, service_error_id AS id FROM services_errors WHERE service_type = p_service_type
+      UNION ALL
+      SELECT error_date, error, ID FROM sync_errors WHERE p_service_type = 1) e
+   ORDER BY error_date DESC, id DESC
+   LIMIT 1;
+END
+GO
+
+-- CC_Service_Error_Delete(serviceType): the service's errors are dropped.
+CREATE PROCEDURE CC_Service_Error_Delete(IN p_service_type INT)
+BEGIN
+   DELETE FROM services_errors WHERE service_type = p_service_type;
+   DELETE FROM sync_errors WHERE p_service_type = 1;
+END
+GO
+
+-- CC_Brivedor_Upload_Scheduler_View(): the uploads the central server scheduled.
+CREATE PROCEDURE CC_Brivedor_Upload_Scheduler_View()
+BEGIN
+   SELECT ID AS scheduler_id, uid, name FROM sync_scheduler ORDER BY ID;
+END
+GO
+
+ALTER TABLE sync_backup_report
+   ADD COLUMN IF NOT EXISTS report_date DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
+   ADD COLUMN IF NOT EXISTS is_critical_error TINYINT NOT NULL DEFAULT 0
+GO
+
+-- CC_Brivedor_Backup_Report(): the last backup report.
+CREATE PROCEDURE CC_Brivedor_Backup_Report()
+BEGIN
+   SELECT report, report_date, is_critical_error FROM sync_backup_report ORDER BY ID DESC LIMIT 1;
+END
+GO
+
+-- CC_GlobalCenter_Connections_View(): the central server's connection settings in one row.
+CREATE PROCEDURE CC_GlobalCenter_Connections_View()
+BEGIN
+   SELECT CC_Setting_Value('MySqlHost', NULL) AS mysql_host, CAST(CC_Setting_Value('MySqlPort', NULL) AS SIGNED) AS mysql_port,
+          CC_Setting_Value('MySqlUser', NULL) AS mysql_user, CC_Setting_Value('MySqlPassword', NULL) AS mysql_password,
+          CC_Setting_Value('MySqlDatabase', NULL) AS mysql_database,
+          CC_Setting_Value('MySqlPooling', NULL) = '1' AS mysql_pooling_enabled,
+          CC_Setting_Value('MySqlConnectWithoutSsl', NULL) = '1' AS mysql_try_tcp,
+          CC_Setting_Value('MySqlPreventDeadlock', NULL) = '1' AS mysql_try_prevent_deadlock,
+          CC_Setting_Value('FtpHostEvents', NULL) AS ftp_events_host, CC_Setting_Value('FtpUserEvents', NULL) AS ftp_events_user,
+          CC_Setting_Value('FtpPasswordEvents', NULL) AS ftp_events_password,
+          CC_Setting_Value('FtpHostDowload', NULL) AS ftp_download_host, CC_Setting_Value('FtpUserDownload', NULL) AS ftp_download_user,
+          CC_Setting_Value('FtpPasswordDownload', NULL) AS ftp_download_password,
+          CC_Setting_Value('FtpHostUploadDatabase', NULL) AS ftp_upload_host,
+          CC_Setting_Value('FtpUserUploadDatabase', NULL) AS ftp_upload_user,
+          CC_Setting_Value('FtpPasswordUploadDatabase', NULL) AS ftp_upload_password,
+          CC_Setting_Value('FtpHostAttachments', NULL) AS ftp_attachments_host,
+          CC_Setting_Value('FtpUserAttachments', NULL) AS ftp_attachments_user,
+          CC_Setting_Value('FtpPasswordAttachments', NULL) AS ftp_attachments_password,
+          CC_Setting_Value('UploadDatabase', NULL) = '1' AS upload_database,
+          CC_Setting_Value('UploadAttachments', NULL) = '1' AS upload_attachments;
+END
+GO
+
+-- CC_Download_Point_View(): the download point's settings in one row.
+CREATE PROCEDURE CC_Download_Point_View()
+BEGIN
+   SELECT CC_Setting_Value('UseAmazonS3DownloadPoint', NULL) = '1' AS use_s3,
+          CC_Setting_Value('UseAmazonS3Http', NULL) = '1' AS use_s3_http,
+          CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
+          CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region,
+          CC_Setting_Value('FtpHostDowloadPoint', NULL) AS ftp_host, CC_Setting_Value('FtpUserDownloadPoint', NULL) AS ftp_user,
+          CC_Setting_Value('FtpPasswordDownloadPoint', NULL) AS ftp_password,
+          CAST(CC_Setting_Value('SyncDownloadPointConnections', NULL) AS SIGNED) AS connections,
+          CC_Setting_Value('SyncDownloadPointDeleteData', NULL) = '1' AS delete_data;
+END
+GO
+
+-- CC_Brivedor_X1_View(serialNumber): the X devices (one when the serial is given) with their vehicle, location,
+-- versions, G-force and last transfer.
+CREATE PROCEDURE CC_Brivedor_X1_View(IN p_serial_number VARCHAR(64))
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.kernel_version, c.gforce_value,
+          c.global_ip, d.ip_address AS ip, v.vehicle_name, l.location_name, t.end_date AS last_log,
+          t.sd_card_status, t.transfer_state AS transfer_status
+      FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      LEFT JOIN transfer_logs t ON t.transfer_log_id = (SELECT MAX(x.transfer_log_id) FROM transfer_logs x WHERE x.device_id = d.device_id)
+      WHERE p_serial_number IS NULL OR d.serial_number LIKE CONCAT('%', p_serial_number, '%')
+      ORDER BY d.serial_number;
+END
+GO
+
+-- CC_Brivedor_D4_View(serialNumber): the D4 devices (one when the serial is given) with their vehicle.
+CREATE PROCEDURE CC_Brivedor_D4_View(IN p_serial_number VARCHAR(64))
+BEGIN
+   SELECT d.device_id, d.serial_number, v.vehicle_name, l.location_name
+      FROM devices_d4 d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      WHERE p_serial_number IS NULL OR d.serial_number LIKE CONCAT('%', p_serial_number, '%')
+      ORDER BY d.serial_number;
+END
+GO
+
+-- CC_Brivedor_X1_Insert(serialNumber, deviceType, gforce): adds the X device (kept when it exists) with its G-force.
+CREATE PROCEDURE CC_Brivedor_X1_Insert(IN p_serial_number VARCHAR(64), IN p_device_type INT, IN p_gforce DECIMAL(10,3))
+BEGIN
+   INSERT INTO devices (serial_number, device_type) VALUES (p_serial_number, p_device_type)
+      ON DUPLICATE KEY UPDATE device_type = p_device_type;
+   INSERT INTO devices_config (device_id, gforce_value)
+      SELECT device_id, p_gforce FROM devices WHERE serial_number = p_serial_number
+      ON DUPLICATE KEY UPDATE gforce_value = p_gforce;
+END
+GO
+
+-- CC_Brivedor_D4_Insert(serialNumber): adds the D4 device.
+CREATE PROCEDURE CC_Brivedor_D4_Insert(IN p_serial_number VARCHAR(64))
+BEGIN
+   INSERT IGNORE INTO devices_d4 (serial_number) VALUES (p_serial_number);
+END
+GO
+
+-- CC_WiFi_Commands_Lookup(): the commands a device can be given over Wi-Fi.
+CREATE PROCEDURE CC_WiFi_Commands_Lookup()
+BEGIN
+   SELECT ID AS command_id, name AS command_description FROM sync_wifi_commands ORDER BY name;
+END
+GO
+
+-- CC_WiFi_Commands_View(): the commands waiting for the devices or done, newest first.
+CREATE PROCEDURE CC_WiFi_Commands_View()
+BEGIN
+   SELECT w.wifi_command_id, w.device_id, d.serial_number, v.vehicle_name, w.wifi_command_key AS command_id,
+          c.name AS command_description, w.created_at, w.executed_at, w.succeeded
+      FROM wifi_commands w
+      LEFT JOIN devices d ON d.device_id = w.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN sync_wifi_commands c ON c.ID = w.wifi_command_key
+      ORDER BY w.created_at DESC;
+END
+GO
+
+-- CC_WiFi_Commands_Insert(deviceId, commandId): the new command's id, -1 when the device has one not executed yet.
+CREATE PROCEDURE CC_WiFi_Commands_Insert(IN p_device_id INT, IN p_command_id INT)
+BEGIN
+   IF EXISTS (SELECT 1 FROM wifi_commands WHERE device_id = p_device_id AND executed_at IS NULL) THEN
+      SELECT -1;
+   ELSE
+      INSERT INTO wifi_commands (device_id, wifi_command_key) VALUES (p_device_id, p_command_id);
+      SELECT LAST_INSERT_ID();
+   END IF;
+END
+GO
+
+-- CC_WiFi_Commands_Delete(commandId)
+CREATE PROCEDURE CC_WiFi_Commands_Delete(IN p_wifi_command_id INT)
+BEGIN
+   DELETE FROM wifi_commands WHERE wifi_command_id = p_wifi_command_id;
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
