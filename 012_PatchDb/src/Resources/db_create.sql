@@ -4725,15 +4725,11 @@ BEGIN
 END
 GO
 
-ALTER TABLE sync_backup_report
-   ADD COLUMN IF NOT EXISTS report_date DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
-   ADD COLUMN IF NOT EXISTS is_critical_error TINYINT NOT NULL DEFAULT 0
-GO
-
--- CC_Brivedor_Backup_Report(): the last backup report.
+-- CC_Brivedor_Backup_Report(): the last report of a failed backup (the rows the sync service sends up as backup
+-- error reports); no row when the backups never failed.
 CREATE PROCEDURE CC_Brivedor_Backup_Report()
 BEGIN
-   SELECT report, report_date, is_critical_error FROM sync_backup_report ORDER BY ID DESC LIMIT 1;
+   SELECT report, 1 AS is_critical_error FROM sync_backup_report ORDER BY ID DESC LIMIT 1;
 END
 GO
 
@@ -4858,6 +4854,409 @@ GO
 CREATE PROCEDURE CC_WiFi_Commands_Delete(IN p_wifi_command_id INT)
 BEGIN
    DELETE FROM wifi_commands WHERE wifi_command_id = p_wifi_command_id;
+END
+GO
+
+-- CC_Import_Scan(userId, xmlDevices, xmlDriverKeys, xmlEvents, xmlGps, xmlCustomFiles): what the database already
+-- knows of the files found on a card (<ROOT><devices serial_number=".."/>, <drivers_keys driver_key=".."/>,
+-- <events event_file_name=".."/>, <gps gps_file_name=".."/>, <custom_file custom_file_name=".."/>): the devices
+-- with their vehicle, the drivers of the keys, then the events, GPS files and custom files already imported, each
+-- with whether the user may see it.
+CREATE PROCEDURE CC_Import_Scan(IN p_user_id INT, IN p_xml_devices LONGTEXT, IN p_xml_drivers LONGTEXT,
+   IN p_xml_events LONGTEXT, IN p_xml_gps LONGTEXT, IN p_xml_custom_files LONGTEXT)
+BEGIN
+   DECLARE v_serials LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_devices, ''), '//devices/@serial_number')), ' ', ',');
+   DECLARE v_keys LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_drivers, ''), '//drivers_keys/@driver_key')), ' ', ',');
+   DECLARE v_events LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//events/@event_file_name')), ' ', ',');
+   DECLARE v_gps LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_gps, ''), '//gps/@gps_file_name')), ' ', ',');
+   DECLARE v_files LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_custom_files, ''), '//custom_file/@custom_file_name')), ' ', ',');
+
+   SELECT d.serial_number, d.device_id, d.vehicle_id, v.vehicle_name, 0 AS vehicle_locked, NULL AS vehicle_locked_code,
+          IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)) AS has_permissions
+      FROM devices d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE FIND_IN_SET(d.serial_number, v_serials);
+
+   SELECT CAST(u.driver_key_id AS CHAR) AS driver_key, u.user_id AS driver_id, u.full_name AS driver_name
+      FROM users u
+      WHERE u.deleted = 0 AND u.driver_key_id IS NOT NULL AND FIND_IN_SET(CAST(u.driver_key_id AS CHAR), v_keys);
+
+   SELECT x.event_filename, x.event_id, x.device_id, x.event_locked, x.event_locked_code, x.vehicle_id, x.vehicle_name,
+          x.event_locked_vehicle AS vehicle_locked, x.event_locked_vehicle_code AS vehicle_locked_code, x.driver_id,
+          x.driver_name, x.brivedor_id,
+          x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id) AS has_permissions
+      FROM events_x1_list x
+      WHERE FIND_IN_SET(x.event_filename, v_events);
+
+   SELECT g.file_name AS gps_file_name, g.gps_tracker_id AS gps_id, g.device_id, g.vehicle_id, v.vehicle_name,
+          v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id) AS has_permissions
+      FROM gps_tracker g
+      LEFT JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      WHERE FIND_IN_SET(g.file_name, v_gps);
+
+   SELECT c.file_name AS custom_file_name, c.custom_file_id, c.device_id, c.vehicle_id, v.vehicle_name,
+          v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id) AS has_permissions
+      FROM custom_files c
+      LEFT JOIN vehicles v ON v.vehicle_id = c.vehicle_id
+      WHERE FIND_IN_SET(c.file_name, v_files);
+END
+GO
+
+-- CC_WiFi_Requests_Get_New(userId): the requests of the user's devices whose files came and wait to be looked at,
+-- and the oldest of them.
+CREATE PROCEDURE CC_WiFi_Requests_Get_New(IN p_user_id INT)
+BEGIN
+   SELECT COUNT(*) AS new_requests, MIN(r.request_date) AS min_request_date
+      FROM wifi_requests r
+      LEFT JOIN devices d ON d.device_id = r.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE r.request_status = 2
+        AND (IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)));
+END
+GO
+
+-- CC_Event_Reviews_Report(xmlEvents): the reviews given to the listed events (<ROOT><events event_id=".."/></ROOT>).
+CREATE PROCEDURE CC_Event_Reviews_Report(IN p_xml_events LONGTEXT)
+BEGIN
+   DECLARE v_events LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
+   SELECT er.event_id, r.review_id, r.review_name, r.score_value
+      FROM events_reviews er
+      JOIN reviews r ON r.review_id = er.review_id
+      WHERE FIND_IN_SET(er.event_id, v_events)
+      ORDER BY er.event_id, r.review_name;
+END
+GO
+
+-- The reviewer, the time and the second of the video of each review; the comment and the second shown of an event.
+ALTER TABLE events_reviews
+   ADD COLUMN IF NOT EXISTS user_id INT NULL,
+   ADD COLUMN IF NOT EXISTS review_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS event_second INT NULL
+GO
+
+ALTER TABLE events_x1
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS player_second INT NULL
+GO
+
+-- CC_Event_Reviews_View(userId, eventId, source 'X1', useLocalTime, useMph): the event (with its row version as
+-- bytes), the reviews by group with those given to it, the scores, and its reviews and comments in time order.
+CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
+          x.event_image_filename, x.serial_number, x.device_id, x.vehicle_id, x.vehicle_name, x.driver_id,
+          x.driver_name, x.location_id, x.location_name, x.department_name, x.record_date_utc, x.record_date_local,
+          x.download_date, x.duration, x.event_size, x.gforce_max, x.gforce_trigger, x.max_speed, x.avg_speed,
+          x.event_status, x.event_score, x.event_new, x.event_locked, x.event_locked_code, x.event_locked_vehicle,
+          x.event_locked_vehicle_code, x.valid_gps_line, x.event_face_recognized, x.event_edited,
+          x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
+          x.reviews, x.event_session_id,
+          IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+          x.event_score AS event_score_id, e.comments, e.player_second,
+          CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
+          CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
+          CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
+          CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
+      FROM events_x1_list x
+      JOIN events_x1 e ON e.event_id = x.event_id
+      WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value,
+          EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = p_event_id AND er.review_id = r.review_id) AS selected
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      ORDER BY g.group_name, r.review_name;
+
+   SELECT score_value AS score_id, score_value, score_name FROM scores ORDER BY score_value;
+
+   SELECT * FROM (
+      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         LEFT JOIN users u ON u.user_id = er.user_id
+         WHERE er.event_id = p_event_id
+      UNION ALL
+      SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
+         FROM events_comments c
+         LEFT JOIN users u ON u.user_id = c.user_id
+         WHERE c.event_id = p_event_id) rc
+   ORDER BY rc.review_date;
+END
+GO
+
+-- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
+-- rowVersion): stores the review of the event: 1 done, -1 changed by someone else since it was read, -2 deleted. The
+-- reviews not given before are added (by the user, at the player second), those taken away are dropped.
+CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
+   IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
+   IN p_version VARBINARY(40))
+BEGIN
+   DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT -2;
+   ELSEIF (SELECT CAST(DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) FROM events_x1
+             WHERE event_id = p_event_id) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE events_x1 SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                           driver_id = CAST(p_driver_id AS CHAR), event_score = p_score,
+                           player_second = IFNULL(p_player_second, player_second), last_update = NOW(6), sent = 0
+         WHERE event_id = p_event_id;
+      DELETE FROM events_reviews WHERE event_id = p_event_id AND NOT FIND_IN_SET(review_id, v_reviews);
+      INSERT IGNORE INTO events_reviews (event_id, review_id, user_id, review_date, event_second)
+         SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Event_Reviews_Get(eventId): the event's reviews and comments in time order.
+CREATE PROCEDURE CC_Event_Reviews_Get(IN p_event_id INT)
+BEGIN
+   SELECT * FROM (
+      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         LEFT JOIN users u ON u.user_id = er.user_id
+         WHERE er.event_id = p_event_id
+      UNION ALL
+      SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
+         FROM events_comments c
+         LEFT JOIN users u ON u.user_id = c.user_id
+         WHERE c.event_id = p_event_id) rc
+   ORDER BY rc.review_date;
+END
+GO
+
+-- CC_Event__X1_Is_Additional_Event(eventId): 1 when an earlier event of its recording session exists.
+CREATE PROCEDURE CC_Event__X1_Is_Additional_Event(IN p_event_id INT)
+BEGIN
+   SELECT EXISTS (SELECT 1 FROM events_x1 e JOIN events_x1 a ON a.event_session_id = e.event_session_id
+                     AND a.event_id <> e.event_id AND a.deleted = 0 AND a.record_date < e.record_date
+                  WHERE e.event_id = p_event_id);
+END
+GO
+
+-- Common_Event_Additional_Delete(eventId, withLaterOnes): deletes the additional event (and, when asked, the later
+-- events of its recording session).
+CREATE PROCEDURE Common_Event_Additional_Delete(IN p_event_id INT, IN p_with_later TINYINT)
+BEGIN
+   UPDATE events_x1 a
+      JOIN events_x1 e ON e.event_id = p_event_id
+      SET a.deleted = 1, a.last_update = NOW(6), a.sent = 0
+      WHERE a.event_id = p_event_id
+         OR (p_with_later AND e.event_session_id IS NOT NULL AND a.event_session_id = e.event_session_id AND a.record_date > e.record_date);
+END
+GO
+
+-- The row versions of the groups/departments, vehicle types and insurers edited here, and what an insurer or agent
+-- keeps beyond its name (the sync tables hold only what goes to the central server).
+CREATE TABLE IF NOT EXISTS nomenclators_versions (
+   nomenclator_type VARCHAR(20) NOT NULL,
+   nomenclator_id INT NOT NULL,
+   last_update DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6),
+   PRIMARY KEY (nomenclator_type, nomenclator_id)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS insurers_details (
+   insurer_id INT NOT NULL PRIMARY KEY,
+   comments TEXT NULL,
+   deleted TINYINT NOT NULL DEFAULT 0,
+   last_update DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS insurers_agents_details (
+   agent_id INT NOT NULL PRIMARY KEY,
+   first_name VARCHAR(100) NULL,
+   last_name VARCHAR(100) NULL,
+   email VARCHAR(100) NULL,
+   phone VARCHAR(50) NULL,
+   deleted TINYINT NOT NULL DEFAULT 0,
+   last_update DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+)
+GO
+
+-- CC_Nomenclator_View(type 'Department' | 'VehicleType'): its entries with their row version (bytes).
+CREATE PROCEDURE CC_Nomenclator_View(IN p_type VARCHAR(20))
+BEGIN
+   SELECT n.id, n.name, CAST(DATE_FORMAT(IFNULL(v.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update
+      FROM (SELECT ID AS id, name FROM sync_departments WHERE p_type = 'Department'
+            UNION ALL
+            SELECT ID, name FROM sync_vehicles_types WHERE p_type = 'VehicleType') n
+      LEFT JOIN nomenclators_versions v ON v.nomenclator_type = p_type AND v.nomenclator_id = n.id
+      ORDER BY n.name;
+END
+GO
+
+-- CC_Nomenclator_Insert(userId, type, name): the new entry's id (sent to the central server with the next sync).
+CREATE PROCEDURE CC_Nomenclator_Insert(IN p_user_id INT, IN p_type VARCHAR(20), IN p_name VARCHAR(200))
+BEGIN
+   IF p_type = 'Department' THEN
+      INSERT INTO sync_departments (uid, name, sent) VALUES (REPLACE(UUID(), '-', ''), p_name, 0);
+   ELSE
+      INSERT INTO sync_vehicles_types (uid, name, sent) VALUES (REPLACE(UUID(), '-', ''), p_name, 0);
+   END IF;
+   SET @procs2_id = LAST_INSERT_ID();
+   INSERT INTO nomenclators_versions (nomenclator_type, nomenclator_id) VALUES (p_type, @procs2_id);
+   SELECT @procs2_id;
+END
+GO
+
+-- CC_Nomenclator_Update(userId, type, id, name, rowVersion): 1 done, -1 changed since it was read, -2 deleted.
+CREATE PROCEDURE CC_Nomenclator_Update(IN p_user_id INT, IN p_type VARCHAR(20), IN p_id INT, IN p_name VARCHAR(200),
+   IN p_version VARBINARY(40))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM sync_departments WHERE p_type = 'Department' AND ID = p_id
+                  UNION ALL SELECT 1 FROM sync_vehicles_types WHERE p_type = 'VehicleType' AND ID = p_id) THEN
+      SELECT -2;
+   ELSEIF CAST(DATE_FORMAT(IFNULL((SELECT last_update FROM nomenclators_versions WHERE nomenclator_type = p_type AND nomenclator_id = p_id),
+                                  '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE sync_departments SET name = p_name, sent = 0 WHERE p_type = 'Department' AND ID = p_id;
+      UPDATE sync_vehicles_types SET name = p_name, sent = 0 WHERE p_type = 'VehicleType' AND ID = p_id;
+      INSERT INTO nomenclators_versions (nomenclator_type, nomenclator_id) VALUES (p_type, p_id)
+         ON DUPLICATE KEY UPDATE last_update = NOW(6);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Nomenclator_Delete(userId, type, id)
+CREATE PROCEDURE CC_Nomenclator_Delete(IN p_user_id INT, IN p_type VARCHAR(20), IN p_id INT)
+BEGIN
+   DELETE FROM sync_departments WHERE p_type = 'Department' AND ID = p_id;
+   DELETE FROM sync_vehicles_types WHERE p_type = 'VehicleType' AND ID = p_id;
+   DELETE FROM nomenclators_versions WHERE nomenclator_type = p_type AND nomenclator_id = p_id;
+END
+GO
+
+-- CC_Insurer_View(): the insurers, then their agents, each with its row version (bytes).
+CREATE PROCEDURE CC_Insurer_View()
+BEGIN
+   SELECT i.ID AS insurer_id, i.name AS insurer_name, d.comments,
+          CAST(DATE_FORMAT(IFNULL(d.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update
+      FROM sync_insurers i
+      LEFT JOIN insurers_details d ON d.insurer_id = i.ID
+      WHERE IFNULL(d.deleted, 0) = 0
+      ORDER BY i.name;
+   SELECT a.ID AS agent_id, i.ID AS insurer_id, d.first_name, d.last_name, a.name AS agent_name, d.email, d.phone,
+          CAST(DATE_FORMAT(IFNULL(d.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update
+      FROM sync_insurers_agents a
+      LEFT JOIN sync_insurers i ON i.uid = a.insurer_uid
+      LEFT JOIN insurers_agents_details d ON d.agent_id = a.ID
+      WHERE IFNULL(d.deleted, 0) = 0
+      ORDER BY a.name;
+END
+GO
+
+-- CC_Insurer_Lookup(skipDeleted) / CC_Insurer_Agent_Lookup(skipDeleted)
+CREATE PROCEDURE CC_Insurer_Lookup(IN p_skip_deleted TINYINT)
+BEGIN
+   SELECT i.ID AS insurer_id, i.name AS insurer_name, IFNULL(d.deleted, 0) AS deleted
+      FROM sync_insurers i LEFT JOIN insurers_details d ON d.insurer_id = i.ID
+      WHERE NOT p_skip_deleted OR IFNULL(d.deleted, 0) = 0
+      ORDER BY i.name;
+END
+GO
+
+CREATE PROCEDURE CC_Insurer_Agent_Lookup(IN p_skip_deleted TINYINT)
+BEGIN
+   SELECT a.ID AS agent_id, a.name AS agent_name, i.ID AS insurer_id, IFNULL(d.deleted, 0) AS deleted
+      FROM sync_insurers_agents a
+      LEFT JOIN sync_insurers i ON i.uid = a.insurer_uid
+      LEFT JOIN insurers_agents_details d ON d.agent_id = a.ID
+      WHERE NOT p_skip_deleted OR IFNULL(d.deleted, 0) = 0
+      ORDER BY a.name;
+END
+GO
+
+-- CC_Insurer_Insert(userId, name, comments): the new insurer's id.
+CREATE PROCEDURE CC_Insurer_Insert(IN p_user_id INT, IN p_name VARCHAR(200), IN p_comments TEXT)
+BEGIN
+   INSERT INTO sync_insurers (uid, name, sent) VALUES (REPLACE(UUID(), '-', ''), p_name, 0);
+   SET @procs2_id = LAST_INSERT_ID();
+   INSERT INTO insurers_details (insurer_id, comments) VALUES (@procs2_id, p_comments);
+   SELECT @procs2_id;
+END
+GO
+
+-- CC_Insurer_Update(userId, insurerId, name, comments, rowVersion): 1 done, -1 changed since it was read, -2 deleted.
+CREATE PROCEDURE CC_Insurer_Update(IN p_user_id INT, IN p_insurer_id INT, IN p_name VARCHAR(200), IN p_comments TEXT,
+   IN p_version VARBINARY(40))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM sync_insurers i LEFT JOIN insurers_details d ON d.insurer_id = i.ID
+                  WHERE i.ID = p_insurer_id AND IFNULL(d.deleted, 0) = 0) THEN
+      SELECT -2;
+   ELSEIF CAST(DATE_FORMAT(IFNULL((SELECT last_update FROM insurers_details WHERE insurer_id = p_insurer_id), '1000-01-01'),
+                           '%Y-%m-%d %H:%i:%s.%f') AS BINARY) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE sync_insurers SET name = p_name, sent = 0 WHERE ID = p_insurer_id;
+      INSERT INTO insurers_details (insurer_id, comments) VALUES (p_insurer_id, p_comments)
+         ON DUPLICATE KEY UPDATE comments = p_comments, last_update = NOW(6);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Insurer_Delete(userId, insurerId): marked deleted, with its agents.
+CREATE PROCEDURE CC_Insurer_Delete(IN p_user_id INT, IN p_insurer_id INT)
+BEGIN
+   INSERT INTO insurers_details (insurer_id, deleted) VALUES (p_insurer_id, 1)
+      ON DUPLICATE KEY UPDATE deleted = 1, last_update = NOW(6);
+   INSERT INTO insurers_agents_details (agent_id, deleted)
+      SELECT a.ID, 1 FROM sync_insurers_agents a JOIN sync_insurers i ON i.uid = a.insurer_uid WHERE i.ID = p_insurer_id
+      ON DUPLICATE KEY UPDATE deleted = 1, last_update = NOW(6);
+END
+GO
+
+-- CC_Insurer_Agent_Insert(userId, insurerId, firstName, lastName, email, phone): the new agent's id.
+CREATE PROCEDURE CC_Insurer_Agent_Insert(IN p_user_id INT, IN p_insurer_id INT, IN p_first_name VARCHAR(100),
+   IN p_last_name VARCHAR(100), IN p_email VARCHAR(100), IN p_phone VARCHAR(50))
+BEGIN
+   INSERT INTO sync_insurers_agents (uid, insurer_uid, name, sent)
+      SELECT REPLACE(UUID(), '-', ''), (SELECT uid FROM sync_insurers WHERE ID = p_insurer_id), CONCAT_WS(' ', p_first_name, p_last_name), 0;
+   SET @procs2_id = LAST_INSERT_ID();
+   INSERT INTO insurers_agents_details (agent_id, first_name, last_name, email, phone)
+      VALUES (@procs2_id, p_first_name, p_last_name, p_email, p_phone);
+   SELECT @procs2_id;
+END
+GO
+
+-- CC_Insurer_Agent_Update(userId, agentId, insurerId, firstName, lastName, email, phone, rowVersion): 1 done, -1
+-- changed since it was read, -2 deleted.
+CREATE PROCEDURE CC_Insurer_Agent_Update(IN p_user_id INT, IN p_agent_id INT, IN p_insurer_id INT, IN p_first_name VARCHAR(100),
+   IN p_last_name VARCHAR(100), IN p_email VARCHAR(100), IN p_phone VARCHAR(50), IN p_version VARBINARY(40))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM sync_insurers_agents a LEFT JOIN insurers_agents_details d ON d.agent_id = a.ID
+                  WHERE a.ID = p_agent_id AND IFNULL(d.deleted, 0) = 0) THEN
+      SELECT -2;
+   ELSEIF CAST(DATE_FORMAT(IFNULL((SELECT last_update FROM insurers_agents_details WHERE agent_id = p_agent_id), '1000-01-01'),
+                           '%Y-%m-%d %H:%i:%s.%f') AS BINARY) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE sync_insurers_agents SET insurer_uid = (SELECT uid FROM sync_insurers WHERE ID = p_insurer_id),
+                                      name = CONCAT_WS(' ', p_first_name, p_last_name), sent = 0
+         WHERE ID = p_agent_id;
+      INSERT INTO insurers_agents_details (agent_id, first_name, last_name, email, phone)
+         VALUES (p_agent_id, p_first_name, p_last_name, p_email, p_phone)
+         ON DUPLICATE KEY UPDATE first_name = p_first_name, last_name = p_last_name, email = p_email, phone = p_phone,
+            last_update = NOW(6);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Insurer_Agent_Delete(userId, agentId): marked deleted.
+CREATE PROCEDURE CC_Insurer_Agent_Delete(IN p_user_id INT, IN p_agent_id INT)
+BEGIN
+   INSERT INTO insurers_agents_details (agent_id, deleted) VALUES (p_agent_id, 1)
+      ON DUPLICATE KEY UPDATE deleted = 1, last_update = NOW(6);
 END
 GO
 
