@@ -5260,5 +5260,104 @@ BEGIN
 END
 GO
 
+-- The reviews whose events the backup never deletes.
+CREATE TABLE IF NOT EXISTS backup_delete_excluded_reviews (
+   review_id INT NOT NULL PRIMARY KEY
+)
+GO
+
+-- CC_Reviews_Events_Backup_Delete_Totals(): how many reviews keep their events from being deleted.
+CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_Totals()
+BEGIN
+   SELECT COUNT(*) FROM backup_delete_excluded_reviews x JOIN reviews r ON r.review_id = x.review_id;
+END
+GO
+
+-- CC_Reviews_Events_Backup_Delete_View(): the reviews by group, those keeping their events selected.
+CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_View()
+BEGIN
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value,
+          x.review_id IS NOT NULL AS selected
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      LEFT JOIN backup_delete_excluded_reviews x ON x.review_id = r.review_id
+      ORDER BY g.group_name, r.review_name;
+END
+GO
+
+-- CC_Reviews_Events_Backup_Delete_Insert(xmlReviews): the listed reviews (<ROOT><reviews review_id=".."/></ROOT>)
+-- become the ones keeping their events.
+CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_Insert(IN p_xml_reviews LONGTEXT)
+BEGIN
+   DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   DELETE FROM backup_delete_excluded_reviews;
+   INSERT INTO backup_delete_excluded_reviews (review_id) SELECT review_id FROM reviews WHERE FIND_IN_SET(review_id, v_reviews);
+END
+GO
+
+-- The files attached to vehicles, users and other entities (entity_type as the desktop numbers them).
+CREATE TABLE IF NOT EXISTS attachments (
+   attachment_id INT AUTO_INCREMENT PRIMARY KEY,
+   entity_id INT NOT NULL,
+   entity_type INT NOT NULL,
+   file_name VARCHAR(255) NOT NULL,
+   stored_file_name VARCHAR(255) NULL,
+   file_size BIGINT NOT NULL DEFAULT 0,
+   is_thumbnail TINYINT NOT NULL DEFAULT 0,
+   user_id INT NULL,
+   history_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   KEY ix_attachments_entity (entity_type, entity_id)
+)
+GO
+
+-- CC_Attachments_View(entityId, entityType): the entity's attachments, then the space they take.
+CREATE PROCEDURE CC_Attachments_View(IN p_entity_id INT, IN p_entity_type INT)
+BEGIN
+   SELECT a.attachment_id, a.file_name, a.stored_file_name, a.file_size, a.is_thumbnail, a.history_date,
+          CONCAT_WS(' ', 'Added by', IFNULL(u.full_name, '-')) AS history_log
+      FROM attachments a
+      LEFT JOIN users u ON u.user_id = a.user_id
+      WHERE a.entity_id = p_entity_id AND a.entity_type = p_entity_type
+      ORDER BY a.history_date DESC;
+   SELECT CAST(IFNULL(SUM(file_size), 0) AS DECIMAL(20,2)) AS total_attachment_size
+      FROM attachments WHERE entity_id = p_entity_id AND entity_type = p_entity_type;
+END
+GO
+
+-- CC_Attachments_Insert(userId, entityId, entityType, fileName, fileSize, isThumbnail): the new attachment's id and
+-- the name its file is stored under.
+CREATE PROCEDURE CC_Attachments_Insert(IN p_user_id INT, IN p_entity_id INT, IN p_entity_type INT, IN p_file_name VARCHAR(255),
+   IN p_file_size BIGINT, IN p_is_thumbnail TINYINT)
+BEGIN
+   INSERT INTO attachments (entity_id, entity_type, file_name, file_size, is_thumbnail, user_id)
+      VALUES (p_entity_id, p_entity_type, p_file_name, p_file_size, p_is_thumbnail, p_user_id);
+   SET @procs2_id = LAST_INSERT_ID();
+   UPDATE attachments SET stored_file_name = CONCAT(@procs2_id, '_', p_file_name) WHERE attachment_id = @procs2_id;
+   SELECT attachment_id, stored_file_name FROM attachments WHERE attachment_id = @procs2_id;
+END
+GO
+
+-- CC_Attachments_LoadFile(attachmentId): the name its file is stored under.
+CREATE PROCEDURE CC_Attachments_LoadFile(IN p_attachment_id INT)
+BEGIN
+   SELECT stored_file_name FROM attachments WHERE attachment_id = p_attachment_id;
+END
+GO
+
+-- CC_Attachments_Delete(userId, attachmentId, entityId, entityType): deletes the attachment (or all of the entity's)
+-- and gives the stored names of the files to remove.
+CREATE PROCEDURE CC_Attachments_Delete(IN p_user_id INT, IN p_attachment_id INT, IN p_entity_id INT, IN p_entity_type INT)
+BEGIN
+   CREATE TEMPORARY TABLE IF NOT EXISTS procs2_attachments_deleted (stored_file_name VARCHAR(255));
+   DELETE FROM procs2_attachments_deleted;
+   INSERT INTO procs2_attachments_deleted
+      SELECT stored_file_name FROM attachments
+      WHERE attachment_id = p_attachment_id OR (p_attachment_id IS NULL AND entity_id = p_entity_id AND entity_type = p_entity_type);
+   DELETE FROM attachments
+      WHERE attachment_id = p_attachment_id OR (p_attachment_id IS NULL AND entity_id = p_entity_id AND entity_type = p_entity_type);
+   SELECT stored_file_name FROM procs2_attachments_deleted;
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
