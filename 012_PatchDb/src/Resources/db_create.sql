@@ -5359,5 +5359,72 @@ BEGIN
 END
 GO
 
+-- CC_DrivePad_Init(): the drive pad's settings in one row.
+CREATE PROCEDURE CC_DrivePad_Init()
+BEGIN
+   SELECT CC_Setting_Value('DrivePadServerIP', NULL) AS server_ip, CC_Setting_Value('DrivePadMask', NULL) AS mask,
+          CAST(CC_Setting_Value('DrivePadListenPort', NULL) AS SIGNED) AS listen_port,
+          CC_Setting_Value('DrivePadApName', NULL) AS ap_name,
+          CC_Setting_Value('DrivePadBaseStationIP', NULL) AS base_station_ip,
+          CC_Setting_Value('DrivePadBaseStationMask', NULL) AS base_station_mask,
+          CC_Setting_Value('DrivePadApConnectionIP', NULL) AS ap_connection_ip,
+          CAST(CC_Setting_Value('DrivePadApConnectionPort', NULL) AS SIGNED) AS ap_connection_port,
+          CC_Setting_Value('DrivePadShowFileExplorer', NULL) = '1' AS show_file_explorer,
+          CC_Setting_Value('DrivePadShowFaceRecognition', NULL) = '1' AS show_face_recognition,
+          CC_Setting_Value('FaceRecognitionServerHost', NULL) AS face_recognition_server_host,
+          CAST(CC_Setting_Value('FaceRecognitionServerPort', NULL) AS SIGNED) AS face_recognition_server_port,
+          CAST(CC_Setting_Value('FaceRecognitionServerAdminPort', NULL) AS SIGNED) AS face_recognition_server_admin_port,
+          CC_Setting_Value('AmazonS3BucketFaceRecognition', NULL) AS s3_face_recognition_bucket,
+          CC_Setting_Value('AmazonS3BucketFaceRecognitionRegion', NULL) AS s3_face_recognition_region;
+END
+GO
+
+-- The events (upload_type 1) and GPS files (2) the drive pad already handed on to the base station or the cloud.
+CREATE TABLE IF NOT EXISTS drivepad_uploads (
+   upload_type INT NOT NULL,
+   item_id INT NOT NULL,
+   upload_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   PRIMARY KEY (upload_type, item_id)
+)
+GO
+
+-- The events and GPS files waiting to be handed on (ID: the event's or track's id).
+CREATE OR REPLACE VIEW drivepad_uploads_waiting AS
+   SELECT e.event_id AS ID, 1 AS upload_type, d.serial_number, e.file_name AS upload_filename, e.event_uid AS event_id
+      FROM events_x1 e
+      JOIN devices d ON d.device_id = e.device_id
+      WHERE e.deleted = 0 AND NOT EXISTS (SELECT 1 FROM drivepad_uploads u WHERE u.upload_type = 1 AND u.item_id = e.event_id)
+   UNION ALL
+   SELECT g.gps_tracker_id, 2, d.serial_number, g.file_name, NULL
+      FROM gps_tracker g
+      JOIN devices d ON d.device_id = g.device_id
+      WHERE g.file_name IS NOT NULL AND NOT EXISTS (SELECT 1 FROM drivepad_uploads u WHERE u.upload_type = 2 AND u.item_id = g.gps_tracker_id)
+GO
+
+-- CC_DrivePad_UploadGet(): where the files go (the cloud bucket and the location folder), then the files waiting.
+CREATE PROCEDURE CC_DrivePad_UploadGet()
+BEGIN
+   SELECT CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
+          CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region, Sync_Location_Id() AS ftp_location_id;
+   SELECT ID, upload_type, serial_number, upload_filename, event_id FROM drivepad_uploads_waiting ORDER BY upload_type, ID;
+END
+GO
+
+-- CC_DrivePad_UploadGet_Totals(): how many files wait.
+CREATE PROCEDURE CC_DrivePad_UploadGet_Totals()
+BEGIN
+   SELECT COUNT(*) FROM drivepad_uploads_waiting;
+END
+GO
+
+-- CC_DrivePad_UploadSave(id, 'event' | 'gps', forceDelete): the file was handed on; with forceDelete the event is
+-- also deleted here.
+CREATE PROCEDURE CC_DrivePad_UploadSave(IN p_id INT, IN p_type VARCHAR(10), IN p_force_delete TINYINT)
+BEGIN
+   INSERT IGNORE INTO drivepad_uploads (upload_type, item_id) VALUES (IF(p_type = 'event', 1, 2), p_id);
+   UPDATE events_x1 SET deleted = 1, last_update = NOW(6) WHERE p_force_delete AND p_type = 'event' AND event_id = p_id;
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
