@@ -5426,5 +5426,34 @@ BEGIN
 END
 GO
 
+-- CC_DrivePad_DeviceSelection(locationId, minFirmwareVersion): the X devices of the location the drive pad can
+-- connect to (those with at least the firmware given), none selected yet.
+CREATE PROCEDURE CC_DrivePad_DeviceSelection(IN p_location_id INT, IN p_min_firmware DECIMAL(10,2))
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.vehicle_id, v.vehicle_name,
+          IFNULL(d.firmware_version, 0) >= IFNULL(p_min_firmware, 0) AS can_select, FALSE AS selected
+      FROM devices d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE p_location_id IS NULL OR IFNULL(v.location_id, d.location_id) = p_location_id OR IFNULL(v.location_id, d.location_id) IS NULL
+      ORDER BY d.serial_number;
+END
+GO
+
+-- Whether an event's video was edited, and the name its original was kept under.
+ALTER TABLE events_x1
+   ADD COLUMN IF NOT EXISTS edited TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS original_file_name VARCHAR(255) NULL
+GO
+
+-- CC_Event_Edited(userId, eventId, keepOriginal, originalFileName): the event's video was edited (its original kept
+-- under the name given, or not kept).
+CREATE PROCEDURE CC_Event_Edited(IN p_user_id INT, IN p_event_id INT, IN p_keep_original TINYINT, IN p_original_file_name VARCHAR(255))
+BEGIN
+   UPDATE events_x1 SET edited = 1, original_file_name = IF(p_keep_original, NULLIF(p_original_file_name, ''), NULL),
+                        last_update = NOW(6)
+      WHERE event_id = p_event_id;
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
