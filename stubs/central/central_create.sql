@@ -2013,6 +2013,96 @@ GO
 
 
 
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== scr3: face recognition (010 DrivePad face screens, quaviVia.Biometrics.Faces.FaceServer) ====
+-- (only helper 'scr3' edits between this line and its end marker)
+
+-- The company a location's faces belong to (the face recognition storage keeps them under /company_id/).
+ALTER TABLE locations ADD COLUMN IF NOT EXISTS company_id INT NULL
+GO
+
+-- The face server's enrolled templates (FaceServer.EnrollTemplate / DeleteTemplate), by template uid.
+CREATE TABLE face_server_templates (
+   uid VARCHAR(64) NOT NULL PRIMARY KEY,
+   company_id INT NULL,
+   location_id INT NULL,
+   template LONGBLOB NOT NULL,
+   enrolled DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+)
+GO
+
+CREATE PROCEDURE FaceRecognition_EnrollTemplate(IN p_uid VARCHAR(64), IN p_company_id INT, IN p_location_id INT, IN p_template LONGBLOB)
+BEGIN
+   INSERT INTO face_server_templates (uid, company_id, location_id, template) VALUES (p_uid, p_company_id, p_location_id, p_template)
+      ON DUPLICATE KEY UPDATE company_id = p_company_id, location_id = p_location_id, template = p_template, enrolled = CURRENT_TIMESTAMP;
+END
+GO
+
+CREATE PROCEDURE FaceRecognition_DeleteTemplate(IN p_uid VARCHAR(64))
+BEGIN
+   DELETE FROM face_server_templates WHERE uid = p_uid;
+END
+GO
+
+-- The location's company and id (no row when the location is unknown); the second argument is not used.
+CREATE PROCEDURE FaceRecognition_GetBiographicData(IN p_location_uid CHAR(32), IN p_driver_uid VARCHAR(64))
+BEGIN
+   SELECT company_id, location_id FROM locations WHERE REPLACE(location_uid, '-', '') = p_location_uid;
+END
+GO
+
+-- The driver whose face has the matched template uid.
+CREATE PROCEDURE FaceRecognition_GetDriverByTemplate(IN p_template_uid VARCHAR(64))
+BEGIN
+   SELECT f.driver_uid, p.first_name AS driver_first_name, p.last_name AS driver_last_name
+      FROM users_faces f LEFT JOIN personnel p ON REPLACE(p.uid, '-', '') = REPLACE(f.driver_uid, '-', '')
+      WHERE f.uid = p_template_uid AND f.deleted = 0;
+END
+GO
+
+-- A face uploaded by a location, under the location's company; result -1 when the location has no company.
+CREATE PROCEDURE FaceRecognition_InsertTemplate_From_CC(
+   IN p_template_uid VARCHAR(64),
+   IN p_location_uid CHAR(32),
+   IN p_driver_uid VARCHAR(64),
+   IN p_category_uid VARCHAR(64),
+   IN p_image_file_name VARCHAR(255),
+   IN p_total_faces INT,
+   IN p_min_template_quality INT,
+   IN p_max_template_quality INT,
+   IN p_history_log VARCHAR(200),
+   IN p_history_date DATETIME)
+BEGIN
+   DECLARE v_company_id INT DEFAULT NULL;
+   SELECT company_id INTO v_company_id FROM locations WHERE REPLACE(location_uid, '-', '') = p_location_uid;
+   IF v_company_id IS NULL THEN
+      SELECT -1 AS result;
+   ELSE
+      INSERT INTO users_faces (uid, location_uid, company_id, driver_uid, category_uid, thumbnail, total_faces, min_quality, max_quality, history_log, history_date)
+         VALUES (p_template_uid, p_location_uid, v_company_id, p_driver_uid, p_category_uid, p_image_file_name, p_total_faces,
+                 p_min_template_quality, p_max_template_quality, p_history_log, p_history_date)
+         ON DUPLICATE KEY UPDATE location_uid = p_location_uid, company_id = v_company_id, driver_uid = p_driver_uid, category_uid = p_category_uid,
+            thumbnail = p_image_file_name, total_faces = p_total_faces, min_quality = p_min_template_quality,
+            max_quality = p_max_template_quality, history_log = p_history_log, history_date = p_history_date, deleted = 0;
+      SELECT 1 AS result;
+   END IF;
+END
+GO
+
+-- A face deleted by a location: kept flagged, so the other locations take the delete at their sync.
+CREATE PROCEDURE FaceRecognition_DeleteTemplate_From_CC(IN p_uid VARCHAR(64), IN p_location_uid CHAR(32), IN p_history_log VARCHAR(200), IN p_history_date DATETIME)
+BEGIN
+   UPDATE users_faces SET deleted = 1, history_log = p_history_log, history_date = p_history_date WHERE uid = p_uid;
+END
+GO
+
+-- ==== end scr3 ====
+-- ----------------------------------------------------------------------------------------------------
+
+
+
+
 -- ----------------------------------------------------------------------------------------------------
 -- ==== procs2: reports, notifications, persons and the events' data sent up ====
 -- (only helper 'procs2' edits between this line and its end marker)
@@ -2290,90 +2380,9 @@ BEGIN
             JOIN `vehicles` v ON v.uid = g.vehicle_uid
             WHERE g.day BETWEEN DATE(p_start) AND p_end;
       END IF;
-
--- ----------------------------------------------------------------------------------------------------
--- ==== scr3: face recognition (010 DrivePad face screens, quaviVia.Biometrics.Faces.FaceServer) ====
--- (only helper 'scr3' edits between this line and its end marker)
-
--- The company a location's faces belong to (the face recognition storage keeps them under /company_id/).
-ALTER TABLE locations ADD COLUMN IF NOT EXISTS company_id INT NULL
-GO
-
--- The face server's enrolled templates (FaceServer.EnrollTemplate / DeleteTemplate), by template uid.
-CREATE TABLE face_server_templates (
-   uid VARCHAR(64) NOT NULL PRIMARY KEY,
-   company_id INT NULL,
-   location_id INT NULL,
-   template LONGBLOB NOT NULL,
-   enrolled DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
-)
-GO
-
-CREATE PROCEDURE FaceRecognition_EnrollTemplate(IN p_uid VARCHAR(64), IN p_company_id INT, IN p_location_id INT, IN p_template LONGBLOB)
-BEGIN
-   INSERT INTO face_server_templates (uid, company_id, location_id, template) VALUES (p_uid, p_company_id, p_location_id, p_template)
-      ON DUPLICATE KEY UPDATE company_id = p_company_id, location_id = p_location_id, template = p_template, enrolled = CURRENT_TIMESTAMP;
-END
-GO
-
-CREATE PROCEDURE FaceRecognition_DeleteTemplate(IN p_uid VARCHAR(64))
-BEGIN
-   DELETE FROM face_server_templates WHERE uid = p_uid;
-END
-GO
-
--- The location's company and id (no row when the location is unknown); the second argument is not used.
-CREATE PROCEDURE FaceRecognition_GetBiographicData(IN p_location_uid CHAR(32), IN p_driver_uid VARCHAR(64))
-BEGIN
-   SELECT company_id, location_id FROM locations WHERE REPLACE(location_uid, '-', '') = p_location_uid;
-END
-GO
-
--- The driver whose face has the matched template uid.
-CREATE PROCEDURE FaceRecognition_GetDriverByTemplate(IN p_template_uid VARCHAR(64))
-BEGIN
-   SELECT f.driver_uid, p.first_name AS driver_first_name, p.last_name AS driver_last_name
-      FROM users_faces f LEFT JOIN personnel p ON REPLACE(p.uid, '-', '') = REPLACE(f.driver_uid, '-', '')
-      WHERE f.uid = p_template_uid AND f.deleted = 0;
-END
-GO
-
--- A face uploaded by a location, under the location's company; result -1 when the location has no company.
-CREATE PROCEDURE FaceRecognition_InsertTemplate_From_CC(
-   IN p_template_uid VARCHAR(64),
-   IN p_location_uid CHAR(32),
-   IN p_driver_uid VARCHAR(64),
-   IN p_category_uid VARCHAR(64),
-   IN p_image_file_name VARCHAR(255),
-   IN p_total_faces INT,
-   IN p_min_template_quality INT,
-   IN p_max_template_quality INT,
-   IN p_history_log VARCHAR(200),
-   IN p_history_date DATETIME)
-BEGIN
-   DECLARE v_company_id INT DEFAULT NULL;
-   SELECT company_id INTO v_company_id FROM locations WHERE REPLACE(location_uid, '-', '') = p_location_uid;
-   IF v_company_id IS NULL THEN
-      SELECT -1 AS result;
-   ELSE
-      INSERT INTO users_faces (uid, location_uid, company_id, driver_uid, category_uid, thumbnail, total_faces, min_quality, max_quality, history_log, history_date)
-         VALUES (p_template_uid, p_location_uid, v_company_id, p_driver_uid, p_category_uid, p_image_file_name, p_total_faces,
-                 p_min_template_quality, p_max_template_quality, p_history_log, p_history_date)
-         ON DUPLICATE KEY UPDATE location_uid = p_location_uid, company_id = v_company_id, driver_uid = p_driver_uid, category_uid = p_category_uid,
-            thumbnail = p_image_file_name, total_faces = p_total_faces, min_quality = p_min_template_quality,
-            max_quality = p_max_template_quality, history_log = p_history_log, history_date = p_history_date, deleted = 0;
-      SELECT 1 AS result;
    END IF;
 END
 GO
 
 -- ==== end procs2 ====
--- A face deleted by a location: kept flagged, so the other locations take the delete at their sync.
-CREATE PROCEDURE FaceRecognition_DeleteTemplate_From_CC(IN p_uid VARCHAR(64), IN p_location_uid CHAR(32), IN p_history_log VARCHAR(200), IN p_history_date DATETIME)
-BEGIN
-   UPDATE users_faces SET deleted = 1, history_log = p_history_log, history_date = p_history_date WHERE uid = p_uid;
-END
-GO
-
--- ==== end scr3 ====
 -- ----------------------------------------------------------------------------------------------------

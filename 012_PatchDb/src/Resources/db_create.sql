@@ -5455,5 +5455,63 @@ BEGIN
 END
 GO
 
+-- CC_GpsDashboard_Vehicles_View(userId, start, end): the GPS days of the interval of the vehicles the user sees, with
+-- each vehicle's location and department.
+CREATE PROCEDURE CC_GpsDashboard_Vehicles_View(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
+          g.gps_date, IFNULL(g.distance, 0) AS distance, IFNULL(g.max_speed, 0) AS max_speed, IFNULL(g.journey_time, 0) AS journey_time,
+          IFNULL(g.idle_time, 0) AS idle_time, IFNULL(g.journey_time_higher_speed, 0) AS journey_time_higher_speed,
+          IFNULL(g.journey_time_lower_speed, 0) AS journey_time_lower_speed, IFNULL(g.stops, 0) AS stops
+      FROM gps_tracker_days g
+      JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+      ORDER BY v.vehicle_name, g.gps_date;
+END
+GO
+
+-- CC_GpsDashboard_Drivers_View(userId, start, end): the same for the drivers.
+CREATE PROCEDURE CC_GpsDashboard_Drivers_View(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT u.user_id AS driver_id, u.full_name AS driver_name, u.location_id, l.location_name, u.department_id,
+          dp.name AS department_name, g.gps_date, IFNULL(g.distance, 0) AS distance, IFNULL(g.max_speed, 0) AS max_speed,
+          IFNULL(g.journey_time, 0) AS journey_time, IFNULL(g.idle_time, 0) AS idle_time,
+          IFNULL(g.journey_time_higher_speed, 0) AS journey_time_higher_speed,
+          IFNULL(g.journey_time_lower_speed, 0) AS journey_time_lower_speed, IFNULL(g.stops, 0) AS stops
+      FROM gps_tracker_days g
+      JOIN users u ON u.user_id = g.driver_id
+      LEFT JOIN locations l ON l.location_id = u.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = u.department_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (u.location_id IS NULL OR CC_User_Sees_Location(p_user_id, u.location_id))
+      ORDER BY u.full_name, g.gps_date;
+END
+GO
+
+-- CC_GpsDashboard_Vehicles_View_Totals / CC_GpsDashboard_Drivers_View_Totals(userId, start, end): how many vehicles
+-- (drivers) the user sees have GPS days in the interval.
+CREATE PROCEDURE CC_GpsDashboard_Vehicles_View_Totals(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT COUNT(DISTINCT g.vehicle_id)
+      FROM gps_tracker_days g
+      JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id));
+END
+GO
+
+CREATE PROCEDURE CC_GpsDashboard_Drivers_View_Totals(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT COUNT(DISTINCT g.driver_id)
+      FROM gps_tracker_days g
+      JOIN users u ON u.user_id = g.driver_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (u.location_id IS NULL OR CC_User_Sees_Location(p_user_id, u.location_id));
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
