@@ -5513,5 +5513,42 @@ BEGIN
 END
 GO
 
+-- The faces the drive pad already sent to the face recognition server.
+CREATE TABLE IF NOT EXISTS drivepad_faces_uploaded (
+   face_id INT NOT NULL PRIMARY KEY,
+   upload_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+)
+GO
+
+-- CC_DrivePad_UploadFaces_Get(): the faces learnt here (sync_users_faces) not sent to the face server yet, with their
+-- driver and how many days they wait.
+CREATE PROCEDURE CC_DrivePad_UploadFaces_Get()
+BEGIN
+   SELECT f.ID AS face_id, f.driver_uid, u.full_name AS driver_name, f.uid AS template_uid, f.template_file_name,
+          f.thumbnail AS image_file_name, IFNULL(f.total_faces, 0) AS total_faces, IFNULL(f.min_quality, 0) AS min_template_quality,
+          IFNULL(f.max_quality, 0) AS max_template_quality, IFNULL(f.quality, 0) AS face_quality, f.category_uid,
+          NULL AS category_name, IFNULL(f.history_date, NOW()) AS history_date, f.history_log,
+          DATEDIFF(NOW(), IFNULL(f.history_date, NOW())) AS total_days
+      FROM sync_users_faces f
+      LEFT JOIN users u ON REPLACE(u.user_guid, '-', '') = REPLACE(f.driver_uid, '-', '')
+      WHERE NOT EXISTS (SELECT 1 FROM drivepad_faces_uploaded d WHERE d.face_id = f.ID)
+      ORDER BY f.history_date;
+END
+GO
+
+-- CC_DrivePad_UploadFaces_Get_Totals(): how many faces wait.
+CREATE PROCEDURE CC_DrivePad_UploadFaces_Get_Totals()
+BEGIN
+   SELECT COUNT(*) FROM sync_users_faces f WHERE NOT EXISTS (SELECT 1 FROM drivepad_faces_uploaded d WHERE d.face_id = f.ID);
+END
+GO
+
+-- CC_DrivePad_UploadFaces_Save(faceId): the face was sent.
+CREATE PROCEDURE CC_DrivePad_UploadFaces_Save(IN p_face_id INT)
+BEGIN
+   INSERT IGNORE INTO drivepad_faces_uploaded (face_id) VALUES (p_face_id);
+END
+GO
+
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
