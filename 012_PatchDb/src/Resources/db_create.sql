@@ -4173,26 +4173,30 @@ CREATE TABLE IF NOT EXISTS events_vedr (
 )
 GO
 
--- D4, GPS and external video events as the events list shows them; event_kind 2 D4, 3 GPS, 4 external video.
+-- D4, GPS and external video events as the events list shows them; event_kind 2 D4, 3 GPS, 4 external video
+-- (their event types as the desktop numbers them: 100, 103, 102).
 CREATE OR REPLACE VIEW events_other_list AS
-   SELECT 2 AS event_kind, e.event_id, NULL AS event_type_id, 'D4' AS event_type_custom_name,
+   SELECT 2 AS event_kind, e.event_id, 100 AS event_type_id, 'D4' AS event_type_custom_name,
           CAST(e.event_id AS CHAR) AS brivedor_id, e.file_name AS event_filename, NULL AS event_image_filename,
           d.serial_number, e.device_id, e.vehicle_id, v.vehicle_name, NULL AS driver_id, NULL AS driver_name,
           v.location_id, l.location_name, e.start_date AS record_date_utc, e.start_date AS record_date_local,
           e.created_at AS download_date, e.duration, e.formatted_duration, e.file_size_mb AS event_size,
           NULL AS max_speed, NULL AS avg_speed, e.event_status, NULL AS event_score, e.event_status = 1 AS event_new,
           0 AS event_locked, NULL AS event_locked_code, e.end_date AS end_date_utc, e.end_date AS end_date_local,
-          NULL AS comments, e.user_id
+          NULL AS comments, e.user_id, NULL AS event_backup_filename, 0 AS event_edited, 0 AS event_face_recognized,
+          0 AS additional_events, 0 AS show_alert_driver_key, NULL AS gforce_max, NULL AS gforce_trigger, 0 AS valid_gps_line,
+          NULL AS department_name, NULL AS last_update, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code
       FROM events_d4 e
       LEFT JOIN devices_d4 d ON d.device_id = e.device_id
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
       LEFT JOIN locations l ON l.location_id = v.location_id
       WHERE e.deleted = 0
    UNION ALL
-   SELECT 3, e.event_id, NULL, 'GPS', CAST(e.event_id AS CHAR), NULL, NULL, d.serial_number, e.device_id, e.vehicle_id,
+   SELECT 3, e.event_id, 103, 'GPS', CAST(e.event_id AS CHAR), NULL, NULL, d.serial_number, e.device_id, e.vehicle_id,
           v.vehicle_name, e.driver_id, u.full_name, v.location_id, l.location_name, e.start_date, e.start_date_local,
           e.created_at, TIMESTAMPDIFF(SECOND, e.start_date, e.end_date), NULL, NULL, e.max_speed, e.avg_speed,
-          e.event_status, NULL, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id
+          e.event_status, NULL, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id, NULL, 0, 0,
+          0, 0, NULL, NULL, 1, NULL, NULL, 0, NULL
       FROM events_gps e
       LEFT JOIN devices d ON d.device_id = e.device_id
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
@@ -4200,9 +4204,10 @@ CREATE OR REPLACE VIEW events_other_list AS
       LEFT JOIN users u ON u.user_id = e.driver_id
       WHERE e.deleted = 0
    UNION ALL
-   SELECT 4, e.event_id, NULL, 'VEDR', CAST(e.event_id AS CHAR), e.session_name, NULL, NULL, NULL, e.vehicle_id,
+   SELECT 4, e.event_id, 102, 'VEDR', CAST(e.event_id AS CHAR), e.session_name, NULL, NULL, NULL, e.vehicle_id,
           v.vehicle_name, NULL, NULL, v.location_id, l.location_name, e.created_at, e.created_at, e.created_at, NULL,
-          NULL, e.file_size_mb, NULL, NULL, e.event_status, NULL, e.event_status = 1, 0, NULL, NULL, NULL, NULL, e.user_id
+          NULL, e.file_size_mb, NULL, NULL, e.event_status, NULL, e.event_status = 1, 0, NULL, NULL, NULL, NULL, e.user_id,
+          NULL, 0, 0, 0, 0, NULL, NULL, 0, NULL, NULL, 0, NULL
       FROM events_vedr e
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
       LEFT JOIN locations l ON l.location_id = v.location_id
@@ -4218,7 +4223,8 @@ CREATE PROCEDURE CC_Event__D4_View(IN p_user_id INT, IN p_event_id INT, IN p_glo
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_video_d4 TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, x.record_date_local AS record_date
+   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
+          x.avg_speed AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 2
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -4278,7 +4284,8 @@ CREATE PROCEDURE CC_Event__Vedr_View(IN p_user_id INT, IN p_event_id INT, IN p_g
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, x.record_date_local AS record_date
+   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
+          x.avg_speed AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 4
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
