@@ -106,6 +106,21 @@ namespace quaviVia.EventEditor
         }
 
         /// <summary>
+        /// Writes the event being edited, with the actions placed on the timeline, as a new event file
+        /// and its thumbnail.
+        /// </summary>
+        public bool WriteEvent(string newEventPath, string thumbnailPath, out string error)
+        {
+            if (player.eventPath == string.Empty)
+            {
+                error = "No event is loaded !";
+                return false;
+            }
+            List<EventEditorAction> actions = schedulerControl != null ? schedulerControl.Actions : new List<EventEditorAction>();
+            return EventWriter.WriteEvent(player.eventPath, actions, newEventPath, thumbnailPath, out error);
+        }
+
+        /// <summary>
         /// Places an action on the timeline from the second being played, for length seconds.
         /// </summary>
         internal void AddAction(ActionType actionType, int length)
