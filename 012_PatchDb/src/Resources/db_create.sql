@@ -4114,3 +4114,22 @@ GO
 
 -- ==== end scr2 ====
 -- ----------------------------------------------------------------------------------------------------
+
+-- ==== scr5 ====
+-- (only helper 'scr5' edits between this line and its end marker)
+
+-- CC_Event__X1_View_Additional_Events_To_Delete(userId, xmlEvents): the other events of the recording sessions
+-- of the listed events (<ROOT><events event_id=".."/></ROOT>), for deleting them with the events.
+CREATE PROCEDURE CC_Event__X1_View_Additional_Events_To_Delete(IN p_user_id INT, IN p_xml_events TEXT)
+BEGIN
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
+   SELECT a.*
+      FROM events_x1_list a
+      WHERE NOT FIND_IN_SET(a.event_id, v_events)
+        AND a.event_session_id IN (SELECT e.event_session_id FROM events_x1 e WHERE FIND_IN_SET(e.event_id, v_events) AND e.event_session_id IS NOT NULL)
+        AND (a.location_id IS NULL OR CC_User_Sees_Location(p_user_id, a.location_id))
+      ORDER BY a.record_date_utc;
+END
+GO
+
+-- ==== end scr5 ====
