@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using telbeZo.Models;
+using telbeZo.Models.Email;
 using System.Windows.Forms;
 
 namespace telbeZo.Modules
