@@ -21,6 +21,7 @@ namespace Enterprise.Tests.Desktop
             string folder = Path.Combine(Path.GetTempPath(), "delete-" + Guid.NewGuid().ToString("N"));
             string events = Path.Combine(folder, "Data", "X1-0000000001"), backup = Path.Combine(folder, "backup");
             string savedFolder = PathSettingsExt.DataFolder;
+            var permission = new PermissionLocation(SoftwareModules.EventsReview, 1, UserPermisionType.FullPermission);
             Database.SetConnString();
             try
             {
@@ -29,7 +30,7 @@ namespace Enterprise.Tests.Desktop
                 PathSettingsExt.DataFolder = folder;
                 MainSettings.UserID = 1;
                 MainSettings.BackupEventsLocationAutomatically = backup;
-                MainSettings.PermissionLocationList.Add(new PermissionLocation(SoftwareModules.EventsReview, 1, UserPermisionType.FullPermission));
+                MainSettings.PermissionLocationList.Add(permission);
                 string[] names = { "scr5-a.evt", "scr5-b.evt", "scr5-c.evt" };
                 foreach (string name in names)
                     File.WriteAllText(Path.Combine(events, name), name);
@@ -55,7 +56,7 @@ namespace Enterprise.Tests.Desktop
             finally
             {
                 Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name LIKE 'scr5-%'"));
-                MainSettings.PermissionLocationList.Clear();
+                MainSettings.PermissionLocationList.Remove(permission);
                 MainSettings.BackupEventsLocationAutomatically = string.Empty;
                 PathSettingsExt.DataFolder = savedFolder;
                 try { Directory.Delete(folder, true); } catch { }
