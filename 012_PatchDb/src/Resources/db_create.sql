@@ -4829,5 +4829,221 @@ BEGIN
 END
 GO
 
+-- ---- vehicles' mass edit ----
+
+-- CC_Vehicles_Mass_Update(setUserId, then each field's value and whether it was changed (engine capacity
+-- and measure share one flag; the G-force thresholds one flag of their own), xml): the changed fields
+-- are written on every vehicle of <ROOT><vehicles vehicle_id GforceWindowX GforceWindowY GforceThresholdX
+-- GforceThresholdY/></ROOT> (-1: no value).
+CREATE PROCEDURE CC_Vehicles_Mass_Update(IN p_set_user_id INT,
+   IN p_location_id INT,
+   IN p_location_id_changed TINYINT,
+   IN p_department_id INT,
+   IN p_department_id_changed TINYINT,
+   IN p_weight_id INT,
+   IN p_weight_id_changed TINYINT,
+   IN p_gforce_value DECIMAL(18,4),
+   IN p_gforce_value_changed TINYINT,
+   IN p_gforce_threshold_changed TINYINT,
+   IN p_power_up TINYINT,
+   IN p_power_up_changed TINYINT,
+   IN p_driving_side INT,
+   IN p_driving_side_changed TINYINT,
+   IN p_cilinders INT,
+   IN p_cilinders_changed TINYINT,
+   IN p_engine_capacity DECIMAL(18,4),
+   IN p_engine_measure_type_id INT,
+   IN p_engine_capacity_changed TINYINT,
+   IN p_vehicle_make VARCHAR(255),
+   IN p_vehicle_make_changed TINYINT,
+   IN p_vehicle_model VARCHAR(255),
+   IN p_vehicle_model_changed TINYINT,
+   IN p_vehicle_year INT,
+   IN p_vehicle_year_changed TINYINT,
+   IN p_vehicle_color VARCHAR(255),
+   IN p_vehicle_color_changed TINYINT,
+   IN p_plate_tag VARCHAR(255),
+   IN p_plate_tag_changed TINYINT,
+   IN p_plate_tag_renewal DATETIME,
+   IN p_plate_tag_renewal_changed TINYINT,
+   IN p_vehicle_type_id INT,
+   IN p_vehicle_type_id_changed TINYINT,
+   IN p_odometer_type_id INT,
+   IN p_odometer_type_id_changed TINYINT,
+   IN p_fuel_type_id INT,
+   IN p_fuel_type_id_changed TINYINT,
+   IN p_insurer_first_id INT,
+   IN p_insurer_first_id_changed TINYINT,
+   IN p_insurer_second_id INT,
+   IN p_insurer_second_id_changed TINYINT,
+   IN p_insurer_first_agent_id INT,
+   IN p_insurer_first_agent_id_changed TINYINT,
+   IN p_insurer_second_agent_id INT,
+   IN p_insurer_second_agent_id_changed TINYINT,
+   IN p_license_reference VARCHAR(255),
+   IN p_license_reference_changed TINYINT,
+   IN p_license_start_date DATETIME,
+   IN p_license_start_date_changed TINYINT,
+   IN p_license_end_date DATETIME,
+   IN p_license_end_date_changed TINYINT,
+   IN p_license_remainder_days INT,
+   IN p_license_remainder_days_changed TINYINT,
+   IN p_inspection_reference VARCHAR(255),
+   IN p_inspection_reference_changed TINYINT,
+   IN p_inspection_start_date DATETIME,
+   IN p_inspection_start_date_changed TINYINT,
+   IN p_inspection_end_date DATETIME,
+   IN p_inspection_end_date_changed TINYINT,
+   IN p_inspection_remainder_days INT,
+   IN p_inspection_remainder_days_changed TINYINT,
+   IN p_first_insurance_reference VARCHAR(255),
+   IN p_first_insurance_reference_changed TINYINT,
+   IN p_first_insurance_start_date DATETIME,
+   IN p_first_insurance_start_date_changed TINYINT,
+   IN p_first_insurance_end_date DATETIME,
+   IN p_first_insurance_end_date_changed TINYINT,
+   IN p_first_insurance_remainder_days INT,
+   IN p_first_insurance_remainder_days_changed TINYINT,
+   IN p_second_insurance_reference VARCHAR(255),
+   IN p_second_insurance_reference_changed TINYINT,
+   IN p_second_insurance_start_date DATETIME,
+   IN p_second_insurance_start_date_changed TINYINT,
+   IN p_second_insurance_end_date DATETIME,
+   IN p_second_insurance_end_date_changed TINYINT,
+   IN p_second_insurance_remainder_days INT,
+   IN p_second_insurance_remainder_days_changed TINYINT,
+   IN p_overdue_days INT,
+   IN p_overdue_days_changed TINYINT,
+   IN p_show_alert_overdue_days TINYINT,
+   IN p_show_alert_overdue_days_changed TINYINT,
+   IN p_unused TINYINT,
+   IN p_unused_changed TINYINT,
+   IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/vehicles)'), 0);
+   DECLARE v_row VARCHAR(100);
+   WHILE i <= n DO
+      SET v_row = CONCAT('/ROOT/vehicles[', i, ']');
+      UPDATE vehicles
+         SET location_id = IF(p_location_id_changed, p_location_id, location_id),
+             department_id = IF(p_department_id_changed, p_department_id, department_id),
+             weight_id = IF(p_weight_id_changed, p_weight_id, weight_id),
+             gforce_value = IF(p_gforce_value_changed, p_gforce_value, gforce_value),
+             power_up = IF(p_power_up_changed, p_power_up, power_up),
+             driving_side = IF(p_driving_side_changed, p_driving_side, driving_side),
+             cilinders = IF(p_cilinders_changed, p_cilinders, cilinders),
+             engine_capacity = IF(p_engine_capacity_changed, p_engine_capacity, engine_capacity),
+             engine_measure_type_id = IF(p_engine_capacity_changed, p_engine_measure_type_id, engine_measure_type_id),
+             vehicle_make = IF(p_vehicle_make_changed, p_vehicle_make, vehicle_make),
+             vehicle_model = IF(p_vehicle_model_changed, p_vehicle_model, vehicle_model),
+             vehicle_year = IF(p_vehicle_year_changed, p_vehicle_year, vehicle_year),
+             vehicle_color = IF(p_vehicle_color_changed, p_vehicle_color, vehicle_color),
+             plate_tag = IF(p_plate_tag_changed, p_plate_tag, plate_tag),
+             plate_tag_renewal = IF(p_plate_tag_renewal_changed, p_plate_tag_renewal, plate_tag_renewal),
+             vehicle_type_id = IF(p_vehicle_type_id_changed, p_vehicle_type_id, vehicle_type_id),
+             odometer_type_id = IF(p_odometer_type_id_changed, p_odometer_type_id, odometer_type_id),
+             fuel_type_id = IF(p_fuel_type_id_changed, p_fuel_type_id, fuel_type_id),
+             insurer_first_id = IF(p_insurer_first_id_changed, p_insurer_first_id, insurer_first_id),
+             insurer_second_id = IF(p_insurer_second_id_changed, p_insurer_second_id, insurer_second_id),
+             insurer_first_agent_id = IF(p_insurer_first_agent_id_changed, p_insurer_first_agent_id, insurer_first_agent_id),
+             insurer_second_agent_id = IF(p_insurer_second_agent_id_changed, p_insurer_second_agent_id, insurer_second_agent_id),
+             license_reference = IF(p_license_reference_changed, p_license_reference, license_reference),
+             license_start_date = IF(p_license_start_date_changed, p_license_start_date, license_start_date),
+             license_end_date = IF(p_license_end_date_changed, p_license_end_date, license_end_date),
+             license_remainder_days = IF(p_license_remainder_days_changed, p_license_remainder_days, license_remainder_days),
+             inspection_reference = IF(p_inspection_reference_changed, p_inspection_reference, inspection_reference),
+             inspection_start_date = IF(p_inspection_start_date_changed, p_inspection_start_date, inspection_start_date),
+             inspection_end_date = IF(p_inspection_end_date_changed, p_inspection_end_date, inspection_end_date),
+             inspection_remainder_days = IF(p_inspection_remainder_days_changed, p_inspection_remainder_days, inspection_remainder_days),
+             first_insurance_reference = IF(p_first_insurance_reference_changed, p_first_insurance_reference, first_insurance_reference),
+             first_insurance_start_date = IF(p_first_insurance_start_date_changed, p_first_insurance_start_date, first_insurance_start_date),
+             first_insurance_end_date = IF(p_first_insurance_end_date_changed, p_first_insurance_end_date, first_insurance_end_date),
+             first_insurance_remainder_days = IF(p_first_insurance_remainder_days_changed, p_first_insurance_remainder_days, first_insurance_remainder_days),
+             second_insurance_reference = IF(p_second_insurance_reference_changed, p_second_insurance_reference, second_insurance_reference),
+             second_insurance_start_date = IF(p_second_insurance_start_date_changed, p_second_insurance_start_date, second_insurance_start_date),
+             second_insurance_end_date = IF(p_second_insurance_end_date_changed, p_second_insurance_end_date, second_insurance_end_date),
+             second_insurance_remainder_days = IF(p_second_insurance_remainder_days_changed, p_second_insurance_remainder_days, second_insurance_remainder_days),
+             overdue_days = IF(p_overdue_days_changed, p_overdue_days, overdue_days),
+             show_alert_overdue_days = IF(p_show_alert_overdue_days_changed, p_show_alert_overdue_days, show_alert_overdue_days),
+             unused = IF(p_unused_changed, p_unused, unused),
+             gforce_window_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowX')), '-1'), gforce_window_x),
+             gforce_window_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowY')), '-1'), gforce_window_y),
+             gforce_threshold_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdX')), '-1.000'), gforce_threshold_x),
+             gforce_threshold_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdY')), '-1.000'), gforce_threshold_y),
+             sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE vehicle_id = ExtractValue(p_xml, CONCAT(v_row, '/@vehicle_id'));
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+-- ---- DrivePad drivers and their faces ----
+
+-- CC_User_Insert_DrivePad(setUserId, userType, locationId, departmentId, title, firstName, lastName,
+-- birthdate, licenseStartDate): the new driver's id.
+CREATE PROCEDURE CC_User_Insert_DrivePad(IN p_set_user_id INT, IN p_user_type INT, IN p_location_id INT, IN p_department_id INT,
+   IN p_title VARCHAR(50), IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_birthdate DATETIME, IN p_license_start_date DATETIME)
+BEGIN
+   INSERT INTO users (user_type, user_account_type, location_id, department_id, title, first_name, last_name, full_name,
+          birthdate, license_start_date, history_log, history_date)
+      VALUES (p_user_type, 7, p_location_id, p_department_id, p_title, p_first_name, p_last_name,
+          TRIM(CONCAT_WS(' ', p_first_name, p_last_name)), p_birthdate, p_license_start_date, CC_History_Log(p_set_user_id), NOW());
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+CREATE PROCEDURE CC_User_Update_DrivePad(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_location_id INT, IN p_department_id INT,
+   IN p_title VARCHAR(50), IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_birthdate DATETIME, IN p_license_start_date DATETIME)
+BEGIN
+   UPDATE users
+      SET user_type = p_user_type, location_id = p_location_id, department_id = p_department_id, title = p_title,
+          first_name = p_first_name, last_name = p_last_name, full_name = TRIM(CONCAT_WS(' ', p_first_name, p_last_name)),
+          birthdate = p_birthdate, license_start_date = p_license_start_date,
+          history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
+      WHERE user_id = p_user_id;
+END
+GO
+
+-- A person's faces are those sync_users_faces holds for the person's uid; the template and the image
+-- are files of the person's folder.
+ALTER TABLE sync_users_faces
+   ADD COLUMN IF NOT EXISTS category_id INT NULL,
+   ADD COLUMN IF NOT EXISTS template_file_name VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS quality INT NULL
+GO
+
+-- CC_Users_Faces_View(userId or NULL): the faces of the person, or of everyone.
+CREATE PROCEDURE CC_Users_Faces_View(IN p_user_id INT)
+BEGIN
+   SELECT f.ID AS face_id, f.uid AS face_guid, u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid,
+          f.category_id, f.thumbnail AS image_file_name, f.template_file_name, f.total_faces, f.min_quality, f.max_quality,
+          f.quality, f.history_log, f.history_date, 0 AS selected
+      FROM sync_users_faces f
+      JOIN users u ON REPLACE(u.user_guid, '-', '') = REPLACE(f.driver_uid, '-', '')
+      WHERE (p_user_id IS NULL OR u.user_id = p_user_id) AND u.deleted = 0
+      ORDER BY u.user_id, f.history_date DESC;
+END
+GO
+
+-- CC_User_Faces_Insert(setUserId, categoryId, userId, templateFile, imageFile, totalFaces, minQuality,
+-- maxQuality, quality, faceGuid): a face learnt for the person (sent to the central server).
+CREATE PROCEDURE CC_User_Faces_Insert(IN p_set_user_id INT, IN p_category_id INT, IN p_user_id INT, IN p_template_file_name VARCHAR(255),
+   IN p_image_file_name VARCHAR(255), IN p_total_faces INT, IN p_min_quality INT, IN p_max_quality INT, IN p_quality INT, IN p_face_guid VARCHAR(64))
+BEGIN
+   INSERT INTO sync_users_faces (uid, driver_uid, category_id, thumbnail, template_file_name, total_faces, min_quality, max_quality,
+          quality, history_log, history_date, sent)
+      SELECT p_face_guid, REPLACE(u.user_guid, '-', ''), p_category_id, p_image_file_name, p_template_file_name,
+             p_total_faces, p_min_quality, p_max_quality, p_quality, CC_History_Log(p_set_user_id), NOW(), 0
+         FROM users u WHERE u.user_id = p_user_id;
+END
+GO
+
+CREATE PROCEDURE CC_User_Faces_Delete(IN p_set_user_id INT, IN p_face_id INT)
+BEGIN
+   DELETE FROM sync_users_faces WHERE ID = p_face_id;
+END
+GO
+
 -- ==== end procs1 ====
 -- ----------------------------------------------------------------------------------------------------
