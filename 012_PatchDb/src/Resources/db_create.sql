@@ -5045,5 +5045,21 @@ BEGIN
 END
 GO
 
+-- The categories a face is learnt under, as the central server names
+-- them (its node users_faces_categories).
+CREATE TABLE IF NOT EXISTS users_faces_categories (
+   category_id INT AUTO_INCREMENT PRIMARY KEY,
+   category_name VARCHAR(100) NOT NULL,
+   uid VARCHAR(64) NULL UNIQUE,
+   sent TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+CREATE PROCEDURE CC_User_Faces_Categories_Lookup()
+BEGIN
+   SELECT category_id, category_name FROM users_faces_categories ORDER BY category_id;
+END
+GO
+
 -- ==== end procs1 ====
 -- ----------------------------------------------------------------------------------------------------
