@@ -4116,879 +4116,6 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
-
--- ----------------------------------------------------------------------------------------------------
--- ==== procs1: fleet ====
--- (only helper 'procs1' edits between this line and its end marker)
-
--- procs1: the fleet's procedures the desktop calls (lookups, devices, vehicles, users, drivers' keys,
--- permissions, alerts, login history, e-mail account). The reference lists are the tables the sync
--- service keeps (sync_departments, sync_vehicles_types, sync_keys ...), their ID being the id the
--- fleet's rows store. history_log / history_date tell who changed a row last and when; last_update
--- is the row version an editor sends back (a save over a changed row returns -1, over a deleted one -2).
-
-ALTER TABLE devices
-   ADD COLUMN IF NOT EXISTS description VARCHAR(255) NULL,
-   ADD COLUMN IF NOT EXISTS gsm_enabled TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS history_log VARCHAR(200) NULL,
-   ADD COLUMN IF NOT EXISTS history_date DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
-GO
-
-ALTER TABLE devices_d4
-   ADD COLUMN IF NOT EXISTS description VARCHAR(255) NULL,
-   ADD COLUMN IF NOT EXISTS history_log VARCHAR(200) NULL,
-   ADD COLUMN IF NOT EXISTS history_date DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
-GO
-
--- The settings of the newer event kinds and the wire each event input is on.
-ALTER TABLE devices_config
-   ADD COLUMN IF NOT EXISTS sdw_event_length INT NULL, ADD COLUMN IF NOT EXISTS sdw_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS sdw_event_uploaded TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS face_rec_event_length INT NULL, ADD COLUMN IF NOT EXISTS face_rec_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS face_rec_event_uploaded TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS distractions_event_length INT NULL, ADD COLUMN IF NOT EXISTS distractions_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS distractions_event_uploaded TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS covered_camera_event_length INT NULL, ADD COLUMN IF NOT EXISTS covered_camera_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS covered_camera_event_uploaded TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS seatbelt_event_length INT NULL, ADD COLUMN IF NOT EXISTS seatbelt_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS seatbelt_event_uploaded TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS trigger_face_rec_event TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS trigger_covered_camera_event TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS door_wire_type_id INT NULL,
-   ADD COLUMN IF NOT EXISTS panic_wire_type_id INT NULL,
-   ADD COLUMN IF NOT EXISTS alarm_wire_type_id INT NULL
-GO
-
-ALTER TABLE wire_types
-   ADD COLUMN IF NOT EXISTS allow_wifi_transfer TINYINT NOT NULL DEFAULT 1
-GO
-
-ALTER TABLE users
-   ADD COLUMN IF NOT EXISTS title VARCHAR(50) NULL,
-   ADD COLUMN IF NOT EXISTS position VARCHAR(200) NULL,
-   ADD COLUMN IF NOT EXISTS birthdate DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS hiredate DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS inactive_temporary TINYINT NOT NULL DEFAULT 0,
-   ADD COLUMN IF NOT EXISTS inactive_temporary_reasons TEXT NULL,
-   ADD COLUMN IF NOT EXISTS certifications TEXT NULL,
-   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
-   ADD COLUMN IF NOT EXISTS emergency_info TEXT NULL,
-   ADD COLUMN IF NOT EXISTS address VARCHAR(255) NULL,
-   ADD COLUMN IF NOT EXISTS city VARCHAR(100) NULL,
-   ADD COLUMN IF NOT EXISTS state VARCHAR(100) NULL,
-   ADD COLUMN IF NOT EXISTS country VARCHAR(100) NULL,
-   ADD COLUMN IF NOT EXISTS zip VARCHAR(20) NULL,
-   ADD COLUMN IF NOT EXISTS phone1 VARCHAR(50) NULL,
-   ADD COLUMN IF NOT EXISTS phone2 VARCHAR(50) NULL,
-   ADD COLUMN IF NOT EXISTS license_reference VARCHAR(255) NULL,
-   ADD COLUMN IF NOT EXISTS license_comments TEXT NULL,
-   ADD COLUMN IF NOT EXISTS license_start_date DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS health_reference VARCHAR(255) NULL,
-   ADD COLUMN IF NOT EXISTS health_comments TEXT NULL,
-   ADD COLUMN IF NOT EXISTS health_start_date DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS image_id INT NULL,
-   ADD COLUMN IF NOT EXISTS history_log VARCHAR(200) NULL,
-   ADD COLUMN IF NOT EXISTS history_date DATETIME NULL,
-   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
-GO
-
--- The e-mail account a user sends the notifications from (send_email_type: SendEmailType).
-CREATE TABLE IF NOT EXISTS users_email_config (
-   user_id INT PRIMARY KEY,
-   send_email_type INT NOT NULL DEFAULT 0,
-   contact_name VARCHAR(200) NULL,
-   email VARCHAR(200) NULL,
-   smtp_server VARCHAR(200) NULL,
-   smtp_port INT NOT NULL DEFAULT 25,
-   enable_ssl TINYINT NOT NULL DEFAULT 0,
-   email_user_name VARCHAR(200) NULL,
-   email_password VARCHAR(200) NULL
-)
-GO
-
--- Whether the user may open the section (SoftwareModules name) in the location: some permission there
--- other than NoAccess (4). Rows of no location are seen by everyone.
-CREATE FUNCTION CC_User_Module_Location(p_user_id INT, p_module VARCHAR(50), p_location_id INT) RETURNS TINYINT
-READS SQL DATA
-BEGIN
-   RETURN p_location_id IS NULL OR EXISTS (SELECT 1 FROM users_permissions_locations
-      WHERE user_id = p_user_id AND section_key = p_module AND location_id = p_location_id AND permission_type <> 4);
-END
-GO
-
--- "Modified by <name>": the history line a change by the user leaves on the row.
-CREATE FUNCTION CC_History_Log(p_user_id INT) RETURNS VARCHAR(200)
-READS SQL DATA
-BEGIN
-   RETURN CONCAT('Modified by ', IFNULL((SELECT full_name FROM users WHERE user_id = p_user_id), 'unknown user'));
-END
-GO
-
--- ---- lookups (CommonEditors): (userId, skipDeleted, module) -> id, name, deleted, active ----
-
-CREATE PROCEDURE CC_Device_X1_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_status, c.gforce_value, d.firmware_version,
-          0 AS deleted, d.device_status <> 2 AS active
-      FROM devices d
-      LEFT JOIN devices_config c ON c.device_id = d.device_id
-      WHERE CC_User_Module_Location(p_user_id, p_module, d.location_id)
-        AND (p_skip_deleted = 0 OR d.device_status <> 2)
-      ORDER BY d.serial_number;
-END
-GO
-
-CREATE PROCEDURE CC_Device_D4_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_status, 0 AS deleted, d.device_status <> 2 AS active
-      FROM devices_d4 d
-      WHERE CC_User_Module_Location(p_user_id, p_module, d.location_id)
-        AND (p_skip_deleted = 0 OR d.device_status <> 2)
-      ORDER BY d.serial_number;
-END
-GO
-
-CREATE PROCEDURE CC_Vehicle_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT v.vehicle_id, v.vehicle_name, v.deleted, v.deleted = 0 AND IFNULL(v.unused, 0) = 0 AS active
-      FROM vehicles v
-      WHERE CC_User_Module_Location(p_user_id, p_module, v.location_id)
-        AND (p_skip_deleted = 0 OR v.deleted = 0)
-      ORDER BY v.vehicle_name;
-END
-GO
-
-CREATE PROCEDURE CC_User_Driver_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT u.user_id AS driver_id, u.full_name AS driver_name, u.deleted, u.deleted = 0 AND u.inactive_temporary = 0 AS active
-      FROM users u
-      WHERE u.user_type IN (1, 2) AND CC_User_Module_Location(p_user_id, p_module, u.location_id)
-        AND (p_skip_deleted = 0 OR u.deleted = 0)
-      ORDER BY u.full_name;
-END
-GO
-
-CREATE PROCEDURE CC_User_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT u.user_id, u.full_name, u.deleted, u.deleted = 0 AND u.inactive_temporary = 0 AS active
-      FROM users u
-      WHERE CC_User_Module_Location(p_user_id, p_module, u.location_id)
-        AND (p_skip_deleted = 0 OR u.deleted = 0)
-      ORDER BY u.full_name;
-END
-GO
-
-CREATE PROCEDURE CC_Keys_Lookup(IN p_skip_deleted TINYINT)
-BEGIN
-   SELECT k.ID AS key_id, k.serial_number, 0 AS deleted, 1 AS active FROM sync_keys k ORDER BY k.serial_number;
-END
-GO
-
--- is_current: the station's own location.
-CREATE PROCEDURE CC_Location_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT l.location_id, l.location_name, l.location_id <=> Sync_Location_Id() AS is_current, 1 AS active, 0 AS deleted
-      FROM locations l
-      WHERE CC_User_Module_Location(p_user_id, p_module, l.location_id)
-      ORDER BY l.location_name;
-END
-GO
-
--- A department the user has hidden in the section is left out.
-CREATE PROCEDURE CC_Department_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
-BEGIN
-   SELECT d.ID AS department_id, d.name AS department_name, 1 AS active, 0 AS deleted
-      FROM sync_departments d
-      WHERE NOT EXISTS (SELECT 1 FROM users_permissions_departments p
-                        WHERE p.user_id = p_user_id AND p.section_key = p_module AND p.department_id = d.ID AND p.visible = 0)
-      ORDER BY d.name;
-END
-GO
-
-CREATE PROCEDURE CC_Device_X1_Wire_Types_Lookup(IN p_skip_inactive TINYINT)
-BEGIN
-   SELECT w.wire_type_id, w.wire_name AS wire_type_name, w.allow_wifi_transfer
-      FROM wire_types w
-      WHERE p_skip_inactive = 0 OR w.active = 1
-      ORDER BY w.wire_name;
-END
-GO
-
-CREATE PROCEDURE CC_Vehicle_Types_Lookup(IN p_skip_deleted TINYINT)
-BEGIN
-   SELECT t.ID AS type_id, t.name AS type_name, 1 AS active, 0 AS deleted FROM sync_vehicles_types t ORDER BY t.name;
-END
-GO
-
-CREATE PROCEDURE CC_Vehicle_Odometers_Lookup()
-BEGIN
-   SELECT t.ID AS type_id, t.name AS type_name FROM sync_vehicles_odometer_types t ORDER BY t.name;
-END
-GO
-
-CREATE PROCEDURE CC_Vehicle_Fuel_Lookup()
-BEGIN
-   SELECT t.ID AS type_id, t.name AS type_name FROM sync_vehicles_fuel_types t ORDER BY t.name;
-END
-GO
-
-CREATE PROCEDURE CC_Vehicle_Engine_Measure_Lookup()
-BEGIN
-   SELECT t.ID AS type_id, t.name AS measure_type, t.name AS description FROM sync_vehicles_engine_types t ORDER BY t.name;
-END
-GO
-
--- The weights keep only their names: their G-force values are left to the vehicle.
-CREATE PROCEDURE CC_Vehicle_Weight_Gforce_Lookup()
-BEGIN
-   SELECT w.ID AS weight_id, w.name AS weight_description, CAST(NULL AS DECIMAL(18,4)) AS gforce_value,
-          CAST(NULL AS SIGNED) AS gforce_window_x, CAST(NULL AS SIGNED) AS gforce_window_y,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y
-      FROM sync_weight_gforce w ORDER BY w.name;
-END
-GO
-
--- ---- devices ----
-
--- CC_Device_X1_View(deviceId): the device, its settings (devices_config), the wires its inputs are on,
--- its location and vehicle, and the days since it last connected.
-CREATE PROCEDURE CC_Device_X1_View(IN p_device_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_status, d.ip_address AS ip, d.description, d.firmware_version,
-          d.kernel_version, d.aosp_version, d.device_type, d.gsm_enabled, d.imei, d.imsi, d.msisdn, d.mac_address,
-          d.location_id, l.location_name, d.vehicle_id, v.vehicle_name,
-          c.door_event_length AS door_length_event, c.shock_event_length AS shock_length_event,
-          c.power_off_event_length AS power_off_length_event, c.panic_event_length AS panic_length_event,
-          c.wire_panic_event_length AS wire_panic_length_event, c.alarm_event_length AS alarm_length_event,
-          c.periodic_event_length AS periodic_length_event, c.speed_event_length AS speed_length_event,
-          c.telematics_event_length AS telematics_length_event, c.sdw_event_length AS sdw_length_event,
-          c.face_rec_event_length AS face_rec_length_event, c.distractions_event_length AS distractions_length_event,
-          c.covered_camera_event_length AS covered_camera_length_event, c.seatbelt_event_length AS seatbelt_length_event,
-          c.door_led_on, c.shock_led_on, c.power_off_led_on, c.panic_led_on, c.wire_panic_led_on, c.alarm_led_on,
-          c.periodic_led_on, c.speed_led_on, c.telematics_led_on, c.sdw_led_on, c.face_rec_led_on,
-          c.distractions_led_on, c.covered_camera_led_on, c.seatbelt_led_on,
-          c.door_event_uploaded AS door_length_led_uploaded, c.shock_event_uploaded AS shock_length_led_uploaded,
-          c.power_off_event_uploaded AS power_off_length_led_uploaded, c.panic_event_uploaded AS panic_length_led_uploaded,
-          c.wire_panic_event_uploaded AS wire_panic_length_led_uploaded, c.alarm_event_uploaded AS alarm_length_led_uploaded,
-          c.periodic_event_uploaded AS periodic_length_led_uploaded, c.speed_event_uploaded AS speed_length_led_uploaded,
-          c.telematics_event_uploaded AS telematics_length_led_uploaded, c.sdw_event_uploaded AS sdw_length_led_uploaded,
-          c.face_rec_event_uploaded AS face_rec_length_led_uploaded, c.distractions_event_uploaded AS distractions_length_led_uploaded,
-          c.covered_camera_event_uploaded AS covered_camera_length_led_uploaded, c.seatbelt_event_uploaded AS seatbelt_length_led_uploaded,
-          c.trigger_face_rec_event, c.trigger_covered_camera_event,
-          c.periodic_trigger_enabled AS periodic_enabled, c.peridic_random AS periodic_random, c.periodic_minutes, c.periodic_uploaded,
-          c.gforce_value, c.gforce_value_sleep_mode AS gforce_value_sleep, c.frontal_axis_enabled, c.lateral_axis_enabled,
-          c.vertical_axis_enabled, c.gforce_uploaded AS gforce_value_uploaded,
-          CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_max_y,
-          v.gforce_threshold_x, v.gforce_threshold_y, c.gforce_uploaded AS gforce_threshold_uploaded,
-          c.speed_trigger_enabled AS trigger_speed_enabled, c.speed_value AS trigger_speed, c.super_speed_value AS trigger_super_speed,
-          c.speed_trigger_seconds AS trigger_speed_seconds, c.speed_uploaded AS trigger_speed_uploaded,
-          c.door_wire_type_id, wd.wire_name AS door_wire_type_name,
-          c.panic_wire_type_id, wp.wire_name AS panic_wire_type_name,
-          c.alarm_wire_type_id, wa.wire_name AS alarm_wire_type_name,
-          IFNULL(v.power_up, 0) AS power_up_enabled,
-          c.door_allow_transfer AS door_wire_allow_transfer, c.panic_allow_transfer AS panic_wire_allow_transfer,
-          c.alarm_allow_transfer AS alarm_wire_allow_transfer,
-          c.door_delete_events_days AS door_wire_delete_events_days, c.panic_delete_events_days AS panic_wire_delete_events_days,
-          c.alarm_delete_events_days AS alarm_wire_delete_events_days,
-          c.resolution_mode, c.resolution_uploaded, c.sleep_minutes, c.sleep_uploaded, c.sound_enabled, c.sound_uploaded,
-          c.inside_camera_enabled, c.inside_camera_uploaded, c.cont_recording_enabled, c.cont_recording_uploaded,
-          c.cont_recording_percentage, c.cont_recording_minutes,
-          d.last_connection, l.location_name AS last_connection_location,
-          DATEDIFF(NOW(), d.last_connection) AS total_days,
-          d.history_log, d.history_date, d.last_update
-      FROM devices d
-      LEFT JOIN devices_config c ON c.device_id = d.device_id
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      LEFT JOIN wire_types wd ON wd.wire_type_id = c.door_wire_type_id
-      LEFT JOIN wire_types wp ON wp.wire_type_id = c.panic_wire_type_id
-      LEFT JOIN wire_types wa ON wa.wire_type_id = c.alarm_wire_type_id
-      WHERE d.device_id = p_device_id;
-END
-GO
-
--- Totals of a device, vehicle or driver over [from, to] (record dates local or not): its events, the
--- distance of the GPS days (of the vehicle, the device's vehicle or the driver) and the top speed of both.
-CREATE PROCEDURE CC_Fleet_Details_Totals(IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT, IN p_gps_vehicle_id INT,
-   IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
-BEGIN
-   SELECT (SELECT COUNT(*) FROM events_x1 e
-              WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
-                AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
-                AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
-                AND IF(p_use_local_time, e.record_date_local, e.record_date) BETWEEN p_from AND p_to) AS total_events,
-          (SELECT IFNULL(SUM(g.distance), 0) FROM gps_tracker_days g
-              WHERE (p_gps_vehicle_id IS NULL OR g.vehicle_id = p_gps_vehicle_id) AND (p_driver_id IS NULL OR g.driver_id = p_driver_id)
-                AND g.gps_date BETWEEN DATE(p_from) AND DATE(p_to)) AS total_distance,
-          GREATEST(
-             (SELECT IFNULL(MAX(g.max_speed), 0) FROM gps_tracker_days g
-                 WHERE (p_gps_vehicle_id IS NULL OR g.vehicle_id = p_gps_vehicle_id) AND (p_driver_id IS NULL OR g.driver_id = p_driver_id)
-                   AND g.gps_date BETWEEN DATE(p_from) AND DATE(p_to)),
-             (SELECT IFNULL(MAX(e.max_speed), 0) FROM events_x1 e
-                 WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
-                   AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
-                   AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
-                   AND IF(p_use_local_time, e.record_date_local, e.record_date) BETWEEN p_from AND p_to)) AS max_speed;
-END
-GO
-
--- CC_Device_X1_View_Details(userId, deviceId, from, to, useLocalTime): the device's last days.
-CREATE PROCEDURE CC_Device_X1_View_Details(IN p_user_id INT, IN p_device_id INT, IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
-BEGIN
-   DECLARE v_vehicle_id INT DEFAULT -1;
-   SELECT IFNULL(vehicle_id, -1) INTO v_vehicle_id FROM devices WHERE device_id = p_device_id;
-   CALL CC_Fleet_Details_Totals(p_device_id, NULL, NULL, v_vehicle_id, p_from, p_to, p_use_local_time);
-END
-GO
-
-CREATE PROCEDURE CC_Vehicle_View_Details(IN p_user_id INT, IN p_vehicle_id INT, IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
-BEGIN
-   CALL CC_Fleet_Details_Totals(NULL, p_vehicle_id, NULL, p_vehicle_id, p_from, p_to, p_use_local_time);
-END
-GO
-
-CREATE PROCEDURE CC_User_View_Details(IN p_user_id INT, IN p_driver_id INT, IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
-BEGIN
-   CALL CC_Fleet_Details_Totals(NULL, NULL, p_driver_id, NULL, p_from, p_to, p_use_local_time);
-END
-GO
-
--- CC_Device_D4_View(deviceId): the D4 device for its editor and details (vehicle_id_changed: set by the editor).
-CREATE PROCEDURE CC_Device_D4_View(IN p_device_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_status, d.description, d.location_id, l.location_name,
-          d.vehicle_id, v.vehicle_name, 0 AS vehicle_id_changed, d.last_connection,
-          DATEDIFF(NOW(), d.last_connection) AS total_days, d.history_log, d.history_date, d.last_update
-      FROM devices_d4 d
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      WHERE d.device_id = p_device_id;
-END
-GO
-
--- CC_Device_D4_Update(userId, deviceId, description, vehicleChanged, vehicleId, status, lastUpdate):
--- a device put on a vehicle is in use (and takes the place of the vehicle's D4); one taken off keeps
--- the status chosen (unassigned by default).
-CREATE PROCEDURE CC_Device_D4_Update(IN p_user_id INT, IN p_device_id INT, IN p_description VARCHAR(255),
-   IN p_vehicle_changed TINYINT, IN p_vehicle_id INT, IN p_device_status INT, IN p_last_update VARBINARY(16))
-BEGIN
-   IF NOT EXISTS (SELECT 1 FROM devices_d4 WHERE device_id = p_device_id) THEN
-      SELECT -2;
-   ELSEIF NOT EXISTS (SELECT 1 FROM devices_d4 WHERE device_id = p_device_id AND last_update <=> p_last_update) THEN
-      SELECT -1;
-   ELSE
-      IF p_vehicle_changed AND p_vehicle_id IS NOT NULL THEN
-         UPDATE devices_d4 SET vehicle_id = NULL, device_status = 3 WHERE vehicle_id = p_vehicle_id AND device_id <> p_device_id;
-      END IF;
-      UPDATE devices_d4
-         SET description = p_description,
-             vehicle_id = IF(p_vehicle_changed, p_vehicle_id, vehicle_id),
-             device_status = IF(p_vehicle_changed, IF(p_vehicle_id IS NOT NULL, 1, IFNULL(p_device_status, 3)), device_status),
-             history_log = CC_History_Log(p_user_id), history_date = NOW(),
-             last_update = UNHEX(REPLACE(UUID(), '-', ''))
-         WHERE device_id = p_device_id;
-      SELECT 1;
-   END IF;
-END
-GO
-
--- ---- assignations ----
-
--- CC_Device_Assignation_Vehicles_View(userId, deviceId, deviceType 1 X / 2 D4): the device (its vehicle
--- now and the one chosen), then the vehicles it can go on (selection_possible: no device of its kind yet).
-CREATE PROCEDURE CC_Device_Assignation_Vehicles_View(IN p_user_id INT, IN p_device_id INT, IN p_device_type INT)
-BEGIN
-   IF p_device_type = 2 THEN
-      SELECT d.device_id, d.serial_number, d.device_status, d.vehicle_id, v.vehicle_name,
-             d.vehicle_id AS vehicle_id_new, v.vehicle_name AS vehicle_name_new
-         FROM devices_d4 d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-         WHERE d.device_id = p_device_id;
-   ELSE
-      SELECT d.device_id, d.serial_number, d.device_status, d.vehicle_id, v.vehicle_name,
-             d.vehicle_id AS vehicle_id_new, v.vehicle_name AS vehicle_name_new
-         FROM devices d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-         WHERE d.device_id = p_device_id;
-   END IF;
-   SELECT v.vehicle_id, v.vehicle_name, l.location_name,
-          IF(p_device_type = 2, (SELECT MIN(x.serial_number) FROM devices_d4 x WHERE x.vehicle_id = v.vehicle_id),
-                                (SELECT MIN(x.serial_number) FROM devices x WHERE x.vehicle_id = v.vehicle_id)) AS serial_number,
-          0 AS selection,
-          IF(p_device_type = 2, NOT EXISTS (SELECT 1 FROM devices_d4 x WHERE x.vehicle_id = v.vehicle_id AND x.device_id <> p_device_id),
-                                NOT EXISTS (SELECT 1 FROM devices x WHERE x.vehicle_id = v.vehicle_id AND x.device_id <> p_device_id)) AS selection_possible,
-          v.gforce_value, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
-          v.gforce_threshold_x, v.gforce_threshold_y,
-          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
-      FROM vehicles v
-      LEFT JOIN locations l ON l.location_id = v.location_id
-      WHERE v.deleted = 0 AND CC_User_Module_Location(p_user_id, 'FleetManager', v.location_id)
-      ORDER BY v.vehicle_name;
-END
-GO
-
--- CC_Vehicle_Assignation_Devices_View(userId, vehicleId or NULL): the vehicle (its X and D4 devices now
--- and the ones chosen), then the X devices and the D4 devices (selection_possible: on no other vehicle).
-CREATE PROCEDURE CC_Vehicle_Assignation_Devices_View(IN p_user_id INT, IN p_vehicle_id INT)
-BEGIN
-   SELECT p_vehicle_id AS vehicle_id,
-          x.device_id AS x1_current_id, x.device_status AS x1_current_status, x.serial_number AS x1_current_serial,
-          x.device_id AS x1_new_id, x.serial_number AS x1_new_serial, x.device_type AS x1_new_type,
-          d4.device_id AS d4_current_id, d4.device_status AS d4_current_status, d4.serial_number AS d4_current_serial,
-          d4.device_id AS d4_new_id, d4.serial_number AS d4_new_serial
-      FROM (SELECT 1 AS one) o
-      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = p_vehicle_id)
-      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = p_vehicle_id);
-   SELECT d.device_id, d.serial_number, d.device_type, d.gsm_enabled, d.firmware_version, d.device_status, v.vehicle_name,
-          0 AS selection,
-          d.vehicle_id IS NULL OR d.vehicle_id <=> p_vehicle_id AS selection_possible,
-          CAST('' AS CHAR(20)) AS device_type_str, CAST('' AS CHAR(20)) AS gsm_enabled_str
-      FROM devices d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      WHERE CC_User_Module_Location(p_user_id, 'FleetManager', d.location_id)
-      ORDER BY d.serial_number;
-   SELECT d.device_id, d.serial_number, d.device_status, v.vehicle_name,
-          0 AS selection,
-          d.vehicle_id IS NULL OR d.vehicle_id <=> p_vehicle_id AS selection_possible
-      FROM devices_d4 d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      WHERE CC_User_Module_Location(p_user_id, 'FleetManager', d.location_id)
-      ORDER BY d.serial_number;
-END
-GO
-
--- ---- alerts ----
-
--- CC_Alert_Devices_Unassigned(userId): the X devices waiting for a vehicle (as their totals count them).
-CREATE PROCEDURE CC_Alert_Devices_Unassigned(IN p_user_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_status, d.firmware_version, d.last_connection,
-          d.location_id, l.location_name
-      FROM devices d
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      WHERE d.vehicle_id IS NULL AND d.device_status = 3
-        AND (d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id))
-      ORDER BY d.serial_number;
-END
-GO
-
--- CC_Assign_Vehicle_By_Device(deviceId, vehicleId, status, "X1"/"D4"): the device goes on the vehicle
--- in place of the vehicle's device of its kind, which takes the status chosen.
-CREATE PROCEDURE CC_Assign_Vehicle_By_Device(IN p_device_id INT, IN p_vehicle_id INT, IN p_device_status INT, IN p_device_type VARCHAR(10))
-BEGIN
-   IF p_device_type = 'D4' THEN
-      UPDATE devices_d4 SET vehicle_id = NULL, device_status = IFNULL(p_device_status, 3)
-         WHERE vehicle_id = p_vehicle_id AND device_id <> p_device_id;
-      UPDATE devices_d4 SET vehicle_id = p_vehicle_id, device_status = 1, last_update = UNHEX(REPLACE(UUID(), '-', ''))
-         WHERE device_id = p_device_id;
-   ELSE
-      UPDATE devices SET vehicle_id = NULL, device_status = IFNULL(p_device_status, 3)
-         WHERE vehicle_id = p_vehicle_id AND device_id <> p_device_id;
-      UPDATE devices SET vehicle_id = p_vehicle_id, device_status = 1, last_update = UNHEX(REPLACE(UUID(), '-', ''))
-         WHERE device_id = p_device_id;
-   END IF;
-END
-GO
-
--- CC_Device_Change_Status(userId, deviceId, status): e.g. an unassigned X device marked unused (2).
-CREATE PROCEDURE CC_Device_Change_Status(IN p_user_id INT, IN p_device_id INT, IN p_device_status INT)
-BEGIN
-   UPDATE devices SET device_status = p_device_status, history_log = CC_History_Log(p_user_id), history_date = NOW(),
-          last_update = UNHEX(REPLACE(UUID(), '-', ''))
-      WHERE device_id = p_device_id;
-END
-GO
-
--- ---- users and drivers ----
-
--- CC_User_View(userId): the person for the editor and the details (user_accout_type as the screens
--- spell it; original_email, driver_key_id_changed and the image columns are set by the editor).
-CREATE PROCEDURE CC_User_View(IN p_user_id INT)
-BEGIN
-   SELECT u.user_id, u.user_guid, u.user_type, u.user_account_type AS user_accout_type, u.email, u.email AS original_email,
-          u.password, u.location_id, l.location_name, u.department_id, d.name AS department_name,
-          u.title, u.first_name, u.last_name, u.full_name, u.position, u.birthdate, u.hiredate,
-          u.inactive_temporary, u.inactive_temporary_reasons, u.certifications, u.comments, u.emergency_info,
-          u.address, u.city, u.state, u.country, u.zip, u.phone1, u.phone2,
-          u.driver_key_id, k.serial_number AS driver_key, 0 AS driver_key_id_changed,
-          u.license_reference, u.license_comments, u.license_start_date, u.license_end_date, u.license_remainder_days,
-          u.health_reference, u.health_comments, u.health_start_date, u.health_end_date, u.health_remainder_days,
-          u.image_id, '' AS image_upload_path, 0 AS image_delete,
-          u.history_log, u.history_date, u.last_update
-      FROM users u
-      LEFT JOIN locations l ON l.location_id = u.location_id
-      LEFT JOIN sync_departments d ON d.ID = u.department_id
-      LEFT JOIN sync_keys k ON k.ID = u.driver_key_id
-      WHERE u.user_id = p_user_id AND u.deleted = 0;
-END
-GO
-
--- CC_User_Insert(setUserId, userType, accountType, email, password, locationId, departmentId, title,
--- firstName, lastName, position, birthdate, hiredate, inactiveTemporary, inactiveReasons, certifications,
--- comments, emergencyInfo, address, city, state, country, zip, phone1, phone2, license reference,
--- comments, start, end, remainder days, health reference, comments, start, end, remainder days,
--- driverKeyId): the new person's id. A driver's key is taken from whoever had it.
-CREATE PROCEDURE CC_User_Insert(IN p_set_user_id INT, IN p_user_type INT, IN p_account_type INT, IN p_email VARCHAR(100),
-   IN p_password VARCHAR(100), IN p_location_id INT, IN p_department_id INT, IN p_title VARCHAR(50),
-   IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_position VARCHAR(200), IN p_birthdate DATETIME,
-   IN p_hiredate DATETIME, IN p_inactive_temporary TINYINT, IN p_inactive_temporary_reasons TEXT, IN p_certifications TEXT,
-   IN p_comments TEXT, IN p_emergency_info TEXT, IN p_address VARCHAR(255), IN p_city VARCHAR(100), IN p_state VARCHAR(100),
-   IN p_country VARCHAR(100), IN p_zip VARCHAR(20), IN p_phone1 VARCHAR(50), IN p_phone2 VARCHAR(50),
-   IN p_license_reference VARCHAR(255), IN p_license_comments TEXT, IN p_license_start_date DATETIME,
-   IN p_license_end_date DATETIME, IN p_license_remainder_days INT,
-   IN p_health_reference VARCHAR(255), IN p_health_comments TEXT, IN p_health_start_date DATETIME,
-   IN p_health_end_date DATETIME, IN p_health_remainder_days INT, IN p_driver_key_id INT)
-BEGIN
-   DECLARE v_id INT;
-   UPDATE users SET driver_key_id = NULL WHERE driver_key_id = p_driver_key_id;
-   INSERT INTO users (user_type, user_account_type, email, password, location_id, department_id, title, first_name, last_name,
-          full_name, position, birthdate, hiredate, inactive_temporary, inactive_temporary_reasons, certifications, comments,
-          emergency_info, address, city, state, country, zip, phone1, phone2, license_reference, license_comments,
-          license_start_date, license_end_date, license_remainder_days, health_reference, health_comments, health_start_date,
-          health_end_date, health_remainder_days, driver_key_id, history_log, history_date)
-      VALUES (p_user_type, p_account_type, NULLIF(p_email, ''), NULLIF(p_password, ''), p_location_id, p_department_id, p_title,
-          p_first_name, p_last_name, TRIM(CONCAT_WS(' ', p_first_name, p_last_name)), p_position, p_birthdate, p_hiredate,
-          IFNULL(p_inactive_temporary, 0), p_inactive_temporary_reasons, p_certifications, p_comments, p_emergency_info,
-          p_address, p_city, p_state, p_country, p_zip, p_phone1, p_phone2, p_license_reference, p_license_comments,
-          p_license_start_date, p_license_end_date, IFNULL(p_license_remainder_days, 0), p_health_reference, p_health_comments,
-          p_health_start_date, p_health_end_date, IFNULL(p_health_remainder_days, 0), p_driver_key_id,
-          CC_History_Log(p_set_user_id), NOW());
-   SET v_id = LAST_INSERT_ID();
-   SELECT v_id;
-END
-GO
-
--- CC_User_Update(setUserId, userId, the values of CC_User_Insert but the key, keyChanged, driverKeyId,
--- lastUpdate): 1, or -1 when the row changed since it was read, -2 when it was deleted.
-CREATE PROCEDURE CC_User_Update(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_account_type INT, IN p_email VARCHAR(100),
-   IN p_password VARCHAR(100), IN p_location_id INT, IN p_department_id INT, IN p_title VARCHAR(50),
-   IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_position VARCHAR(200), IN p_birthdate DATETIME,
-   IN p_hiredate DATETIME, IN p_inactive_temporary TINYINT, IN p_inactive_temporary_reasons TEXT, IN p_certifications TEXT,
-   IN p_comments TEXT, IN p_emergency_info TEXT, IN p_address VARCHAR(255), IN p_city VARCHAR(100), IN p_state VARCHAR(100),
-   IN p_country VARCHAR(100), IN p_zip VARCHAR(20), IN p_phone1 VARCHAR(50), IN p_phone2 VARCHAR(50),
-   IN p_license_reference VARCHAR(255), IN p_license_comments TEXT, IN p_license_start_date DATETIME,
-   IN p_license_end_date DATETIME, IN p_license_remainder_days INT,
-   IN p_health_reference VARCHAR(255), IN p_health_comments TEXT, IN p_health_start_date DATETIME,
-   IN p_health_end_date DATETIME, IN p_health_remainder_days INT, IN p_driver_key_changed TINYINT, IN p_driver_key_id INT,
-   IN p_last_update VARBINARY(16))
-BEGIN
-   IF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND deleted = 0) THEN
-      SELECT -2;
-   ELSEIF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND last_update <=> p_last_update) THEN
-      SELECT -1;
-   ELSE
-      IF p_driver_key_changed THEN
-         UPDATE users SET driver_key_id = NULL WHERE driver_key_id = p_driver_key_id AND user_id <> p_user_id;
-      END IF;
-      UPDATE users
-         SET user_type = p_user_type, user_account_type = p_account_type, email = NULLIF(p_email, ''),
-             password = NULLIF(p_password, ''), location_id = p_location_id, department_id = p_department_id, title = p_title,
-             first_name = p_first_name, last_name = p_last_name, full_name = TRIM(CONCAT_WS(' ', p_first_name, p_last_name)),
-             position = p_position, birthdate = p_birthdate, hiredate = p_hiredate,
-             inactive_temporary = IFNULL(p_inactive_temporary, 0), inactive_temporary_reasons = p_inactive_temporary_reasons,
-             certifications = p_certifications, comments = p_comments, emergency_info = p_emergency_info, address = p_address,
-             city = p_city, state = p_state, country = p_country, zip = p_zip, phone1 = p_phone1, phone2 = p_phone2,
-             license_reference = p_license_reference, license_comments = p_license_comments,
-             license_start_date = p_license_start_date, license_end_date = p_license_end_date,
-             license_remainder_days = IFNULL(p_license_remainder_days, 0), health_reference = p_health_reference,
-             health_comments = p_health_comments, health_start_date = p_health_start_date, health_end_date = p_health_end_date,
-             health_remainder_days = IFNULL(p_health_remainder_days, 0),
-             driver_key_id = IF(p_driver_key_changed, p_driver_key_id, driver_key_id),
-             history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0,
-             last_update = UNHEX(REPLACE(UUID(), '-', ''))
-         WHERE user_id = p_user_id;
-      SELECT 1;
-   END IF;
-END
-GO
-
--- CC_User_Delete(setUserId, userId): the person is marked deleted, loses the key and the vehicles.
-CREATE PROCEDURE CC_User_Delete(IN p_set_user_id INT, IN p_user_id INT)
-BEGIN
-   UPDATE users SET deleted = 1, driver_key_id = NULL, history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0,
-          last_update = UNHEX(REPLACE(UUID(), '-', ''))
-      WHERE user_id = p_user_id;
-   DELETE FROM vehicles_drivers WHERE driver_id = p_user_id;
-END
-GO
-
--- CC_User_Unique(userId or NULL, email): whether no other person has the e-mail, with the central
--- server's connection settings and the person's uid there.
-CREATE PROCEDURE CC_User_Unique(IN p_user_id INT, IN p_email VARCHAR(100))
-BEGIN
-   SELECT NOT EXISTS (SELECT 1 FROM users WHERE deleted = 0 AND email = p_email AND NOT (user_id <=> p_user_id)) AS is_unique_email,
-          CC_Setting_Value('MySqlHost', 0) AS my_sql_host, CC_Setting_Value('MySqlPort', 0) AS my_sql_port,
-          CC_Setting_Value('MySqlUser', 0) AS my_sql_user, CC_Setting_Value('MySqlPassword', 0) AS my_sql_password,
-          CC_Setting_Value('MySqlDatabase', 0) AS my_sql_database,
-          (SELECT user_guid FROM users WHERE user_id = p_user_id) AS user_guid;
-END
-GO
-
--- CC_User_Permissions_View(userId): the account, its permissions per section and location, per section
--- and department (department 0: the people of no department), then the locations and departments.
-CREATE PROCEDURE CC_User_Permissions_View(IN p_user_id INT)
-BEGIN
-   SELECT u.user_id, u.full_name, u.user_account_type AS user_accout_type, u.last_update FROM users u WHERE u.user_id = p_user_id AND u.deleted = 0;
-   SELECT section_key, location_id, permission_type FROM users_permissions_locations WHERE user_id = p_user_id;
-   SELECT section_key, department_id, visible FROM users_permissions_departments WHERE user_id = p_user_id;
-   SELECT location_id, location_name FROM locations ORDER BY location_name;
-   SELECT ID AS department_id, name AS department_name FROM sync_departments ORDER BY name;
-END
-GO
-
--- CC_User_Permissions_Insert(setUserId, userId, userType, lastUpdate, xml): the permissions are replaced
--- by those of <ROOT><locations section_key location_id permission_type/>...<departments section_key
--- department_id visible/></ROOT>; 1, or -1 / -2 as CC_User_Update.
-CREATE PROCEDURE CC_User_Permissions_Insert(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_last_update VARBINARY(16), IN p_xml LONGTEXT)
-BEGIN
-   DECLARE i INT DEFAULT 1;
-   DECLARE n INT DEFAULT 0;
-   DECLARE v_row VARCHAR(100);
-   IF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND deleted = 0) THEN
-      SELECT -2;
-   ELSEIF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND last_update <=> p_last_update) THEN
-      SELECT -1;
-   ELSE
-      DELETE FROM users_permissions_locations WHERE user_id = p_user_id;
-      DELETE FROM users_permissions_departments WHERE user_id = p_user_id;
-      SET n = IFNULL(ExtractValue(p_xml, 'count(/ROOT/locations)'), 0);
-      WHILE i <= n DO
-         SET v_row = CONCAT('/ROOT/locations[', i, ']');
-         INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type)
-            VALUES (p_user_id, ExtractValue(p_xml, CONCAT(v_row, '/@section_key')), ExtractValue(p_xml, CONCAT(v_row, '/@location_id')),
-                    ExtractValue(p_xml, CONCAT(v_row, '/@permission_type')))
-            ON DUPLICATE KEY UPDATE permission_type = VALUES(permission_type);
-         SET i = i + 1;
-      END WHILE;
-      SET i = 1;
-      SET n = IFNULL(ExtractValue(p_xml, 'count(/ROOT/departments)'), 0);
-      WHILE i <= n DO
-         SET v_row = CONCAT('/ROOT/departments[', i, ']');
-         INSERT INTO users_permissions_departments (user_id, section_key, department_id, visible)
-            VALUES (p_user_id, ExtractValue(p_xml, CONCAT(v_row, '/@section_key')), ExtractValue(p_xml, CONCAT(v_row, '/@department_id')),
-                    ExtractValue(p_xml, CONCAT(v_row, '/@visible')))
-            ON DUPLICATE KEY UPDATE visible = VALUES(visible);
-         SET i = i + 1;
-      END WHILE;
-      UPDATE users SET history_log = CC_History_Log(p_set_user_id), history_date = NOW(), last_update = UNHEX(REPLACE(UUID(), '-', ''))
-         WHERE user_id = p_user_id;
-      SELECT 1;
-   END IF;
-END
-GO
-
--- CC_Key_Validate_Insert(serialNumber, locationId): the driver's key of the serial, added when new (the
--- sync service sends it), and the driver who has it.
-CREATE PROCEDURE CC_Key_Validate_Insert(IN p_serial_number VARCHAR(200), IN p_location_id INT)
-BEGIN
-   INSERT INTO sync_keys (uid, serial_number, sent)
-      SELECT REPLACE(UUID(), '-', ''), p_serial_number, 0 FROM DUAL
-      WHERE NOT EXISTS (SELECT 1 FROM sync_keys WHERE serial_number = p_serial_number);
-   SELECT k.ID AS key_id, u.user_id AS driver_id, u.full_name AS driver_name
-      FROM sync_keys k
-      LEFT JOIN users u ON u.driver_key_id = k.ID AND u.deleted = 0
-      WHERE k.serial_number = p_serial_number
-      LIMIT 1;
-END
-GO
-
--- ---- login history ----
-
--- CC_User_Login_View(setUserId, userId or NULL, locationId or NULL, start, end, source or NULL): the
--- sessions started in [start, end] in the locations the user may see; an open one lasts until now.
-CREATE PROCEDURE CC_User_Login_View(IN p_set_user_id INT, IN p_user_id INT, IN p_location_id INT, IN p_start DATETIME, IN p_end DATETIME, IN p_source_type INT)
-BEGIN
-   SELECT h.login_id, h.user_id, u.full_name, u.email, h.location_id, l.location_name, h.source_type,
-          h.login_date, h.logout_date, TIMESTAMPDIFF(SECOND, h.login_date, IFNULL(h.logout_date, NOW())) AS total_seconds,
-          CAST('' AS CHAR(50)) AS total_time
-      FROM login_history h
-      LEFT JOIN users u ON u.user_id = h.user_id
-      LEFT JOIN locations l ON l.location_id = h.location_id
-      WHERE (p_user_id IS NULL OR h.user_id = p_user_id)
-        AND (p_location_id IS NULL OR h.location_id = p_location_id)
-        AND (p_source_type IS NULL OR h.source_type = p_source_type)
-        AND h.login_date BETWEEN p_start AND p_end
-        AND (h.location_id IS NULL OR CC_User_Sees_Location(p_set_user_id, h.location_id))
-      ORDER BY h.login_date DESC;
-END
-GO
-
--- ---- e-mail account ----
-
-CREATE PROCEDURE CC_User_Email_Config_View(IN p_user_id INT)
-BEGIN
-   SELECT user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password
-      FROM users_email_config WHERE user_id = p_user_id;
-END
-GO
-
-CREATE PROCEDURE CC_User_Email_Config_Insert(IN p_user_id INT, IN p_send_email_type INT, IN p_contact_name VARCHAR(200), IN p_email VARCHAR(200),
-   IN p_smtp_server VARCHAR(200), IN p_smtp_port INT, IN p_enable_ssl TINYINT, IN p_email_user_name VARCHAR(200), IN p_email_password VARCHAR(200))
-BEGIN
-   INSERT INTO users_email_config (user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password)
-      VALUES (p_user_id, p_send_email_type, p_contact_name, p_email, p_smtp_server, p_smtp_port, p_enable_ssl, p_email_user_name, p_email_password)
-      ON DUPLICATE KEY UPDATE send_email_type = p_send_email_type, contact_name = p_contact_name, email = p_email,
-         smtp_server = p_smtp_server, smtp_port = p_smtp_port, enable_ssl = p_enable_ssl, email_user_name = p_email_user_name,
-         email_password = p_email_password;
-END
-GO
-
--- ---- vehicles' mass edit ----
-
--- CC_Vehicles_Mass_Update(setUserId, then each field's value and whether it was changed (engine capacity
--- and measure share one flag; the G-force thresholds one flag of their own), xml): the changed fields
--- are written on every vehicle of <ROOT><vehicles vehicle_id GforceWindowX GforceWindowY GforceThresholdX
--- GforceThresholdY/></ROOT> (-1: no value).
-CREATE PROCEDURE CC_Vehicles_Mass_Update(IN p_set_user_id INT,
-   IN p_location_id INT,
-   IN p_location_id_changed TINYINT,
-   IN p_department_id INT,
-   IN p_department_id_changed TINYINT,
-   IN p_weight_id INT,
-   IN p_weight_id_changed TINYINT,
-   IN p_gforce_value DECIMAL(18,4),
-   IN p_gforce_value_changed TINYINT,
-   IN p_gforce_threshold_changed TINYINT,
-   IN p_power_up TINYINT,
-   IN p_power_up_changed TINYINT,
-   IN p_driving_side INT,
-   IN p_driving_side_changed TINYINT,
-   IN p_cilinders INT,
-   IN p_cilinders_changed TINYINT,
-   IN p_engine_capacity DECIMAL(18,4),
-   IN p_engine_measure_type_id INT,
-   IN p_engine_capacity_changed TINYINT,
-   IN p_vehicle_make VARCHAR(255),
-   IN p_vehicle_make_changed TINYINT,
-   IN p_vehicle_model VARCHAR(255),
-   IN p_vehicle_model_changed TINYINT,
-   IN p_vehicle_year INT,
-   IN p_vehicle_year_changed TINYINT,
-   IN p_vehicle_color VARCHAR(255),
-   IN p_vehicle_color_changed TINYINT,
-   IN p_plate_tag VARCHAR(255),
-   IN p_plate_tag_changed TINYINT,
-   IN p_plate_tag_renewal DATETIME,
-   IN p_plate_tag_renewal_changed TINYINT,
-   IN p_vehicle_type_id INT,
-   IN p_vehicle_type_id_changed TINYINT,
-   IN p_odometer_type_id INT,
-   IN p_odometer_type_id_changed TINYINT,
-   IN p_fuel_type_id INT,
-   IN p_fuel_type_id_changed TINYINT,
-   IN p_insurer_first_id INT,
-   IN p_insurer_first_id_changed TINYINT,
-   IN p_insurer_second_id INT,
-   IN p_insurer_second_id_changed TINYINT,
-   IN p_insurer_first_agent_id INT,
-   IN p_insurer_first_agent_id_changed TINYINT,
-   IN p_insurer_second_agent_id INT,
-   IN p_insurer_second_agent_id_changed TINYINT,
-   IN p_license_reference VARCHAR(255),
-   IN p_license_reference_changed TINYINT,
-   IN p_license_start_date DATETIME,
-   IN p_license_start_date_changed TINYINT,
-   IN p_license_end_date DATETIME,
-   IN p_license_end_date_changed TINYINT,
-   IN p_license_remainder_days INT,
-   IN p_license_remainder_days_changed TINYINT,
-   IN p_inspection_reference VARCHAR(255),
-   IN p_inspection_reference_changed TINYINT,
-   IN p_inspection_start_date DATETIME,
-   IN p_inspection_start_date_changed TINYINT,
-   IN p_inspection_end_date DATETIME,
-   IN p_inspection_end_date_changed TINYINT,
-   IN p_inspection_remainder_days INT,
-   IN p_inspection_remainder_days_changed TINYINT,
-   IN p_first_insurance_reference VARCHAR(255),
-   IN p_first_insurance_reference_changed TINYINT,
-   IN p_first_insurance_start_date DATETIME,
-   IN p_first_insurance_start_date_changed TINYINT,
-   IN p_first_insurance_end_date DATETIME,
-   IN p_first_insurance_end_date_changed TINYINT,
-   IN p_first_insurance_remainder_days INT,
-   IN p_first_insurance_remainder_days_changed TINYINT,
-   IN p_second_insurance_reference VARCHAR(255),
-   IN p_second_insurance_reference_changed TINYINT,
-   IN p_second_insurance_start_date DATETIME,
-   IN p_second_insurance_start_date_changed TINYINT,
-   IN p_second_insurance_end_date DATETIME,
-   IN p_second_insurance_end_date_changed TINYINT,
-   IN p_second_insurance_remainder_days INT,
-   IN p_second_insurance_remainder_days_changed TINYINT,
-   IN p_overdue_days INT,
-   IN p_overdue_days_changed TINYINT,
-   IN p_show_alert_overdue_days TINYINT,
-   IN p_show_alert_overdue_days_changed TINYINT,
-   IN p_unused TINYINT,
-   IN p_unused_changed TINYINT,
-   IN p_xml LONGTEXT)
-BEGIN
-   DECLARE i INT DEFAULT 1;
-   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/vehicles)'), 0);
-   DECLARE v_row VARCHAR(100);
-   WHILE i <= n DO
-      SET v_row = CONCAT('/ROOT/vehicles[', i, ']');
-      UPDATE vehicles
-         SET location_id = IF(p_location_id_changed, p_location_id, location_id),
-             department_id = IF(p_department_id_changed, p_department_id, department_id),
-             weight_id = IF(p_weight_id_changed, p_weight_id, weight_id),
-             gforce_value = IF(p_gforce_value_changed, p_gforce_value, gforce_value),
-             power_up = IF(p_power_up_changed, p_power_up, power_up),
-             driving_side = IF(p_driving_side_changed, p_driving_side, driving_side),
-             cilinders = IF(p_cilinders_changed, p_cilinders, cilinders),
-             engine_capacity = IF(p_engine_capacity_changed, p_engine_capacity, engine_capacity),
-             engine_measure_type_id = IF(p_engine_capacity_changed, p_engine_measure_type_id, engine_measure_type_id),
-             vehicle_make = IF(p_vehicle_make_changed, p_vehicle_make, vehicle_make),
-             vehicle_model = IF(p_vehicle_model_changed, p_vehicle_model, vehicle_model),
-             vehicle_year = IF(p_vehicle_year_changed, p_vehicle_year, vehicle_year),
-             vehicle_color = IF(p_vehicle_color_changed, p_vehicle_color, vehicle_color),
-             plate_tag = IF(p_plate_tag_changed, p_plate_tag, plate_tag),
-             plate_tag_renewal = IF(p_plate_tag_renewal_changed, p_plate_tag_renewal, plate_tag_renewal),
-             vehicle_type_id = IF(p_vehicle_type_id_changed, p_vehicle_type_id, vehicle_type_id),
-             odometer_type_id = IF(p_odometer_type_id_changed, p_odometer_type_id, odometer_type_id),
-             fuel_type_id = IF(p_fuel_type_id_changed, p_fuel_type_id, fuel_type_id),
-             insurer_first_id = IF(p_insurer_first_id_changed, p_insurer_first_id, insurer_first_id),
-             insurer_second_id = IF(p_insurer_second_id_changed, p_insurer_second_id, insurer_second_id),
-             insurer_first_agent_id = IF(p_insurer_first_agent_id_changed, p_insurer_first_agent_id, insurer_first_agent_id),
-             insurer_second_agent_id = IF(p_insurer_second_agent_id_changed, p_insurer_second_agent_id, insurer_second_agent_id),
-             license_reference = IF(p_license_reference_changed, p_license_reference, license_reference),
-             license_start_date = IF(p_license_start_date_changed, p_license_start_date, license_start_date),
-             license_end_date = IF(p_license_end_date_changed, p_license_end_date, license_end_date),
-             license_remainder_days = IF(p_license_remainder_days_changed, p_license_remainder_days, license_remainder_days),
-             inspection_reference = IF(p_inspection_reference_changed, p_inspection_reference, inspection_reference),
-             inspection_start_date = IF(p_inspection_start_date_changed, p_inspection_start_date, inspection_start_date),
-             inspection_end_date = IF(p_inspection_end_date_changed, p_inspection_end_date, inspection_end_date),
-             inspection_remainder_days = IF(p_inspection_remainder_days_changed, p_inspection_remainder_days, inspection_remainder_days),
-             first_insurance_reference = IF(p_first_insurance_reference_changed, p_first_insurance_reference, first_insurance_reference),
-             first_insurance_start_date = IF(p_first_insurance_start_date_changed, p_first_insurance_start_date, first_insurance_start_date),
-             first_insurance_end_date = IF(p_first_insurance_end_date_changed, p_first_insurance_end_date, first_insurance_end_date),
-             first_insurance_remainder_days = IF(p_first_insurance_remainder_days_changed, p_first_insurance_remainder_days, first_insurance_remainder_days),
-             second_insurance_reference = IF(p_second_insurance_reference_changed, p_second_insurance_reference, second_insurance_reference),
-             second_insurance_start_date = IF(p_second_insurance_start_date_changed, p_second_insurance_start_date, second_insurance_start_date),
-             second_insurance_end_date = IF(p_second_insurance_end_date_changed, p_second_insurance_end_date, second_insurance_end_date),
-             second_insurance_remainder_days = IF(p_second_insurance_remainder_days_changed, p_second_insurance_remainder_days, second_insurance_remainder_days),
-             overdue_days = IF(p_overdue_days_changed, p_overdue_days, overdue_days),
-             show_alert_overdue_days = IF(p_show_alert_overdue_days_changed, p_show_alert_overdue_days, show_alert_overdue_days),
-             unused = IF(p_unused_changed, p_unused, unused),
-             gforce_window_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowX')), '-1'), gforce_window_x),
-             gforce_window_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowY')), '-1'), gforce_window_y),
-             gforce_threshold_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdX')), '-1.000'), gforce_threshold_x),
-             gforce_threshold_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdY')), '-1.000'), gforce_threshold_y),
-             sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
-         WHERE vehicle_id = ExtractValue(p_xml, CONCAT(v_row, '/@vehicle_id'));
-      SET i = i + 1;
-   END WHILE;
-END
-GO
-
--- ---- DrivePad drivers and their faces ----
-
--- CC_User_Insert_DrivePad(setUserId, userType, locationId, departmentId, title, firstName, lastName,
--- birthdate, licenseStartDate): the new driver's id.
-CREATE PROCEDURE CC_User_Insert_DrivePad(IN p_set_user_id INT, IN p_user_type INT, IN p_location_id INT, IN p_department_id INT,
-   IN p_title VARCHAR(50), IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_birthdate DATETIME, IN p_license_start_date DATETIME)
-BEGIN
-   INSERT INTO users (user_type, user_account_type, location_id, department_id, title, first_name, last_name, full_name,
-          birthdate, license_start_date, history_log, history_date)
-      VALUES (p_user_type, 7, p_location_id, p_department_id, p_title, p_first_name, p_last_name,
-          TRIM(CONCAT_WS(' ', p_first_name, p_last_name)), p_birthdate, p_license_start_date, CC_History_Log(p_set_user_id), NOW());
 -- ----------------------------------------------------------------------------------------------------
 -- ==== procs2: GPS, events views, transfers, imports, settings and the other missing procedures ====
 -- (only helper 'procs2' edits between this line and its end marker)
@@ -5224,75 +4351,6 @@ BEGIN
 END
 GO
 
-CREATE PROCEDURE CC_User_Update_DrivePad(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_location_id INT, IN p_department_id INT,
-   IN p_title VARCHAR(50), IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_birthdate DATETIME, IN p_license_start_date DATETIME)
-BEGIN
-   UPDATE users
-      SET user_type = p_user_type, location_id = p_location_id, department_id = p_department_id, title = p_title,
-          first_name = p_first_name, last_name = p_last_name, full_name = TRIM(CONCAT_WS(' ', p_first_name, p_last_name)),
-          birthdate = p_birthdate, license_start_date = p_license_start_date,
-          history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
-      WHERE user_id = p_user_id;
-END
-GO
-
--- A person's faces are those sync_users_faces holds for the person's uid; the template and the image
--- are files of the person's folder.
-ALTER TABLE sync_users_faces
-   ADD COLUMN IF NOT EXISTS category_id INT NULL,
-   ADD COLUMN IF NOT EXISTS template_file_name VARCHAR(255) NULL,
-   ADD COLUMN IF NOT EXISTS quality INT NULL
-GO
-
--- CC_Users_Faces_View(userId or NULL): the faces of the person, or of everyone.
-CREATE PROCEDURE CC_Users_Faces_View(IN p_user_id INT)
-BEGIN
-   SELECT f.ID AS face_id, f.uid AS face_guid, u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid,
-          f.category_id, f.thumbnail AS image_file_name, f.template_file_name, f.total_faces, f.min_quality, f.max_quality,
-          f.quality, f.history_log, f.history_date, 0 AS selected
-      FROM sync_users_faces f
-      JOIN users u ON REPLACE(u.user_guid, '-', '') = REPLACE(f.driver_uid, '-', '')
-      WHERE (p_user_id IS NULL OR u.user_id = p_user_id) AND u.deleted = 0
-      ORDER BY u.user_id, f.history_date DESC;
-END
-GO
-
--- CC_User_Faces_Insert(setUserId, categoryId, userId, templateFile, imageFile, totalFaces, minQuality,
--- maxQuality, quality, faceGuid): a face learnt for the person (sent to the central server).
-CREATE PROCEDURE CC_User_Faces_Insert(IN p_set_user_id INT, IN p_category_id INT, IN p_user_id INT, IN p_template_file_name VARCHAR(255),
-   IN p_image_file_name VARCHAR(255), IN p_total_faces INT, IN p_min_quality INT, IN p_max_quality INT, IN p_quality INT, IN p_face_guid VARCHAR(64))
-BEGIN
-   INSERT INTO sync_users_faces (uid, driver_uid, category_id, thumbnail, template_file_name, total_faces, min_quality, max_quality,
-          quality, history_log, history_date, sent)
-      SELECT p_face_guid, REPLACE(u.user_guid, '-', ''), p_category_id, p_image_file_name, p_template_file_name,
-             p_total_faces, p_min_quality, p_max_quality, p_quality, CC_History_Log(p_set_user_id), NOW(), 0
-         FROM users u WHERE u.user_id = p_user_id;
-END
-GO
-
-CREATE PROCEDURE CC_User_Faces_Delete(IN p_set_user_id INT, IN p_face_id INT)
-BEGIN
-   DELETE FROM sync_users_faces WHERE ID = p_face_id;
-END
-GO
-
--- The categories a face is learnt under, as the central server names
--- them (its node users_faces_categories).
-CREATE TABLE IF NOT EXISTS users_faces_categories (
-   category_id INT AUTO_INCREMENT PRIMARY KEY,
-   category_name VARCHAR(100) NOT NULL,
-   uid VARCHAR(64) NULL UNIQUE,
-   sent TINYINT NOT NULL DEFAULT 1
-)
-GO
-
-CREATE PROCEDURE CC_User_Faces_Categories_Lookup()
-BEGIN
-   SELECT category_id, category_name FROM users_faces_categories ORDER BY category_id;
-END
-GO
-
--- ==== end procs1 ====
 -- CC_Event__D4_Delete(userId, eventId)
 CREATE PROCEDURE CC_Event__D4_Delete(IN p_user_id INT, IN p_event_id INT)
 BEGIN
@@ -6500,4 +5558,954 @@ END
 GO
 
 -- ==== end procs2 ====
+-- ----------------------------------------------------------------------------------------------------
+
+
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== procs1: fleet ====
+-- (only helper 'procs1' edits between this line and its end marker)
+
+-- procs1: the fleet's procedures the desktop calls (lookups, devices, vehicles, users, drivers' keys,
+-- permissions, alerts, login history, e-mail account). The reference lists are the tables the sync
+-- service keeps (sync_departments, sync_vehicles_types, sync_keys ...), their ID being the id the
+-- fleet's rows store. history_log / history_date tell who changed a row last and when; last_update
+-- is the row version an editor sends back (a save over a changed row returns -1, over a deleted one -2).
+
+ALTER TABLE devices
+   ADD COLUMN IF NOT EXISTS description VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS gsm_enabled TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS history_log VARCHAR(200) NULL,
+   ADD COLUMN IF NOT EXISTS history_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
+GO
+
+ALTER TABLE devices_d4
+   ADD COLUMN IF NOT EXISTS description VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS history_log VARCHAR(200) NULL,
+   ADD COLUMN IF NOT EXISTS history_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
+GO
+
+-- The settings of the newer event kinds and the wire each event input is on.
+ALTER TABLE devices_config
+   ADD COLUMN IF NOT EXISTS sdw_event_length INT NULL, ADD COLUMN IF NOT EXISTS sdw_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS sdw_event_uploaded TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS face_rec_event_length INT NULL, ADD COLUMN IF NOT EXISTS face_rec_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS face_rec_event_uploaded TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS distractions_event_length INT NULL, ADD COLUMN IF NOT EXISTS distractions_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS distractions_event_uploaded TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS covered_camera_event_length INT NULL, ADD COLUMN IF NOT EXISTS covered_camera_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS covered_camera_event_uploaded TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS seatbelt_event_length INT NULL, ADD COLUMN IF NOT EXISTS seatbelt_led_on TINYINT NULL, ADD COLUMN IF NOT EXISTS seatbelt_event_uploaded TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS trigger_face_rec_event TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS trigger_covered_camera_event TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS door_wire_type_id INT NULL,
+   ADD COLUMN IF NOT EXISTS panic_wire_type_id INT NULL,
+   ADD COLUMN IF NOT EXISTS alarm_wire_type_id INT NULL
+GO
+
+ALTER TABLE wire_types
+   ADD COLUMN IF NOT EXISTS allow_wifi_transfer TINYINT NOT NULL DEFAULT 1
+GO
+
+ALTER TABLE users
+   ADD COLUMN IF NOT EXISTS title VARCHAR(50) NULL,
+   ADD COLUMN IF NOT EXISTS position VARCHAR(200) NULL,
+   ADD COLUMN IF NOT EXISTS birthdate DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS hiredate DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS inactive_temporary TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS inactive_temporary_reasons TEXT NULL,
+   ADD COLUMN IF NOT EXISTS certifications TEXT NULL,
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS emergency_info TEXT NULL,
+   ADD COLUMN IF NOT EXISTS address VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS city VARCHAR(100) NULL,
+   ADD COLUMN IF NOT EXISTS state VARCHAR(100) NULL,
+   ADD COLUMN IF NOT EXISTS country VARCHAR(100) NULL,
+   ADD COLUMN IF NOT EXISTS zip VARCHAR(20) NULL,
+   ADD COLUMN IF NOT EXISTS phone1 VARCHAR(50) NULL,
+   ADD COLUMN IF NOT EXISTS phone2 VARCHAR(50) NULL,
+   ADD COLUMN IF NOT EXISTS license_reference VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS license_comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS license_start_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS health_reference VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS health_comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS health_start_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS image_id INT NULL,
+   ADD COLUMN IF NOT EXISTS history_log VARCHAR(200) NULL,
+   ADD COLUMN IF NOT EXISTS history_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS last_update VARBINARY(16) NOT NULL DEFAULT (UNHEX(REPLACE(UUID(), '-', '')))
+GO
+
+-- The e-mail account a user sends the notifications from (send_email_type: SendEmailType).
+CREATE TABLE IF NOT EXISTS users_email_config (
+   user_id INT PRIMARY KEY,
+   send_email_type INT NOT NULL DEFAULT 0,
+   contact_name VARCHAR(200) NULL,
+   email VARCHAR(200) NULL,
+   smtp_server VARCHAR(200) NULL,
+   smtp_port INT NOT NULL DEFAULT 25,
+   enable_ssl TINYINT NOT NULL DEFAULT 0,
+   email_user_name VARCHAR(200) NULL,
+   email_password VARCHAR(200) NULL
+)
+GO
+
+-- Whether the user may open the section (SoftwareModules name) in the location: some permission there
+-- other than NoAccess (4). Rows of no location are seen by everyone.
+CREATE FUNCTION CC_User_Module_Location(p_user_id INT, p_module VARCHAR(50), p_location_id INT) RETURNS TINYINT
+READS SQL DATA
+BEGIN
+   RETURN p_location_id IS NULL OR EXISTS (SELECT 1 FROM users_permissions_locations
+      WHERE user_id = p_user_id AND section_key = p_module AND location_id = p_location_id AND permission_type <> 4);
+END
+GO
+
+-- "Modified by <name>": the history line a change by the user leaves on the row.
+CREATE FUNCTION CC_History_Log(p_user_id INT) RETURNS VARCHAR(200)
+READS SQL DATA
+BEGIN
+   RETURN CONCAT('Modified by ', IFNULL((SELECT full_name FROM users WHERE user_id = p_user_id), 'unknown user'));
+END
+GO
+
+-- ---- lookups (CommonEditors): (userId, skipDeleted, module) -> id, name, deleted, active ----
+
+CREATE PROCEDURE CC_Device_X1_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_status, c.gforce_value, d.firmware_version,
+          0 AS deleted, d.device_status <> 2 AS active
+      FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      WHERE CC_User_Module_Location(p_user_id, p_module, d.location_id)
+        AND (p_skip_deleted = 0 OR d.device_status <> 2)
+      ORDER BY d.serial_number;
+END
+GO
+
+CREATE PROCEDURE CC_Device_D4_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_status, 0 AS deleted, d.device_status <> 2 AS active
+      FROM devices_d4 d
+      WHERE CC_User_Module_Location(p_user_id, p_module, d.location_id)
+        AND (p_skip_deleted = 0 OR d.device_status <> 2)
+      ORDER BY d.serial_number;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT v.vehicle_id, v.vehicle_name, v.deleted, v.deleted = 0 AND IFNULL(v.unused, 0) = 0 AS active
+      FROM vehicles v
+      WHERE CC_User_Module_Location(p_user_id, p_module, v.location_id)
+        AND (p_skip_deleted = 0 OR v.deleted = 0)
+      ORDER BY v.vehicle_name;
+END
+GO
+
+CREATE PROCEDURE CC_User_Driver_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT u.user_id AS driver_id, u.full_name AS driver_name, u.deleted, u.deleted = 0 AND u.inactive_temporary = 0 AS active
+      FROM users u
+      WHERE u.user_type IN (1, 2) AND CC_User_Module_Location(p_user_id, p_module, u.location_id)
+        AND (p_skip_deleted = 0 OR u.deleted = 0)
+      ORDER BY u.full_name;
+END
+GO
+
+CREATE PROCEDURE CC_User_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT u.user_id, u.full_name, u.deleted, u.deleted = 0 AND u.inactive_temporary = 0 AS active
+      FROM users u
+      WHERE CC_User_Module_Location(p_user_id, p_module, u.location_id)
+        AND (p_skip_deleted = 0 OR u.deleted = 0)
+      ORDER BY u.full_name;
+END
+GO
+
+CREATE PROCEDURE CC_Keys_Lookup(IN p_skip_deleted TINYINT)
+BEGIN
+   SELECT k.ID AS key_id, k.serial_number, 0 AS deleted, 1 AS active FROM sync_keys k ORDER BY k.serial_number;
+END
+GO
+
+-- is_current: the station's own location.
+CREATE PROCEDURE CC_Location_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT l.location_id, l.location_name, l.location_id <=> Sync_Location_Id() AS is_current, 1 AS active, 0 AS deleted
+      FROM locations l
+      WHERE CC_User_Module_Location(p_user_id, p_module, l.location_id)
+      ORDER BY l.location_name;
+END
+GO
+
+-- A department the user has hidden in the section is left out.
+CREATE PROCEDURE CC_Department_Lookup(IN p_user_id INT, IN p_skip_deleted TINYINT, IN p_module VARCHAR(50))
+BEGIN
+   SELECT d.ID AS department_id, d.name AS department_name, 1 AS active, 0 AS deleted
+      FROM sync_departments d
+      WHERE NOT EXISTS (SELECT 1 FROM users_permissions_departments p
+                        WHERE p.user_id = p_user_id AND p.section_key = p_module AND p.department_id = d.ID AND p.visible = 0)
+      ORDER BY d.name;
+END
+GO
+
+CREATE PROCEDURE CC_Device_X1_Wire_Types_Lookup(IN p_skip_inactive TINYINT)
+BEGIN
+   SELECT w.wire_type_id, w.wire_name AS wire_type_name, w.allow_wifi_transfer
+      FROM wire_types w
+      WHERE p_skip_inactive = 0 OR w.active = 1
+      ORDER BY w.wire_name;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Types_Lookup(IN p_skip_deleted TINYINT)
+BEGIN
+   SELECT t.ID AS type_id, t.name AS type_name, 1 AS active, 0 AS deleted FROM sync_vehicles_types t ORDER BY t.name;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Odometers_Lookup()
+BEGIN
+   SELECT t.ID AS type_id, t.name AS type_name FROM sync_vehicles_odometer_types t ORDER BY t.name;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Fuel_Lookup()
+BEGIN
+   SELECT t.ID AS type_id, t.name AS type_name FROM sync_vehicles_fuel_types t ORDER BY t.name;
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_Engine_Measure_Lookup()
+BEGIN
+   SELECT t.ID AS type_id, t.name AS measure_type, t.name AS description FROM sync_vehicles_engine_types t ORDER BY t.name;
+END
+GO
+
+-- The weights keep only their names: their G-force values are left to the vehicle.
+CREATE PROCEDURE CC_Vehicle_Weight_Gforce_Lookup()
+BEGIN
+   SELECT w.ID AS weight_id, w.name AS weight_description, CAST(NULL AS DECIMAL(18,4)) AS gforce_value,
+          CAST(NULL AS SIGNED) AS gforce_window_x, CAST(NULL AS SIGNED) AS gforce_window_y,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y
+      FROM sync_weight_gforce w ORDER BY w.name;
+END
+GO
+
+-- ---- devices ----
+
+-- CC_Device_X1_View(deviceId): the device, its settings (devices_config), the wires its inputs are on,
+-- its location and vehicle, and the days since it last connected.
+CREATE PROCEDURE CC_Device_X1_View(IN p_device_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_status, d.ip_address AS ip, d.description, d.firmware_version,
+          d.kernel_version, d.aosp_version, d.device_type, d.gsm_enabled, d.imei, d.imsi, d.msisdn, d.mac_address,
+          d.location_id, l.location_name, d.vehicle_id, v.vehicle_name,
+          c.door_event_length AS door_length_event, c.shock_event_length AS shock_length_event,
+          c.power_off_event_length AS power_off_length_event, c.panic_event_length AS panic_length_event,
+          c.wire_panic_event_length AS wire_panic_length_event, c.alarm_event_length AS alarm_length_event,
+          c.periodic_event_length AS periodic_length_event, c.speed_event_length AS speed_length_event,
+          c.telematics_event_length AS telematics_length_event, c.sdw_event_length AS sdw_length_event,
+          c.face_rec_event_length AS face_rec_length_event, c.distractions_event_length AS distractions_length_event,
+          c.covered_camera_event_length AS covered_camera_length_event, c.seatbelt_event_length AS seatbelt_length_event,
+          c.door_led_on, c.shock_led_on, c.power_off_led_on, c.panic_led_on, c.wire_panic_led_on, c.alarm_led_on,
+          c.periodic_led_on, c.speed_led_on, c.telematics_led_on, c.sdw_led_on, c.face_rec_led_on,
+          c.distractions_led_on, c.covered_camera_led_on, c.seatbelt_led_on,
+          c.door_event_uploaded AS door_length_led_uploaded, c.shock_event_uploaded AS shock_length_led_uploaded,
+          c.power_off_event_uploaded AS power_off_length_led_uploaded, c.panic_event_uploaded AS panic_length_led_uploaded,
+          c.wire_panic_event_uploaded AS wire_panic_length_led_uploaded, c.alarm_event_uploaded AS alarm_length_led_uploaded,
+          c.periodic_event_uploaded AS periodic_length_led_uploaded, c.speed_event_uploaded AS speed_length_led_uploaded,
+          c.telematics_event_uploaded AS telematics_length_led_uploaded, c.sdw_event_uploaded AS sdw_length_led_uploaded,
+          c.face_rec_event_uploaded AS face_rec_length_led_uploaded, c.distractions_event_uploaded AS distractions_length_led_uploaded,
+          c.covered_camera_event_uploaded AS covered_camera_length_led_uploaded, c.seatbelt_event_uploaded AS seatbelt_length_led_uploaded,
+          c.trigger_face_rec_event, c.trigger_covered_camera_event,
+          c.periodic_trigger_enabled AS periodic_enabled, c.peridic_random AS periodic_random, c.periodic_minutes, c.periodic_uploaded,
+          c.gforce_value, c.gforce_value_sleep_mode AS gforce_value_sleep, c.frontal_axis_enabled, c.lateral_axis_enabled,
+          c.vertical_axis_enabled, c.gforce_uploaded AS gforce_value_uploaded,
+          CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y, c.gforce_uploaded AS gforce_threshold_uploaded,
+          c.speed_trigger_enabled AS trigger_speed_enabled, c.speed_value AS trigger_speed, c.super_speed_value AS trigger_super_speed,
+          c.speed_trigger_seconds AS trigger_speed_seconds, c.speed_uploaded AS trigger_speed_uploaded,
+          c.door_wire_type_id, wd.wire_name AS door_wire_type_name,
+          c.panic_wire_type_id, wp.wire_name AS panic_wire_type_name,
+          c.alarm_wire_type_id, wa.wire_name AS alarm_wire_type_name,
+          IFNULL(v.power_up, 0) AS power_up_enabled,
+          c.door_allow_transfer AS door_wire_allow_transfer, c.panic_allow_transfer AS panic_wire_allow_transfer,
+          c.alarm_allow_transfer AS alarm_wire_allow_transfer,
+          c.door_delete_events_days AS door_wire_delete_events_days, c.panic_delete_events_days AS panic_wire_delete_events_days,
+          c.alarm_delete_events_days AS alarm_wire_delete_events_days,
+          c.resolution_mode, c.resolution_uploaded, c.sleep_minutes, c.sleep_uploaded, c.sound_enabled, c.sound_uploaded,
+          c.inside_camera_enabled, c.inside_camera_uploaded, c.cont_recording_enabled, c.cont_recording_uploaded,
+          c.cont_recording_percentage, c.cont_recording_minutes,
+          d.last_connection, l.location_name AS last_connection_location,
+          DATEDIFF(NOW(), d.last_connection) AS total_days,
+          d.history_log, d.history_date, d.last_update
+      FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN wire_types wd ON wd.wire_type_id = c.door_wire_type_id
+      LEFT JOIN wire_types wp ON wp.wire_type_id = c.panic_wire_type_id
+      LEFT JOIN wire_types wa ON wa.wire_type_id = c.alarm_wire_type_id
+      WHERE d.device_id = p_device_id;
+END
+GO
+
+-- Totals of a device, vehicle or driver over [from, to] (record dates local or not): its events, the
+-- distance of the GPS days (of the vehicle, the device's vehicle or the driver) and the top speed of both.
+CREATE PROCEDURE CC_Fleet_Details_Totals(IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT, IN p_gps_vehicle_id INT,
+   IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   SELECT (SELECT COUNT(*) FROM events_x1 e
+              WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
+                AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
+                AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
+                AND IF(p_use_local_time, e.record_date_local, e.record_date) BETWEEN p_from AND p_to) AS total_events,
+          (SELECT IFNULL(SUM(g.distance), 0) FROM gps_tracker_days g
+              WHERE (p_gps_vehicle_id IS NULL OR g.vehicle_id = p_gps_vehicle_id) AND (p_driver_id IS NULL OR g.driver_id = p_driver_id)
+                AND g.gps_date BETWEEN DATE(p_from) AND DATE(p_to)) AS total_distance,
+          GREATEST(
+             (SELECT IFNULL(MAX(g.max_speed), 0) FROM gps_tracker_days g
+                 WHERE (p_gps_vehicle_id IS NULL OR g.vehicle_id = p_gps_vehicle_id) AND (p_driver_id IS NULL OR g.driver_id = p_driver_id)
+                   AND g.gps_date BETWEEN DATE(p_from) AND DATE(p_to)),
+             (SELECT IFNULL(MAX(e.max_speed), 0) FROM events_x1 e
+                 WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
+                   AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
+                   AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
+                   AND IF(p_use_local_time, e.record_date_local, e.record_date) BETWEEN p_from AND p_to)) AS max_speed;
+END
+GO
+
+-- CC_Device_X1_View_Details(userId, deviceId, from, to, useLocalTime): the device's last days.
+CREATE PROCEDURE CC_Device_X1_View_Details(IN p_user_id INT, IN p_device_id INT, IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   DECLARE v_vehicle_id INT DEFAULT -1;
+   SELECT IFNULL(vehicle_id, -1) INTO v_vehicle_id FROM devices WHERE device_id = p_device_id;
+   CALL CC_Fleet_Details_Totals(p_device_id, NULL, NULL, v_vehicle_id, p_from, p_to, p_use_local_time);
+END
+GO
+
+CREATE PROCEDURE CC_Vehicle_View_Details(IN p_user_id INT, IN p_vehicle_id INT, IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   CALL CC_Fleet_Details_Totals(NULL, p_vehicle_id, NULL, p_vehicle_id, p_from, p_to, p_use_local_time);
+END
+GO
+
+CREATE PROCEDURE CC_User_View_Details(IN p_user_id INT, IN p_driver_id INT, IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   CALL CC_Fleet_Details_Totals(NULL, NULL, p_driver_id, NULL, p_from, p_to, p_use_local_time);
+END
+GO
+
+-- CC_Device_D4_View(deviceId): the D4 device for its editor and details (vehicle_id_changed: set by the editor).
+CREATE PROCEDURE CC_Device_D4_View(IN p_device_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_status, d.description, d.location_id, l.location_name,
+          d.vehicle_id, v.vehicle_name, 0 AS vehicle_id_changed, d.last_connection,
+          DATEDIFF(NOW(), d.last_connection) AS total_days, d.history_log, d.history_date, d.last_update
+      FROM devices_d4 d
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE d.device_id = p_device_id;
+END
+GO
+
+-- CC_Device_D4_Update(userId, deviceId, description, vehicleChanged, vehicleId, status, lastUpdate):
+-- a device put on a vehicle is in use (and takes the place of the vehicle's D4); one taken off keeps
+-- the status chosen (unassigned by default).
+CREATE PROCEDURE CC_Device_D4_Update(IN p_user_id INT, IN p_device_id INT, IN p_description VARCHAR(255),
+   IN p_vehicle_changed TINYINT, IN p_vehicle_id INT, IN p_device_status INT, IN p_last_update VARBINARY(16))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM devices_d4 WHERE device_id = p_device_id) THEN
+      SELECT -2;
+   ELSEIF NOT EXISTS (SELECT 1 FROM devices_d4 WHERE device_id = p_device_id AND last_update <=> p_last_update) THEN
+      SELECT -1;
+   ELSE
+      IF p_vehicle_changed AND p_vehicle_id IS NOT NULL THEN
+         UPDATE devices_d4 SET vehicle_id = NULL, device_status = 3 WHERE vehicle_id = p_vehicle_id AND device_id <> p_device_id;
+      END IF;
+      UPDATE devices_d4
+         SET description = p_description,
+             vehicle_id = IF(p_vehicle_changed, p_vehicle_id, vehicle_id),
+             device_status = IF(p_vehicle_changed, IF(p_vehicle_id IS NOT NULL, 1, IFNULL(p_device_status, 3)), device_status),
+             history_log = CC_History_Log(p_user_id), history_date = NOW(),
+             last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE device_id = p_device_id;
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- ---- assignations ----
+
+-- CC_Device_Assignation_Vehicles_View(userId, deviceId, deviceType 1 X / 2 D4): the device (its vehicle
+-- now and the one chosen), then the vehicles it can go on (selection_possible: no device of its kind yet).
+CREATE PROCEDURE CC_Device_Assignation_Vehicles_View(IN p_user_id INT, IN p_device_id INT, IN p_device_type INT)
+BEGIN
+   IF p_device_type = 2 THEN
+      SELECT d.device_id, d.serial_number, d.device_status, d.vehicle_id, v.vehicle_name,
+             d.vehicle_id AS vehicle_id_new, v.vehicle_name AS vehicle_name_new
+         FROM devices_d4 d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+         WHERE d.device_id = p_device_id;
+   ELSE
+      SELECT d.device_id, d.serial_number, d.device_status, d.vehicle_id, v.vehicle_name,
+             d.vehicle_id AS vehicle_id_new, v.vehicle_name AS vehicle_name_new
+         FROM devices d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+         WHERE d.device_id = p_device_id;
+   END IF;
+   SELECT v.vehicle_id, v.vehicle_name, l.location_name,
+          IF(p_device_type = 2, (SELECT MIN(x.serial_number) FROM devices_d4 x WHERE x.vehicle_id = v.vehicle_id),
+                                (SELECT MIN(x.serial_number) FROM devices x WHERE x.vehicle_id = v.vehicle_id)) AS serial_number,
+          0 AS selection,
+          IF(p_device_type = 2, NOT EXISTS (SELECT 1 FROM devices_d4 x WHERE x.vehicle_id = v.vehicle_id AND x.device_id <> p_device_id),
+                                NOT EXISTS (SELECT 1 FROM devices x WHERE x.vehicle_id = v.vehicle_id AND x.device_id <> p_device_id)) AS selection_possible,
+          v.gforce_value, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y,
+          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
+      FROM vehicles v
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE v.deleted = 0 AND CC_User_Module_Location(p_user_id, 'FleetManager', v.location_id)
+      ORDER BY v.vehicle_name;
+END
+GO
+
+-- CC_Vehicle_Assignation_Devices_View(userId, vehicleId or NULL): the vehicle (its X and D4 devices now
+-- and the ones chosen), then the X devices and the D4 devices (selection_possible: on no other vehicle).
+CREATE PROCEDURE CC_Vehicle_Assignation_Devices_View(IN p_user_id INT, IN p_vehicle_id INT)
+BEGIN
+   SELECT p_vehicle_id AS vehicle_id,
+          x.device_id AS x1_current_id, x.device_status AS x1_current_status, x.serial_number AS x1_current_serial,
+          x.device_id AS x1_new_id, x.serial_number AS x1_new_serial, x.device_type AS x1_new_type,
+          d4.device_id AS d4_current_id, d4.device_status AS d4_current_status, d4.serial_number AS d4_current_serial,
+          d4.device_id AS d4_new_id, d4.serial_number AS d4_new_serial
+      FROM (SELECT 1 AS one) o
+      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = p_vehicle_id)
+      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = p_vehicle_id);
+   SELECT d.device_id, d.serial_number, d.device_type, d.gsm_enabled, d.firmware_version, d.device_status, v.vehicle_name,
+          0 AS selection,
+          d.vehicle_id IS NULL OR d.vehicle_id <=> p_vehicle_id AS selection_possible,
+          CAST('' AS CHAR(20)) AS device_type_str, CAST('' AS CHAR(20)) AS gsm_enabled_str
+      FROM devices d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE CC_User_Module_Location(p_user_id, 'FleetManager', d.location_id)
+      ORDER BY d.serial_number;
+   SELECT d.device_id, d.serial_number, d.device_status, v.vehicle_name,
+          0 AS selection,
+          d.vehicle_id IS NULL OR d.vehicle_id <=> p_vehicle_id AS selection_possible
+      FROM devices_d4 d LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE CC_User_Module_Location(p_user_id, 'FleetManager', d.location_id)
+      ORDER BY d.serial_number;
+END
+GO
+
+-- ---- alerts ----
+
+-- CC_Alert_Devices_Unassigned(userId): the X devices waiting for a vehicle (as their totals count them).
+CREATE PROCEDURE CC_Alert_Devices_Unassigned(IN p_user_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_status, d.firmware_version, d.last_connection,
+          d.location_id, l.location_name
+      FROM devices d
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      WHERE d.vehicle_id IS NULL AND d.device_status = 3
+        AND (d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id))
+      ORDER BY d.serial_number;
+END
+GO
+
+-- CC_Assign_Vehicle_By_Device(deviceId, vehicleId, status, "X1"/"D4"): the device goes on the vehicle
+-- in place of the vehicle's device of its kind, which takes the status chosen.
+CREATE PROCEDURE CC_Assign_Vehicle_By_Device(IN p_device_id INT, IN p_vehicle_id INT, IN p_device_status INT, IN p_device_type VARCHAR(10))
+BEGIN
+   IF p_device_type = 'D4' THEN
+      UPDATE devices_d4 SET vehicle_id = NULL, device_status = IFNULL(p_device_status, 3)
+         WHERE vehicle_id = p_vehicle_id AND device_id <> p_device_id;
+      UPDATE devices_d4 SET vehicle_id = p_vehicle_id, device_status = 1, last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE device_id = p_device_id;
+   ELSE
+      UPDATE devices SET vehicle_id = NULL, device_status = IFNULL(p_device_status, 3)
+         WHERE vehicle_id = p_vehicle_id AND device_id <> p_device_id;
+      UPDATE devices SET vehicle_id = p_vehicle_id, device_status = 1, last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE device_id = p_device_id;
+   END IF;
+END
+GO
+
+-- CC_Device_Change_Status(userId, deviceId, status): e.g. an unassigned X device marked unused (2).
+CREATE PROCEDURE CC_Device_Change_Status(IN p_user_id INT, IN p_device_id INT, IN p_device_status INT)
+BEGIN
+   UPDATE devices SET device_status = p_device_status, history_log = CC_History_Log(p_user_id), history_date = NOW(),
+          last_update = UNHEX(REPLACE(UUID(), '-', ''))
+      WHERE device_id = p_device_id;
+END
+GO
+
+-- ---- users and drivers ----
+
+-- CC_User_View(userId): the person for the editor and the details (user_accout_type as the screens
+-- spell it; original_email, driver_key_id_changed and the image columns are set by the editor).
+CREATE PROCEDURE CC_User_View(IN p_user_id INT)
+BEGIN
+   SELECT u.user_id, u.user_guid, u.user_type, u.user_account_type AS user_accout_type, u.email, u.email AS original_email,
+          u.password, u.location_id, l.location_name, u.department_id, d.name AS department_name,
+          u.title, u.first_name, u.last_name, u.full_name, u.position, u.birthdate, u.hiredate,
+          u.inactive_temporary, u.inactive_temporary_reasons, u.certifications, u.comments, u.emergency_info,
+          u.address, u.city, u.state, u.country, u.zip, u.phone1, u.phone2,
+          u.driver_key_id, k.serial_number AS driver_key, 0 AS driver_key_id_changed,
+          u.license_reference, u.license_comments, u.license_start_date, u.license_end_date, u.license_remainder_days,
+          u.health_reference, u.health_comments, u.health_start_date, u.health_end_date, u.health_remainder_days,
+          u.image_id, '' AS image_upload_path, 0 AS image_delete,
+          u.history_log, u.history_date, u.last_update
+      FROM users u
+      LEFT JOIN locations l ON l.location_id = u.location_id
+      LEFT JOIN sync_departments d ON d.ID = u.department_id
+      LEFT JOIN sync_keys k ON k.ID = u.driver_key_id
+      WHERE u.user_id = p_user_id AND u.deleted = 0;
+END
+GO
+
+-- CC_User_Insert(setUserId, userType, accountType, email, password, locationId, departmentId, title,
+-- firstName, lastName, position, birthdate, hiredate, inactiveTemporary, inactiveReasons, certifications,
+-- comments, emergencyInfo, address, city, state, country, zip, phone1, phone2, license reference,
+-- comments, start, end, remainder days, health reference, comments, start, end, remainder days,
+-- driverKeyId): the new person's id. A driver's key is taken from whoever had it.
+CREATE PROCEDURE CC_User_Insert(IN p_set_user_id INT, IN p_user_type INT, IN p_account_type INT, IN p_email VARCHAR(100),
+   IN p_password VARCHAR(100), IN p_location_id INT, IN p_department_id INT, IN p_title VARCHAR(50),
+   IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_position VARCHAR(200), IN p_birthdate DATETIME,
+   IN p_hiredate DATETIME, IN p_inactive_temporary TINYINT, IN p_inactive_temporary_reasons TEXT, IN p_certifications TEXT,
+   IN p_comments TEXT, IN p_emergency_info TEXT, IN p_address VARCHAR(255), IN p_city VARCHAR(100), IN p_state VARCHAR(100),
+   IN p_country VARCHAR(100), IN p_zip VARCHAR(20), IN p_phone1 VARCHAR(50), IN p_phone2 VARCHAR(50),
+   IN p_license_reference VARCHAR(255), IN p_license_comments TEXT, IN p_license_start_date DATETIME,
+   IN p_license_end_date DATETIME, IN p_license_remainder_days INT,
+   IN p_health_reference VARCHAR(255), IN p_health_comments TEXT, IN p_health_start_date DATETIME,
+   IN p_health_end_date DATETIME, IN p_health_remainder_days INT, IN p_driver_key_id INT)
+BEGIN
+   DECLARE v_id INT;
+   UPDATE users SET driver_key_id = NULL WHERE driver_key_id = p_driver_key_id;
+   INSERT INTO users (user_type, user_account_type, email, password, location_id, department_id, title, first_name, last_name,
+          full_name, position, birthdate, hiredate, inactive_temporary, inactive_temporary_reasons, certifications, comments,
+          emergency_info, address, city, state, country, zip, phone1, phone2, license_reference, license_comments,
+          license_start_date, license_end_date, license_remainder_days, health_reference, health_comments, health_start_date,
+          health_end_date, health_remainder_days, driver_key_id, history_log, history_date)
+      VALUES (p_user_type, p_account_type, NULLIF(p_email, ''), NULLIF(p_password, ''), p_location_id, p_department_id, p_title,
+          p_first_name, p_last_name, TRIM(CONCAT_WS(' ', p_first_name, p_last_name)), p_position, p_birthdate, p_hiredate,
+          IFNULL(p_inactive_temporary, 0), p_inactive_temporary_reasons, p_certifications, p_comments, p_emergency_info,
+          p_address, p_city, p_state, p_country, p_zip, p_phone1, p_phone2, p_license_reference, p_license_comments,
+          p_license_start_date, p_license_end_date, IFNULL(p_license_remainder_days, 0), p_health_reference, p_health_comments,
+          p_health_start_date, p_health_end_date, IFNULL(p_health_remainder_days, 0), p_driver_key_id,
+          CC_History_Log(p_set_user_id), NOW());
+   SET v_id = LAST_INSERT_ID();
+   SELECT v_id;
+END
+GO
+
+-- CC_User_Update(setUserId, userId, the values of CC_User_Insert but the key, keyChanged, driverKeyId,
+-- lastUpdate): 1, or -1 when the row changed since it was read, -2 when it was deleted.
+CREATE PROCEDURE CC_User_Update(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_account_type INT, IN p_email VARCHAR(100),
+   IN p_password VARCHAR(100), IN p_location_id INT, IN p_department_id INT, IN p_title VARCHAR(50),
+   IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_position VARCHAR(200), IN p_birthdate DATETIME,
+   IN p_hiredate DATETIME, IN p_inactive_temporary TINYINT, IN p_inactive_temporary_reasons TEXT, IN p_certifications TEXT,
+   IN p_comments TEXT, IN p_emergency_info TEXT, IN p_address VARCHAR(255), IN p_city VARCHAR(100), IN p_state VARCHAR(100),
+   IN p_country VARCHAR(100), IN p_zip VARCHAR(20), IN p_phone1 VARCHAR(50), IN p_phone2 VARCHAR(50),
+   IN p_license_reference VARCHAR(255), IN p_license_comments TEXT, IN p_license_start_date DATETIME,
+   IN p_license_end_date DATETIME, IN p_license_remainder_days INT,
+   IN p_health_reference VARCHAR(255), IN p_health_comments TEXT, IN p_health_start_date DATETIME,
+   IN p_health_end_date DATETIME, IN p_health_remainder_days INT, IN p_driver_key_changed TINYINT, IN p_driver_key_id INT,
+   IN p_last_update VARBINARY(16))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND deleted = 0) THEN
+      SELECT -2;
+   ELSEIF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND last_update <=> p_last_update) THEN
+      SELECT -1;
+   ELSE
+      IF p_driver_key_changed THEN
+         UPDATE users SET driver_key_id = NULL WHERE driver_key_id = p_driver_key_id AND user_id <> p_user_id;
+      END IF;
+      UPDATE users
+         SET user_type = p_user_type, user_account_type = p_account_type, email = NULLIF(p_email, ''),
+             password = NULLIF(p_password, ''), location_id = p_location_id, department_id = p_department_id, title = p_title,
+             first_name = p_first_name, last_name = p_last_name, full_name = TRIM(CONCAT_WS(' ', p_first_name, p_last_name)),
+             position = p_position, birthdate = p_birthdate, hiredate = p_hiredate,
+             inactive_temporary = IFNULL(p_inactive_temporary, 0), inactive_temporary_reasons = p_inactive_temporary_reasons,
+             certifications = p_certifications, comments = p_comments, emergency_info = p_emergency_info, address = p_address,
+             city = p_city, state = p_state, country = p_country, zip = p_zip, phone1 = p_phone1, phone2 = p_phone2,
+             license_reference = p_license_reference, license_comments = p_license_comments,
+             license_start_date = p_license_start_date, license_end_date = p_license_end_date,
+             license_remainder_days = IFNULL(p_license_remainder_days, 0), health_reference = p_health_reference,
+             health_comments = p_health_comments, health_start_date = p_health_start_date, health_end_date = p_health_end_date,
+             health_remainder_days = IFNULL(p_health_remainder_days, 0),
+             driver_key_id = IF(p_driver_key_changed, p_driver_key_id, driver_key_id),
+             history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0,
+             last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE user_id = p_user_id;
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_User_Delete(setUserId, userId): the person is marked deleted, loses the key and the vehicles.
+CREATE PROCEDURE CC_User_Delete(IN p_set_user_id INT, IN p_user_id INT)
+BEGIN
+   UPDATE users SET deleted = 1, driver_key_id = NULL, history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0,
+          last_update = UNHEX(REPLACE(UUID(), '-', ''))
+      WHERE user_id = p_user_id;
+   DELETE FROM vehicles_drivers WHERE driver_id = p_user_id;
+END
+GO
+
+-- CC_User_Unique(userId or NULL, email): whether no other person has the e-mail, with the central
+-- server's connection settings and the person's uid there.
+CREATE PROCEDURE CC_User_Unique(IN p_user_id INT, IN p_email VARCHAR(100))
+BEGIN
+   SELECT NOT EXISTS (SELECT 1 FROM users WHERE deleted = 0 AND email = p_email AND NOT (user_id <=> p_user_id)) AS is_unique_email,
+          CC_Setting_Value('MySqlHost', 0) AS my_sql_host, CC_Setting_Value('MySqlPort', 0) AS my_sql_port,
+          CC_Setting_Value('MySqlUser', 0) AS my_sql_user, CC_Setting_Value('MySqlPassword', 0) AS my_sql_password,
+          CC_Setting_Value('MySqlDatabase', 0) AS my_sql_database,
+          (SELECT user_guid FROM users WHERE user_id = p_user_id) AS user_guid;
+END
+GO
+
+-- CC_User_Permissions_View(userId): the account, its permissions per section and location, per section
+-- and department (department 0: the people of no department), then the locations and departments.
+CREATE PROCEDURE CC_User_Permissions_View(IN p_user_id INT)
+BEGIN
+   SELECT u.user_id, u.full_name, u.user_account_type AS user_accout_type, u.last_update FROM users u WHERE u.user_id = p_user_id AND u.deleted = 0;
+   SELECT section_key, location_id, permission_type FROM users_permissions_locations WHERE user_id = p_user_id;
+   SELECT section_key, department_id, visible FROM users_permissions_departments WHERE user_id = p_user_id;
+   SELECT location_id, location_name FROM locations ORDER BY location_name;
+   SELECT ID AS department_id, name AS department_name FROM sync_departments ORDER BY name;
+END
+GO
+
+-- CC_User_Permissions_Insert(setUserId, userId, userType, lastUpdate, xml): the permissions are replaced
+-- by those of <ROOT><locations section_key location_id permission_type/>...<departments section_key
+-- department_id visible/></ROOT>; 1, or -1 / -2 as CC_User_Update.
+CREATE PROCEDURE CC_User_Permissions_Insert(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_last_update VARBINARY(16), IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT 0;
+   DECLARE v_row VARCHAR(100);
+   IF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND deleted = 0) THEN
+      SELECT -2;
+   ELSEIF NOT EXISTS (SELECT 1 FROM users WHERE user_id = p_user_id AND last_update <=> p_last_update) THEN
+      SELECT -1;
+   ELSE
+      DELETE FROM users_permissions_locations WHERE user_id = p_user_id;
+      DELETE FROM users_permissions_departments WHERE user_id = p_user_id;
+      SET n = IFNULL(ExtractValue(p_xml, 'count(/ROOT/locations)'), 0);
+      WHILE i <= n DO
+         SET v_row = CONCAT('/ROOT/locations[', i, ']');
+         INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type)
+            VALUES (p_user_id, ExtractValue(p_xml, CONCAT(v_row, '/@section_key')), ExtractValue(p_xml, CONCAT(v_row, '/@location_id')),
+                    ExtractValue(p_xml, CONCAT(v_row, '/@permission_type')))
+            ON DUPLICATE KEY UPDATE permission_type = VALUES(permission_type);
+         SET i = i + 1;
+      END WHILE;
+      SET i = 1;
+      SET n = IFNULL(ExtractValue(p_xml, 'count(/ROOT/departments)'), 0);
+      WHILE i <= n DO
+         SET v_row = CONCAT('/ROOT/departments[', i, ']');
+         INSERT INTO users_permissions_departments (user_id, section_key, department_id, visible)
+            VALUES (p_user_id, ExtractValue(p_xml, CONCAT(v_row, '/@section_key')), ExtractValue(p_xml, CONCAT(v_row, '/@department_id')),
+                    ExtractValue(p_xml, CONCAT(v_row, '/@visible')))
+            ON DUPLICATE KEY UPDATE visible = VALUES(visible);
+         SET i = i + 1;
+      END WHILE;
+      UPDATE users SET history_log = CC_History_Log(p_set_user_id), history_date = NOW(), last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE user_id = p_user_id;
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Key_Validate_Insert(serialNumber, locationId): the driver's key of the serial, added when new (the
+-- sync service sends it), and the driver who has it.
+CREATE PROCEDURE CC_Key_Validate_Insert(IN p_serial_number VARCHAR(200), IN p_location_id INT)
+BEGIN
+   INSERT INTO sync_keys (uid, serial_number, sent)
+      SELECT REPLACE(UUID(), '-', ''), p_serial_number, 0 FROM DUAL
+      WHERE NOT EXISTS (SELECT 1 FROM sync_keys WHERE serial_number = p_serial_number);
+   SELECT k.ID AS key_id, u.user_id AS driver_id, u.full_name AS driver_name
+      FROM sync_keys k
+      LEFT JOIN users u ON u.driver_key_id = k.ID AND u.deleted = 0
+      WHERE k.serial_number = p_serial_number
+      LIMIT 1;
+END
+GO
+
+-- ---- login history ----
+
+-- CC_User_Login_View(setUserId, userId or NULL, locationId or NULL, start, end, source or NULL): the
+-- sessions started in [start, end] in the locations the user may see; an open one lasts until now.
+CREATE PROCEDURE CC_User_Login_View(IN p_set_user_id INT, IN p_user_id INT, IN p_location_id INT, IN p_start DATETIME, IN p_end DATETIME, IN p_source_type INT)
+BEGIN
+   SELECT h.login_id, h.user_id, u.full_name, u.email, h.location_id, l.location_name, h.source_type,
+          h.login_date, h.logout_date, TIMESTAMPDIFF(SECOND, h.login_date, IFNULL(h.logout_date, NOW())) AS total_seconds,
+          CAST('' AS CHAR(50)) AS total_time
+      FROM login_history h
+      LEFT JOIN users u ON u.user_id = h.user_id
+      LEFT JOIN locations l ON l.location_id = h.location_id
+      WHERE (p_user_id IS NULL OR h.user_id = p_user_id)
+        AND (p_location_id IS NULL OR h.location_id = p_location_id)
+        AND (p_source_type IS NULL OR h.source_type = p_source_type)
+        AND h.login_date BETWEEN p_start AND p_end
+        AND (h.location_id IS NULL OR CC_User_Sees_Location(p_set_user_id, h.location_id))
+      ORDER BY h.login_date DESC;
+END
+GO
+
+-- ---- e-mail account ----
+
+CREATE PROCEDURE CC_User_Email_Config_View(IN p_user_id INT)
+BEGIN
+   SELECT user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password
+      FROM users_email_config WHERE user_id = p_user_id;
+END
+GO
+
+CREATE PROCEDURE CC_User_Email_Config_Insert(IN p_user_id INT, IN p_send_email_type INT, IN p_contact_name VARCHAR(200), IN p_email VARCHAR(200),
+   IN p_smtp_server VARCHAR(200), IN p_smtp_port INT, IN p_enable_ssl TINYINT, IN p_email_user_name VARCHAR(200), IN p_email_password VARCHAR(200))
+BEGIN
+   INSERT INTO users_email_config (user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password)
+      VALUES (p_user_id, p_send_email_type, p_contact_name, p_email, p_smtp_server, p_smtp_port, p_enable_ssl, p_email_user_name, p_email_password)
+      ON DUPLICATE KEY UPDATE send_email_type = p_send_email_type, contact_name = p_contact_name, email = p_email,
+         smtp_server = p_smtp_server, smtp_port = p_smtp_port, enable_ssl = p_enable_ssl, email_user_name = p_email_user_name,
+         email_password = p_email_password;
+END
+GO
+
+-- ---- vehicles' mass edit ----
+
+-- CC_Vehicles_Mass_Update(setUserId, then each field's value and whether it was changed (engine capacity
+-- and measure share one flag; the G-force thresholds one flag of their own), xml): the changed fields
+-- are written on every vehicle of <ROOT><vehicles vehicle_id GforceWindowX GforceWindowY GforceThresholdX
+-- GforceThresholdY/></ROOT> (-1: no value).
+CREATE PROCEDURE CC_Vehicles_Mass_Update(IN p_set_user_id INT,
+   IN p_location_id INT,
+   IN p_location_id_changed TINYINT,
+   IN p_department_id INT,
+   IN p_department_id_changed TINYINT,
+   IN p_weight_id INT,
+   IN p_weight_id_changed TINYINT,
+   IN p_gforce_value DECIMAL(18,4),
+   IN p_gforce_value_changed TINYINT,
+   IN p_gforce_threshold_changed TINYINT,
+   IN p_power_up TINYINT,
+   IN p_power_up_changed TINYINT,
+   IN p_driving_side INT,
+   IN p_driving_side_changed TINYINT,
+   IN p_cilinders INT,
+   IN p_cilinders_changed TINYINT,
+   IN p_engine_capacity DECIMAL(18,4),
+   IN p_engine_measure_type_id INT,
+   IN p_engine_capacity_changed TINYINT,
+   IN p_vehicle_make VARCHAR(255),
+   IN p_vehicle_make_changed TINYINT,
+   IN p_vehicle_model VARCHAR(255),
+   IN p_vehicle_model_changed TINYINT,
+   IN p_vehicle_year INT,
+   IN p_vehicle_year_changed TINYINT,
+   IN p_vehicle_color VARCHAR(255),
+   IN p_vehicle_color_changed TINYINT,
+   IN p_plate_tag VARCHAR(255),
+   IN p_plate_tag_changed TINYINT,
+   IN p_plate_tag_renewal DATETIME,
+   IN p_plate_tag_renewal_changed TINYINT,
+   IN p_vehicle_type_id INT,
+   IN p_vehicle_type_id_changed TINYINT,
+   IN p_odometer_type_id INT,
+   IN p_odometer_type_id_changed TINYINT,
+   IN p_fuel_type_id INT,
+   IN p_fuel_type_id_changed TINYINT,
+   IN p_insurer_first_id INT,
+   IN p_insurer_first_id_changed TINYINT,
+   IN p_insurer_second_id INT,
+   IN p_insurer_second_id_changed TINYINT,
+   IN p_insurer_first_agent_id INT,
+   IN p_insurer_first_agent_id_changed TINYINT,
+   IN p_insurer_second_agent_id INT,
+   IN p_insurer_second_agent_id_changed TINYINT,
+   IN p_license_reference VARCHAR(255),
+   IN p_license_reference_changed TINYINT,
+   IN p_license_start_date DATETIME,
+   IN p_license_start_date_changed TINYINT,
+   IN p_license_end_date DATETIME,
+   IN p_license_end_date_changed TINYINT,
+   IN p_license_remainder_days INT,
+   IN p_license_remainder_days_changed TINYINT,
+   IN p_inspection_reference VARCHAR(255),
+   IN p_inspection_reference_changed TINYINT,
+   IN p_inspection_start_date DATETIME,
+   IN p_inspection_start_date_changed TINYINT,
+   IN p_inspection_end_date DATETIME,
+   IN p_inspection_end_date_changed TINYINT,
+   IN p_inspection_remainder_days INT,
+   IN p_inspection_remainder_days_changed TINYINT,
+   IN p_first_insurance_reference VARCHAR(255),
+   IN p_first_insurance_reference_changed TINYINT,
+   IN p_first_insurance_start_date DATETIME,
+   IN p_first_insurance_start_date_changed TINYINT,
+   IN p_first_insurance_end_date DATETIME,
+   IN p_first_insurance_end_date_changed TINYINT,
+   IN p_first_insurance_remainder_days INT,
+   IN p_first_insurance_remainder_days_changed TINYINT,
+   IN p_second_insurance_reference VARCHAR(255),
+   IN p_second_insurance_reference_changed TINYINT,
+   IN p_second_insurance_start_date DATETIME,
+   IN p_second_insurance_start_date_changed TINYINT,
+   IN p_second_insurance_end_date DATETIME,
+   IN p_second_insurance_end_date_changed TINYINT,
+   IN p_second_insurance_remainder_days INT,
+   IN p_second_insurance_remainder_days_changed TINYINT,
+   IN p_overdue_days INT,
+   IN p_overdue_days_changed TINYINT,
+   IN p_show_alert_overdue_days TINYINT,
+   IN p_show_alert_overdue_days_changed TINYINT,
+   IN p_unused TINYINT,
+   IN p_unused_changed TINYINT,
+   IN p_xml LONGTEXT)
+BEGIN
+   DECLARE i INT DEFAULT 1;
+   DECLARE n INT DEFAULT IFNULL(ExtractValue(p_xml, 'count(/ROOT/vehicles)'), 0);
+   DECLARE v_row VARCHAR(100);
+   WHILE i <= n DO
+      SET v_row = CONCAT('/ROOT/vehicles[', i, ']');
+      UPDATE vehicles
+         SET location_id = IF(p_location_id_changed, p_location_id, location_id),
+             department_id = IF(p_department_id_changed, p_department_id, department_id),
+             weight_id = IF(p_weight_id_changed, p_weight_id, weight_id),
+             gforce_value = IF(p_gforce_value_changed, p_gforce_value, gforce_value),
+             power_up = IF(p_power_up_changed, p_power_up, power_up),
+             driving_side = IF(p_driving_side_changed, p_driving_side, driving_side),
+             cilinders = IF(p_cilinders_changed, p_cilinders, cilinders),
+             engine_capacity = IF(p_engine_capacity_changed, p_engine_capacity, engine_capacity),
+             engine_measure_type_id = IF(p_engine_capacity_changed, p_engine_measure_type_id, engine_measure_type_id),
+             vehicle_make = IF(p_vehicle_make_changed, p_vehicle_make, vehicle_make),
+             vehicle_model = IF(p_vehicle_model_changed, p_vehicle_model, vehicle_model),
+             vehicle_year = IF(p_vehicle_year_changed, p_vehicle_year, vehicle_year),
+             vehicle_color = IF(p_vehicle_color_changed, p_vehicle_color, vehicle_color),
+             plate_tag = IF(p_plate_tag_changed, p_plate_tag, plate_tag),
+             plate_tag_renewal = IF(p_plate_tag_renewal_changed, p_plate_tag_renewal, plate_tag_renewal),
+             vehicle_type_id = IF(p_vehicle_type_id_changed, p_vehicle_type_id, vehicle_type_id),
+             odometer_type_id = IF(p_odometer_type_id_changed, p_odometer_type_id, odometer_type_id),
+             fuel_type_id = IF(p_fuel_type_id_changed, p_fuel_type_id, fuel_type_id),
+             insurer_first_id = IF(p_insurer_first_id_changed, p_insurer_first_id, insurer_first_id),
+             insurer_second_id = IF(p_insurer_second_id_changed, p_insurer_second_id, insurer_second_id),
+             insurer_first_agent_id = IF(p_insurer_first_agent_id_changed, p_insurer_first_agent_id, insurer_first_agent_id),
+             insurer_second_agent_id = IF(p_insurer_second_agent_id_changed, p_insurer_second_agent_id, insurer_second_agent_id),
+             license_reference = IF(p_license_reference_changed, p_license_reference, license_reference),
+             license_start_date = IF(p_license_start_date_changed, p_license_start_date, license_start_date),
+             license_end_date = IF(p_license_end_date_changed, p_license_end_date, license_end_date),
+             license_remainder_days = IF(p_license_remainder_days_changed, p_license_remainder_days, license_remainder_days),
+             inspection_reference = IF(p_inspection_reference_changed, p_inspection_reference, inspection_reference),
+             inspection_start_date = IF(p_inspection_start_date_changed, p_inspection_start_date, inspection_start_date),
+             inspection_end_date = IF(p_inspection_end_date_changed, p_inspection_end_date, inspection_end_date),
+             inspection_remainder_days = IF(p_inspection_remainder_days_changed, p_inspection_remainder_days, inspection_remainder_days),
+             first_insurance_reference = IF(p_first_insurance_reference_changed, p_first_insurance_reference, first_insurance_reference),
+             first_insurance_start_date = IF(p_first_insurance_start_date_changed, p_first_insurance_start_date, first_insurance_start_date),
+             first_insurance_end_date = IF(p_first_insurance_end_date_changed, p_first_insurance_end_date, first_insurance_end_date),
+             first_insurance_remainder_days = IF(p_first_insurance_remainder_days_changed, p_first_insurance_remainder_days, first_insurance_remainder_days),
+             second_insurance_reference = IF(p_second_insurance_reference_changed, p_second_insurance_reference, second_insurance_reference),
+             second_insurance_start_date = IF(p_second_insurance_start_date_changed, p_second_insurance_start_date, second_insurance_start_date),
+             second_insurance_end_date = IF(p_second_insurance_end_date_changed, p_second_insurance_end_date, second_insurance_end_date),
+             second_insurance_remainder_days = IF(p_second_insurance_remainder_days_changed, p_second_insurance_remainder_days, second_insurance_remainder_days),
+             overdue_days = IF(p_overdue_days_changed, p_overdue_days, overdue_days),
+             show_alert_overdue_days = IF(p_show_alert_overdue_days_changed, p_show_alert_overdue_days, show_alert_overdue_days),
+             unused = IF(p_unused_changed, p_unused, unused),
+             gforce_window_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowX')), '-1'), gforce_window_x),
+             gforce_window_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowY')), '-1'), gforce_window_y),
+             gforce_threshold_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdX')), '-1.000'), gforce_threshold_x),
+             gforce_threshold_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdY')), '-1.000'), gforce_threshold_y),
+             sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
+         WHERE vehicle_id = ExtractValue(p_xml, CONCAT(v_row, '/@vehicle_id'));
+      SET i = i + 1;
+   END WHILE;
+END
+GO
+
+-- ---- DrivePad drivers and their faces ----
+
+-- CC_User_Insert_DrivePad(setUserId, userType, locationId, departmentId, title, firstName, lastName,
+-- birthdate, licenseStartDate): the new driver's id.
+CREATE PROCEDURE CC_User_Insert_DrivePad(IN p_set_user_id INT, IN p_user_type INT, IN p_location_id INT, IN p_department_id INT,
+   IN p_title VARCHAR(50), IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_birthdate DATETIME, IN p_license_start_date DATETIME)
+BEGIN
+   INSERT INTO users (user_type, user_account_type, location_id, department_id, title, first_name, last_name, full_name,
+          birthdate, license_start_date, history_log, history_date)
+      VALUES (p_user_type, 7, p_location_id, p_department_id, p_title, p_first_name, p_last_name,
+          TRIM(CONCAT_WS(' ', p_first_name, p_last_name)), p_birthdate, p_license_start_date, CC_History_Log(p_set_user_id), NOW());
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+CREATE PROCEDURE CC_User_Update_DrivePad(IN p_set_user_id INT, IN p_user_id INT, IN p_user_type INT, IN p_location_id INT, IN p_department_id INT,
+   IN p_title VARCHAR(50), IN p_first_name VARCHAR(200), IN p_last_name VARCHAR(200), IN p_birthdate DATETIME, IN p_license_start_date DATETIME)
+BEGIN
+   UPDATE users
+      SET user_type = p_user_type, location_id = p_location_id, department_id = p_department_id, title = p_title,
+          first_name = p_first_name, last_name = p_last_name, full_name = TRIM(CONCAT_WS(' ', p_first_name, p_last_name)),
+          birthdate = p_birthdate, license_start_date = p_license_start_date,
+          history_log = CC_History_Log(p_set_user_id), history_date = NOW(), sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
+      WHERE user_id = p_user_id;
+END
+GO
+
+-- A person's faces are those sync_users_faces holds for the person's uid; the template and the image
+-- are files of the person's folder.
+ALTER TABLE sync_users_faces
+   ADD COLUMN IF NOT EXISTS category_id INT NULL,
+   ADD COLUMN IF NOT EXISTS template_file_name VARCHAR(255) NULL,
+   ADD COLUMN IF NOT EXISTS quality INT NULL
+GO
+
+-- CC_Users_Faces_View(userId or NULL): the faces of the person, or of everyone.
+CREATE PROCEDURE CC_Users_Faces_View(IN p_user_id INT)
+BEGIN
+   SELECT f.ID AS face_id, f.uid AS face_guid, u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid,
+          f.category_id, f.thumbnail AS image_file_name, f.template_file_name, f.total_faces, f.min_quality, f.max_quality,
+          f.quality, f.history_log, f.history_date, 0 AS selected
+      FROM sync_users_faces f
+      JOIN users u ON REPLACE(u.user_guid, '-', '') = REPLACE(f.driver_uid, '-', '')
+      WHERE (p_user_id IS NULL OR u.user_id = p_user_id) AND u.deleted = 0
+      ORDER BY u.user_id, f.history_date DESC;
+END
+GO
+
+-- CC_User_Faces_Insert(setUserId, categoryId, userId, templateFile, imageFile, totalFaces, minQuality,
+-- maxQuality, quality, faceGuid): a face learnt for the person (sent to the central server).
+CREATE PROCEDURE CC_User_Faces_Insert(IN p_set_user_id INT, IN p_category_id INT, IN p_user_id INT, IN p_template_file_name VARCHAR(255),
+   IN p_image_file_name VARCHAR(255), IN p_total_faces INT, IN p_min_quality INT, IN p_max_quality INT, IN p_quality INT, IN p_face_guid VARCHAR(64))
+BEGIN
+   INSERT INTO sync_users_faces (uid, driver_uid, category_id, thumbnail, template_file_name, total_faces, min_quality, max_quality,
+          quality, history_log, history_date, sent)
+      SELECT p_face_guid, REPLACE(u.user_guid, '-', ''), p_category_id, p_image_file_name, p_template_file_name,
+             p_total_faces, p_min_quality, p_max_quality, p_quality, CC_History_Log(p_set_user_id), NOW(), 0
+         FROM users u WHERE u.user_id = p_user_id;
+END
+GO
+
+CREATE PROCEDURE CC_User_Faces_Delete(IN p_set_user_id INT, IN p_face_id INT)
+BEGIN
+   DELETE FROM sync_users_faces WHERE ID = p_face_id;
+END
+GO
+
+-- The categories a face is learnt under, as the central server names
+-- them (its node users_faces_categories).
+CREATE TABLE IF NOT EXISTS users_faces_categories (
+   category_id INT AUTO_INCREMENT PRIMARY KEY,
+   category_name VARCHAR(100) NOT NULL,
+   uid VARCHAR(64) NULL UNIQUE,
+   sent TINYINT NOT NULL DEFAULT 1
+)
+GO
+
+CREATE PROCEDURE CC_User_Faces_Categories_Lookup()
+BEGIN
+   SELECT category_id, category_name FROM users_faces_categories ORDER BY category_id;
+END
+GO
+
+-- ==== end procs1 ====
 -- ----------------------------------------------------------------------------------------------------
