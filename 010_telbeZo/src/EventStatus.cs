@@ -10,5 +10,7 @@ namespace telbeZo
         NothingImportant = 3,
         Reviewed = 4,
         Incident = 5,
+        // set by the software when it starts (GPS create-event list shows it as viewed); no other status uses 6
+        SoftwareStart = 6,
     }
 }

@@ -9,7 +9,7 @@ namespace telbeZo.Main
     /// Player settings per event type: whether the inside camera is shown and whether the sound is
     /// played. Filled by the login and the player settings screen from the raw column values.
     /// </summary>
-    class PlayerSettingsEvents
+    partial class PlayerSettingsEvents
     {
         readonly Dictionary<X1EventType, bool> insideMovie = new Dictionary<X1EventType, bool>();
         readonly Dictionary<X1EventType, bool> playerSound = new Dictionary<X1EventType, bool>();

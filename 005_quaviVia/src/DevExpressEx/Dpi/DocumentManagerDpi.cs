@@ -7,7 +7,7 @@ namespace quaviVia.DevExpressEx.Dpi
     /// </summary>
     public static class DocumentManagerDpi
     {
-        public static void ApplyDpi(DocumentManager documentManager)
+        public static void ApplyDpi(this DocumentManager documentManager)
         {
             if (documentManager.ContainerControl != null)
             {

@@ -17,6 +17,11 @@ namespace telbeZo.Common.CustomInterval
         private DateEdit dateEdit_End;
         private SimpleButton btnApply;
 
+        /// <summary>
+        /// Longest range, in days, that Apply reports (0: no limit); a longer one is cut at its start date.
+        /// </summary>
+        public int MaxSelection { get; set; }
+
         public DateSelectionEventArgs CurrentSelection
         {
             set
@@ -37,6 +42,7 @@ namespace telbeZo.Common.CustomInterval
                 // The range is always reported from the earlier date to the later one.
                 DateTime start = dateEdit_Start.DateTime.Date, end = dateEdit_End.DateTime.Date;
                 if (end < start) { DateTime swap = start; start = end; end = swap; }
+                if (MaxSelection > 0 && (end - start).Days >= MaxSelection) end = start.AddDays(MaxSelection - 1);
                 if (OnSelectionChanged != null)
                     OnSelectionChanged(this, new DateSelectionEventArgs(start, end));
                 GoBack();

@@ -67,6 +67,8 @@ namespace DevExpress.XtraEditors.Controls
     public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName) { }
     public LookUpColumnInfo(string fieldName, string caption) : this() { FieldName = fieldName; Caption = caption; }
     public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
+    public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible)
+      : this(fieldName, caption, width, formatType, formatString, visible, HorzAlignment.Default) { }
     public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
       : this(fieldName, caption, width)
     {

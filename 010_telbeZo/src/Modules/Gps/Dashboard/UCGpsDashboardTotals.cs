@@ -107,7 +107,7 @@ namespace telbeZo.Modules.Gps.Dashboard
             Action act = new Action(() =>
             {
                 // Any fleet type other than Vehicles is shown as Drivers.
-                string fleetTypeStr = e.fleetType == GpsDashboardFleetType.Vehicles ? "Vehicles" : "Drivers";
+                string fleetTypeStr = e.fleetType == FleetType.Vehicles ? "Vehicles" : "Drivers";
                 this.groupControlSearch.Text = fleetTypeStr + " with GPS Info";
                 tileItemToday.Text = e.today.ToString();
                 tileItemLastThree.Text = e.lastThreeDays.ToString();

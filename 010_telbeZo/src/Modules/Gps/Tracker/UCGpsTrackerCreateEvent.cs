@@ -287,10 +287,10 @@ namespace telbeZo.Modules.Gps.Tracker
         int event_status = dataRow.GetValue<int>("event_status").Value;
         // Viewed and software_start share one icon. Any other status leaves e.Value unset, and the
         // cell then shows the picture editor's NullText, a single space.
-        if (event_status == (int)EventStatus.not_viewed) e.Value = Resources.event_status_not_viewed;
-        else if (event_status == (int)EventStatus.viewed || event_status == (int)EventStatus.software_start) e.Value = Resources.event_status_viewed;
-        else if (event_status == (int)EventStatus.reviewed) e.Value = Resources.event_status_reviewed;
-        else if (event_status == (int)EventStatus.incident) e.Value = Resources.event_status_incident;
+        if (event_status == (int)EventStatus.NotViewed) e.Value = Resources.event_status_not_viewed;
+        else if (event_status == (int)EventStatus.Viewed || event_status == (int)EventStatus.SoftwareStart) e.Value = Resources.event_status_viewed;
+        else if (event_status == (int)EventStatus.Reviewed) e.Value = Resources.event_status_reviewed;
+        else if (event_status == (int)EventStatus.Incident) e.Value = Resources.event_status_incident;
       }
     }
     private void gridView_EventsList_MouseMove(object sender, MouseEventArgs e)

@@ -69,13 +69,13 @@ namespace telbeZo.Models.Settings.Brivedor.DownloadPoint
 			if (!MainSettings.RunAsDrivePad)
 			{
 				DrivePadSettings.ShowFileExplorer = DbSettings.GetSettings (SettingsType.DrivePadShowFileExplorer).ToBool (DrivePadSettings.ShowFileExplorer);
-				DrivePadSettings.ApName = DbSettings.GetSettings (SettingsType.DrivePadApName).ToString (DrivePadSettings.ApName);
+				DrivePadSettings.ApName = Conversion.ToString (DbSettings.GetSettings (SettingsType.DrivePadApName), DrivePadSettings.ApName);
 
-				DrivePadSettings.FaceRecognitionServerHost = DbSettings.GetSettings (SettingsType.FaceRecognitionServerHost).ToString (DrivePadSettings.FaceRecognitionServerHost);
+				DrivePadSettings.FaceRecognitionServerHost = Conversion.ToString (DbSettings.GetSettings (SettingsType.FaceRecognitionServerHost), DrivePadSettings.FaceRecognitionServerHost);
 				DrivePadSettings.FaceRecognitionServerPort = DbSettings.GetSettings (SettingsType.FaceRecognitionServerPort).ToInteger (DrivePadSettings.FaceRecognitionServerPort);
 				DrivePadSettings.FaceRecognitionServerAdminPort = DbSettings.GetSettings (SettingsType.FaceRecognitionServerAdminPort).ToInteger (DrivePadSettings.FaceRecognitionServerAdminPort);
-				DrivePadSettings.S3FaceRecognitionBucket = DbSettings.GetSettings (SettingsType.AmazonS3BucketFaceRecognition).ToString (DrivePadSettings.S3FaceRecognitionBucket);
-				DrivePadSettings.S3FaceRecognitionRegion = DbSettings.GetSettings (SettingsType.AmazonS3BucketFaceRecognitionRegion).ToString (DrivePadSettings.S3FaceRecognitionRegion);
+				DrivePadSettings.S3FaceRecognitionBucket = Conversion.ToString (DbSettings.GetSettings (SettingsType.AmazonS3BucketFaceRecognition), DrivePadSettings.S3FaceRecognitionBucket);
+				DrivePadSettings.S3FaceRecognitionRegion = Conversion.ToString (DbSettings.GetSettings (SettingsType.AmazonS3BucketFaceRecognitionRegion), DrivePadSettings.S3FaceRecognitionRegion);
 			}
 
 			// The DrivePad row is rebuilt from DrivePadSettings on every load. Any edits made in
