@@ -19,7 +19,7 @@ namespace telbeZo.Modules.Settings.Brivedor.InstallationLogs
 	using DevExpress.XtraTreeList;
 
     #endregion
-    public partial class UCBrivedorInstallationLogs : telbeZo.Views.UCInternal
+    public partial class UCBrivedorInstallationLogs : telbeZo.Modules.UCInternal
     {
         /// <summary>
         /// Required designer variable.
