@@ -125,7 +125,7 @@ namespace telbeZo.Modules.Settings.Devices.Base
         /// Saves only the tab currently shown, so unsaved edits on other tabs are not saved here.
         /// Returns false when no known page is selected, and otherwise returns the child's result.
         /// </summary>
-        public bool SaveSettings(bool restore, bool goBack)
+        public bool SaveSettings(bool restore = false, bool goBack = false)
         {
             XtraTabPage current = xtraTabControl.SelectedTabPage;
             Boolean b = false;

@@ -91,7 +91,7 @@ namespace telbeZo.Modules.Settings.Devices.Base
         {
             // Fills the green wire list; each row is expected to carry an allow_wifi_transfer
             // column that the selection handler reads.
-            Common.CommonEditors.Set_Device_Wire_Types(lookUpEdit_bind_alarm_wire_type_id);
+            Common.CommonEditors.Set_Device_Wire_Types(new[] { lookUpEdit_bind_alarm_wire_type_id });
         }
 
         #endregion

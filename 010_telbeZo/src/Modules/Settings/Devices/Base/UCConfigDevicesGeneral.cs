@@ -185,7 +185,7 @@ namespace telbeZo.Modules.Settings.Devices.Base
         private void AssignVehicles()
         {
             UCDeviceVehicles ucVehiclesChooser = new UCDeviceVehicles();
-            ucVehiclesChooser.loadParams = new LoadParams(model.DeviceID, TrackingSystem.SelraRo.DeviceType.X1);
+            ucVehiclesChooser.loadParams = new Models.Fleet.Devices.Assignation.LoadParams(model.DeviceID, DeviceType.X1);
             ucVehiclesChooser.OnAssignationResult +=
                 (s, result) =>
                 {
