@@ -37,6 +37,7 @@ namespace Enterprise.Tests.Desktop
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 MainSettings.LocationID = locationId;
+                MainSettings.ActivateSettingsDevicesUnassigned = false;
                 var model = new SettingsModel();
                 model.Parameter = new LoadParams();
                 Assert.True(await model.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
