@@ -4446,3 +4446,1466 @@ GO
 
 -- ==== end scr4 ====
 -- ----------------------------------------------------------------------------------------------------
+
+
+-- ----------------------------------------------------------------------------------------------------
+-- ==== procs2: GPS, events views, transfers, imports, settings and the other missing procedures ====
+-- (only helper 'procs2' edits between this line and its end marker)
+
+-- The events of a D4 recorder cut from its videos, the GPS events cut from a track and the external videos
+-- imported; their lists have the columns of the X events list.
+CREATE TABLE IF NOT EXISTS events_d4 (
+   event_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   is_read TINYINT NOT NULL DEFAULT 0,
+   device_id INT NULL,
+   vehicle_id INT NULL,
+   file_size_mb DECIMAL(18,4) NULL,
+   file_name VARCHAR(255) NOT NULL,
+   start_date DATETIME NULL,
+   end_date DATETIME NULL,
+   duration INT NULL,
+   formatted_duration VARCHAR(20) NULL,
+   created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   event_status INT NOT NULL DEFAULT 1,
+   deleted TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_gps (
+   event_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   device_id INT NULL,
+   vehicle_id INT NULL,
+   driver_id INT NULL,
+   start_date DATETIME NULL,
+   start_date_local DATETIME NULL,
+   end_date DATETIME NULL,
+   end_date_local DATETIME NULL,
+   max_speed DECIMAL(10,2) NULL,
+   avg_speed DECIMAL(10,2) NULL,
+   comments TEXT NULL,
+   xml_gps_files TEXT NULL,
+   xml_events TEXT NULL,
+   created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   event_status INT NOT NULL DEFAULT 1,
+   deleted TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS events_vedr (
+   event_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   vehicle_id INT NULL,
+   file_size_mb DECIMAL(18,4) NULL,
+   session_name VARCHAR(300) NOT NULL,
+   created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   event_status INT NOT NULL DEFAULT 1,
+   deleted TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- D4, GPS and external video events as the events list shows them; event_kind 2 D4, 3 GPS, 4 external video
+-- (their event types as the desktop numbers them: 100, 103, 102).
+CREATE OR REPLACE VIEW events_other_list AS
+   SELECT 2 AS event_kind, e.event_id, 100 AS event_type_id, 'D4' AS event_type_custom_name,
+          CAST(e.event_id AS CHAR) AS brivedor_id, e.file_name AS event_filename, NULL AS event_image_filename,
+          d.serial_number, e.device_id, e.vehicle_id, v.vehicle_name, NULL AS driver_id, NULL AS driver_name,
+          v.location_id, l.location_name, e.start_date AS record_date_utc, e.start_date AS record_date_local,
+          e.created_at AS download_date, e.duration, e.formatted_duration, e.file_size_mb AS event_size,
+          NULL AS max_speed, NULL AS avg_speed, e.event_status, NULL AS event_score, e.event_status = 1 AS event_new,
+          0 AS event_locked, NULL AS event_locked_code, e.end_date AS end_date_utc, e.end_date AS end_date_local,
+          NULL AS comments, e.user_id, NULL AS event_backup_filename, 0 AS event_edited, 0 AS event_face_recognized,
+          0 AS additional_events, 0 AS show_alert_driver_key, NULL AS gforce_max, NULL AS gforce_trigger, 0 AS valid_gps_line,
+          NULL AS department_name, NULL AS last_update, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code
+      FROM events_d4 e
+      LEFT JOIN devices_d4 d ON d.device_id = e.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE e.deleted = 0
+   UNION ALL
+   SELECT 3, e.event_id, 103, 'GPS', CAST(e.event_id AS CHAR), NULL, NULL, d.serial_number, e.device_id, e.vehicle_id,
+          v.vehicle_name, e.driver_id, u.full_name, v.location_id, l.location_name, e.start_date, e.start_date_local,
+          e.created_at, TIMESTAMPDIFF(SECOND, e.start_date, e.end_date), NULL, NULL, e.max_speed, e.avg_speed,
+          e.event_status, NULL, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id, NULL, 0, 0,
+          0, 0, NULL, NULL, 1, NULL, NULL, 0, NULL
+      FROM events_gps e
+      LEFT JOIN devices d ON d.device_id = e.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN users u ON u.user_id = e.driver_id
+      WHERE e.deleted = 0
+   UNION ALL
+   SELECT 4, e.event_id, 102, 'VEDR', CAST(e.event_id AS CHAR), e.session_name, NULL, NULL, NULL, e.vehicle_id,
+          v.vehicle_name, NULL, NULL, v.location_id, l.location_name, e.created_at, e.created_at, e.created_at, NULL,
+          NULL, e.file_size_mb, NULL, NULL, e.event_status, NULL, e.event_status = 1, 0, NULL, NULL, NULL, NULL, e.user_id,
+          NULL, 0, 0, 0, 0, NULL, NULL, 0, NULL, NULL, 0, NULL
+      FROM events_vedr e
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      WHERE e.deleted = 0
+GO
+
+-- CC_Event__D4_View(userId, eventId, global, deviceId, vehicleId, driverId, locationId, downloadLocationId,
+-- departmentId, brivedorId, scoreId, highScores, status, newEvents, fromDate, toDate, fromTime, toTime, locked,
+-- videoD4, onlyWithVehicles, xmlReviews, allReviews): the D4 events of the search, newest first.
+CREATE PROCEDURE CC_Event__D4_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_video_d4 TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
+BEGIN
+   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
+          x.avg_speed AS speed_avg
+      FROM events_other_list x
+      WHERE x.event_kind = 2
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(x.record_date_local) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(x.record_date_local) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(x.record_date_local) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(x.record_date_local) <= TIME(p_to_time))
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__Gps_View(the D4 list's parameters up to locked, then useLocalTime, useMph, onlyWithVehicles,
+-- xmlReviews, allReviews): the GPS events of the search, newest first.
+CREATE PROCEDURE CC_Event__Gps_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_use_local_time TINYINT, IN p_use_mph TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT,
+    IN p_all_reviews TINYINT)
+BEGIN
+   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+      FROM events_other_list x
+      WHERE x.event_kind = 3
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= DATE(p_to_date))
+        AND (p_from_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= TIME(p_from_time))
+        AND (p_to_time IS NULL OR TIME(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) <= TIME(p_to_time))
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__Vedr_View(the D4 list's parameters up to locked, then onlyWithVehicles, xmlReviews, allReviews): the
+-- external videos of the search, newest first.
+CREATE PROCEDURE CC_Event__Vedr_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
+    IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
+    IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
+    IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
+    IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
+BEGIN
+   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
+          x.avg_speed AS speed_avg
+      FROM events_other_list x
+      WHERE x.event_kind = 4
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_event_id IS NULL OR x.event_id = p_event_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_location_id IS NULL OR x.location_id = p_location_id)
+        AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_status IS NULL OR x.event_status = p_status)
+        AND (NOT p_new OR x.event_status = 1)
+        AND (p_from_date IS NULL OR DATE(x.record_date_local) >= DATE(p_from_date))
+        AND (p_to_date IS NULL OR DATE(x.record_date_local) <= DATE(p_to_date))
+        AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
+      ORDER BY x.record_date_utc DESC;
+END
+GO
+
+-- CC_Event__D4_View_Totals / CC_Event__Gps_View_Totals(userId, deviceId, vehicleId, driverId, from, to,
+-- useLocalTime, onlyWithVehicles): the counts of the X events' totals for D4 and GPS events.
+CREATE PROCEDURE CC_Event__D4_View_Totals(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
+   IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
+BEGIN
+   SELECT COUNT(*) AS all_events, IFNULL(SUM(x.event_status = 1), 0) AS new_events,
+          IFNULL(SUM(x.event_status = 5), 0) AS incidents, 0 AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
+      FROM events_other_list x
+      WHERE x.event_kind = 2
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_only_with_vehicles = 0 OR x.vehicle_id IS NOT NULL)
+        AND (p_from IS NULL OR x.record_date_local >= p_from)
+        AND (p_to IS NULL OR x.record_date_local <= p_to);
+END
+GO
+
+CREATE PROCEDURE CC_Event__Gps_View_Totals(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
+   IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
+BEGIN
+   SELECT COUNT(*) AS all_events, IFNULL(SUM(x.event_status = 1), 0) AS new_events,
+          IFNULL(SUM(x.event_status = 5), 0) AS incidents, 0 AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
+      FROM events_other_list x
+      WHERE x.event_kind = 3
+        AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
+        AND (p_device_id IS NULL OR x.device_id = p_device_id)
+        AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
+        AND (p_only_with_vehicles = 0 OR x.vehicle_id IS NOT NULL)
+        AND (p_from IS NULL OR IF(p_use_local_time, x.record_date_local, x.record_date_utc) >= p_from)
+        AND (p_to IS NULL OR IF(p_use_local_time, x.record_date_local, x.record_date_utc) <= p_to);
+END
+GO
+
+-- CC_Event__D4_Insert(userId, isRead, deviceId, vehicleId, sizeMb, name, start, end, duration, formattedDuration):
+-- the new event's id.
+CREATE PROCEDURE CC_Event__D4_Insert(IN p_user_id INT, IN p_is_read TINYINT, IN p_device_id INT, IN p_vehicle_id INT,
+   IN p_size_mb DECIMAL(18,4), IN p_name VARCHAR(255), IN p_start DATETIME, IN p_end DATETIME, IN p_duration INT,
+   IN p_formatted_duration VARCHAR(20))
+BEGIN
+   INSERT INTO events_d4 (user_id, is_read, device_id, vehicle_id, file_size_mb, file_name, start_date, end_date,
+                          duration, formatted_duration)
+      VALUES (p_user_id, IFNULL(p_is_read, 0), p_device_id, p_vehicle_id, p_size_mb, p_name, p_start, p_end, p_duration,
+              p_formatted_duration);
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+-- CC_Event__D4_Delete(userId, eventId)
+CREATE PROCEDURE CC_Event__D4_Delete(IN p_user_id INT, IN p_event_id INT)
+BEGIN
+   UPDATE events_d4 SET deleted = 1 WHERE event_id = p_event_id;
+END
+GO
+
+-- CC_Import_GetInfo_DvrEvents(deviceId, start, end): the events already cut from the D4 device's videos of the interval.
+CREATE PROCEDURE CC_Import_GetInfo_DvrEvents(IN p_device_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT x.event_id, x.event_filename AS event_name, x.record_date_local AS start_date, x.end_date_local AS end_date,
+          x.duration, x.formatted_duration, x.event_size, x.vehicle_id, x.vehicle_name
+      FROM events_other_list x
+      WHERE x.event_kind = 2 AND x.device_id = p_device_id
+        AND x.record_date_local < p_end AND IFNULL(x.end_date_local, x.record_date_local) > p_start
+      ORDER BY x.record_date_local;
+END
+GO
+
+-- CC_Event__Gps_Insert(userId, deviceId, vehicleId, driverId, start, startLocal, end, endLocal, maxSpeed, avgSpeed,
+-- comments, xmlGpsFiles, xmlEvents)
+CREATE PROCEDURE CC_Event__Gps_Insert(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
+   IN p_start DATETIME, IN p_start_local DATETIME, IN p_end DATETIME, IN p_end_local DATETIME,
+   IN p_max_speed DECIMAL(10,2), IN p_avg_speed DECIMAL(10,2), IN p_comments TEXT, IN p_xml_gps_files TEXT,
+   IN p_xml_events TEXT)
+BEGIN
+   INSERT INTO events_gps (user_id, device_id, vehicle_id, driver_id, start_date, start_date_local, end_date,
+                           end_date_local, max_speed, avg_speed, comments, xml_gps_files, xml_events)
+      VALUES (p_user_id, p_device_id, p_vehicle_id, p_driver_id, p_start, p_start_local, p_end, p_end_local, p_max_speed,
+              p_avg_speed, p_comments, p_xml_gps_files, p_xml_events);
+END
+GO
+
+-- CC_Event_Delete(userId, eventId): deletes a GPS event.
+CREATE PROCEDURE CC_Event_Delete(IN p_user_id INT, IN p_event_id INT)
+BEGIN
+   UPDATE events_gps SET deleted = 1 WHERE event_id = p_event_id;
+END
+GO
+
+-- CC_Event__Gps_GetFiles(eventId): the GPS files of a GPS event (<ROOT><files serial_number=".." event_filename=".."/>)
+-- with the event's device, vehicle and driver, then the X events it lists (<ROOT><x event_id=".."/></ROOT>).
+CREATE PROCEDURE CC_Event__Gps_GetFiles(IN p_event_id INT)
+BEGIN
+   DECLARE v_xml TEXT DEFAULT (SELECT IFNULL(xml_gps_files, '<ROOT/>') FROM events_gps WHERE event_id = p_event_id);
+   DECLARE v_serials TEXT DEFAULT TRIM(ExtractValue(IFNULL(v_xml, ''), '/ROOT/files/@serial_number'));
+   DECLARE v_files TEXT DEFAULT TRIM(ExtractValue(IFNULL(v_xml, ''), '/ROOT/files/@event_filename'));
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL((SELECT xml_events FROM events_gps WHERE event_id = p_event_id), ''), '//@event_id')), ' ', ',');
+   WITH RECURSIVE n AS (SELECT 1 AS i UNION ALL SELECT i + 1 FROM n WHERE i < ExtractValue(IFNULL(v_xml, ''), 'count(/ROOT/files)')),
+        f AS (SELECT SUBSTRING_INDEX(SUBSTRING_INDEX(v_serials, ' ', n.i), ' ', -1) AS serial_number,
+                     SUBSTRING_INDEX(SUBSTRING_INDEX(v_files, ' ', n.i), ' ', -1) AS event_filename FROM n)
+   SELECT IFNULL(d.device_id, e.device_id) AS device_id, f.serial_number, e.vehicle_id, v.vehicle_name, e.driver_id,
+          u.full_name AS driver_name, NULL AS driver_detected_serial_number, f.event_filename
+      FROM f
+      JOIN events_gps e ON e.event_id = p_event_id
+      LEFT JOIN devices d ON d.serial_number = f.serial_number
+      LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+      LEFT JOIN users u ON u.user_id = e.driver_id
+      WHERE f.event_filename <> '';
+   SELECT x.* FROM events_x1_list x WHERE FIND_IN_SET(x.event_id, v_events) ORDER BY x.record_date_utc;
+END
+GO
+
+-- CC_Event__Vedr_Insert(userId, vehicleId, sizeMb, sessionName): the new external video's id.
+CREATE PROCEDURE CC_Event__Vedr_Insert(IN p_user_id INT, IN p_vehicle_id INT, IN p_size_mb DECIMAL(18,4),
+   IN p_session_name VARCHAR(300))
+BEGIN
+   INSERT INTO events_vedr (user_id, vehicle_id, file_size_mb, session_name)
+      VALUES (p_user_id, NULLIF(p_vehicle_id, 0), p_size_mb, p_session_name);
+   SELECT LAST_INSERT_ID();
+END
+GO
+
+-- CC_Event__Vedr_Update(userId, eventId, vehicleId, sizeMb, sessionName)
+CREATE PROCEDURE CC_Event__Vedr_Update(IN p_user_id INT, IN p_event_id INT, IN p_vehicle_id INT,
+   IN p_size_mb DECIMAL(18,4), IN p_session_name VARCHAR(300))
+BEGIN
+   UPDATE events_vedr SET vehicle_id = NULLIF(p_vehicle_id, 0), file_size_mb = p_size_mb, session_name = p_session_name
+      WHERE event_id = p_event_id;
+END
+GO
+
+-- The GPS tracks and the X events of one fleet entity in an interval, as the GPS tracker reads them:
+-- gps_source_type 1 a track file (gps_id its gps_tracker_id), 2 an event (gps_id its event_id).
+CREATE OR REPLACE VIEW gps_tracker_sources AS
+   SELECT 1 AS gps_source_type, g.gps_tracker_id AS gps_id, g.file_name AS gps_file_name, g.device_id,
+          d.serial_number AS device_serial_number, g.vehicle_id, v.vehicle_name, NULL AS driver_id, NULL AS driver_name,
+          NULL AS driver_detected_serial_number, NULL AS brivedor_id, NULL AS event_type_id, NULL AS event_type_custom_name,
+          NULL AS event_image_filename, g.start_date AS event_record_date, g.start_date_local AS event_record_date_local,
+          g.end_date, g.end_date_local, NULL AS event_valid_gps_line, NULL AS event_max_gforce, NULL AS event_trigger_gforce,
+          NULL AS event_max_speed, NULL AS event_latitude, NULL AS event_longitude, l.location_name AS event_location_name,
+          0 AS event_locked, NULL AS event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
+          IFNULL(v.location_id, d.location_id) AS location_id
+      FROM gps_tracker g
+      LEFT JOIN devices d ON d.device_id = g.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+   UNION ALL
+   SELECT 2, x.event_id, x.event_filename, x.device_id, x.serial_number, x.vehicle_id, x.vehicle_name, x.driver_id,
+          x.driver_name, NULL, x.brivedor_id, x.event_type_id, x.event_type_custom_name, x.event_image_filename,
+          x.record_date_utc, x.record_date_local, x.record_date_utc, x.record_date_local, x.valid_gps_line, x.gforce_max,
+          x.gforce_trigger, x.max_speed, e.latitude, e.longitude, x.location_name, x.event_locked, x.event_locked_code,
+          x.event_locked_vehicle, x.event_locked_vehicle_code, x.location_id
+      FROM events_x1_list x
+      JOIN events_x1 e ON e.event_id = x.event_id
+GO
+
+-- CC_GpsTracker_Vehicles_View(vehicleId, start, end, useLocalTime, useMph): the vehicle's tracks and events of the
+-- interval, then the drivers assigned to the vehicle while each track was recorded.
+CREATE PROCEDURE CC_GpsTracker_Vehicles_View(IN p_vehicle_id INT, IN p_start DATETIME, IN p_end DATETIME,
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT s.*, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+      FROM gps_tracker_sources s
+      WHERE s.vehicle_id = p_vehicle_id
+        AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
+        AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
+      ORDER BY s.event_record_date;
+   SELECT g.gps_tracker_id AS gps_id, u.user_id AS driver_id, u.full_name AS driver_name, NULL AS driver_detected_serial_number
+      FROM gps_tracker g
+      JOIN vehicles_drivers vd ON vd.vehicle_id = g.vehicle_id
+         AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= g.end_date)
+         AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= g.start_date)
+      JOIN users u ON u.user_id = vd.driver_id
+      WHERE g.vehicle_id = p_vehicle_id
+        AND IF(p_use_local_time, g.start_date_local, g.start_date) <= p_end
+        AND IF(p_use_local_time, g.end_date_local, g.end_date) >= p_start;
+END
+GO
+
+-- CC_GpsTracker_Devices_X1_View(deviceId, start, end, useLocalTime, useMph): the device's tracks and events.
+CREATE PROCEDURE CC_GpsTracker_Devices_X1_View(IN p_device_id INT, IN p_start DATETIME, IN p_end DATETIME,
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT s.*, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+      FROM gps_tracker_sources s
+      WHERE s.device_id = p_device_id
+        AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
+        AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
+      ORDER BY s.event_record_date;
+END
+GO
+
+-- CC_GpsTracker_Drivers_View(driverId, start, end, useLocalTime, useMph): the tracks of the vehicles the driver was
+-- assigned to while they were recorded, and the driver's events.
+CREATE PROCEDURE CC_GpsTracker_Drivers_View(IN p_driver_id INT, IN p_start DATETIME, IN p_end DATETIME,
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT s.gps_source_type, s.gps_id, s.gps_file_name, s.device_id, s.device_serial_number, s.vehicle_id, s.vehicle_name,
+          p_driver_id AS driver_id, u.full_name AS driver_name, s.driver_detected_serial_number, s.brivedor_id,
+          s.event_type_id, s.event_type_custom_name, s.event_image_filename, s.event_record_date, s.event_record_date_local,
+          s.end_date, s.end_date_local, s.event_valid_gps_line, s.event_max_gforce, s.event_trigger_gforce, s.event_max_speed,
+          s.event_latitude, s.event_longitude, s.event_location_name, s.event_locked, s.event_locked_code,
+          s.event_locked_vehicle, s.event_locked_vehicle_code, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+      FROM gps_tracker_sources s
+      JOIN users u ON u.user_id = p_driver_id
+      WHERE IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
+        AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
+        AND (s.gps_source_type = 2 AND s.driver_id = p_driver_id
+             OR s.gps_source_type = 1 AND EXISTS (SELECT 1 FROM vehicles_drivers vd
+                   WHERE vd.vehicle_id = s.vehicle_id AND vd.driver_id = p_driver_id
+                     AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= s.end_date)
+                     AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= s.event_record_date)))
+      ORDER BY s.event_record_date;
+END
+GO
+
+-- CC_GpsTracker_Vehicles_Scan_Around_Date(vehicleId, date, useLocalTime): the start of the vehicle's last track
+-- begun by the date and the end of its first track still running after it.
+CREATE PROCEDURE CC_GpsTracker_Vehicles_Scan_Around_Date(IN p_vehicle_id INT, IN p_date DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   SELECT (SELECT MAX(IF(p_use_local_time, start_date_local, start_date)) FROM gps_tracker
+              WHERE vehicle_id = p_vehicle_id AND IF(p_use_local_time, start_date_local, start_date) <= p_date) AS max_date_before,
+          (SELECT MIN(IF(p_use_local_time, end_date_local, end_date)) FROM gps_tracker
+              WHERE vehicle_id = p_vehicle_id AND IF(p_use_local_time, end_date_local, end_date) >= p_date) AS min_date_after;
+END
+GO
+
+-- CC_Transfer_Routers_Report(userId, entityId, kind 1 router / 2 other, start, end, showAll): per router and day, the
+-- connections that ended with nothing left, ended with events still to transfer, or never ended; of the router (kind 1)
+-- or the device (kind 2) when given, only days with events transferred unless showAll.
+CREATE PROCEDURE CC_Transfer_Routers_Report(IN p_user_id INT, IN p_entity_id INT, IN p_kind INT, IN p_start DATETIME,
+   IN p_end DATETIME, IN p_show_all TINYINT)
+BEGIN
+   SELECT r.router_id, IFNULL(r.router_name, r.mac_address) AS router_name, DATE(tl.start_date) AS `date`,
+          SUM(tl.end_date IS NOT NULL AND IFNULL(tl.total_events, 0) <= IFNULL(tl.total_events_transferred, 0) + IFNULL(tl.total_bad_events, 0) + IFNULL(tl.total_skipped_events, 0)) AS total_connections_good,
+          SUM(tl.end_date IS NOT NULL AND IFNULL(tl.total_events, 0) > IFNULL(tl.total_events_transferred, 0) + IFNULL(tl.total_bad_events, 0) + IFNULL(tl.total_skipped_events, 0)) AS total_connections_interrupted,
+          SUM(tl.end_date IS NULL) AS total_connections_pending
+      FROM transfer_logs tl
+      JOIN routers r ON r.router_id = tl.router_id
+      LEFT JOIN vehicles v ON v.vehicle_id = tl.vehicle_id
+      WHERE tl.start_date BETWEEN p_start AND p_end
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+        AND (p_entity_id IS NULL OR IF(p_kind = 1, tl.router_id, tl.device_id) = p_entity_id)
+        AND (p_show_all OR IFNULL(tl.total_events_transferred, 0) > 0)
+      GROUP BY r.router_id, router_name, DATE(tl.start_date)
+      ORDER BY router_name, `date`;
+END
+GO
+
+-- The data of the X events the sync service sends up on its own (internal info, smart shock, SDW, recording
+-- session): each kept in a sync_ table, one row per event, filled from events_x1 when the sync asks for it.
+CREATE TABLE IF NOT EXISTS sync_events_data_internal (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   xml_internal_info LONGTEXT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS sync_events_data_smart (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   smart_shock_type INT NULL,
+   smart_incident_status INT NULL,
+   smart_incident_probability DOUBLE NULL,
+   smart_incident_probability_threshold DOUBLE NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS sync_events_data_sdw (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   sdw_distance_type INT NULL,
+   sdw_weight DOUBLE NULL,
+   sdw_top_left_x INT NULL,
+   sdw_top_left_y INT NULL,
+   sdw_bottom_right_x INT NULL,
+   sdw_bottom_right_y INT NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE IF NOT EXISTS sync_events_sessions (
+   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+   uid VARCHAR(64) NOT NULL UNIQUE,
+   event_uid VARCHAR(200) NULL,
+   event_session_id VARCHAR(64) NULL,
+   sent TINYINT NOT NULL DEFAULT 0
+)
+GO
+
+-- Sync_Events_Data_Internal / _Smart / _Sdw / Sync_Events_Sessions(xmlDelete, xmlSync): the events with that data
+-- not taken yet are added, then the rows waiting to be sent are given as Sync_Apply gives them.
+CREATE PROCEDURE Sync_Events_Data_Internal(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_data_internal (uid, event_uid, xml_internal_info)
+      SELECT e.event_uid, e.event_uid, e.xml_internal_info FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND IFNULL(e.xml_internal_info, '') <> '';
+   CALL Sync_Apply('sync_events_data_internal', 'events_data_internal', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+CREATE PROCEDURE Sync_Events_Data_Smart(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_data_smart (uid, event_uid, smart_shock_type, smart_incident_status,
+                                              smart_incident_probability, smart_incident_probability_threshold)
+      SELECT e.event_uid, e.event_uid, e.smart_shock_type, e.smart_incident_status, e.smart_incident_probability,
+             e.smart_incident_probability_threshold
+      FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND e.smart_shock_type IS NOT NULL;
+   CALL Sync_Apply('sync_events_data_smart', 'events_data_smart', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+CREATE PROCEDURE Sync_Events_Data_Sdw(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_data_sdw (uid, event_uid, sdw_distance_type, sdw_weight, sdw_top_left_x, sdw_top_left_y,
+                                            sdw_bottom_right_x, sdw_bottom_right_y)
+      SELECT e.event_uid, e.event_uid, e.sdw_distance_type, e.sdw_weight, e.sdw_top_left_x, e.sdw_top_left_y,
+             e.sdw_bottom_right_x, e.sdw_bottom_right_y
+      FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND e.sdw_distance_type IS NOT NULL;
+   CALL Sync_Apply('sync_events_data_sdw', 'events_data_sdw', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+CREATE PROCEDURE Sync_Events_Sessions(IN p_xml_delete LONGTEXT, IN p_xml_sync LONGTEXT)
+BEGIN
+   INSERT IGNORE INTO sync_events_sessions (uid, event_uid, event_session_id)
+      SELECT e.event_uid, e.event_uid, e.event_session_id FROM events_x1 e
+      WHERE e.event_uid IS NOT NULL AND e.event_session_id IS NOT NULL;
+   CALL Sync_Apply('sync_events_sessions', 'events_sessions', p_xml_delete, p_xml_sync, '');
+END
+GO
+
+-- Common_GetEntity_UID_By_EntityID(entityId, entityType 'Company' | 'User' | 'Vehicle'): the uid the central
+-- server knows the entity by (the company: the first one when no id is given).
+ALTER TABLE company
+   ADD COLUMN IF NOT EXISTS uid VARCHAR(64) NULL DEFAULT (REPLACE(UUID(), '-', ''))
+GO
+
+CREATE PROCEDURE Common_GetEntity_UID_By_EntityID(IN p_entity_id INT, IN p_entity_type VARCHAR(20))
+BEGIN
+   IF p_entity_type = 'Company' THEN
+      SELECT uid FROM company WHERE p_entity_id IS NULL OR company_id = p_entity_id ORDER BY company_id LIMIT 1;
+   ELSEIF p_entity_type = 'User' THEN
+      SELECT user_guid FROM users WHERE user_id = p_entity_id;
+   ELSE
+      SELECT uid FROM vehicles WHERE vehicle_id = p_entity_id;
+   END IF;
+END
+GO
+
+-- Common_Settings_Server_Insert(name, value, userId): a setting of the central server, kept (one per name) to be sent up.
+CREATE PROCEDURE Common_Settings_Server_Insert(IN p_name VARCHAR(200), IN p_value VARCHAR(200), IN p_user_id INT)
+BEGIN
+   INSERT INTO sync_settings_server (uid, name, value, sent) VALUES (p_name, p_name, p_value, 0)
+      ON DUPLICATE KEY UPDATE value = p_value, sent = 0;
+END
+GO
+
+-- What the installers (1 the desktop, 2 the patch installer) wrote, by whom and how it ended.
+CREATE TABLE IF NOT EXISTS installer_logs (
+   installer_log_id INT AUTO_INCREMENT PRIMARY KEY,
+   user_id INT NULL,
+   log_type INT NOT NULL,
+   log_status INT NOT NULL,
+   log_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   internal_log LONGTEXT NULL
+)
+GO
+
+-- Common_Installer_Logs_Insert(userId, type, status, log): the log is kept, and its start is sent up.
+CREATE PROCEDURE Common_Installer_Logs_Insert(IN p_user_id INT, IN p_type INT, IN p_status INT, IN p_log LONGTEXT)
+BEGIN
+   INSERT INTO installer_logs (user_id, log_type, log_status, internal_log) VALUES (p_user_id, p_type, p_status, p_log);
+   INSERT INTO sync_installer_logs (uid, log, log_date) VALUES (REPLACE(UUID(), '-', ''), LEFT(p_log, 200), NOW());
+END
+GO
+
+-- CC_Installer_Logs_View(): the last log of each installer.
+CREATE PROCEDURE CC_Installer_Logs_View()
+BEGIN
+   SELECT l.log_type, l.log_date, l.log_status, u.full_name AS person_name, l.internal_log
+      FROM installer_logs l
+      LEFT JOIN users u ON u.user_id = l.user_id
+      WHERE l.installer_log_id IN (SELECT MAX(installer_log_id) FROM installer_logs GROUP BY log_type);
+END
+GO
+
+-- The errors the services (0 Wi-Fi, 1 sync, 2 terminals) met; the sync service keeps its own in sync_errors.
+CREATE TABLE IF NOT EXISTS services_errors (
+   service_error_id INT AUTO_INCREMENT PRIMARY KEY,
+   service_type INT NOT NULL,
+   error_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   error TEXT NULL
+)
+GO
+
+-- CC_Service_Error_View(serviceType): the service's last error.
+CREATE PROCEDURE CC_Service_Error_View(IN p_service_type INT)
+BEGIN
+   SELECT error_date, error FROM (
+      SELECT error_date, error, service_error_id AS id FROM services_errors WHERE service_type = p_service_type
+      UNION ALL
+      SELECT error_date, error, ID FROM sync_errors WHERE p_service_type = 1) e
+   ORDER BY error_date DESC, id DESC
+   LIMIT 1;
+END
+GO
+
+-- CC_Service_Error_Delete(serviceType): the service's errors are dropped.
+CREATE PROCEDURE CC_Service_Error_Delete(IN p_service_type INT)
+BEGIN
+   DELETE FROM services_errors WHERE service_type = p_service_type;
+   DELETE FROM sync_errors WHERE p_service_type = 1;
+END
+GO
+
+-- CC_Brivedor_Upload_Scheduler_View(): the uploads the central server scheduled.
+CREATE PROCEDURE CC_Brivedor_Upload_Scheduler_View()
+BEGIN
+   SELECT ID AS scheduler_id, uid, name FROM sync_scheduler ORDER BY ID;
+END
+GO
+
+-- CC_Brivedor_Backup_Report(): the last report of a failed backup (the rows the sync service sends up as backup
+-- error reports); no row when the backups never failed.
+CREATE PROCEDURE CC_Brivedor_Backup_Report()
+BEGIN
+   SELECT report, 1 AS is_critical_error FROM sync_backup_report ORDER BY ID DESC LIMIT 1;
+END
+GO
+
+-- CC_GlobalCenter_Connections_View(): the central server's connection settings in one row.
+CREATE PROCEDURE CC_GlobalCenter_Connections_View()
+BEGIN
+   SELECT CC_Setting_Value('MySqlHost', NULL) AS mysql_host, CAST(CC_Setting_Value('MySqlPort', NULL) AS SIGNED) AS mysql_port,
+          CC_Setting_Value('MySqlUser', NULL) AS mysql_user, CC_Setting_Value('MySqlPassword', NULL) AS mysql_password,
+          CC_Setting_Value('MySqlDatabase', NULL) AS mysql_database,
+          CC_Setting_Value('MySqlPooling', NULL) = '1' AS mysql_pooling_enabled,
+          CC_Setting_Value('MySqlConnectWithoutSsl', NULL) = '1' AS mysql_try_tcp,
+          CC_Setting_Value('MySqlPreventDeadlock', NULL) = '1' AS mysql_try_prevent_deadlock,
+          CC_Setting_Value('FtpHostEvents', NULL) AS ftp_events_host, CC_Setting_Value('FtpUserEvents', NULL) AS ftp_events_user,
+          CC_Setting_Value('FtpPasswordEvents', NULL) AS ftp_events_password,
+          CC_Setting_Value('FtpHostDowload', NULL) AS ftp_download_host, CC_Setting_Value('FtpUserDownload', NULL) AS ftp_download_user,
+          CC_Setting_Value('FtpPasswordDownload', NULL) AS ftp_download_password,
+          CC_Setting_Value('FtpHostUploadDatabase', NULL) AS ftp_upload_host,
+          CC_Setting_Value('FtpUserUploadDatabase', NULL) AS ftp_upload_user,
+          CC_Setting_Value('FtpPasswordUploadDatabase', NULL) AS ftp_upload_password,
+          CC_Setting_Value('FtpHostAttachments', NULL) AS ftp_attachments_host,
+          CC_Setting_Value('FtpUserAttachments', NULL) AS ftp_attachments_user,
+          CC_Setting_Value('FtpPasswordAttachments', NULL) AS ftp_attachments_password,
+          CC_Setting_Value('UploadDatabase', NULL) = '1' AS upload_database,
+          CC_Setting_Value('UploadAttachments', NULL) = '1' AS upload_attachments;
+END
+GO
+
+-- CC_Download_Point_View(): the download point's settings in one row.
+CREATE PROCEDURE CC_Download_Point_View()
+BEGIN
+   SELECT CC_Setting_Value('UseAmazonS3DownloadPoint', NULL) = '1' AS use_s3,
+          CC_Setting_Value('UseAmazonS3Http', NULL) = '1' AS use_s3_http,
+          CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
+          CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region,
+          CC_Setting_Value('FtpHostDowloadPoint', NULL) AS ftp_host, CC_Setting_Value('FtpUserDownloadPoint', NULL) AS ftp_user,
+          CC_Setting_Value('FtpPasswordDownloadPoint', NULL) AS ftp_password,
+          CAST(CC_Setting_Value('SyncDownloadPointConnections', NULL) AS SIGNED) AS connections,
+          CC_Setting_Value('SyncDownloadPointDeleteData', NULL) = '1' AS delete_data;
+END
+GO
+
+-- CC_Brivedor_X1_View(serialNumber): the X devices (one when the serial is given) with their vehicle, location,
+-- versions, G-force and last transfer.
+CREATE PROCEDURE CC_Brivedor_X1_View(IN p_serial_number VARCHAR(64))
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.kernel_version, c.gforce_value,
+          c.global_ip, d.ip_address AS ip, v.vehicle_name, l.location_name, t.end_date AS last_log,
+          t.sd_card_status, t.transfer_state AS transfer_status
+      FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      LEFT JOIN transfer_logs t ON t.transfer_log_id = (SELECT MAX(x.transfer_log_id) FROM transfer_logs x WHERE x.device_id = d.device_id)
+      WHERE p_serial_number IS NULL OR d.serial_number LIKE CONCAT('%', p_serial_number, '%')
+      ORDER BY d.serial_number;
+END
+GO
+
+-- CC_Brivedor_D4_View(serialNumber): the D4 devices (one when the serial is given) with their vehicle.
+CREATE PROCEDURE CC_Brivedor_D4_View(IN p_serial_number VARCHAR(64))
+BEGIN
+   SELECT d.device_id, d.serial_number, v.vehicle_name, l.location_name
+      FROM devices_d4 d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      WHERE p_serial_number IS NULL OR d.serial_number LIKE CONCAT('%', p_serial_number, '%')
+      ORDER BY d.serial_number;
+END
+GO
+
+-- CC_Brivedor_X1_Insert(serialNumber, deviceType, gforce): adds the X device (kept when it exists) with its G-force.
+CREATE PROCEDURE CC_Brivedor_X1_Insert(IN p_serial_number VARCHAR(64), IN p_device_type INT, IN p_gforce DECIMAL(10,3))
+BEGIN
+   INSERT INTO devices (serial_number, device_type) VALUES (p_serial_number, p_device_type)
+      ON DUPLICATE KEY UPDATE device_type = p_device_type;
+   INSERT INTO devices_config (device_id, gforce_value)
+      SELECT device_id, p_gforce FROM devices WHERE serial_number = p_serial_number
+      ON DUPLICATE KEY UPDATE gforce_value = p_gforce;
+END
+GO
+
+-- CC_Brivedor_D4_Insert(serialNumber): adds the D4 device.
+CREATE PROCEDURE CC_Brivedor_D4_Insert(IN p_serial_number VARCHAR(64))
+BEGIN
+   INSERT IGNORE INTO devices_d4 (serial_number) VALUES (p_serial_number);
+END
+GO
+
+-- CC_WiFi_Commands_Lookup(): the commands a device can be given over Wi-Fi.
+CREATE PROCEDURE CC_WiFi_Commands_Lookup()
+BEGIN
+   SELECT ID AS command_id, name AS command_description FROM sync_wifi_commands ORDER BY name;
+END
+GO
+
+-- CC_WiFi_Commands_View(): the commands waiting for the devices or done, newest first.
+CREATE PROCEDURE CC_WiFi_Commands_View()
+BEGIN
+   SELECT w.wifi_command_id, w.device_id, d.serial_number, v.vehicle_name, w.wifi_command_key AS command_id,
+          c.name AS command_description, w.created_at, w.executed_at, w.succeeded
+      FROM wifi_commands w
+      LEFT JOIN devices d ON d.device_id = w.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN sync_wifi_commands c ON c.ID = w.wifi_command_key
+      ORDER BY w.created_at DESC;
+END
+GO
+
+-- CC_WiFi_Commands_Insert(deviceId, commandId): the new command's id, -1 when the device has one not executed yet.
+CREATE PROCEDURE CC_WiFi_Commands_Insert(IN p_device_id INT, IN p_command_id INT)
+BEGIN
+   IF EXISTS (SELECT 1 FROM wifi_commands WHERE device_id = p_device_id AND executed_at IS NULL) THEN
+      SELECT -1;
+   ELSE
+      INSERT INTO wifi_commands (device_id, wifi_command_key) VALUES (p_device_id, p_command_id);
+      SELECT LAST_INSERT_ID();
+   END IF;
+END
+GO
+
+-- CC_WiFi_Commands_Delete(commandId)
+CREATE PROCEDURE CC_WiFi_Commands_Delete(IN p_wifi_command_id INT)
+BEGIN
+   DELETE FROM wifi_commands WHERE wifi_command_id = p_wifi_command_id;
+END
+GO
+
+-- CC_Import_Scan(userId, xmlDevices, xmlDriverKeys, xmlEvents, xmlGps, xmlCustomFiles): what the database already
+-- knows of the files found on a card (<ROOT><devices serial_number=".."/>, <drivers_keys driver_key=".."/>,
+-- <events event_file_name=".."/>, <gps gps_file_name=".."/>, <custom_file custom_file_name=".."/>): the devices
+-- with their vehicle, the drivers of the keys, then the events, GPS files and custom files already imported, each
+-- with whether the user may see it.
+CREATE PROCEDURE CC_Import_Scan(IN p_user_id INT, IN p_xml_devices LONGTEXT, IN p_xml_drivers LONGTEXT,
+   IN p_xml_events LONGTEXT, IN p_xml_gps LONGTEXT, IN p_xml_custom_files LONGTEXT)
+BEGIN
+   DECLARE v_serials LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_devices, ''), '//devices/@serial_number')), ' ', ',');
+   DECLARE v_keys LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_drivers, ''), '//drivers_keys/@driver_key')), ' ', ',');
+   DECLARE v_events LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//events/@event_file_name')), ' ', ',');
+   DECLARE v_gps LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_gps, ''), '//gps/@gps_file_name')), ' ', ',');
+   DECLARE v_files LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_custom_files, ''), '//custom_file/@custom_file_name')), ' ', ',');
+
+   SELECT d.serial_number, d.device_id, d.vehicle_id, v.vehicle_name, 0 AS vehicle_locked, NULL AS vehicle_locked_code,
+          IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)) AS has_permissions
+      FROM devices d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE FIND_IN_SET(d.serial_number, v_serials);
+
+   SELECT CAST(u.driver_key_id AS CHAR) AS driver_key, u.user_id AS driver_id, u.full_name AS driver_name
+      FROM users u
+      WHERE u.deleted = 0 AND u.driver_key_id IS NOT NULL AND FIND_IN_SET(CAST(u.driver_key_id AS CHAR), v_keys);
+
+   SELECT x.event_filename, x.event_id, x.device_id, x.event_locked, x.event_locked_code, x.vehicle_id, x.vehicle_name,
+          x.event_locked_vehicle AS vehicle_locked, x.event_locked_vehicle_code AS vehicle_locked_code, x.driver_id,
+          x.driver_name, x.brivedor_id,
+          x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id) AS has_permissions
+      FROM events_x1_list x
+      WHERE FIND_IN_SET(x.event_filename, v_events);
+
+   SELECT g.file_name AS gps_file_name, g.gps_tracker_id AS gps_id, g.device_id, g.vehicle_id, v.vehicle_name,
+          v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id) AS has_permissions
+      FROM gps_tracker g
+      LEFT JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      WHERE FIND_IN_SET(g.file_name, v_gps);
+
+   SELECT c.file_name AS custom_file_name, c.custom_file_id, c.device_id, c.vehicle_id, v.vehicle_name,
+          v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id) AS has_permissions
+      FROM custom_files c
+      LEFT JOIN vehicles v ON v.vehicle_id = c.vehicle_id
+      WHERE FIND_IN_SET(c.file_name, v_files);
+END
+GO
+
+-- CC_WiFi_Requests_Get_New(userId): the requests of the user's devices whose files came and wait to be looked at,
+-- and the oldest of them.
+CREATE PROCEDURE CC_WiFi_Requests_Get_New(IN p_user_id INT)
+BEGIN
+   SELECT COUNT(*) AS new_requests, MIN(r.request_date) AS min_request_date
+      FROM wifi_requests r
+      LEFT JOIN devices d ON d.device_id = r.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE r.request_status = 2
+        AND (IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)));
+END
+GO
+
+-- CC_Event_Reviews_Report(xmlEvents): the reviews given to the listed events (<ROOT><events event_id=".."/></ROOT>).
+CREATE PROCEDURE CC_Event_Reviews_Report(IN p_xml_events LONGTEXT)
+BEGIN
+   DECLARE v_events LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
+   SELECT er.event_id, r.review_id, r.review_name, r.score_value
+      FROM events_reviews er
+      JOIN reviews r ON r.review_id = er.review_id
+      WHERE FIND_IN_SET(er.event_id, v_events)
+      ORDER BY er.event_id, r.review_name;
+END
+GO
+
+-- The reviewer, the time and the second of the video of each review; the comment and the second shown of an event.
+ALTER TABLE events_reviews
+   ADD COLUMN IF NOT EXISTS user_id INT NULL,
+   ADD COLUMN IF NOT EXISTS review_date DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS event_second INT NULL
+GO
+
+ALTER TABLE events_x1
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS player_second INT NULL
+GO
+
+-- CC_Event_Reviews_View(userId, eventId, source 'X1', useLocalTime, useMph): the event (with its row version as
+-- bytes), the reviews by group with those given to it, the scores, and its reviews and comments in time order.
+CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
+          x.event_image_filename, x.serial_number, x.device_id, x.vehicle_id, x.vehicle_name, x.driver_id,
+          x.driver_name, x.location_id, x.location_name, x.department_name, x.record_date_utc, x.record_date_local,
+          x.download_date, x.duration, x.event_size, x.gforce_max, x.gforce_trigger, x.max_speed, x.avg_speed,
+          x.event_status, x.event_score, x.event_new, x.event_locked, x.event_locked_code, x.event_locked_vehicle,
+          x.event_locked_vehicle_code, x.valid_gps_line, x.event_face_recognized, x.event_edited,
+          x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
+          x.reviews, x.event_session_id,
+          IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+          x.event_score AS event_score_id, e.comments, e.player_second,
+          CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
+          CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
+          CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
+          CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
+      FROM events_x1_list x
+      JOIN events_x1 e ON e.event_id = x.event_id
+      WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value,
+          EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = p_event_id AND er.review_id = r.review_id) AS selected
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      ORDER BY g.group_name, r.review_name;
+
+   SELECT score_value AS score_id, score_value, score_name FROM scores ORDER BY score_value;
+
+   SELECT * FROM (
+      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         LEFT JOIN users u ON u.user_id = er.user_id
+         WHERE er.event_id = p_event_id
+      UNION ALL
+      SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
+         FROM events_comments c
+         LEFT JOIN users u ON u.user_id = c.user_id
+         WHERE c.event_id = p_event_id) rc
+   ORDER BY rc.review_date;
+END
+GO
+
+-- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
+-- rowVersion): stores the review of the event: 1 done, -1 changed by someone else since it was read, -2 deleted. The
+-- reviews not given before are added (by the user, at the player second), those taken away are dropped.
+CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
+   IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
+   IN p_version VARBINARY(40))
+BEGIN
+   DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT -2;
+   ELSEIF (SELECT CAST(DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) FROM events_x1
+             WHERE event_id = p_event_id) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE events_x1 SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                           driver_id = CAST(p_driver_id AS CHAR), event_score = p_score,
+                           player_second = IFNULL(p_player_second, player_second), last_update = NOW(6), sent = 0
+         WHERE event_id = p_event_id;
+      DELETE FROM events_reviews WHERE event_id = p_event_id AND NOT FIND_IN_SET(review_id, v_reviews);
+      INSERT IGNORE INTO events_reviews (event_id, review_id, user_id, review_date, event_second)
+         SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Event_Reviews_Get(eventId): the event's reviews and comments in time order.
+CREATE PROCEDURE CC_Event_Reviews_Get(IN p_event_id INT)
+BEGIN
+   SELECT * FROM (
+      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         LEFT JOIN users u ON u.user_id = er.user_id
+         WHERE er.event_id = p_event_id
+      UNION ALL
+      SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
+         FROM events_comments c
+         LEFT JOIN users u ON u.user_id = c.user_id
+         WHERE c.event_id = p_event_id) rc
+   ORDER BY rc.review_date;
+END
+GO
+
+-- CC_Event__X1_Is_Additional_Event(eventId): 1 when an earlier event of its recording session exists.
+CREATE PROCEDURE CC_Event__X1_Is_Additional_Event(IN p_event_id INT)
+BEGIN
+   SELECT EXISTS (SELECT 1 FROM events_x1 e JOIN events_x1 a ON a.event_session_id = e.event_session_id
+                     AND a.event_id <> e.event_id AND a.deleted = 0 AND a.record_date < e.record_date
+                  WHERE e.event_id = p_event_id);
+END
+GO
+
+-- Common_Event_Additional_Delete(eventId, withLaterOnes): deletes the additional event (and, when asked, the later
+-- events of its recording session).
+CREATE PROCEDURE Common_Event_Additional_Delete(IN p_event_id INT, IN p_with_later TINYINT)
+BEGIN
+   UPDATE events_x1 a
+      JOIN events_x1 e ON e.event_id = p_event_id
+      SET a.deleted = 1, a.last_update = NOW(6), a.sent = 0
+      WHERE a.event_id = p_event_id
+         OR (p_with_later AND e.event_session_id IS NOT NULL AND a.event_session_id = e.event_session_id AND a.record_date > e.record_date);
+END
+GO
+
+-- The row versions of the groups/departments, vehicle types and insurers edited here, and what an insurer or agent
+-- keeps beyond its name (the sync tables hold only what goes to the central server).
+CREATE TABLE IF NOT EXISTS nomenclators_versions (
+   nomenclator_type VARCHAR(20) NOT NULL,
+   nomenclator_id INT NOT NULL,
+   last_update DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6),
+   PRIMARY KEY (nomenclator_type, nomenclator_id)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS insurers_details (
+   insurer_id INT NOT NULL PRIMARY KEY,
+   comments TEXT NULL,
+   deleted TINYINT NOT NULL DEFAULT 0,
+   last_update DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+)
+GO
+
+CREATE TABLE IF NOT EXISTS insurers_agents_details (
+   agent_id INT NOT NULL PRIMARY KEY,
+   first_name VARCHAR(100) NULL,
+   last_name VARCHAR(100) NULL,
+   email VARCHAR(100) NULL,
+   phone VARCHAR(50) NULL,
+   deleted TINYINT NOT NULL DEFAULT 0,
+   last_update DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+)
+GO
+
+-- CC_Nomenclator_View(type 'Department' | 'VehicleType'): its entries with their row version (bytes).
+CREATE PROCEDURE CC_Nomenclator_View(IN p_type VARCHAR(20))
+BEGIN
+   SELECT n.id, n.name, CAST(DATE_FORMAT(IFNULL(v.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update
+      FROM (SELECT ID AS id, name FROM sync_departments WHERE p_type = 'Department'
+            UNION ALL
+            SELECT ID, name FROM sync_vehicles_types WHERE p_type = 'VehicleType') n
+      LEFT JOIN nomenclators_versions v ON v.nomenclator_type = p_type AND v.nomenclator_id = n.id
+      ORDER BY n.name;
+END
+GO
+
+-- CC_Nomenclator_Insert(userId, type, name): the new entry's id (sent to the central server with the next sync).
+CREATE PROCEDURE CC_Nomenclator_Insert(IN p_user_id INT, IN p_type VARCHAR(20), IN p_name VARCHAR(200))
+BEGIN
+   IF p_type = 'Department' THEN
+      INSERT INTO sync_departments (uid, name, sent) VALUES (REPLACE(UUID(), '-', ''), p_name, 0);
+   ELSE
+      INSERT INTO sync_vehicles_types (uid, name, sent) VALUES (REPLACE(UUID(), '-', ''), p_name, 0);
+   END IF;
+   SET @procs2_id = LAST_INSERT_ID();
+   INSERT INTO nomenclators_versions (nomenclator_type, nomenclator_id) VALUES (p_type, @procs2_id);
+   SELECT @procs2_id;
+END
+GO
+
+-- CC_Nomenclator_Update(userId, type, id, name, rowVersion): 1 done, -1 changed since it was read, -2 deleted.
+CREATE PROCEDURE CC_Nomenclator_Update(IN p_user_id INT, IN p_type VARCHAR(20), IN p_id INT, IN p_name VARCHAR(200),
+   IN p_version VARBINARY(40))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM sync_departments WHERE p_type = 'Department' AND ID = p_id
+                  UNION ALL SELECT 1 FROM sync_vehicles_types WHERE p_type = 'VehicleType' AND ID = p_id) THEN
+      SELECT -2;
+   ELSEIF CAST(DATE_FORMAT(IFNULL((SELECT last_update FROM nomenclators_versions WHERE nomenclator_type = p_type AND nomenclator_id = p_id),
+                                  '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE sync_departments SET name = p_name, sent = 0 WHERE p_type = 'Department' AND ID = p_id;
+      UPDATE sync_vehicles_types SET name = p_name, sent = 0 WHERE p_type = 'VehicleType' AND ID = p_id;
+      INSERT INTO nomenclators_versions (nomenclator_type, nomenclator_id) VALUES (p_type, p_id)
+         ON DUPLICATE KEY UPDATE last_update = NOW(6);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Nomenclator_Delete(userId, type, id)
+CREATE PROCEDURE CC_Nomenclator_Delete(IN p_user_id INT, IN p_type VARCHAR(20), IN p_id INT)
+BEGIN
+   DELETE FROM sync_departments WHERE p_type = 'Department' AND ID = p_id;
+   DELETE FROM sync_vehicles_types WHERE p_type = 'VehicleType' AND ID = p_id;
+   DELETE FROM nomenclators_versions WHERE nomenclator_type = p_type AND nomenclator_id = p_id;
+END
+GO
+
+-- CC_Insurer_View(): the insurers, then their agents, each with its row version (bytes).
+CREATE PROCEDURE CC_Insurer_View()
+BEGIN
+   SELECT i.ID AS insurer_id, i.name AS insurer_name, d.comments,
+          CAST(DATE_FORMAT(IFNULL(d.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update
+      FROM sync_insurers i
+      LEFT JOIN insurers_details d ON d.insurer_id = i.ID
+      WHERE IFNULL(d.deleted, 0) = 0
+      ORDER BY i.name;
+   SELECT a.ID AS agent_id, i.ID AS insurer_id, d.first_name, d.last_name, a.name AS agent_name, d.email, d.phone,
+          CAST(DATE_FORMAT(IFNULL(d.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update
+      FROM sync_insurers_agents a
+      LEFT JOIN sync_insurers i ON i.uid = a.insurer_uid
+      LEFT JOIN insurers_agents_details d ON d.agent_id = a.ID
+      WHERE IFNULL(d.deleted, 0) = 0
+      ORDER BY a.name;
+END
+GO
+
+-- CC_Insurer_Lookup(skipDeleted) / CC_Insurer_Agent_Lookup(skipDeleted)
+CREATE PROCEDURE CC_Insurer_Lookup(IN p_skip_deleted TINYINT)
+BEGIN
+   SELECT i.ID AS insurer_id, i.name AS insurer_name, IFNULL(d.deleted, 0) AS deleted
+      FROM sync_insurers i LEFT JOIN insurers_details d ON d.insurer_id = i.ID
+      WHERE NOT p_skip_deleted OR IFNULL(d.deleted, 0) = 0
+      ORDER BY i.name;
+END
+GO
+
+CREATE PROCEDURE CC_Insurer_Agent_Lookup(IN p_skip_deleted TINYINT)
+BEGIN
+   SELECT a.ID AS agent_id, a.name AS agent_name, i.ID AS insurer_id, IFNULL(d.deleted, 0) AS deleted
+      FROM sync_insurers_agents a
+      LEFT JOIN sync_insurers i ON i.uid = a.insurer_uid
+      LEFT JOIN insurers_agents_details d ON d.agent_id = a.ID
+      WHERE NOT p_skip_deleted OR IFNULL(d.deleted, 0) = 0
+      ORDER BY a.name;
+END
+GO
+
+-- CC_Insurer_Insert(userId, name, comments): the new insurer's id.
+CREATE PROCEDURE CC_Insurer_Insert(IN p_user_id INT, IN p_name VARCHAR(200), IN p_comments TEXT)
+BEGIN
+   INSERT INTO sync_insurers (uid, name, sent) VALUES (REPLACE(UUID(), '-', ''), p_name, 0);
+   SET @procs2_id = LAST_INSERT_ID();
+   INSERT INTO insurers_details (insurer_id, comments) VALUES (@procs2_id, p_comments);
+   SELECT @procs2_id;
+END
+GO
+
+-- CC_Insurer_Update(userId, insurerId, name, comments, rowVersion): 1 done, -1 changed since it was read, -2 deleted.
+CREATE PROCEDURE CC_Insurer_Update(IN p_user_id INT, IN p_insurer_id INT, IN p_name VARCHAR(200), IN p_comments TEXT,
+   IN p_version VARBINARY(40))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM sync_insurers i LEFT JOIN insurers_details d ON d.insurer_id = i.ID
+                  WHERE i.ID = p_insurer_id AND IFNULL(d.deleted, 0) = 0) THEN
+      SELECT -2;
+   ELSEIF CAST(DATE_FORMAT(IFNULL((SELECT last_update FROM insurers_details WHERE insurer_id = p_insurer_id), '1000-01-01'),
+                           '%Y-%m-%d %H:%i:%s.%f') AS BINARY) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE sync_insurers SET name = p_name, sent = 0 WHERE ID = p_insurer_id;
+      INSERT INTO insurers_details (insurer_id, comments) VALUES (p_insurer_id, p_comments)
+         ON DUPLICATE KEY UPDATE comments = p_comments, last_update = NOW(6);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Insurer_Delete(userId, insurerId): marked deleted, with its agents.
+CREATE PROCEDURE CC_Insurer_Delete(IN p_user_id INT, IN p_insurer_id INT)
+BEGIN
+   INSERT INTO insurers_details (insurer_id, deleted) VALUES (p_insurer_id, 1)
+      ON DUPLICATE KEY UPDATE deleted = 1, last_update = NOW(6);
+   INSERT INTO insurers_agents_details (agent_id, deleted)
+      SELECT a.ID, 1 FROM sync_insurers_agents a JOIN sync_insurers i ON i.uid = a.insurer_uid WHERE i.ID = p_insurer_id
+      ON DUPLICATE KEY UPDATE deleted = 1, last_update = NOW(6);
+END
+GO
+
+-- CC_Insurer_Agent_Insert(userId, insurerId, firstName, lastName, email, phone): the new agent's id.
+CREATE PROCEDURE CC_Insurer_Agent_Insert(IN p_user_id INT, IN p_insurer_id INT, IN p_first_name VARCHAR(100),
+   IN p_last_name VARCHAR(100), IN p_email VARCHAR(100), IN p_phone VARCHAR(50))
+BEGIN
+   INSERT INTO sync_insurers_agents (uid, insurer_uid, name, sent)
+      SELECT REPLACE(UUID(), '-', ''), (SELECT uid FROM sync_insurers WHERE ID = p_insurer_id), CONCAT_WS(' ', p_first_name, p_last_name), 0;
+   SET @procs2_id = LAST_INSERT_ID();
+   INSERT INTO insurers_agents_details (agent_id, first_name, last_name, email, phone)
+      VALUES (@procs2_id, p_first_name, p_last_name, p_email, p_phone);
+   SELECT @procs2_id;
+END
+GO
+
+-- CC_Insurer_Agent_Update(userId, agentId, insurerId, firstName, lastName, email, phone, rowVersion): 1 done, -1
+-- changed since it was read, -2 deleted.
+CREATE PROCEDURE CC_Insurer_Agent_Update(IN p_user_id INT, IN p_agent_id INT, IN p_insurer_id INT, IN p_first_name VARCHAR(100),
+   IN p_last_name VARCHAR(100), IN p_email VARCHAR(100), IN p_phone VARCHAR(50), IN p_version VARBINARY(40))
+BEGIN
+   IF NOT EXISTS (SELECT 1 FROM sync_insurers_agents a LEFT JOIN insurers_agents_details d ON d.agent_id = a.ID
+                  WHERE a.ID = p_agent_id AND IFNULL(d.deleted, 0) = 0) THEN
+      SELECT -2;
+   ELSEIF CAST(DATE_FORMAT(IFNULL((SELECT last_update FROM insurers_agents_details WHERE agent_id = p_agent_id), '1000-01-01'),
+                           '%Y-%m-%d %H:%i:%s.%f') AS BINARY) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE sync_insurers_agents SET insurer_uid = (SELECT uid FROM sync_insurers WHERE ID = p_insurer_id),
+                                      name = CONCAT_WS(' ', p_first_name, p_last_name), sent = 0
+         WHERE ID = p_agent_id;
+      INSERT INTO insurers_agents_details (agent_id, first_name, last_name, email, phone)
+         VALUES (p_agent_id, p_first_name, p_last_name, p_email, p_phone)
+         ON DUPLICATE KEY UPDATE first_name = p_first_name, last_name = p_last_name, email = p_email, phone = p_phone,
+            last_update = NOW(6);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- CC_Insurer_Agent_Delete(userId, agentId): marked deleted.
+CREATE PROCEDURE CC_Insurer_Agent_Delete(IN p_user_id INT, IN p_agent_id INT)
+BEGIN
+   INSERT INTO insurers_agents_details (agent_id, deleted) VALUES (p_agent_id, 1)
+      ON DUPLICATE KEY UPDATE deleted = 1, last_update = NOW(6);
+END
+GO
+
+-- The reviews whose events the backup never deletes.
+CREATE TABLE IF NOT EXISTS backup_delete_excluded_reviews (
+   review_id INT NOT NULL PRIMARY KEY
+)
+GO
+
+-- CC_Reviews_Events_Backup_Delete_Totals(): how many reviews keep their events from being deleted.
+CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_Totals()
+BEGIN
+   SELECT COUNT(*) FROM backup_delete_excluded_reviews x JOIN reviews r ON r.review_id = x.review_id;
+END
+GO
+
+-- CC_Reviews_Events_Backup_Delete_View(): the reviews by group, those keeping their events selected.
+CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_View()
+BEGIN
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value,
+          x.review_id IS NOT NULL AS selected
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      LEFT JOIN backup_delete_excluded_reviews x ON x.review_id = r.review_id
+      ORDER BY g.group_name, r.review_name;
+END
+GO
+
+-- CC_Reviews_Events_Backup_Delete_Insert(xmlReviews): the listed reviews (<ROOT><reviews review_id=".."/></ROOT>)
+-- become the ones keeping their events.
+CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_Insert(IN p_xml_reviews LONGTEXT)
+BEGIN
+   DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   DELETE FROM backup_delete_excluded_reviews;
+   INSERT INTO backup_delete_excluded_reviews (review_id) SELECT review_id FROM reviews WHERE FIND_IN_SET(review_id, v_reviews);
+END
+GO
+
+-- The files attached to vehicles, users and other entities (entity_type as the desktop numbers them).
+CREATE TABLE IF NOT EXISTS attachments (
+   attachment_id INT AUTO_INCREMENT PRIMARY KEY,
+   entity_id INT NOT NULL,
+   entity_type INT NOT NULL,
+   file_name VARCHAR(255) NOT NULL,
+   stored_file_name VARCHAR(255) NULL,
+   file_size BIGINT NOT NULL DEFAULT 0,
+   is_thumbnail TINYINT NOT NULL DEFAULT 0,
+   user_id INT NULL,
+   history_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   KEY ix_attachments_entity (entity_type, entity_id)
+)
+GO
+
+-- CC_Attachments_View(entityId, entityType): the entity's attachments, then the space they take.
+CREATE PROCEDURE CC_Attachments_View(IN p_entity_id INT, IN p_entity_type INT)
+BEGIN
+   SELECT a.attachment_id, a.file_name, a.stored_file_name, a.file_size, a.is_thumbnail, a.history_date,
+          CONCAT_WS(' ', 'Added by', IFNULL(u.full_name, '-')) AS history_log
+      FROM attachments a
+      LEFT JOIN users u ON u.user_id = a.user_id
+      WHERE a.entity_id = p_entity_id AND a.entity_type = p_entity_type
+      ORDER BY a.history_date DESC;
+   SELECT CAST(IFNULL(SUM(file_size), 0) AS DECIMAL(20,2)) AS total_attachment_size
+      FROM attachments WHERE entity_id = p_entity_id AND entity_type = p_entity_type;
+END
+GO
+
+-- CC_Attachments_Insert(userId, entityId, entityType, fileName, fileSize, isThumbnail): the new attachment's id and
+-- the name its file is stored under.
+CREATE PROCEDURE CC_Attachments_Insert(IN p_user_id INT, IN p_entity_id INT, IN p_entity_type INT, IN p_file_name VARCHAR(255),
+   IN p_file_size BIGINT, IN p_is_thumbnail TINYINT)
+BEGIN
+   INSERT INTO attachments (entity_id, entity_type, file_name, file_size, is_thumbnail, user_id)
+      VALUES (p_entity_id, p_entity_type, p_file_name, p_file_size, p_is_thumbnail, p_user_id);
+   SET @procs2_id = LAST_INSERT_ID();
+   UPDATE attachments SET stored_file_name = CONCAT(@procs2_id, '_', p_file_name) WHERE attachment_id = @procs2_id;
+   SELECT attachment_id, stored_file_name FROM attachments WHERE attachment_id = @procs2_id;
+END
+GO
+
+-- CC_Attachments_LoadFile(attachmentId): the name its file is stored under.
+CREATE PROCEDURE CC_Attachments_LoadFile(IN p_attachment_id INT)
+BEGIN
+   SELECT stored_file_name FROM attachments WHERE attachment_id = p_attachment_id;
+END
+GO
+
+-- CC_Attachments_Delete(userId, attachmentId, entityId, entityType): deletes the attachment (or all of the entity's)
+-- and gives the stored names of the files to remove.
+CREATE PROCEDURE CC_Attachments_Delete(IN p_user_id INT, IN p_attachment_id INT, IN p_entity_id INT, IN p_entity_type INT)
+BEGIN
+   CREATE TEMPORARY TABLE IF NOT EXISTS procs2_attachments_deleted (stored_file_name VARCHAR(255));
+   DELETE FROM procs2_attachments_deleted;
+   INSERT INTO procs2_attachments_deleted
+      SELECT stored_file_name FROM attachments
+      WHERE attachment_id = p_attachment_id OR (p_attachment_id IS NULL AND entity_id = p_entity_id AND entity_type = p_entity_type);
+   DELETE FROM attachments
+      WHERE attachment_id = p_attachment_id OR (p_attachment_id IS NULL AND entity_id = p_entity_id AND entity_type = p_entity_type);
+   SELECT stored_file_name FROM procs2_attachments_deleted;
+END
+GO
+
+-- CC_DrivePad_Init(): the drive pad's settings in one row.
+CREATE PROCEDURE CC_DrivePad_Init()
+BEGIN
+   SELECT CC_Setting_Value('DrivePadServerIP', NULL) AS server_ip, CC_Setting_Value('DrivePadMask', NULL) AS mask,
+          CAST(CC_Setting_Value('DrivePadListenPort', NULL) AS SIGNED) AS listen_port,
+          CC_Setting_Value('DrivePadApName', NULL) AS ap_name,
+          CC_Setting_Value('DrivePadBaseStationIP', NULL) AS base_station_ip,
+          CC_Setting_Value('DrivePadBaseStationMask', NULL) AS base_station_mask,
+          CC_Setting_Value('DrivePadApConnectionIP', NULL) AS ap_connection_ip,
+          CAST(CC_Setting_Value('DrivePadApConnectionPort', NULL) AS SIGNED) AS ap_connection_port,
+          CC_Setting_Value('DrivePadShowFileExplorer', NULL) = '1' AS show_file_explorer,
+          CC_Setting_Value('DrivePadShowFaceRecognition', NULL) = '1' AS show_face_recognition,
+          CC_Setting_Value('FaceRecognitionServerHost', NULL) AS face_recognition_server_host,
+          CAST(CC_Setting_Value('FaceRecognitionServerPort', NULL) AS SIGNED) AS face_recognition_server_port,
+          CAST(CC_Setting_Value('FaceRecognitionServerAdminPort', NULL) AS SIGNED) AS face_recognition_server_admin_port,
+          CC_Setting_Value('AmazonS3BucketFaceRecognition', NULL) AS s3_face_recognition_bucket,
+          CC_Setting_Value('AmazonS3BucketFaceRecognitionRegion', NULL) AS s3_face_recognition_region;
+END
+GO
+
+-- The events (upload_type 1) and GPS files (2) the drive pad already handed on to the base station or the cloud.
+CREATE TABLE IF NOT EXISTS drivepad_uploads (
+   upload_type INT NOT NULL,
+   item_id INT NOT NULL,
+   upload_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   PRIMARY KEY (upload_type, item_id)
+)
+GO
+
+-- The events and GPS files waiting to be handed on (ID: the event's or track's id).
+CREATE OR REPLACE VIEW drivepad_uploads_waiting AS
+   SELECT e.event_id AS ID, 1 AS upload_type, d.serial_number, e.file_name AS upload_filename, e.event_uid AS event_id
+      FROM events_x1 e
+      JOIN devices d ON d.device_id = e.device_id
+      WHERE e.deleted = 0 AND NOT EXISTS (SELECT 1 FROM drivepad_uploads u WHERE u.upload_type = 1 AND u.item_id = e.event_id)
+   UNION ALL
+   SELECT g.gps_tracker_id, 2, d.serial_number, g.file_name, NULL
+      FROM gps_tracker g
+      JOIN devices d ON d.device_id = g.device_id
+      WHERE g.file_name IS NOT NULL AND NOT EXISTS (SELECT 1 FROM drivepad_uploads u WHERE u.upload_type = 2 AND u.item_id = g.gps_tracker_id)
+GO
+
+-- CC_DrivePad_UploadGet(): where the files go (the cloud bucket and the location folder), then the files waiting.
+CREATE PROCEDURE CC_DrivePad_UploadGet()
+BEGIN
+   SELECT CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
+          CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region, Sync_Location_Id() AS ftp_location_id;
+   SELECT ID, upload_type, serial_number, upload_filename, event_id FROM drivepad_uploads_waiting ORDER BY upload_type, ID;
+END
+GO
+
+-- CC_DrivePad_UploadGet_Totals(): how many files wait.
+CREATE PROCEDURE CC_DrivePad_UploadGet_Totals()
+BEGIN
+   SELECT COUNT(*) FROM drivepad_uploads_waiting;
+END
+GO
+
+-- CC_DrivePad_UploadSave(id, 'event' | 'gps', forceDelete): the file was handed on; with forceDelete the event is
+-- also deleted here.
+CREATE PROCEDURE CC_DrivePad_UploadSave(IN p_id INT, IN p_type VARCHAR(10), IN p_force_delete TINYINT)
+BEGIN
+   INSERT IGNORE INTO drivepad_uploads (upload_type, item_id) VALUES (IF(p_type = 'event', 1, 2), p_id);
+   UPDATE events_x1 SET deleted = 1, last_update = NOW(6) WHERE p_force_delete AND p_type = 'event' AND event_id = p_id;
+END
+GO
+
+-- CC_DrivePad_DeviceSelection(locationId, minFirmwareVersion): the X devices of the location the drive pad can
+-- connect to (those with at least the firmware given), none selected yet.
+CREATE PROCEDURE CC_DrivePad_DeviceSelection(IN p_location_id INT, IN p_min_firmware DECIMAL(10,2))
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.vehicle_id, v.vehicle_name,
+          IFNULL(d.firmware_version, 0) >= IFNULL(p_min_firmware, 0) AS can_select, FALSE AS selected
+      FROM devices d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE p_location_id IS NULL OR IFNULL(v.location_id, d.location_id) = p_location_id OR IFNULL(v.location_id, d.location_id) IS NULL
+      ORDER BY d.serial_number;
+END
+GO
+
+-- Whether an event's video was edited, and the name its original was kept under.
+ALTER TABLE events_x1
+   ADD COLUMN IF NOT EXISTS edited TINYINT NOT NULL DEFAULT 0,
+   ADD COLUMN IF NOT EXISTS original_file_name VARCHAR(255) NULL
+GO
+
+-- CC_Event_Edited(userId, eventId, keepOriginal, originalFileName): the event's video was edited (its original kept
+-- under the name given, or not kept).
+CREATE PROCEDURE CC_Event_Edited(IN p_user_id INT, IN p_event_id INT, IN p_keep_original TINYINT, IN p_original_file_name VARCHAR(255))
+BEGIN
+   UPDATE events_x1 SET edited = 1, original_file_name = IF(p_keep_original, NULLIF(p_original_file_name, ''), NULL),
+                        last_update = NOW(6)
+      WHERE event_id = p_event_id;
+END
+GO
+
+-- CC_GpsDashboard_Vehicles_View(userId, start, end): the GPS days of the interval of the vehicles the user sees, with
+-- each vehicle's location and department.
+CREATE PROCEDURE CC_GpsDashboard_Vehicles_View(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
+          g.gps_date, IFNULL(g.distance, 0) AS distance, IFNULL(g.max_speed, 0) AS max_speed, IFNULL(g.journey_time, 0) AS journey_time,
+          IFNULL(g.idle_time, 0) AS idle_time, IFNULL(g.journey_time_higher_speed, 0) AS journey_time_higher_speed,
+          IFNULL(g.journey_time_lower_speed, 0) AS journey_time_lower_speed, IFNULL(g.stops, 0) AS stops
+      FROM gps_tracker_days g
+      JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
+      ORDER BY v.vehicle_name, g.gps_date;
+END
+GO
+
+-- CC_GpsDashboard_Drivers_View(userId, start, end): the same for the drivers.
+CREATE PROCEDURE CC_GpsDashboard_Drivers_View(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT u.user_id AS driver_id, u.full_name AS driver_name, u.location_id, l.location_name, u.department_id,
+          dp.name AS department_name, g.gps_date, IFNULL(g.distance, 0) AS distance, IFNULL(g.max_speed, 0) AS max_speed,
+          IFNULL(g.journey_time, 0) AS journey_time, IFNULL(g.idle_time, 0) AS idle_time,
+          IFNULL(g.journey_time_higher_speed, 0) AS journey_time_higher_speed,
+          IFNULL(g.journey_time_lower_speed, 0) AS journey_time_lower_speed, IFNULL(g.stops, 0) AS stops
+      FROM gps_tracker_days g
+      JOIN users u ON u.user_id = g.driver_id
+      LEFT JOIN locations l ON l.location_id = u.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = u.department_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (u.location_id IS NULL OR CC_User_Sees_Location(p_user_id, u.location_id))
+      ORDER BY u.full_name, g.gps_date;
+END
+GO
+
+-- CC_GpsDashboard_Vehicles_View_Totals / CC_GpsDashboard_Drivers_View_Totals(userId, start, end): how many vehicles
+-- (drivers) the user sees have GPS days in the interval.
+CREATE PROCEDURE CC_GpsDashboard_Vehicles_View_Totals(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT COUNT(DISTINCT g.vehicle_id)
+      FROM gps_tracker_days g
+      JOIN vehicles v ON v.vehicle_id = g.vehicle_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id));
+END
+GO
+
+CREATE PROCEDURE CC_GpsDashboard_Drivers_View_Totals(IN p_user_id INT, IN p_start DATETIME, IN p_end DATETIME)
+BEGIN
+   SELECT COUNT(DISTINCT g.driver_id)
+      FROM gps_tracker_days g
+      JOIN users u ON u.user_id = g.driver_id
+      WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+        AND (u.location_id IS NULL OR CC_User_Sees_Location(p_user_id, u.location_id));
+END
+GO
+
+-- The faces the drive pad already sent to the face recognition server.
+CREATE TABLE IF NOT EXISTS drivepad_faces_uploaded (
+   face_id INT NOT NULL PRIMARY KEY,
+   upload_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+)
+GO
+
+-- CC_DrivePad_UploadFaces_Get(): the faces learnt here (sync_users_faces) not sent to the face server yet, with their
+-- driver and how many days they wait.
+CREATE PROCEDURE CC_DrivePad_UploadFaces_Get()
+BEGIN
+   SELECT f.ID AS face_id, f.driver_uid, u.full_name AS driver_name, f.uid AS template_uid, f.template_file_name,
+          f.thumbnail AS image_file_name, IFNULL(f.total_faces, 0) AS total_faces, IFNULL(f.min_quality, 0) AS min_template_quality,
+          IFNULL(f.max_quality, 0) AS max_template_quality, IFNULL(f.quality, 0) AS face_quality, f.category_uid,
+          NULL AS category_name, IFNULL(f.history_date, NOW()) AS history_date, f.history_log,
+          DATEDIFF(NOW(), IFNULL(f.history_date, NOW())) AS total_days
+      FROM sync_users_faces f
+      LEFT JOIN users u ON REPLACE(u.user_guid, '-', '') = REPLACE(f.driver_uid, '-', '')
+      WHERE NOT EXISTS (SELECT 1 FROM drivepad_faces_uploaded d WHERE d.face_id = f.ID)
+      ORDER BY f.history_date;
+END
+GO
+
+-- CC_DrivePad_UploadFaces_Get_Totals(): how many faces wait.
+CREATE PROCEDURE CC_DrivePad_UploadFaces_Get_Totals()
+BEGIN
+   SELECT COUNT(*) FROM sync_users_faces f WHERE NOT EXISTS (SELECT 1 FROM drivepad_faces_uploaded d WHERE d.face_id = f.ID);
+END
+GO
+
+-- CC_DrivePad_UploadFaces_Save(faceId): the face was sent.
+CREATE PROCEDURE CC_DrivePad_UploadFaces_Save(IN p_face_id INT)
+BEGIN
+   INSERT IGNORE INTO drivepad_faces_uploaded (face_id) VALUES (p_face_id);
+END
+GO
+
+-- ==== end procs2 ====
+-- ----------------------------------------------------------------------------------------------------
+-- ==== scr5 ====
+-- (only helper 'scr5' edits between this line and its end marker)
+
+-- CC_Event__X1_View_Additional_Events_To_Delete(userId, xmlEvents): the other events of the recording sessions
+-- of the listed events (<ROOT><events event_id=".."/></ROOT>), for deleting them with the events.
+CREATE PROCEDURE CC_Event__X1_View_Additional_Events_To_Delete(IN p_user_id INT, IN p_xml_events TEXT)
+BEGIN
+   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
+   SELECT a.*
+      FROM events_x1_list a
+      WHERE NOT FIND_IN_SET(a.event_id, v_events)
+        AND a.event_session_id IN (SELECT e.event_session_id FROM events_x1 e WHERE FIND_IN_SET(e.event_id, v_events) AND e.event_session_id IS NOT NULL)
+        AND (a.location_id IS NULL OR CC_User_Sees_Location(p_user_id, a.location_id))
+      ORDER BY a.record_date_utc;
+END
+GO
+
+-- ==== end scr5 ====
