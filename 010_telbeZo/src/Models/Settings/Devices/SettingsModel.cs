@@ -115,7 +115,8 @@ namespace telbeZo.Models.Settings.Devices
                 OnRefreshTreeList(devicesSource.AsEnumerable());
 
             int locationID = LocationID;
-            if (!devicesSource.AsEnumerable().Any(Line => Line.GetValue<int>("location_id") == locationID))
+            // No location chosen yet (0, which is also the group of devices without a location): the user's own.
+            if (locationID == 0 || !devicesSource.AsEnumerable().Any(Line => Line.GetValue<int>("location_id") == locationID))
             {
                 locationID = devicesSource.AsEnumerable().Any(Line => Line.GetValue<int>("location_id") == MainSettings.LocationID)
                     ? MainSettings.LocationID
