@@ -2386,3 +2386,58 @@ GO
 
 -- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
+
+-- ==== i17: issue 17 ====
+-- (only the helper of issue 17 edits between this line and its end marker)
+
+-- ==== end i17 ====
+
+-- ==== i18: issue 18 ====
+-- (only the helper of issue 18 edits between this line and its end marker)
+
+-- ==== end i18 ====
+
+-- ==== i19: issue 19 ====
+-- (only the helper of issue 19 edits between this line and its end marker)
+
+-- ==== end i19 ====
+
+-- ==== i20: issue 20 ====
+-- (only the helper of issue 20 edits between this line and its end marker)
+
+-- ==== end i20 ====
+
+-- ==== i21: issue 21 ====
+-- (only the helper of issue 21 edits between this line and its end marker)
+
+-- ==== end i21 ====
+
+-- ==== i22: issue 22 ====
+-- (only the helper of issue 22 edits between this line and its end marker)
+
+-- ==== end i22 ====
+
+-- ==== i23: issue 23 ====
+-- (only the helper of issue 23 edits between this line and its end marker)
+
+-- ==== end i23 ====
+
+-- ==== i24: issue 24 ====
+-- (only the helper of issue 24 edits between this line and its end marker)
+
+-- ==== end i24 ====
+
+-- ==== i25: issue 25 ====
+-- (only the helper of issue 25 edits between this line and its end marker)
+
+-- ==== end i25 ====
+
+-- ==== i26: issue 26 ====
+-- (only the helper of issue 26 edits between this line and its end marker)
+
+-- ==== end i26 ====
+
+-- ==== i27: issue 27 ====
+-- (only the helper of issue 27 edits between this line and its end marker)
+
+-- ==== end i27 ====
