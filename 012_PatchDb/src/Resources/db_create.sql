@@ -2130,11 +2130,20 @@ END
 GO
 
 -- Stores what the device reported, then returns: 0 device settings with its vehicle and router,
--- 1 gps protection points, 2 bad files, 3 pending video requests, 4 the listed events already known.
+-- 1 gps protection points, 2 bad files, 3 pending video requests, 4 every listed event file with its event
+-- (0 and transfer status 0 for a file not yet known).
 CREATE PROCEDURE TT_Connection_GetInfo(IN p_device_id INT, IN p_ip_address VARCHAR(64), IN p_mac_address VARCHAR(64),
     IN p_imei VARCHAR(64), IN p_imsi VARCHAR(64), IN p_msisdn VARCHAR(64), IN p_device_type INT,
     IN p_firmware_version DECIMAL(10,2), IN p_xml_events LONGTEXT)
 BEGIN
+    DECLARE v_count INT DEFAULT COALESCE(ExtractValue(p_xml_events, 'count(/ROOT/event)'), 0);
+    CREATE TEMPORARY TABLE IF NOT EXISTS tt_listed_events (event_filename VARCHAR(255) NOT NULL);
+    DELETE FROM tt_listed_events;
+    SET @tt_event = 1;
+    WHILE @tt_event <= v_count DO
+        INSERT INTO tt_listed_events VALUES (ExtractValue(p_xml_events, '/ROOT/event[$@tt_event]/@event_filename'));
+        SET @tt_event = @tt_event + 1;
+    END WHILE;
     UPDATE devices SET ip_address = p_ip_address, mac_address = p_mac_address, imei = p_imei, imsi = p_imsi,
         msisdn = p_msisdn, device_type = p_device_type, firmware_version = p_firmware_version, last_connection = NOW()
     WHERE device_id = p_device_id;
@@ -2150,9 +2159,8 @@ BEGIN
     SELECT bad_file_name, bad_file_read_count FROM bad_files_sd_card WHERE device_id = p_device_id;
     SELECT request_id, event_id, request_date, requested_file FROM wifi_requests
     WHERE device_id = p_device_id AND request_status IS NULL;
-    SELECT event_id, file_name AS event_filename, transfer_status FROM events_x1
-    WHERE device_id = p_device_id AND p_xml_events IS NOT NULL
-      AND LOCATE(CONCAT('event_filename="', file_name, '"'), p_xml_events) > 0;
+    SELECT COALESCE(e.event_id, 0) AS event_id, l.event_filename, COALESCE(e.transfer_status, 0) AS transfer_status
+    FROM tt_listed_events l LEFT JOIN events_x1 e ON e.device_id = p_device_id AND e.file_name = l.event_filename;
 END
 GO
 

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using CameraStandIn;
+using MySqlConnector;
 using Enterprise.Tests.Extract;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
@@ -91,6 +92,21 @@ namespace Enterprise.Tests.Connectors
             }
             Assert.NotEmpty(Directory.GetFiles(PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serial));
             Assert.Equal(2, member.totalEventsTransferred);
+            // The totals count the new files the database answers for the card's list.
+            Assert.Equal((2, 1), (member.totalEvents, member.totalShockEvents));
+            var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
+                UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            using (var command = new MySqlCommand("SELECT total_events, total_shock_events FROM transfer_logs WHERE serial_number = @serial", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@serial", serial);
+                using (var log = command.ExecuteReader())
+                {
+                    Assert.True(log.Read());
+                    Assert.Equal((2, 1), (log.GetInt32(0), log.GetInt32(1)));
+                }
+            }
         }
 
         [Fact]
