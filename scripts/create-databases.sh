@@ -4,6 +4,7 @@
 # each dropped first and filled by PatchDb.exe from its embedded scripts:
 #   brivedor          local database   (db_create.sql, db_populate.sql)
 #   brivedor_central  central server   (central_create.sql, central_populate.sql)
+# and writes the files of the seeded events (scripts/seed-event-files.cs).
 set -u
 cd "$(dirname "$0")/.."
 patchdb=012_PatchDb/bin/Debug/PatchDb.exe
@@ -29,4 +30,9 @@ for step in "brivedor db_create.sql" "brivedor db_populate.sql" \
   out=$(mono "$patchdb" "Data Source=127.0.0.1,3306;Initial Catalog=$1;User ID=brivedor;Password=brivedor" "$2")
   [ "$out" = "OK" ] || { echo "PatchDb $1 $2: $out" >&2; exit 1; }
 done
+# The seeded events' files, in the device format, where the programs keep them (the default data folder).
+data="${XDG_DATA_HOME:-$HOME/.local/share}/Brivedor/Data"
+mcs -nologo -r:System.Drawing -out:/tmp/seed-event-files.exe scripts/seed-event-files.cs || exit 1
+mariadb -N brivedor -e "SELECT d.serial_number, e.file_name FROM events_x1 e JOIN devices d ON d.device_id = e.device_id" |
+  mono /tmp/seed-event-files.exe "$data" || exit 1
 echo "databases brivedor and brivedor_central created"

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the servers the programs and the tests talk to on this machine, and waits until each answers:
 #   MariaDB (both databases), vsftpd on 127.0.0.1:21 (FTP storage, local user brivedor/brivedor),
-#   moto_server on 127.0.0.1:5000 (S3 storage).
+#   moto_server on 127.0.0.1:5000 (S3 storage, with the program's buckets).
 set -u
 if ! mariadb-admin ping >/dev/null 2>&1; then
   service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 &))
@@ -27,3 +27,7 @@ if ! curl -s -o /dev/null http://127.0.0.1:5000/; then
   for i in $(seq 1 30); do curl -s -o /dev/null http://127.0.0.1:5000/ && break; sleep 1; done
 fi
 curl -s -o /dev/null http://127.0.0.1:5000/ || { echo "moto_server did not start" >&2; exit 1; }
+# The storage's buckets (GlobalSettings.C_AMAZON_S3_BUCKET_*), as the real storage has them.
+for b in events upload download download-point attachments face-recognition; do
+  curl -s -o /dev/null -X PUT "http://127.0.0.1:5000/brivedor-$b"
+done
