@@ -6860,6 +6860,98 @@ GO
 -- ==== i17: issue 17 ====
 -- (only the helper of issue 17 edits between this line and its end marker)
 
+-- The four fleet lists read more than the dashboard counts: the procedures return every column their
+-- screens and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model).
+DROP PROCEDURE IF EXISTS CC_Vehicles_Dashboard_View
+GO
+
+CREATE PROCEDURE CC_Vehicles_Dashboard_View(IN p_user_id INT)
+BEGIN
+   SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
+          x.serial_number, x.device_type, x.last_connection, IF(x.device_id IS NULL, NULL, IF(x.gsm_enabled, 'Enabled', 'Disabled')) AS gsm_module,
+          d4.serial_number AS serial_number_d4, IFNULL(v.out_of_service, 0) AS out_of_service,
+          IFNULL(v.show_alert_overdue_days, 0) AS show_alert_overdue_days, IFNULL(v.overdue_days, 0) AS overdue_days,
+          IFNULL(DATEDIFF(CURDATE(), v.last_event_date), 0) AS total_days,
+          v.license_end_date, IFNULL(v.license_remainder_days, 0) AS license_remainder_days,
+          v.inspection_end_date, IFNULL(v.inspection_remainder_days, 0) AS inspection_remainder_days,
+          v.first_insurance_end_date, IFNULL(v.first_insurance_remainder_days, 0) AS first_insurance_remainder_days,
+          v.second_insurance_end_date, IFNULL(v.second_insurance_remainder_days, 0) AS second_insurance_remainder_days,
+          w.name AS weight_description, v.gforce_value, v.gforce_window_x, v.gforce_window_y,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y,
+          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity,
+          IF(IFNULL(v.power_up, 0), 'Yes', 'No') AS has_power_up,
+          ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side,
+          (SELECT GROUP_CONCAT(u.full_name ORDER BY u.full_name SEPARATOR ', ') FROM vehicles_drivers vd JOIN users u ON u.user_id = vd.driver_id
+              WHERE vd.vehicle_id = v.vehicle_id AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= NOW())) AS drivers
+      FROM vehicles v
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
+      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = v.vehicle_id)
+      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = v.vehicle_id)
+      WHERE v.deleted = 0 AND CC_User_Sees_Location(p_user_id, v.location_id)
+      ORDER BY v.vehicle_name;
+END
+GO
+
+-- The screens read the account type as user_accout_type.
+DROP PROCEDURE IF EXISTS CC_Users_Dashboard_View
+GO
+
+CREATE PROCEDURE CC_Users_Dashboard_View(IN p_user_id INT)
+BEGIN
+   SELECT u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid, u.full_name, u.email, u.title, u.phone1,
+          u.user_type, u.user_account_type AS user_accout_type, u.location_id, l.location_name,
+          u.department_id, dp.name AS department_name, u.driver_key_id, k.serial_number AS driver_key,
+          u.birthdate, u.license_start_date, u.license_end_date, u.license_remainder_days,
+          u.health_end_date, u.health_remainder_days, u.image_id
+      FROM users u
+      LEFT JOIN locations l ON l.location_id = u.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = u.department_id
+      LEFT JOIN sync_keys k ON k.ID = u.driver_key_id
+      WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
+      ORDER BY u.full_name;
+END
+GO
+
+DROP PROCEDURE IF EXISTS CC_Devices_X1_Dashboard_View
+GO
+
+CREATE PROCEDURE CC_Devices_X1_Dashboard_View(IN p_user_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.ip_address AS ip, IFNULL(d.gsm_enabled, 0) AS gsm_enabled,
+          d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, DATEDIFF(NOW(), d.last_connection) AS total_days,
+          d.location_id, l.location_name,
+          c.resolution_mode, IFNULL(c.resolution_uploaded, 0) AS resolution_uploaded, c.gforce_value,
+          IFNULL(c.gforce_uploaded, 0) AS gforce_value_uploaded, IFNULL(c.gforce_uploaded, 0) AS gforce_threshold_uploaded,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y
+      FROM devices d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
+      ORDER BY d.serial_number;
+END
+GO
+
+DROP PROCEDURE IF EXISTS CC_Devices_D4_Dashboard_View
+GO
+
+CREATE PROCEDURE CC_Devices_D4_Dashboard_View(IN p_user_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, d.location_id, l.location_name
+      FROM devices_d4 d
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
+      ORDER BY d.serial_number;
+END
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
