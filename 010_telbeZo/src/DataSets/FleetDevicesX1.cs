@@ -1,13 +1,12 @@
 namespace telbeZo.DataSets {
     /// <summary>
     /// Tables of the FleetDevicesX1 screens by name; their columns come from the procedures that fill them,
-    /// and the columns the models write themselves are declared here.
+    /// and the columns the details model writes itself are declared here.
     /// </summary>
     public class FleetDevicesX1 : global::System.Data.DataSet {
         public FleetDevicesX1() {
             this.DataSetName = "FleetDevicesX1";
-            TableColumns.Add(this.Tables.Add("Devices"), "device_type_str:string", "resolution_mode_str:string", "resolution_uploaded_str:string",
-                "gsm_enabled_str:string", "gforce_value_uploaded_str:string", "gforce_threshold_percent:int", "gforce_threshold_sensitivity:string");
+            this.Tables.Add("Devices");
             // the details screen: the device as shown (copied from CC_Device_X1_View's row) and its events' settings
             TableColumns.Add(this.Tables.Add("Device_Info"), "serial_number", "device_status", "ip", "description", "firmware_version", "device_type_id",
                 "device_type:string", "gsm_enabled_str:string", "gsm_enabled",

@@ -6860,8 +6860,9 @@ GO
 -- ==== i17: issue 17 ====
 -- (only the helper of issue 17 edits between this line and its end marker)
 
--- The four fleet lists read more than the dashboard counts: the procedures return every column their
--- screens and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model).
+-- The fleet lists read more than the dashboard counts: the procedures return every column their screens
+-- and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model). The X devices'
+-- one is issue 18's.
 DROP PROCEDURE IF EXISTS CC_Vehicles_Dashboard_View
 GO
 
@@ -6913,28 +6914,6 @@ BEGIN
       LEFT JOIN sync_keys k ON k.ID = u.driver_key_id
       WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
       ORDER BY u.full_name;
-END
-GO
-
-DROP PROCEDURE IF EXISTS CC_Devices_X1_Dashboard_View
-GO
-
-CREATE PROCEDURE CC_Devices_X1_Dashboard_View(IN p_user_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.ip_address AS ip, IFNULL(d.gsm_enabled, 0) AS gsm_enabled,
-          d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, DATEDIFF(NOW(), d.last_connection) AS total_days,
-          d.location_id, l.location_name,
-          c.resolution_mode, IFNULL(c.resolution_uploaded, 0) AS resolution_uploaded, c.gforce_value,
-          IFNULL(c.gforce_uploaded, 0) AS gforce_value_uploaded, IFNULL(c.gforce_uploaded, 0) AS gforce_threshold_uploaded,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
-          v.gforce_threshold_x, v.gforce_threshold_y
-      FROM devices d
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      LEFT JOIN devices_config c ON c.device_id = d.device_id
-      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
-      ORDER BY d.serial_number;
 END
 GO
 
