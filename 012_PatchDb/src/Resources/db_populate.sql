@@ -171,6 +171,21 @@ GO
 -- ==== i17: issue 17 ====
 -- (only the helper of issue 17 edits between this line and its end marker)
 
+-- A driver's key for the one users.driver_key_id names (John Driver's, 7), so CC_Keys_Lookup lists it.
+INSERT INTO sync_keys (ID, uid, serial_number, sent) VALUES (7, '5e1f0c7a9b2d4e6f8a1b3c5d7e9f0a27', 'KEY-000007', 1)
+GO
+
+-- Today's GPS track of Truck 01 driven by John Driver, and its day's totals for the GPS dashboard
+-- (distance in miles, speed in mph, times in seconds, as the imports write them).
+INSERT INTO gps_tracker (device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local, good_coordinates, bad_coordinates, file_name, uid, sent)
+   VALUES (1, 1, CURDATE() + INTERVAL 8 HOUR, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 10 HOUR, 120, 0,
+           'seed_truck01_today.gps', 'c0ffee00a1b2c3d4e5f60718293a4b5c', 1)
+GO
+
+INSERT INTO gps_tracker_days (vehicle_id, driver_id, gps_date, max_speed, distance, journey_time, idle_time, journey_time_higher_speed, journey_time_lower_speed, stops)
+   VALUES (1, 2, CURDATE(), 54.5, 23.8, 2700, 900, 600, 2100, 3)
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
