@@ -299,8 +299,8 @@ namespace telbeZo.Modules.Events.Base
             // Cleared only after InitEditors, so filling the lookups does not count as user input.
             loadingData = false;
 
-            // Only Vedr loads the event type list here.
-            if (model.searchParams.searchEventType == SearchEventType.Vedr)
+            // Every type but Vedr shows the event type list (OnParentViewModelAttached), and loads it here.
+            if (model.searchParams.searchEventType != SearchEventType.Vedr)
             {
                 LoadEventsTypes();
             }
