@@ -2390,6 +2390,29 @@ GO
 -- ==== i17: issue 17 ====
 -- (only the helper of issue 17 edits between this line and its end marker)
 
+-- Who accepted the data protection agreement, per location and user (hyphen-less uids, as the desktop sends them).
+CREATE TABLE agreements (
+   location_uid CHAR(32) NOT NULL,
+   user_uid VARCHAR(64) NOT NULL,
+   accepted_date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+   PRIMARY KEY (location_uid, user_uid)
+)
+GO
+
+-- CC_Agreement_Get(locationUid, userUid): 1 while the user has not accepted the agreement at that location, else 0.
+CREATE PROCEDURE CC_Agreement_Get(IN p_location_uid CHAR(32), IN p_user_uid VARCHAR(64))
+BEGIN
+   SELECT IF(EXISTS (SELECT 1 FROM agreements WHERE location_uid = p_location_uid AND user_uid = p_user_uid), 0, 1) AS show_agreement;
+END
+GO
+
+-- CC_Agreement_Add(locationUid, userUid): the user accepted the agreement at that location.
+CREATE PROCEDURE CC_Agreement_Add(IN p_location_uid CHAR(32), IN p_user_uid VARCHAR(64))
+BEGIN
+   INSERT IGNORE INTO agreements (location_uid, user_uid) VALUES (p_location_uid, p_user_uid);
+END
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
