@@ -117,6 +117,31 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
+        public void TrackerCreateEventListsTheVehiclesGpsEventsAsTheEventsScreenDoes()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            string note = "i17 gps event " + Guid.NewGuid().ToString("N");
+            DateTime start = DateTime.Now.AddMinutes(-20);
+            Assert.True(telbeZo.Models.Gps.Tracker.DbGpsTracker.InsertGpsEvent(new System.Collections.Generic.List<object> { 1, 1, 1, DBNull.Value,
+                start.ToUniversalTime(), start, start.AddMinutes(5).ToUniversalTime(), start.AddMinutes(5), 80m, 60m, note, DBNull.Value, DBNull.Value }));
+            try
+            {
+                var tracker = new telbeZo.Models.Gps.Tracker.TrackerLoadParams(1, FleetType.Vehicles, "Truck 01", DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1), UserPermisionType.FullPermission);
+                var gpsEvent = new quaviVia.PlayerGps.PlayerGpsEventArgs { vehicleID = 1, startDate = start, endDate = start.AddMinutes(5), maxSpeed = 70, avgSpeed = 50 };
+                var model = new telbeZo.Models.Gps.Tracker.GpsTrackerCreateEventModel();
+                model.Parameter = new telbeZo.Models.Gps.Tracker.CreateEventLoadParams(tracker, gpsEvent, new DataSet());
+                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(1, model.EventGpsSource.Rows[0].GetValue<int>("vehicle_id").Value);
+                Assert.Contains(model.EventGpsListSource.Select(), row => row.GetText("comments") == note);
+            }
+            finally
+            {
+                Execute($"DELETE FROM events_gps WHERE comments = '{note}'");
+            }
+        }
+
+        [Fact]
         public void AgreementIsAskedUntilTheUserAcceptsIt()
         {
             string locationUid = Guid.NewGuid().ToString("N");

@@ -277,8 +277,8 @@ namespace telbeZo.Models.Gps.Tracker {
             DbGpsTracker.LoadGpsEvents(EventGpsListSource, argsList);
         }
         /// <summary>
-        /// Positional arguments for the event list view; each slot, including the unused DBNull
-        /// ones, must stay in this order and count.
+        /// Positional arguments for the event list view (CC_Event__Gps_View, in the Events screen's
+        /// order); each slot, including the unused DBNull ones, must stay in this order and count.
         /// </summary>
         private List<object> CreateDbList() {
             TrackerLoadParams loadParams = this.loadParams.trackerLoadParams;
@@ -287,8 +287,10 @@ namespace telbeZo.Models.Gps.Tracker {
             //User ID
             DbList.Add(MainSettings.UserID);
 
-            //Device ID, Vehicle ID, Driver ID
+            //Event ID, global search
             DbList.Add(DBNull.Value);
+            DbList.Add(DBNull.Value);
+            //Device ID, Vehicle ID, Driver ID
             // Only the id slot matching the fleet type is filled, the other two stay DBNull.
             if (loadParams.fleetType == FleetType.Devices) {
                 DbList.Add(loadParams.fleetID);
@@ -304,36 +306,34 @@ namespace telbeZo.Models.Gps.Tracker {
                 DbList.Add(loadParams.fleetID);
             }
 
-            //Location ID
+            //Location ID, download location ID
             DbList.Add(DBNull.Value);
             DbList.Add(MainSettings.LocationID);
 
-            //PageIndex, startRow, endRow
+            //Department ID, Brivedor ID, score, high scores
             DbList.Add(DBNull.Value);
             DbList.Add(DBNull.Value);
             DbList.Add(DBNull.Value);
             DbList.Add(false);
-            //sortColumn
-            DbList.Add(DBNull.Value);
             //status
+            DbList.Add(DBNull.Value);
+            //new events
             DbList.Add(0);
             //Search Interval
             DbList.Add(loadParams.startDateTime);
             DbList.Add(loadParams.endDateTime);
-            //search term
+            //time interval
             DbList.Add(DBNull.Value);
-            //search category
             DbList.Add(DBNull.Value);
-            //search_speed
+            //locked events
             DbList.Add(0);
             DbList.Add(MainSettings.UseLocalTime);
             DbList.Add(MainSettings.UseMilesPerHour);
-            //mine_Only
+            //only events with vehicles
             bool mineOnly = false;
             DbList.Add(mineOnly);
-            //Event ID
+            //reviews, all reviews
             DbList.Add(DBNull.Value);
-            //event list
             DbList.Add(DBNull.Value);
             return DbList;
         }
