@@ -1,12 +1,13 @@
 namespace telbeZo.DataSets {
     /// <summary>
-    /// Tables of the Nomenclator screens by name; their columns come from the procedures that fill them.
+    /// Tables of the Nomenclator screens by name: the list, whose columns come from the procedure
+    /// that fills it, and the one entry being edited, with the columns its model writes.
     /// </summary>
     public class Nomenclator : global::System.Data.DataSet {
         public Nomenclator() {
             this.DataSetName = "Nomenclator";
             this.Tables.Add("nomenclators");
-            this.Tables.Add("nomenclator");
+            TableColumns.Add(this.Tables.Add("nomenclator"), "id:int", "name:string", "last_update:bytes");
         }
     }
 }

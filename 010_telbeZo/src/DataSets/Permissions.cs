@@ -9,7 +9,8 @@ namespace telbeZo.DataSets {
             this.Tables.Add("permissions_departments");
             this.Tables.Add("locations");
             this.Tables.Add("departments");
-            this.Tables.Add("permissions");
+            // one line per section, built by the model: its four fixed columns here, a column per location and department added when loaded
+            TableColumns.Add(this.Tables.Add("permissions"), "section_key:string", "section_name:string", "all_departments:bool", "no_department:bool");
             this.Tables.Add("account_type");
         }
     }

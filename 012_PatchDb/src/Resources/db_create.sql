@@ -6931,6 +6931,109 @@ BEGIN
 END
 GO
 
+-- The vehicle's details screen shows its lookups by name, its devices, last connection and drivers: CC_Vehicle_View
+-- returns them after the editor's columns.
+DROP PROCEDURE IF EXISTS CC_Vehicle_View
+GO
+
+CREATE PROCEDURE CC_Vehicle_View(IN p_vehicle_id INT)
+BEGIN
+   SELECT v.vehicle_id,
+          v.vehicle_name,
+          v.location_id,
+          v.department_id,
+          v.vehicle_type_id,
+          v.odometer_type_id,
+          v.fuel_type_id,
+          v.weight_id,
+          v.gforce_value,
+          v.gforce_window_x,
+          v.gforce_window_y,
+          v.gforce_threshold_x,
+          v.gforce_threshold_y,
+          v.power_up,
+          v.driving_side,
+          v.cilinders,
+          v.engine_measure_type_id,
+          v.engine_capacity,
+          v.events_locked,
+          v.events_locked_code,
+          v.vehicle_assignation_type,
+          v.vehicle_make,
+          v.vehicle_model,
+          v.vehicle_year,
+          v.vehicle_color,
+          v.vehicle_vin,
+          v.plate_tag,
+          v.plate_tag_renewal,
+          v.insurer_first_id,
+          v.insurer_second_id,
+          v.insurer_first_agent_id,
+          v.insurer_second_agent_id,
+          v.overdue_days,
+          v.show_alert_overdue_days,
+          v.license_reference,
+          v.license_comments,
+          v.license_start_date,
+          v.license_end_date,
+          v.license_remainder_days,
+          v.inspection_reference,
+          v.inspection_comments,
+          v.inspection_start_date,
+          v.inspection_end_date,
+          v.inspection_remainder_days,
+          v.first_insurance_reference,
+          v.first_insurance_comments,
+          v.first_insurance_start_date,
+          v.first_insurance_end_date,
+          v.first_insurance_remainder_days,
+          v.second_insurance_reference,
+          v.second_insurance_comments,
+          v.second_insurance_start_date,
+          v.second_insurance_end_date,
+          v.second_insurance_remainder_days,
+          v.comments,
+          v.unused,
+          v.unused_reasons,
+          v.image_id, '' AS image_upload_path, 0 AS image_delete,
+          (SELECT MIN(d.device_id) FROM devices d WHERE d.vehicle_id = v.vehicle_id) AS device_id,
+          (SELECT MIN(d.device_type) FROM devices d WHERE d.vehicle_id = v.vehicle_id) AS device_type,
+          0 AS device_id_changed, NULL AS device_id_previous, NULL AS device_id_previous_status,
+          (SELECT MIN(d4.device_id) FROM devices_d4 d4 WHERE d4.vehicle_id = v.vehicle_id) AS device_id_d4,
+          0 AS device_id_d4_changed, NULL AS device_id_d4_previous, NULL AS device_id_d4_previous_status,
+          NULL AS gforce_threshold_min_x, NULL AS gforce_threshold_max_x, NULL AS gforce_threshold_min_y, NULL AS gforce_threshold_max_y,
+          v.last_update,
+          l.location_name, dp.name AS department_name, vt.name AS vehicle_type, ot.name AS odometer_type, ft.name AS fuel_type,
+          w.name AS weight_description, et.name AS engine_measure_type, ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side_description,
+          i1.name AS insurer_first_name, i2.name AS insurer_second_name, a1.name AS first_agent_name, a2.name AS second_agent_name,
+          x.serial_number, d4.serial_number AS serial_number_d4, x.last_connection, lx.location_name AS last_connection_location,
+          DATEDIFF(NOW(), x.last_connection) AS total_days, NULL AS events_locked_user_name, NULL AS history_log, NULL AS history_date,
+          (SELECT GROUP_CONCAT(u.full_name ORDER BY u.full_name SEPARATOR ', ') FROM vehicles_drivers vd JOIN users u ON u.user_id = vd.driver_id
+              WHERE vd.vehicle_id = v.vehicle_id AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= NOW())) AS drivers
+      FROM vehicles v
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
+      LEFT JOIN sync_vehicles_types vt ON vt.ID = v.vehicle_type_id
+      LEFT JOIN sync_vehicles_odometer_types ot ON ot.ID = v.odometer_type_id
+      LEFT JOIN sync_vehicles_fuel_types ft ON ft.ID = v.fuel_type_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
+      LEFT JOIN sync_vehicles_engine_types et ON et.ID = v.engine_measure_type_id
+      LEFT JOIN sync_insurers i1 ON i1.ID = v.insurer_first_id
+      LEFT JOIN sync_insurers i2 ON i2.ID = v.insurer_second_id
+      LEFT JOIN sync_insurers_agents a1 ON a1.ID = v.insurer_first_agent_id
+      LEFT JOIN sync_insurers_agents a2 ON a2.ID = v.insurer_second_agent_id
+      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = v.vehicle_id)
+      LEFT JOIN locations lx ON lx.location_id = x.location_id
+      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = v.vehicle_id)
+      WHERE v.vehicle_id = p_vehicle_id AND v.deleted = 0;
+   SELECT vd.vehicle_id, vd.driver_id, u.full_name AS driver_name, vd.assigned_date_start, vd.assigned_date_end
+      FROM vehicles_drivers vd
+      LEFT JOIN users u ON u.user_id = vd.driver_id
+      WHERE vd.vehicle_id = p_vehicle_id
+      ORDER BY vd.assigned_date_start;
+END
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
