@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the servers the programs and the tests talk to on this machine, and waits until each answers:
 #   MariaDB (both databases), vsftpd on 127.0.0.1:21 (FTP storage, local user brivedor/brivedor),
-#   moto_server on 127.0.0.1:5000 (S3 storage).
+#   moto_server on 127.0.0.1:5000 (S3 storage), aiosmtpd on 127.0.0.1:8025 (mail).
 set -u
 if ! mariadb-admin ping >/dev/null 2>&1; then
   service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 &))
@@ -27,3 +27,11 @@ if ! curl -s -o /dev/null http://127.0.0.1:5000/; then
   for i in $(seq 1 30); do curl -s -o /dev/null http://127.0.0.1:5000/ && break; sleep 1; done
 fi
 curl -s -o /dev/null http://127.0.0.1:5000/ || { echo "moto_server did not start" >&2; exit 1; }
+
+# A local mail server (SMTP) on 127.0.0.1:8025 for the e-mail screen: Debian's aiosmtpd, which keeps what it gets
+# in its log (/tmp/aiosmtpd.log) and sends nothing on.
+if ! (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null; then
+  (cd /tmp && nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:8025 >/tmp/aiosmtpd.log 2>&1 &)
+  for i in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null && break; sleep 1; done
+fi
+(exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null || { echo "aiosmtpd did not start" >&2; exit 1; }

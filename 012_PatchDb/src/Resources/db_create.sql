@@ -6875,6 +6875,161 @@ GO
 -- ==== i20: issue 20 ====
 -- (only the helper of issue 20 edits between this line and its end marker)
 
+-- A GPS event's review: its score, its row version, and the reviews given to it (GPS and X events number apart).
+ALTER TABLE events_gps
+   ADD COLUMN IF NOT EXISTS event_score INT NULL,
+   ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
+GO
+
+CREATE TABLE IF NOT EXISTS events_gps_reviews (
+   event_review_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_id INT NOT NULL,
+   review_id INT NOT NULL,
+   user_id INT NULL,
+   review_date DATETIME NULL,
+   event_second INT NULL,
+   UNIQUE (event_id, review_id)
+)
+GO
+
+DROP PROCEDURE IF EXISTS CC_Event_Reviews_View
+GO
+
+-- CC_Event_Reviews_View(userId, eventId, source 'X1'/'Gps', useLocalTime, useMph): the event (with its row version
+-- as bytes, a GPS event's marked 'GPS:'), the reviews by group, the scores, and its reviews and comments in time
+-- order.
+CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
+   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
+BEGIN
+   IF p_source = 'Gps' THEN
+      SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.serial_number, x.device_id,
+             x.vehicle_id, x.vehicle_name, x.driver_id, x.driver_name, x.location_id, x.location_name,
+             x.department_name, x.record_date_utc, x.record_date_local, x.download_date, x.duration, x.gforce_max,
+             x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
+             IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+             IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
+             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+             e.event_score AS event_score_id, e.comments, NULL AS player_second,
+             CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
+             CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
+             CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
+             CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
+         FROM events_other_list x
+         JOIN events_gps e ON e.event_id = x.event_id
+         WHERE x.event_kind = 3 AND x.event_id = p_event_id
+           AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+   ELSE
+      SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
+             x.event_image_filename, x.serial_number, x.device_id, x.vehicle_id, x.vehicle_name, x.driver_id,
+             x.driver_name, x.location_id, x.location_name, x.department_name, x.record_date_utc, x.record_date_local,
+             x.download_date, x.duration, x.event_size, x.gforce_max, x.gforce_trigger, x.max_speed, x.avg_speed,
+             x.event_status, x.event_score, x.event_new, x.event_locked, x.event_locked_code, x.event_locked_vehicle,
+             x.event_locked_vehicle_code, x.valid_gps_line, x.event_face_recognized, x.event_edited,
+             x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
+             x.reviews, x.event_session_id,
+             IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+             x.event_score AS event_score_id, e.comments, e.player_second,
+             CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
+             CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
+             CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
+             CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
+         FROM events_x1_list x
+         JOIN events_x1 e ON e.event_id = x.event_id
+         WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+   END IF;
+
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value
+      FROM reviews r
+      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      ORDER BY g.group_name, g.group_id, r.review_name;
+
+   SELECT score_value AS score_id, score_value, score_name FROM scores ORDER BY score_value;
+
+   IF p_source = 'Gps' THEN
+      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+         FROM events_gps_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         LEFT JOIN users u ON u.user_id = er.user_id
+         WHERE er.event_id = p_event_id
+         ORDER BY er.review_date;
+   ELSE
+      SELECT * FROM (
+         SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+            FROM events_reviews er
+            JOIN reviews r ON r.review_id = er.review_id
+            LEFT JOIN users u ON u.user_id = er.user_id
+            WHERE er.event_id = p_event_id
+         UNION ALL
+         SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
+            FROM events_comments c
+            LEFT JOIN users u ON u.user_id = c.user_id
+            WHERE c.event_id = p_event_id) rc
+      ORDER BY rc.review_date;
+   END IF;
+END
+GO
+
+DROP PROCEDURE IF EXISTS CC_Event_Reviews_Update
+GO
+
+-- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
+-- rowVersion): stores the review of the event (a GPS event when the row version says 'GPS:'): 1 done, -1 changed
+-- by someone else since it was read, -2 deleted. The reviews ticked are added to those given before, by the user,
+-- at the player second.
+CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
+   IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
+   IN p_version VARBINARY(40))
+BEGIN
+   DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   IF LEFT(p_version, 4) = 'GPS:' THEN
+      IF NOT EXISTS (SELECT 1 FROM events_gps WHERE event_id = p_event_id AND deleted = 0) THEN
+         SELECT -2;
+      ELSEIF (SELECT CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY)
+                FROM events_gps WHERE event_id = p_event_id) <> p_version THEN
+         SELECT -1;
+      ELSE
+         UPDATE events_gps SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                               driver_id = p_driver_id, event_score = p_score, last_update = NOW(6)
+            WHERE event_id = p_event_id;
+         INSERT IGNORE INTO events_gps_reviews (event_id, review_id, user_id, review_date, event_second)
+            SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
+         SELECT 1;
+      END IF;
+   ELSEIF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+      SELECT -2;
+   ELSEIF (SELECT CAST(DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) FROM events_x1
+             WHERE event_id = p_event_id) <> p_version THEN
+      SELECT -1;
+   ELSE
+      UPDATE events_x1 SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                           driver_id = CAST(p_driver_id AS CHAR), event_score = p_score,
+                           player_second = IFNULL(p_player_second, player_second), last_update = NOW(6), sent = 0
+         WHERE event_id = p_event_id;
+      INSERT IGNORE INTO events_reviews (event_id, review_id, user_id, review_date, event_second)
+         SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
+      SELECT 1;
+   END IF;
+END
+GO
+
+-- The addresses a user has sent e-mails to.
+CREATE TABLE IF NOT EXISTS users_email_contacts (
+   user_id INT NOT NULL,
+   email VARCHAR(200) NOT NULL,
+   last_used DATETIME NULL,
+   PRIMARY KEY (user_id, email)
+)
+GO
+
+-- CC_User_Email_Contact_Insert(userId, email): keeps the address among the user's contacts.
+CREATE PROCEDURE CC_User_Email_Contact_Insert(IN p_user_id INT, IN p_email VARCHAR(200))
+BEGIN
+   INSERT INTO users_email_contacts (user_id, email, last_used) VALUES (p_user_id, p_email, NOW())
+      ON DUPLICATE KEY UPDATE last_used = NOW();
+END
+GO
+
 -- ==== end i20 ====
 
 -- ==== i21: issue 21 ====

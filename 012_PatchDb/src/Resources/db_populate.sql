@@ -186,6 +186,16 @@ GO
 -- ==== i20: issue 20 ====
 -- (only the helper of issue 20 edits between this line and its end marker)
 
+-- The reviews an event can be given, by group (group_type 1: one review of the group at a time).
+INSERT INTO reviews_groups (group_id, group_name, group_type) VALUES
+   (1, 'Driver behavior', 0), (2, 'Outcome', 1)
+GO
+
+INSERT INTO reviews (group_id, review_name, score_value) VALUES
+   (1, 'Speeding', 3), (1, 'Harsh braking', 2), (1, 'Distracted driving', 4), (1, 'No seat belt', 1),
+   (2, 'Coaching needed', 2), (2, 'No action needed', 1)
+GO
+
 -- ==== end i20 ====
 
 -- ==== i21: issue 21 ====
