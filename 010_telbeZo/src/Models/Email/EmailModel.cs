@@ -69,30 +69,87 @@ namespace telbeZo.Models.Email
         /// </summary>
         internal bool SendTestEmail(out string error)
         {
-            error = string.Empty;
+            DataRow line = ConfigLine;
+            SendEmailResult result = Send(new List<string> { line == null ? string.Empty : line.GetText("email") }, "Test e-mail",
+                "This is a test e-mail message of " + (line == null ? string.Empty : line.GetText("contact_name")) + ".", null);
+            error = result.error;
+            return result.status;
+        }
+
+        /// <summary>
+        /// What the e-mail screen sends: the event's file (the screen is opened with the event's row) or the
+        /// given attachment (a report).
+        /// </summary>
+        internal EmailAttachment Attachment
+        {
+            get
+            {
+                DataRow eventLine = Parameter as DataRow;
+                if (attachment == null && eventLine != null)
+                {
+                    EmailEventAttachment eventAttachment = new EmailEventAttachment(PathSettings.EventsFolder.GetSettings() + eventLine.GetText("serial_number") + "\\" + eventLine.GetText("event_filename"));
+                    eventAttachment.BrivedorID = eventLine.GetText("brivedor_id");
+                    attachment = eventAttachment;
+                }
+                return attachment ?? Parameter as EmailAttachment;
+            }
+        }
+        private EmailAttachment attachment;
+
+        /// <summary>
+        /// A report's file was made for the e-mail only; an event's own file is kept.
+        /// </summary>
+        protected override void OnDisposing()
+        {
+            if (Attachment != null)
+                Attachment.DeleteAttachment();
+        }
+
+        /// <summary>
+        /// Sends the message with the attachment to the recipients through the account's SMTP server and keeps the
+        /// recipients among the user's contacts.
+        /// </summary>
+        internal SendEmailResult SendEmail(List<string> recipients, string subject, string body)
+        {
+            SendEmailResult result = Send(recipients, subject, body, Attachment);
+            if (result.status)
+            {
+                foreach (string recipient in recipients)
+                    DbEmail.UpdateEmailContacts(new List<object> { userID, recipient });
+            }
+            return result;
+        }
+
+        private SendEmailResult Send(List<string> recipients, string subject, string body, EmailAttachment emailAttachment)
+        {
             DataRow line = ConfigLine;
             if (line == null)
             {
-                error = "No e-mail account";
-                return false;
+                return new SendEmailResult(false, "No e-mail account");
             }
             try
             {
                 using (SmtpClient client = new SmtpClient(line.GetText("smtp_server"), line.GetValue<int>("smtp_port", 25).Value))
-                using (MailMessage message = new MailMessage(line.GetText("email"), line.GetText("email")))
+                using (MailMessage message = new MailMessage())
                 {
                     client.EnableSsl = line.GetValue<bool>("enable_ssl", false).Value;
                     client.Credentials = new NetworkCredential(line.GetText("email_user_name"), line.GetText("email_password"));
-                    message.Subject = "Test e-mail";
-                    message.Body = "This is a test e-mail message of " + line.GetText("contact_name") + ".";
+                    message.From = new MailAddress(line.GetText("email"), line.GetText("contact_name"));
+                    recipients.ForEach(recipient => message.To.Add(recipient));
+                    message.Subject = subject;
+                    message.Body = body;
+                    if (emailAttachment != null && emailAttachment.AttachmentPath != string.Empty)
+                    {
+                        // No AVI encoder can be had here, so an event goes as its own file.
+                        message.Attachments.Add(new Attachment(emailAttachment.AttachmentPath));
+                    }
                     client.Send(message);
                 }
-                return true;
+                return new SendEmailResult(true, string.Empty);
             }
             catch (Exception ex)
             {
-                error = ex.Message;
-                return false;
+                return new SendEmailResult(false, ex.Message);
             }
         }
     }
