@@ -209,6 +209,7 @@ namespace telbeZo.Common.ReviewsTree
             treeList.CollapseAll();
 
             BindTree(ReviewsTable);
+            treeList.RefreshDataSource();
             treeList.ExpandAll();
 
             loadingData = false;

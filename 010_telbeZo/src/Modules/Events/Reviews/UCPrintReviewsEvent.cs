@@ -72,7 +72,7 @@ namespace telbeZo.Modules.Events.Reviews
         protected virtual void AddDetails()
         {
             ReviewsEventModel model = reviewsModel as ReviewsEventModel;
-            AddField("Impact speed", model.ImpactSpeed.HasValue ? CommonStrings.GetSpeedSufix(model.ImpactSpeed.Value, false) : "N/A");
+            AddField("Impact speed", model.ImpactSpeed.HasValue ? CommonStrings.GetSpeedSufix(Math.Round(model.ImpactSpeed.Value, 2), false) : "N/A");
             AddField("Impact date", model.ImpactDate.HasValue ? model.ImpactDate.Value.ToString() : "N/A");
             AddField("Impact address", model.ImpactAddress);
             top += 10;

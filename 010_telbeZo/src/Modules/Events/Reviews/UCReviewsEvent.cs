@@ -36,6 +36,7 @@ namespace telbeZo.Modules.Events.Reviews
         protected RichEditControl richEditControl;
         protected CheckEdit checkEdit_bind_show_in_player;
         protected int middleTop;
+        LayoutControlItem layoutControlItem_ShowInPlayer;
         MemoEdit memoEdit_TriggerAddress;
         TextEdit textEditTriggerSpeed;
         MapControl mapControl;
@@ -79,7 +80,7 @@ namespace telbeZo.Modules.Events.Reviews
                     SetChart(eventModel.SpeedSource);
                     if (eventModel.ImpactDate.HasValue && eventModel.ImpactSpeed.HasValue)
                         AddCurrentPoint(eventModel.ImpactDate.Value, eventModel.ImpactSpeed.Value);
-                    textEditTriggerSpeed.Text = eventModel.ImpactSpeed.HasValue ? CommonStrings.GetSpeedSufix(eventModel.ImpactSpeed.Value, false) : "N/A";
+                    textEditTriggerSpeed.Text = eventModel.ImpactSpeed.HasValue ? CommonStrings.GetSpeedSufix(Math.Round(eventModel.ImpactSpeed.Value, 2), false) : "N/A";
                 }, true);
             };
             eventModel.OnExtractTriggerAddressX1 += (triggerAddress) =>
@@ -136,7 +137,7 @@ namespace telbeZo.Modules.Events.Reviews
             AddItem(lookUpEdit_bind_driver_id, "Driver", 300, 24, 310, 24);
             AddItem(memoEdit_bind_comments, "Comments", 300, 48, 310, 50);
             AddItem(uScores, "Score", 300, 98, 310, 24);
-            AddItem(checkEdit_bind_show_in_player, "Review at player second", 300, 122, 310, 24);
+            layoutControlItem_ShowInPlayer = AddItem(checkEdit_bind_show_in_player, "Review at second", 300, 122, 310, 24);
             middleTop = 146;
             foreach (string[] field in new string[][] {
                 new[] { "event_type", "Event type" }, new[] { "brivedor_id", "Event ID" }, new[] { "location_name", "Location" },
@@ -160,7 +161,7 @@ namespace telbeZo.Modules.Events.Reviews
             layoutControlMain.BringToFront();
         }
 
-        protected void AddItem(Control control, string text, int x, int y, int width, int height, bool textTop = false)
+        protected LayoutControlItem AddItem(Control control, string text, int x, int y, int width, int height, bool textTop = false)
         {
             LayoutControlItem item = new LayoutControlItem();
             item.Control = control;
@@ -168,10 +169,11 @@ namespace telbeZo.Modules.Events.Reviews
             item.Size = new Size(width, height);
             item.Text = text ?? string.Empty;
             item.TextVisible = text != null;
-            item.TextSize = new Size(120, 13);
+            item.TextSize = new Size(140, 13);
             if (textTop) item.TextLocation = DevExpress.Utils.Locations.Top;
             layoutControlMain.Controls.Add(control);
             layoutControlMain.Root.Items.Add(item);
+            return item;
         }
 
         protected async override void LoadData()
@@ -180,20 +182,25 @@ namespace telbeZo.Modules.Events.Reviews
             CommonEditors.Set_Vehicles(SoftwareModules.EventsReview, new LookUpEdit[] { lookUpEdit_bind_vehicle_id }, false);
             CommonEditors.Set_Drivers(SoftwareModules.EventsReview, new LookUpEdit[] { lookUpEdit_bind_driver_id }, false);
 
+            // The tables are refilled off the UI thread: the editors hear of it once, when the load is over.
+            bindingSource.RaiseListChangedEvents = false;
             WaitManager.ShowForm();
             bool loaded = await model.LoadDataAsync(true);
             WaitManager.CloseForm();
 
             bindingSource.DataSource = model.EventSource;
+            bindingSource.RaiseListChangedEvents = true;
             if (checkEdit_bind_show_in_player.DataBindings.Count == 0)
             {
                 CommonBinding.Bind(this, bindingSource);
-                uScores.ScoresSource = model.ScoresSource;
+                // A copy: the scores don't change, and a refill would clear the score picked.
+                uScores.ScoresSource = model.ScoresSource.Copy();
                 uScores.Bind(bindingSource, "event_score_id");
             }
+            bindingSource.ResetBindings(false);
             uReviewsTree.FeelTreeList(model.ReviewsSource);
 
-            checkEdit_bind_show_in_player.Visible = model.playerSecond.HasValue;
+            layoutControlItem_ShowInPlayer.Visibility = model.playerSecond.HasValue ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             checkEdit_bind_show_in_player.Text = model.playerSecondFormatted;
 
             if (model.EventLine != null)
