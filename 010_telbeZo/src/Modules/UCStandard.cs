@@ -264,6 +264,11 @@ namespace telbeZo.Modules
 
                 subModule.OnClosing();
                 subModule.Parent = null;
+                // The locator keeps each screen it made: a closed one is let go, so opening it again makes a new one,
+                // and a screen opened at once goes here, not to the one being disposed.
+                GetService<IModuleLocator>().ReleaseModule(subModule);
+                UCStandard closingModule = subModule;
+                subModule = null;
                 panelTop.Visible = panelTopVisible;
                 panelBottom.Visible = panelBottomVisible;
 
@@ -287,12 +292,12 @@ namespace telbeZo.Modules
                             count++;
                             if (count > 50) break; // Don't get stuck on a never ending loop, if for some reason the transition never completes its execution
                         }
-                        DisposeSubmodule();
+                        DisposeSubmodule(closingModule);
                     });
                 }
                 else
                 {
-                    DisposeSubmodule();
+                    DisposeSubmodule(closingModule);
                 }
             }
         }
@@ -395,14 +400,13 @@ namespace telbeZo.Modules
         // Need to call the garbage collector to free memory allocated by windows gdi or winsock (except when the application domain dis unloaded and GDI will clear it on its own).
         // For further info, see:
         // 1) http://support.microsoft.com/kb/192460
-        private void DisposeSubmodule()
+        private void DisposeSubmodule(UCStandard subModule)
         {
             if (subModule != null)
             {
                 Action disposeModel = () =>
                 {
                     subModule.Dispose();
-                    subModule = null;
                     GC.Collect();
                     // Waiting for finalizers and collecting again also frees objects that were
                     // only released by finalizers.

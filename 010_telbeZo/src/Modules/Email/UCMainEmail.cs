@@ -44,7 +44,7 @@ namespace telbeZo.Modules.Email
             textEdit_Attachment.Properties.ReadOnly = true;
 
             AddItem(textEdit_From, "From", 0, 24);
-            AddItem(textEdit_To, "To (separate with ;)", 24, 24);
+            AddItem(textEdit_To, "To", 24, 24);
             AddItem(textEdit_Subject, "Subject", 48, 24);
             AddItem(textEdit_Attachment, "Attachment", 72, 24);
             AddItem(memoEdit_Body, "Message", 96, 300);
