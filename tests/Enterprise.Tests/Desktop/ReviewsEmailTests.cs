@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using MySqlConnector;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo;
+using telbeZo.Main;
+using telbeZo.Models.Email;
+using telbeZo.Models.Events.Reviews;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh.
+    public class ReviewsEmailTests
+    {
+        private static object Execute(string sql)
+        {
+            var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
+                UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static async Task<T> Open<T>(int eventId, int eventType) where T : ReviewsBaseModel, new()
+        {
+            var model = new T();
+            model.Parameter = new ReviewsParams(eventId, eventType, null);
+            Assert.True(await model.LoadDataAsync(false), telbeZo.Models.BaseDb.LastError);
+            return model;
+        }
+
+        private static string Xml(int reviewId)
+        {
+            return "<ROOT><reviews review_id=\"" + reviewId + "\" /></ROOT>";
+        }
+
+        [Fact]
+        public async Task ReviewSavedShowsAgainAfterReopening()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'I20 Tailgating', 3) RETURNING review_id"));
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('I20-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 1) RETURNING event_id"));
+            try
+            {
+                ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
+                Assert.Equal((int)EventStatus.Viewed, model.EventLine.GetValue<int>("event_status").Value);
+                model.EventLine["event_status"] = (int)EventStatus.Incident;
+                model.EventLine["comments"] = "I20 braked late";
+                model.ChangeEventScore(3);
+                UpdateStatus status;
+                Assert.True(model.SaveReviews(Xml(reviewId), out status), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(UpdateStatus.UpdateOk, status);
+
+                ReviewsEventModel reopened = await Open<ReviewsEventModel>(eventId, 2);
+                Assert.Equal((int)EventStatus.Incident, reopened.EventLine.GetValue<int>("event_status").Value);
+                Assert.Equal(3, reopened.EventLine.GetValue<int>("event_score_id").Value);
+                Assert.Equal("I20 braked late", reopened.EventLine.GetText("comments"));
+                Assert.Contains("I20 Tailgating", reopened.ReviewsComentsPrintable);
+
+                // A second review that ticks nothing keeps the reviews given before.
+                reopened.EventLine["comments"] = "I20 second look";
+                Assert.True(reopened.SaveReviews(string.Empty, out status));
+                Assert.Equal(UpdateStatus.UpdateOk, status);
+                Assert.Contains("I20 Tailgating", (await Open<ReviewsEventModel>(eventId, 2)).ReviewsComentsPrintable);
+
+                // The first screen still holds the row as it was read: its save is refused as changed meanwhile.
+                Assert.True(model.SaveReviews(string.Empty, out status));
+                Assert.Equal(UpdateStatus.Modified, status);
+                Assert.Equal("I20 second look", Execute($"SELECT comments FROM events_x1 WHERE event_id = {eventId}"));
+            }
+            finally
+            {
+                Execute($"DELETE FROM events_reviews WHERE event_id = {eventId}");
+                Execute($"DELETE FROM events_x1 WHERE event_id = {eventId}");
+                Execute($"DELETE FROM reviews WHERE review_id = {reviewId}");
+            }
+        }
+
+        [Fact]
+        public async Task GpsReviewIsKeptOnTheGpsEventNotOnTheXEventOfItsNumber()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'I20 Off route', 2) RETURNING review_id"));
+            int gpsId = Convert.ToInt32(Execute("INSERT INTO events_gps (user_id, device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local, max_speed) VALUES (1, 1, 1, '2026-12-10 08:00:00', '2026-12-10 09:00:00', '2026-12-10 10:00:00', '2026-12-10 11:00:00', 60) RETURNING event_id"));
+            try
+            {
+                ReviewsGpsModel model = await Open<ReviewsGpsModel>(gpsId, 103);
+                Assert.Equal("Truck 01", model.EventLine.GetText("vehicle_name"));
+                model.EventLine["event_status"] = (int)EventStatus.Reviewed;
+                model.EventLine["comments"] = "I20 route ok";
+                UpdateStatus status;
+                Assert.True(model.SaveReviews(Xml(reviewId), out status), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(UpdateStatus.UpdateOk, status);
+
+                ReviewsGpsModel reopened = await Open<ReviewsGpsModel>(gpsId, 103);
+                Assert.Equal((int)EventStatus.Reviewed, reopened.EventLine.GetValue<int>("event_status").Value);
+                Assert.Equal("I20 route ok", reopened.EventLine.GetText("comments"));
+                Assert.Contains("I20 Off route", reopened.ReviewsComentsPrintable);
+                Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM events_reviews WHERE review_id = {reviewId}")));
+                Assert.Equal(0L, Convert.ToInt64(Execute("SELECT COUNT(*) FROM events_x1 WHERE comments = 'I20 route ok'")));
+            }
+            finally
+            {
+                Execute($"DELETE FROM events_gps_reviews WHERE event_id = {gpsId}");
+                Execute($"DELETE FROM events_gps WHERE event_id = {gpsId}");
+                Execute($"DELETE FROM reviews WHERE review_id = {reviewId}");
+            }
+        }
+
+        [Fact]
+        public async Task EmailGoesWithItsAttachmentToEachRecipientThroughTheAccountsServer()
+        {
+            Database.SetConnString();
+            const int userId = 920020;
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var recipients = new List<string>();
+            var data = new StringBuilder();
+            Task sink = Task.Run(() => Receive(listener, recipients, data));
+            string attachment = Path.Combine(Path.GetTempPath(), "i20-" + Guid.NewGuid().ToString("N"), "I20Report.pdf");
+            Directory.CreateDirectory(Path.GetDirectoryName(attachment));
+            File.WriteAllText(attachment, "I20 report body");
+            Execute($"INSERT INTO users_email_config (user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password) VALUES ({userId}, 2, 'I20 Sender', 'i20.sender@example.com', '127.0.0.1', {port}, 0, 'i20', 'i20')");
+            try
+            {
+                var model = new EmailModel();
+                model.userID = userId;
+                model.Parameter = new EmailAttachment(attachment);
+                Assert.True(await model.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
+                SendEmailResult result = model.SendEmail(new List<string> { "i20.one@example.com", "i20.two@example.com" }, "I20 subject", "I20 body");
+                Assert.True(result.status, result.error);
+                Assert.True(sink.Wait(10000));
+
+                Assert.Equal(new[] { "<i20.one@example.com>", "<i20.two@example.com>" }, recipients.ToArray());
+                string message = data.ToString();
+                Assert.Contains("Subject: I20 subject", message);
+                Assert.Contains("filename=I20Report.pdf", message);
+                Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("I20 report body")), message);
+                Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM users_email_contacts WHERE user_id = {userId}")));
+
+                // A report's file is made for the e-mail: it goes with the screen.
+                model.Dispose();
+                Assert.False(File.Exists(attachment));
+            }
+            finally
+            {
+                listener.Stop();
+                Execute($"DELETE FROM users_email_contacts WHERE user_id = {userId}");
+                Execute($"DELETE FROM users_email_config WHERE user_id = {userId}");
+            }
+        }
+
+        /// <summary>
+        /// A one-message SMTP server: keeps the recipients and the message's text.
+        /// </summary>
+        private static void Receive(TcpListener listener, List<string> recipients, StringBuilder data)
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (NetworkStream stream = client.GetStream())
+            using (var reader = new StreamReader(stream, Encoding.ASCII))
+            using (var writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                writer.WriteLine("220 i20 sink");
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    string command = line.ToUpperInvariant();
+                    if (command.StartsWith("RCPT TO:"))
+                        recipients.Add(line.Substring(8).Trim());
+                    if (command == "DATA")
+                    {
+                        writer.WriteLine("354 go on");
+                        while ((line = reader.ReadLine()) != null && line != ".")
+                            data.AppendLine(line);
+                        writer.WriteLine("250 kept");
+                    }
+                    else if (command == "QUIT")
+                    {
+                        writer.WriteLine("221 bye");
+                        return;
+                    }
+                    else
+                        writer.WriteLine("250 ok");
+                }
+            }
+        }
+    }
+}
