@@ -470,7 +470,8 @@ namespace DevExpress.XtraTreeList
           node.display.Checked = value is bool && (bool)value;
           continue;
         }
-        string text = value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        // An image cell (a score picture) is not drawn in the tree view.
+        string text = value == null || value == DBNull.Value || value is System.Drawing.Image ? "" : Convert.ToString(value);
         if (CustomDrawNodeCell != null)
         {
           CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(node, column, appearance, text);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -48,7 +49,8 @@ namespace telbeZo.Modules.Events.Reviews
             AddField("Location", line.GetText("location_name"));
             AddField("Record date", line.GetText("record_date"));
             AddField("Status", ((EventStatus)line.GetValue<int>("event_status", (int)EventStatus.Viewed).Value).ToString());
-            AddField("Score", line.GetText("event_score_id"));
+            DataRow score = reviewsModel.ScoresSource.AsEnumerable().FirstOrDefault(scoreLine => scoreLine.GetText("score_id") == line.GetText("event_score_id"));
+            AddField("Score", score == null ? string.Empty : score.GetText("score_name"));
             AddField("Max speed", line.GetText("speed_max_str"));
             AddField("Avg speed", line.GetText("speed_avg_str"));
             AddField("G-Force max", line.GetText("gforce_max_str"));
