@@ -418,7 +418,8 @@ namespace telbeZo.Models.Events
 
         internal void LaunchWifiRequests(DataRow EventLine)
         {
-            OpenSubModule(MainModule.EventsWifiRequestsX1, EventLine);
+            // The requests screen is opened for the event (or for none), with the user's permission on it.
+            OpenSubModule(MainModule.EventsWifiRequestsX1, new WifiRequests.LoadParams(EventLine?.GetValue<int>("event_id"), MainSettings.GetUserPermission(SoftwareModules.EventsImport)));
         }
 
         internal void PrintEvents(List<DataRow> EventLines, bool populateReviews)
