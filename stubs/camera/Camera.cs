@@ -118,7 +118,7 @@ namespace CameraStandIn
                 case "PUT": Put(args[0], long.Parse(args[1], CultureInfo.InvariantCulture)); break;
                 case "MOVE": Move(args[0], args[1]); break;
                 case "DELETE": Delete(args[0]); break;
-                case "REQUEST": Request(args[0]); break;
+                case "REQUEST": Request(args[0], args.Length > 1 ? args[1] : string.Empty); break;
                 default: Reply("ERR unknown command " + command); break;
             }
         }
@@ -222,8 +222,27 @@ namespace CameraStandIn
         }
 
         // A video asked for by name: the name and size when the SD card holds it, else an empty name.
-        private void Request(string name)
+        // Asked for by date (no name), it is the recording (SERIAL_yyyyMMdd_HHmmss.*) that started last at
+        // or before that time, within the 2 minutes a recording lasts.
+        private void Request(string name, string date)
         {
+            DateTime requested;
+            if (name == string.Empty && DateTime.TryParseExact(date, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture,
+                DateTimeStyles.None, out requested) && Directory.Exists(SdCardFolder()))
+            {
+                DateTime started = DateTime.MinValue;
+                foreach (string file in Directory.GetFiles(SdCardFolder()))
+                {
+                    string[] parts = Path.GetFileNameWithoutExtension(file).Split('_');
+                    DateTime start;
+                    if (parts.Length == 3 && DateTime.TryParseExact(parts[1] + parts[2], "yyyyMMddHHmmss", CultureInfo.InvariantCulture,
+                        DateTimeStyles.None, out start) && start <= requested && requested < start.AddMinutes(2) && start > started)
+                    {
+                        started = start;
+                        name = Path.GetFileName(file);
+                    }
+                }
+            }
             string path = Path.Combine(SdCardFolder(), name);
             if (name != string.Empty && File.Exists(path)) Reply("OK " + name + "\t" + new FileInfo(path).Length);
             else Reply("OK \t0");

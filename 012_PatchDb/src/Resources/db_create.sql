@@ -6880,6 +6880,201 @@ GO
 -- ==== i21: issue 21 ====
 -- (only the helper of issue 21 edits between this line and its end marker)
 
+-- The Wi-Fi video requests the desktop adds and lists (010 Models/WifiRequests): where and by whom a request was
+-- made, its local date, the event it was asked for (with the kind of video: 1 before, 2 including, 3 after) and
+-- whether its finished state was seen. request_status stays NULL while the request waits for its device
+-- (TT_Connection_GetInfo hands those to the Wi-Fi service); the service writes WiFiRequestStatus values.
+ALTER TABLE wifi_requests
+   ADD COLUMN IF NOT EXISTS location_id INT NULL,
+   ADD COLUMN IF NOT EXISTS vehicle_id INT NULL,
+   ADD COLUMN IF NOT EXISTS created_by_id INT NULL,
+   ADD COLUMN IF NOT EXISTS insert_date DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
+   ADD COLUMN IF NOT EXISTS request_date_local DATETIME NULL,
+   ADD COLUMN IF NOT EXISTS event_principal_id INT NULL,
+   ADD COLUMN IF NOT EXISTS event_principal_brivedor_id VARCHAR(64) NULL,
+   ADD COLUMN IF NOT EXISTS event_additional_type INT NULL,
+   ADD COLUMN IF NOT EXISTS show_as_new TINYINT NOT NULL DEFAULT 1
+GO
+
+-- CC_WiFi_Requests_View(locationId, startDate, endDate): the requests made at the location (all dates when both are
+-- NULL), newest first. request_status as the list shows it: 1 pending, 2 finalized (video transferred, or already
+-- held), 4 failed (not sent, not found on the device, timed out), 3 interrupted; the video found is the additional
+-- event, shown with its thumbnail.
+CREATE PROCEDURE CC_WiFi_Requests_View(IN p_location_id INT, IN p_start_date DATETIME, IN p_end_date DATETIME)
+BEGIN
+   SELECT r.request_id,
+          CASE WHEN r.request_status IS NULL OR r.request_status = 1 THEN 1 WHEN r.request_status IN (2, 7) THEN 2
+               WHEN r.request_status IN (4, 5, 6) THEN 4 ELSE 3 END AS request_status,
+          r.request_date, r.request_date_local, r.insert_date, r.created_by_id, u.full_name AS created_by,
+          r.vehicle_id, v.vehicle_name, r.device_id, d.serial_number, r.requested_file,
+          r.event_principal_id, r.event_principal_brivedor_id, r.event_additional_type,
+          NULLIF(r.event_id, 0) AS event_additional_id, ae.event_type AS event_additional_type_id,
+          ae.file_name AS event_additional_filename, ae.image_file_name AS event_additional_image_filename,
+          d.serial_number AS event_additional_serial_number, ae.event_locked AS event_additional_locked,
+          ae.event_locked_code AS event_additional_locked_code, 0 AS event_additional_locked_vehicle,
+          NULL AS event_additional_locked_vehicle_code,
+          IF(r.request_status IS NULL, NULL, r.updated_at) AS download_date, r.location_id AS download_location_id,
+          l.location_name AS download_location, r.show_as_new
+      FROM wifi_requests r
+      LEFT JOIN devices d ON d.device_id = r.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = IFNULL(r.vehicle_id, d.vehicle_id)
+      LEFT JOIN users u ON u.user_id = r.created_by_id
+      LEFT JOIN locations l ON l.location_id = r.location_id
+      LEFT JOIN events_x1 ae ON ae.event_id = r.event_id AND ae.deleted = 0
+      WHERE IFNULL(r.location_id, p_location_id) = p_location_id
+        AND (p_start_date IS NULL OR r.insert_date BETWEEN p_start_date AND p_end_date)
+      ORDER BY r.insert_date DESC, r.request_id DESC;
+END
+GO
+
+-- CC_WiFi_Requests_Event_View(eventId): the event (is_additional 0) and the other videos of its recording session
+-- (is_additional 1); a video can be asked for while the device still holds it (not transferred) and no request
+-- for it waits.
+CREATE PROCEDURE CC_WiFi_Requests_Event_View(IN p_event_id INT)
+BEGIN
+   SELECT a.event_id, a.event_id <> e.event_id AS is_additional, a.vehicle_id, v.vehicle_name, a.device_id,
+          d.serial_number, a.record_date, a.record_date_local,
+          COALESCE(a.event_uid, CAST(a.event_id AS CHAR)) AS event_brivedor_id,
+          CAST(IFNULL(a.total_seconds, 0) AS SIGNED) AS total_seconds, CAST(IFNULL(a.file_size_mb, 0) AS DECIMAL(18,4)) AS event_size,
+          a.event_id <> e.event_id AND a.transfer_status = 0 AND NOT EXISTS (SELECT 1 FROM wifi_requests w
+             WHERE w.device_id = a.device_id AND w.requested_file = a.file_name AND w.request_status IS NULL) AS can_select
+      FROM events_x1 e
+      JOIN events_x1 a ON a.event_id = e.event_id
+         OR (e.event_session_id IS NOT NULL AND a.event_session_id = e.event_session_id AND a.device_id = e.device_id)
+      LEFT JOIN vehicles v ON v.vehicle_id = a.vehicle_id
+      LEFT JOIN devices d ON d.device_id = a.device_id
+      WHERE e.event_id = p_event_id AND (a.deleted = 0 OR a.event_id <> e.event_id)
+      ORDER BY a.record_date;
+END
+GO
+
+-- CC_WiFi_Requests_Devices_Vehicles(userId): the vehicles with their X device that the user sees in the events
+-- player, to pick one (nothing picked yet).
+CREATE PROCEDURE CC_WiFi_Requests_Devices_Vehicles(IN p_user_id INT)
+BEGIN
+   SELECT v.vehicle_id, v.vehicle_name, d.device_id, d.serial_number, FALSE AS selected, TRUE AS can_select
+      FROM devices d
+      JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE v.deleted = 0 AND CC_User_Module_Location(p_user_id, 'EventsPlayer', v.location_id)
+      ORDER BY v.vehicle_name, d.serial_number;
+END
+GO
+
+-- CC_WiFi_Requests_Insert(locationId, userId, vehicleId, deviceId, requestDate, requestDateLocal): a request for
+-- the video the device recorded at that time.
+CREATE PROCEDURE CC_WiFi_Requests_Insert(IN p_location_id INT, IN p_user_id INT, IN p_vehicle_id INT, IN p_device_id INT,
+   IN p_request_date DATETIME, IN p_request_date_local DATETIME)
+BEGIN
+   INSERT INTO wifi_requests (location_id, created_by_id, vehicle_id, device_id, request_date, request_date_local,
+                              insert_date, uid)
+      VALUES (p_location_id, p_user_id, p_vehicle_id, p_device_id, p_request_date, p_request_date_local, NOW(),
+              REPLACE(UUID(), '-', ''));
+END
+GO
+
+-- CC_WiFi_Requests_Insert_Event(locationId, userId, eventId, vehicleId, deviceId, eventBrivedorId, xmlVideos): a
+-- request for each video chosen (<ROOT><videos video_id=".." video_type=".."/></ROOT>), asked of the device by the
+-- video's file name; without videos, one for the event's own file.
+CREATE PROCEDURE CC_WiFi_Requests_Insert_Event(IN p_location_id INT, IN p_user_id INT, IN p_event_id INT, IN p_vehicle_id INT,
+   IN p_device_id INT, IN p_event_brivedor_id VARCHAR(64), IN p_xml_videos TEXT)
+BEGIN
+   DECLARE v_count INT DEFAULT IFNULL(ExtractValue(p_xml_videos, 'count(//videos)'), 0);
+   DECLARE v_i INT DEFAULT 1;
+   IF p_xml_videos IS NULL OR v_count = 0 THEN
+      INSERT INTO wifi_requests (location_id, created_by_id, vehicle_id, device_id, request_date, request_date_local,
+                                 requested_file, event_principal_id, event_principal_brivedor_id, insert_date, uid)
+         SELECT p_location_id, p_user_id, p_vehicle_id, p_device_id, e.record_date, e.record_date_local, e.file_name,
+                p_event_id, p_event_brivedor_id, NOW(), REPLACE(UUID(), '-', '')
+            FROM events_x1 e WHERE e.event_id = p_event_id;
+   END IF;
+   WHILE v_i <= v_count DO
+      INSERT INTO wifi_requests (location_id, created_by_id, vehicle_id, device_id, request_date, request_date_local,
+                                 requested_file, event_principal_id, event_principal_brivedor_id, event_additional_type,
+                                 insert_date, uid)
+         SELECT p_location_id, p_user_id, p_vehicle_id, p_device_id, a.record_date, a.record_date_local, a.file_name,
+                p_event_id, p_event_brivedor_id, ExtractValue(p_xml_videos, CONCAT('//videos[', v_i, ']/@video_type')),
+                NOW(), REPLACE(UUID(), '-', '')
+            FROM events_x1 a WHERE a.event_id = ExtractValue(p_xml_videos, CONCAT('//videos[', v_i, ']/@video_id'));
+      SET v_i = v_i + 1;
+   END WHILE;
+END
+GO
+
+-- CC_WiFi_Requests_Delete(userId, requestId): deletes the request.
+CREATE PROCEDURE CC_WiFi_Requests_Delete(IN p_user_id INT, IN p_request_id INT)
+BEGIN
+   DELETE FROM wifi_requests WHERE request_id = p_request_id;
+END
+GO
+
+-- CC_WiFi_Requests_Delete_Event(userId, eventId): deletes every request asked for the event.
+CREATE PROCEDURE CC_WiFi_Requests_Delete_Event(IN p_user_id INT, IN p_event_id INT)
+BEGIN
+   DELETE FROM wifi_requests WHERE event_principal_id = p_event_id;
+END
+GO
+
+-- CC_WiFi_Requests_Change_Status(locationId): the finished requests of the location have been seen.
+CREATE PROCEDURE CC_WiFi_Requests_Change_Status(IN p_location_id INT)
+BEGIN
+   UPDATE wifi_requests SET show_as_new = 0
+      WHERE IFNULL(location_id, p_location_id) = p_location_id AND request_status IS NOT NULL AND show_as_new = 1;
+END
+GO
+
+-- The new requests are the finished ones not yet seen (CC_WiFi_Requests_Change_Status marks them).
+DROP PROCEDURE IF EXISTS CC_WiFi_Requests_Get_New
+GO
+
+CREATE PROCEDURE CC_WiFi_Requests_Get_New(IN p_user_id INT)
+BEGIN
+   SELECT COUNT(*) AS new_requests, MIN(r.request_date) AS min_request_date
+      FROM wifi_requests r
+      LEFT JOIN devices d ON d.device_id = r.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      WHERE r.request_status = 2 AND r.show_as_new = 1
+        AND (IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)));
+END
+GO
+
+-- The device found the requested video: its event, or, for a video no event holds yet, a hidden event row for the
+-- file (transfer_status 0) that the download then fills (Common_Event_X1_Update by its id, which shows it).
+DROP PROCEDURE IF EXISTS TT_WifiRequest_GetEventID
+GO
+
+CREATE PROCEDURE TT_WifiRequest_GetEventID(IN p_device_id INT, IN p_file_name VARCHAR(255))
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE device_id = p_device_id AND file_name = p_file_name) THEN
+        INSERT INTO events_x1 (device_id, vehicle_id, file_name, transfer_status, deleted)
+            SELECT p_device_id, d.vehicle_id, p_file_name, 0, 1 FROM devices d WHERE d.device_id = p_device_id;
+    END IF;
+    SELECT COALESCE(MAX(event_id), 0) AS event_id, COALESCE(MAX(transfer_status), 0) AS transfer_status
+    FROM events_x1 WHERE device_id = p_device_id AND file_name = p_file_name;
+END
+GO
+
+-- The service's status for the request and the event of the video. A video found by date that was downloaded with
+-- the card's other files comes without its event id: it is the newest shown event of the device among the files
+-- TT_WifiRequest_GetEventID made a row for.
+DROP PROCEDURE IF EXISTS TT_WifiRequest_Update
+GO
+
+CREATE PROCEDURE TT_WifiRequest_Update(IN p_request_id INT, IN p_request_status INT, IN p_event_id INT)
+BEGIN
+    IF IFNULL(p_event_id, 0) = 0 AND p_request_status = 2 THEN
+        SELECT MAX(x.event_id) INTO p_event_id
+        FROM wifi_requests r
+        JOIN events_x1 p ON p.device_id = r.device_id AND p.deleted = 1 AND p.transfer_status = 0
+        JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
+        WHERE r.request_id = p_request_id;
+    END IF;
+    UPDATE wifi_requests SET request_status = p_request_status, event_id = COALESCE(NULLIF(p_event_id, 0), event_id),
+        updated_at = NOW()
+    WHERE request_id = p_request_id;
+END
+GO
+
+
 -- ==== end i21 ====
 
 -- ==== i22: issue 22 ====
