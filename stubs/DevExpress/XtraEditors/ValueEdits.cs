@@ -160,6 +160,8 @@ namespace DevExpress.XtraEditors
       set { EditValue = value; }
     }
 
+    public override string Text { get { return EditValue is DateTime ? picker.Text : ""; } set { DateTime time; EditValue = DateTime.TryParse(value, out time) ? (object)time : null; } }
+
     protected override void UpdateInner()
     {
       if (EditValue is DateTime)

@@ -37,7 +37,9 @@ namespace telbeZo.Modules.WifiRequests
 
             // The model is assigned only in ModelAdded, so clicking before a model is attached
             // throws.
-            btnVehicleSelection.Click += (sender, e) => model.LaunchDevicesVehicles();
+            // The pick is written to the request line; Mono's bindings don't follow a row's change
+            // by themselves, so the editors read the line again.
+            btnVehicleSelection.Click += (sender, e) => { model.LaunchDevicesVehicles(); bindingSource.ResetBindings(false); };
 
             checkEdit_bind_use_event_selection.CheckedChanged += SelectionChanged;
             checkEdit_bind_use_request_selection.CheckedChanged += SelectionChanged;
