@@ -149,7 +149,8 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>The data source object of a row (a DataRowView for a DataTable).</summary>
-    public object GetRow(int rowHandle) { return IsDataRow(rowHandle) ? list[rows[rowHandle]] : null; }
+    /// <summary>A row the data source no longer holds (changed on another thread, not yet re-read) is none.</summary>
+    public object GetRow(int rowHandle) { return IsDataRow(rowHandle) && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null; }
 
     public DataRow GetDataRow(int rowHandle)
     {
