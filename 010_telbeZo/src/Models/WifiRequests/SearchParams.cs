@@ -57,7 +57,7 @@ namespace telbeZo.Models.WifiRequests
                 case SearchInterval.LastThreeDays: return "Last 3 Days";
                 case SearchInterval.LastWeek: return "Last Week";
                 case SearchInterval.LastMonth: return "Last Month";
-                case SearchInterval.All: return "(All)";
+                case SearchInterval.All: return "(all days)";
                 default: return startDate.ToShortDateString() + " - " + endDate.ToShortDateString();
             }
         }

@@ -133,7 +133,9 @@ namespace DevExpress.XtraGrid.Views.Base
       if (display.IsHandleCreated) display.BeginInvoke(new MethodInvoker(EnsureData));
     }
 
-    internal void EnsureData() { if (dataDirty && !refreshing) RefreshData(); }
+    /// <summary>Set while the table paints: rows read then keep their place, and the queued re-read comes after.</summary>
+    internal int painting;
+    internal void EnsureData() { if (dataDirty && !refreshing && painting == 0) RefreshData(); }
     internal bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
     internal virtual bool IsGroupRow(int rowHandle) { return false; }
 

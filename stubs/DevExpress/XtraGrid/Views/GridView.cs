@@ -728,7 +728,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Options the code changed after the table was made are applied before it is next used.</summary>
     protected override void OnPaint(PaintEventArgs e)
     {
-      base.OnPaint(e);
+      view.painting++;
+      try { base.OnPaint(e); }
+      finally { view.painting--; }
       if (view.StyleKey() != styleKey) BeginInvoke(new MethodInvoker(EnsureStyle));
     }
 
