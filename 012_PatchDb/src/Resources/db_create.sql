@@ -7055,7 +7055,7 @@ GO
 
 -- The service's status for the request and the event of the video. A video found by date that was downloaded with
 -- the card's other files comes without its event id: it is the newest shown event of the device among the files
--- TT_WifiRequest_GetEventID made a row for.
+-- TT_WifiRequest_GetEventID made a row for, and those rows, now held by their event, go.
 DROP PROCEDURE IF EXISTS TT_WifiRequest_Update
 GO
 
@@ -7064,9 +7064,13 @@ BEGIN
     IF IFNULL(p_event_id, 0) = 0 AND p_request_status = 2 THEN
         SELECT MAX(x.event_id) INTO p_event_id
         FROM wifi_requests r
-        JOIN events_x1 p ON p.device_id = r.device_id AND p.deleted = 1 AND p.transfer_status = 0
+        JOIN events_x1 p ON p.device_id = r.device_id AND p.deleted = 1 AND p.transfer_status = 0 AND p.record_date IS NULL
         JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
         WHERE r.request_id = p_request_id;
+        DELETE p FROM events_x1 p
+        JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
+        JOIN wifi_requests r ON r.device_id = p.device_id AND r.request_id = p_request_id
+        WHERE p.deleted = 1 AND p.transfer_status = 0 AND p.record_date IS NULL;
     END IF;
     UPDATE wifi_requests SET request_status = p_request_status, event_id = COALESCE(NULLIF(p_event_id, 0), event_id),
         updated_at = NOW()
