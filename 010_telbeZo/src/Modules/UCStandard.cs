@@ -401,6 +401,8 @@ namespace telbeZo.Modules
             {
                 Action disposeModel = () =>
                 {
+                    // The locator keeps the modules it made: the next open of this screen makes a new one.
+                    GetService<IModuleLocator>().ReleaseModule(subModule);
                     subModule.Dispose();
                     subModule = null;
                     GC.Collect();

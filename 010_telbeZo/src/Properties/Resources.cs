@@ -4,24 +4,14 @@ namespace telbeZo.Properties
 {
     /// <summary>
     /// Images of the program. The image files are not part of the sources: each image is a blank
-    /// (transparent) bitmap of the size its screen shows it at, made once on first use.
+    /// (transparent) bitmap of the size its screen shows it at, a new one on each use, as a resource
+    /// manager gives (callers dispose the images they cached, e.g. the thumbnails' placeholder).
     /// </summary>
     internal static class Resources
     {
-        static readonly System.Collections.Generic.Dictionary<string, Bitmap> images = new System.Collections.Generic.Dictionary<string, Bitmap>();
-
         static Bitmap Blank(string name, int width, int height)
         {
-            lock (images)
-            {
-                Bitmap image;
-                if (!images.TryGetValue(name, out image))
-                {
-                    image = new Bitmap(width, height);
-                    images.Add(name, image);
-                }
-                return image;
-            }
+            return new Bitmap(width, height);
         }
 
         internal static Bitmap CC_login { get { return Blank("CC_login", 300, 300); } }

@@ -101,6 +101,8 @@ namespace DevExpress.XtraEditors
       picker = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = true };
       HostInner(picker);
       picker.ValueChanged += (s, e) => { if (!Updating) InnerValueChanged(picker.Checked || !picker.ShowCheckBox ? (object)picker.Value : null); };
+      // Mono's picker raises no ValueChanged when its box is ticked or cleared: the box gives or takes the date.
+      picker.MouseUp += (s, e) => { if (!Updating && picker.Checked != (EditValue is DateTime)) InnerValueChanged(picker.Checked ? (object)picker.Value : null); };
       Size = new Size(100, 20);
     }
 
