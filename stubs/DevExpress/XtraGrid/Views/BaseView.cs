@@ -150,8 +150,8 @@ namespace DevExpress.XtraGrid.Views.Base
       return handle < 0 ? GridControl.InvalidRowHandle : handle;
     }
 
-    /// <summary>The data source object of a row (a DataRowView for a DataTable).</summary>
-    /// <summary>A row the data source no longer holds (changed on another thread, not yet re-read) is none.</summary>
+    /// <summary>The data source object of a row (a DataRowView for a DataTable); none for a row the data source
+    /// no longer holds (changed on another thread, not yet re-read).</summary>
     public object GetRow(int rowHandle) { return IsDataRow(rowHandle) && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null; }
 
     public DataRow GetDataRow(int rowHandle)
