@@ -133,7 +133,9 @@ namespace DevExpress.XtraGrid.Views.Base
       if (display.IsHandleCreated) display.BeginInvoke(new MethodInvoker(EnsureData));
     }
 
-    internal void EnsureData() { if (dataDirty && !refreshing) RefreshData(); }
+    /// <summary>Set while the table paints: rows read then keep their place, and the queued re-read comes after.</summary>
+    internal int painting;
+    internal void EnsureData() { if (dataDirty && !refreshing && painting == 0) RefreshData(); }
     internal bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
     internal virtual bool IsGroupRow(int rowHandle) { return false; }
 
@@ -148,8 +150,9 @@ namespace DevExpress.XtraGrid.Views.Base
       return handle < 0 ? GridControl.InvalidRowHandle : handle;
     }
 
-    /// <summary>The data source object of a row (a DataRowView for a DataTable).</summary>
-    public object GetRow(int rowHandle) { return IsDataRow(rowHandle) ? list[rows[rowHandle]] : null; }
+    /// <summary>The data source object of a row (a DataRowView for a DataTable); none for a row the data source
+    /// no longer holds (changed on another thread, not yet re-read).</summary>
+    public object GetRow(int rowHandle) { return IsDataRow(rowHandle) && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null; }
 
     public DataRow GetDataRow(int rowHandle)
     {
