@@ -406,8 +406,6 @@ namespace telbeZo.Modules
             {
                 Action disposeModel = () =>
                 {
-                    // The locator keeps the modules it made: the next open of this screen makes a new one.
-                    GetService<IModuleLocator>().ReleaseModule(subModule);
                     subModule.Dispose();
                     GC.Collect();
                     // Waiting for finalizers and collecting again also frees objects that were
