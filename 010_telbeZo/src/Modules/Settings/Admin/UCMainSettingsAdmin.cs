@@ -1,6 +1,9 @@
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout;
 using telbeZo.Models.Settings.Admin;
+using telbeZo.Modules.Settings.Admin.Backup;
+using telbeZo.Modules.Settings.Admin.PlayerSettings;
+using telbeZo.Modules.Settings.Admin.TerminalSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,6 +3,7 @@ using quaviVia;
 using quaviVia.Installer;
 using quaviVia.Settings;
 using telbeZo.Common;
+using telbeZo.Modules.Settings.Admin.Backup;
 using System;
 using System.Data;
 using System.IO;
