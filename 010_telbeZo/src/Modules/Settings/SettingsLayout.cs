@@ -111,6 +111,17 @@ namespace telbeZo.Modules.Settings
             return button;
         }
 
+        /// <summary>
+        /// What a Save button tells the user: a short notice, or the database's error.
+        /// </summary>
+        public static void ShowSaved(bool ok)
+        {
+            if (ok)
+                telbeZo.Common.WaitManager.ShowForm("Settings saved", 2000);
+            else
+                MessageBox.Show("Unable to save the settings ! Error message: " + telbeZo.Models.BaseDb.LastError, "Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         void EndButtons()
         {
             if (buttonX == x) return;
