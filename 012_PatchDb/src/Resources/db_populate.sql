@@ -201,6 +201,23 @@ GO
 -- ==== i23: issue 23 ====
 -- (only the helper of issue 23 edits between this line and its end marker)
 
+-- The vendor's support account (BrivedorUser): only it sees the Brivedor Settings tile.
+INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, read_eula)
+   VALUES (230, 'd6a8b2c3-0f4e-4c9b-9e5d-8a7f6e5d4c33', 'support@brivedor.local', 'brivedor', 'Brivedor Support', 1, 1, 1, 1)
+GO
+
+INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES
+   (230, 'EventsPlayer', 1, 1), (230, 'EventsReview', 1, 1), (230, 'EventsExport', 1, 1), (230, 'EventsImport', 1, 1),
+   (230, 'GpsTracker', 1, 1), (230, 'FleetManager', 1, 1), (230, 'Alerts', 1, 1), (230, 'Reports', 1, 1),
+   (230, 'Settings', 1, 1), (230, 'AdminSettings', 1, 1)
+GO
+
+-- The commands a device can be given over Wi-Fi; the id is the command the Wi-Fi service runs (WifiCommandType).
+INSERT INTO sync_wifi_commands (ID, uid, name) VALUES
+   (1, 'wifi-command-erase-sd-card', 'Erase SD Card'), (2, 'wifi-command-format-sd-card', 'Format SD Card'),
+   (3, 'wifi-command-scan-disk', 'Scan Disk')
+GO
+
 -- ==== end i23 ====
 
 -- ==== i24: issue 24 ====

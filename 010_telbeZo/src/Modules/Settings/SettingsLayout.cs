@@ -132,7 +132,7 @@ namespace telbeZo.Modules.Settings
         T Add<T>(string caption, T edit) where T : Control
         {
             EndButtons();
-            parent.Controls.Add(new LabelControl() { Text = caption, Location = new Point(x, y + 3), Size = new Size(captionWidth - 5, 18) });
+            parent.Controls.Add(new LabelControl() { Text = caption, AutoSize = false, Location = new Point(x, y + 3), Size = new Size(captionWidth - 5, 18) });
             edit.Location = new Point(x + captionWidth, y);
             edit.Width = editWidth;
             parent.Controls.Add(edit);
