@@ -37,7 +37,7 @@ namespace telbeZo.Modules.Settings.Admin.Backup
             labelTotalReviews = events.Label(string.Empty);
             events.Button("Exclude Reviews", (s, e) => model.LaunchExcludeReviews());
 
-            var backup = left.Group("Events: automatic backup", 8, 390);
+            var backup = new SettingsLayout(this, 810, 10, 150, 200).Group("Events: automatic backup", 8, 390);
             backup.Radio("Backup", "backup_type", 1, "No backup", 2, "Automatic");
             backup.Radio("Format", "backup_format", 1, "Original", 2, "Video");
             backup.Text("Backup location", "backup_location");
@@ -85,6 +85,10 @@ namespace telbeZo.Modules.Settings.Admin.Backup
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSourceEvents.ResetBindings(false);
+            bindingSourceVideos.ResetBindings(false);
+            bindingSourceGps.ResetBindings(false);
+            bindingSourceTemp.ResetBindings(false);
             ShowTotalReviews();
         }
 

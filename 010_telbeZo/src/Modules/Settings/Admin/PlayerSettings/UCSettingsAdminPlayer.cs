@@ -44,6 +44,7 @@ namespace telbeZo.Modules.Settings.Admin.PlayerSettings
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
 
         internal void SaveData()

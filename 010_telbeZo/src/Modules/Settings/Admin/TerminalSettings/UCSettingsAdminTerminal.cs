@@ -36,6 +36,7 @@ namespace telbeZo.Modules.Settings.Admin.TerminalSettings
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
             labelStatus.Text = model.Source.Rows[0]["license_key"].ToString() == string.Empty ? "No licence key is activated on this terminal" : "Licence key activated";
         }
 

@@ -29,6 +29,7 @@ namespace telbeZo.Modules.Settings.Brivedor.CustomDataPath
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
     }
 }

@@ -84,6 +84,8 @@ namespace telbeZo.Modules.Settings.Brivedor.DownloadPoint
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSourceDownloadPoint.ResetBindings(false);
+            bindingSourceDrivePad.ResetBindings(false);
         }
     }
 }

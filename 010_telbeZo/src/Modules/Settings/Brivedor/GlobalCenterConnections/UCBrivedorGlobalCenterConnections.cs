@@ -75,6 +75,7 @@ namespace telbeZo.Modules.Settings.Brivedor.GlobalCenterConnections
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
     }
 }

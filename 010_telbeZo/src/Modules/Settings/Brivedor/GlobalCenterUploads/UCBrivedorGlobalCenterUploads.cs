@@ -39,6 +39,7 @@ namespace telbeZo.Modules.Settings.Brivedor.GlobalCenterUploads
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
     }
 }

@@ -30,6 +30,7 @@ namespace telbeZo.Modules.Settings.Brivedor.MapSettings
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
     }
 }

@@ -48,6 +48,7 @@ namespace telbeZo.Modules.Settings.Brivedor.OtherSettings
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
     }
 }

@@ -90,6 +90,9 @@ namespace telbeZo.Modules.Settings.Brivedor.Services
         protected internal override void LoadData()
         {
             model.LoadData();
+            bindingSourceWifi.ResetBindings(false);
+            bindingSourceSync.ResetBindings(false);
+            bindingSourceTerminal.ResetBindings(false);
             labelScheduler.Text = "Scheduler intervals: " + model.syncSchedulerIntervals;
             labelBackupReport.Text = "Last backup report: " + model.backupReportStatus;
         }

@@ -45,6 +45,7 @@ namespace telbeZo.Modules.Settings.Brivedor.WiFiCommands
             CommonEditors.Set_Devices(SoftwareModules.Settings, DeviceType.X1, new LookUpEdit[] { lookUpEditDevice }, true);
             CommonEditors.Set_WiFiCommands(new LookUpEdit[] { lookUpEditCommand });
             model.LoadData();
+            bindingSource.ResetBindings(false);
         }
 
         void SaveCommand()
@@ -56,6 +57,7 @@ namespace telbeZo.Modules.Settings.Brivedor.WiFiCommands
                 MessageBox.Show(error != string.Empty ? error : telbeZo.Models.BaseDb.LastError, "WiFi Commands", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            bindingSource.ResetBindings(false);
             WaitManager.ShowForm("The command has been saved", 2000);
         }
 
