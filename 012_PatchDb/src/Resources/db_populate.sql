@@ -212,10 +212,11 @@ INSERT INTO users_permissions_locations (user_id, section_key, location_id, perm
    (230, 'Settings', 1, 1), (230, 'AdminSettings', 1, 1)
 GO
 
--- The commands a device can be given over Wi-Fi; the id is the command the Wi-Fi service runs (WifiCommandType).
-INSERT INTO sync_wifi_commands (ID, uid, name) VALUES
-   (1, 'wifi-command-erase-sd-card', 'Erase SD Card'), (2, 'wifi-command-format-sd-card', 'Format SD Card'),
-   (3, 'wifi-command-scan-disk', 'Scan Disk')
+-- The commands a device can be given over Wi-Fi, as the central server sends them down (sent); the id is the
+-- command the Wi-Fi service runs (WifiCommandType).
+INSERT INTO sync_wifi_commands (ID, uid, name, sent) VALUES
+   (1, 'wifi-command-erase-sd-card', 'Erase SD Card', 1), (2, 'wifi-command-format-sd-card', 'Format SD Card', 1),
+   (3, 'wifi-command-scan-disk', 'Scan Disk', 1)
 GO
 
 -- ==== end i23 ====
