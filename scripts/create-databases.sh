@@ -4,7 +4,7 @@
 # each dropped first and filled by PatchDb.exe from its embedded scripts:
 #   brivedor          local database   (db_create.sql, db_populate.sql)
 #   brivedor_central  central server   (central_create.sql, central_populate.sql)
-# and writes the files of the seeded events (scripts/seed-event-files.cs).
+# and writes the files of the seeded events (scripts/seed-event-files.cs) and installs the split tool's stand-in.
 set -u
 cd "$(dirname "$0")/.."
 patchdb=012_PatchDb/bin/Debug/PatchDb.exe
@@ -35,4 +35,7 @@ data="${XDG_DATA_HOME:-$HOME/.local/share}/Brivedor/Data"
 mcs -nologo -r:System.Drawing -out:/tmp/seed-event-files.exe scripts/seed-event-files.cs || exit 1
 mariadb -N brivedor -e "SELECT d.serial_number, e.file_name FROM events_x1 e JOIN devices d ON d.device_id = e.device_id" |
   mono /tmp/seed-event-files.exe "$data" || exit 1
+# The video split tool's stand-in (stubs/ffmpeg), where the desktop runs it: <data folder>/FFMpeg/ffmpeg.exe.
+dotnet build stubs/ffmpeg/ffmpeg.csproj -v q -nologo >/dev/null || { echo "ffmpeg stand-in did not build" >&2; exit 1; }
+mkdir -p "$data/../FFMpeg" && cp stubs/ffmpeg/bin/Debug/ffmpeg.exe "$data/../FFMpeg/ffmpeg.exe" || exit 1
 echo "databases brivedor and brivedor_central created"

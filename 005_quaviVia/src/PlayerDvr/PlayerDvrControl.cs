@@ -34,13 +34,21 @@ namespace quaviVia.PlayerDvr
         public DateTime eventDate { get; set; }
 
         /// <summary>
-        /// The time of the frame shown; DateTime.MinValue while no video is loaded.
+        /// The time of the frame shown; DateTime.MinValue while no video is loaded. Set, it shows the frame of
+        /// that time.
         /// </summary>
         public DateTime currentTime
         {
             get
             {
                 return loaded ? eventDate.AddSeconds(Math.Floor(frame * secondsPerFrame)) : DateTime.MinValue;
+            }
+            set
+            {
+                if (loaded)
+                {
+                    ShowFrame((int)((value - eventDate).TotalSeconds / secondsPerFrame));
+                }
             }
         }
         #endregion

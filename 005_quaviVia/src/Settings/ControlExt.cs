@@ -37,5 +37,13 @@ namespace quaviVia.Settings
             }
             return false;
         }
+
+        /// <summary>
+        /// The action run on the control's UI thread, as control.SafeInvoke(action, asynchronous).
+        /// </summary>
+        public static bool SafeInvoke(this Action action, Control control, bool asynchronous = false)
+        {
+            return control.SafeInvoke(action, asynchronous);
+        }
     }
 }

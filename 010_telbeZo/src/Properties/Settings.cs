@@ -3,7 +3,7 @@ using System.Configuration;
 namespace telbeZo.Properties
 {
     /// <summary>
-    /// Per-user settings of the program (the remembered DrivePad login), kept in the user's
+    /// Per-user settings of the program (the remembered DrivePad login, the last DVR path), kept in the user's
     /// configuration file.
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
@@ -37,6 +37,14 @@ namespace telbeZo.Properties
         {
             get { return (string)this["LoginPassword"]; }
             set { this["LoginPassword"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string DvrMountedPath
+        {
+            get { return (string)this["DvrMountedPath"]; }
+            set { this["DvrMountedPath"] = value; }
         }
     }
 }

@@ -6903,6 +6903,16 @@ GO
 -- ==== i24: issue 24 ====
 -- (only the helper of issue 24 edits between this line and its end marker)
 
+-- CC_Import_GetInfo_Dvr(userId, serialNumber): the D4 recorder of a disk, by the serial number of its recordings;
+-- device 0 when no devices_d4 row has that serial.
+CREATE PROCEDURE CC_Import_GetInfo_Dvr(IN p_user_id INT, IN p_serial_number VARCHAR(64))
+BEGIN
+   SELECT COALESCE(d.device_id, 0) AS device_id, COALESCE(d.vehicle_id, 0) AS vehicle_id, p_serial_number AS serial_number
+      FROM (SELECT 1 AS one) x
+      LEFT JOIN devices_d4 d ON d.serial_number = p_serial_number;
+END
+GO
+
 -- ==== end i24 ====
 
 -- ==== i25: issue 25 ====
