@@ -206,6 +206,10 @@ GO
 -- ==== i24: issue 24 ====
 -- (only the helper of issue 24 edits between this line and its end marker)
 
+-- The longest event cut from a DVR recording, in seconds (Brivedor Settings > Other Settings).
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DvrEventMaxDuration', 0, '20')
+GO
+
 -- ==== end i24 ====
 
 -- ==== i25: issue 25 ====

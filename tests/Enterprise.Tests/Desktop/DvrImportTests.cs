@@ -97,7 +97,7 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(finished.Task.Wait(60000) && finished.Task.Result);
                 string name = "20261210-081012-10_" + Serial + ".avi";
                 int frames;
-                Assert.Equal(10, Avi.ReadFrames(PathSettings.EventsFolder.GetSettings() + Serial + Path.DirectorySeparatorChar + name, out frames).Count);
+                Assert.Equal(10, Avi.ReadFrames(PathSettings.EventsDvrFolder.GetSettings() + Serial + Path.DirectorySeparatorChar + name, out frames).Count);
                 DataRow created = Database.ExecuteDataSet("CC_Import_GetInfo_DvrEvents", fleet["device_id"], row["start_date"], row["end_date"]).Tables[0].Rows
                     .Cast<DataRow>().Single(r => (string)r["event_name"] == name);
                 Assert.Equal(10, Convert.ToInt32(created["duration"]));

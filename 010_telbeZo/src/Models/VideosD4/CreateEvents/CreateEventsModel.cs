@@ -181,7 +181,7 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 					WriteLog("Copy event file....................");
 
 					FileInfo sourceFile = new FileInfo(PathSettings.TempDvrSplitFolder.GetSettings() + eventName);
-					String saveEventPath = PathSettings.EventsFolder.GetSettings() + loadParams.serialNumber;
+					String saveEventPath = PathSettings.EventsDvrFolder.GetSettings() + loadParams.serialNumber;
 
 					//Verifying the folder path
 					if (!Directory.Exists(saveEventPath))
@@ -315,7 +315,7 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 			if (ret)
 			{
 				//delete video file as it's no longer assigned
-				string fullPathVideo = PathSettings.EventsFolder.GetSettings() + loadParams.serialNumber + "\\" + EventLine.GetText("event_name");
+				string fullPathVideo = PathSettings.EventsDvrFolder.GetSettings() + loadParams.serialNumber + "\\" + EventLine.GetText("event_name");
 				if (File.Exists(fullPathVideo))
 					try
 					{
@@ -336,7 +336,7 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 
 		private void AddEvent2Source(int eventID, string eventName, DateTime startDateEvent, int durationEvent)
 		{
-			string fullPathVideo = PathSettings.EventsFolder.GetSettings() + loadParams.serialNumber + "\\" + eventName;
+			string fullPathVideo = PathSettings.EventsDvrFolder.GetSettings() + loadParams.serialNumber + "\\" + eventName;
 			if (File.Exists(fullPathVideo))
 			{
 				DataRow newRow = EventsSource.NewRow();

@@ -25,6 +25,7 @@ namespace telbeZo.Modules.Events.D4
             Controls.SetChildIndex(uPlayer, 0);
 
             model = GetModel<EventSingleModel>();
+            model.searchParams.searchEventType = SearchEventType.D4Event;
             model.Player_D4 = uPlayer.Player;
         }
 

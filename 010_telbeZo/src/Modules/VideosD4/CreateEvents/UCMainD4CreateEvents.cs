@@ -100,8 +100,8 @@ namespace telbeZo.Modules.VideosD4.CreateEvents
         protected override void InitializeBottomPanel()
         {
             List<ButtonInfo> buttons = new List<ButtonInfo>();
-            buttons.Add(new ButtonInfo { Text = "Create Event From Current Point", Name = "BtnCreateCurrent", MouseEventHandler = (s, e) => CreateEvent(true) });
-            buttons.Add(new ButtonInfo { Text = "Create Event Around Current Point", Name = "BtnCreateAround", MouseEventHandler = (s, e) => CreateEvent(false) });
+            buttons.Add(new ButtonInfo { Text = "Event From Here", Name = "BtnCreateCurrent", MouseEventHandler = (s, e) => CreateEvent(true) });
+            buttons.Add(new ButtonInfo { Text = "Event Around Here", Name = "BtnCreateAround", MouseEventHandler = (s, e) => CreateEvent(false) });
             buttons.Add(new ButtonInfo { Text = "Play Event", Name = "BtnPlay", MouseEventHandler = (s, e) => PlayEvent() });
             buttons.Add(new ButtonInfo { Text = "Delete Event", Name = "BtnDelete", MouseEventHandler = (s, e) => DeleteEvent() });
             panelBottom.InitializePanel(buttons);
@@ -142,12 +142,14 @@ namespace telbeZo.Modules.VideosD4.CreateEvents
             panelLeft.Controls.Add(progressBar);
             player.Dock = DockStyle.Fill;
 
-            this.Controls.Add(player);
-            this.Controls.Add(panelLeft);
-            this.Controls.Add(labelInfo);
-            this.Controls.SetChildIndex(player, 0);
-            this.Controls.SetChildIndex(panelTop, 5);
-            this.Controls.SetChildIndex(panelBottom, 5);
+            // One filling panel, so that a screen opened from this one fills the whole screen.
+            PanelControl panelMain = new PanelControl();
+            panelMain.Dock = DockStyle.Fill;
+            panelMain.Controls.Add(player);
+            panelMain.Controls.Add(panelLeft);
+            panelMain.Controls.Add(labelInfo);
+            this.Controls.Add(panelMain);
+            this.Controls.SetChildIndex(panelMain, 0);
             this.Name = "UCMainD4CreateEvents";
             this.Size = new System.Drawing.Size(1042, 560);
         }

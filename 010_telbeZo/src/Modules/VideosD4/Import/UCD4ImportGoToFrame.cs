@@ -60,9 +60,7 @@ namespace telbeZo.Modules.VideosD4.Import
             label.Location = new System.Drawing.Point(10, 14);
             dateEdit_Frame.Location = new System.Drawing.Point(100, 10);
             dateEdit_Frame.Size = new System.Drawing.Size(180, 20);
-            dateEdit_Frame.Properties.DisplayFormat.FormatString = "G";
-            dateEdit_Frame.Properties.EditFormat.FormatString = "G";
-            dateEdit_Frame.Properties.Mask.EditMask = "G";
+            dateEdit_Frame.Properties.Mask.EditMask = "MM/dd/yyyy HH:mm:ss";
             btnGo.Text = "Play";
             btnGo.Location = new System.Drawing.Point(290, 8);
             btnGo.Size = new System.Drawing.Size(80, 24);
