@@ -11,6 +11,7 @@ namespace telbeZo.DataSets {
             this.Tables.Add("TransferLogs");
             this.Tables.Add("TransferActivities");
             this.Tables.Add("RouterReport");
+            this.Tables.Add("InternalLogs");
         }
     }
 }

@@ -6885,6 +6885,17 @@ GO
 -- ==== i22: issue 22 ====
 -- (only the helper of issue 22 edits between this line and its end marker)
 
+-- CC_Transfer_Internal_Logs_View(deviceId or NULL, serial): the internal logs the device sent with its transfers,
+-- newest first.
+CREATE PROCEDURE CC_Transfer_Internal_Logs_View(IN p_device_id INT, IN p_serial_number VARCHAR(255))
+BEGIN
+   SELECT transfer_log_id, device_id, serial_number, start_date, end_date, internal_log_status, internal_log
+      FROM transfer_logs
+      WHERE (device_id = p_device_id OR serial_number = p_serial_number) AND internal_log IS NOT NULL
+      ORDER BY start_date DESC;
+END
+GO
+
 -- ==== end i22 ====
 
 -- ==== i23: issue 23 ====

@@ -9,5 +9,6 @@ namespace telbeZo.Models.Transfers
         LastTheeDays,
         LastWeek,
         Custom,
+        Month,
     }
 }

@@ -57,6 +57,7 @@ namespace telbeZo.Models.Transfers.RoutersReport
         protected override bool LoadingData(object param = null)
         {
             List<object> args = new List<object>();
+            args.Add(MainSettings.UserID);
 
             // A missing fleet is sent to the database as DBNull, not as zero.
             if (loadParams.fleetID != null)

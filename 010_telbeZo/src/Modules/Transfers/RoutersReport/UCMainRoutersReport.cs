@@ -79,7 +79,7 @@ namespace telbeZo.Modules.Transfers.RoutersReport
             result += "Access Point Reports" + " (";
 
             // Periodo de fechas
-            if (model.loadParams.intervalParams.searchInterval == RoutersReportModel.LoadParams.IntervalParams.SearchInterval.Month)
+            if (model.loadParams.intervalParams.searchInterval == telbeZo.Models.Transfers.SearchInterval.Month)
             {
                 result += model.loadParams.intervalParams.startDate.ToShortDateString();
             }
