@@ -340,6 +340,8 @@ namespace telbeZo.Modules
         {
             try
             {
+                // A screen still open below this one is disposed with it, so the locator lets it go.
+                if (subModule != null) GetService<IModuleLocator>().ReleaseModule(subModule);
                 var model = GetModel<BaseModel>();
                 if (model != null) model.Dispose();
                 transitionManager.AfterTransitionEnds -= TransitionEnding;

@@ -34,6 +34,8 @@ namespace telbeZo.Modules.Settings.Standard
         {
             WaitManager.ShowForm();
             model.LoadData(null);
+            // The model fills its row after adding it, so the editors read it again here.
+            bindingSource_Settings.ResetBindings(false);
             WaitManager.CloseForm();
         }
 
@@ -42,7 +44,7 @@ namespace telbeZo.Modules.Settings.Standard
             WaitManager.ShowForm();
             model.SaveData();
             WaitManager.CloseForm();
-            WaitManager.ShowForm("Your settings have been saved !");
+            WaitManager.ShowForm("Your settings have been saved !", 3000);
         }
 
         protected override void InitializeBottomPanel()
