@@ -196,6 +196,33 @@ GO
 -- ==== i22: issue 22 ====
 -- (only the helper of issue 22 edits between this line and its end marker)
 
+-- Two users' sessions for Login History: John Driver's on a terminal three weeks ago, the administrator's
+-- on the base station three days ago.
+INSERT INTO login_history (user_id, location_id, source_type, login_date, logout_date) VALUES
+   (2, 1, 2, NOW() - INTERVAL 20 DAY, NOW() - INTERVAL 20 DAY + INTERVAL 95 MINUTE),
+   (1, 1, 1, NOW() - INTERVAL 3 DAY, NOW() - INTERVAL 3 DAY + INTERVAL 2 HOUR)
+GO
+
+-- Two access points and the connections of X1-0000000001 and X1-0000000002 through them this month
+-- (one interrupted, one still open), with the internal logs the devices sent.
+INSERT INTO routers (mac_address, router_name, router_ip) VALUES
+   ('00:1A:2B:3C:4D:01', 'AP Yard', '127.0.0.1'), ('00:1A:2B:3C:4D:02', 'AP Gate', '127.0.0.1')
+GO
+
+INSERT INTO transfer_logs (device_id, serial_number, vehicle_id, router_id, start_date, end_date, finished, transfer_state,
+      total_events, total_events_transferred, total_bad_events, total_skipped_events, internal_log_status, internal_log)
+   SELECT d.device_id, d.serial_number, d.vehicle_id, r.router_id, NOW() - INTERVAL t.days DAY,
+          IF(t.open, NULL, NOW() - INTERVAL t.days DAY + INTERVAL 12 MINUTE), 1 - t.open, IF(t.open, 1, 2), t.total, t.done, 0, 0,
+          IF(t.done < t.total, 5, 4), t.log
+   FROM (SELECT 'X1-0000000001' AS serial, 'AP Yard' AS ap, 10 AS days, 6 AS total, 6 AS done, 0 AS open,
+                'Connected to base station\nSD card OK\n6 events transferred' AS log
+         UNION ALL SELECT 'X1-0000000001', 'AP Yard', 3, 8, 5, 0, 'Connected to base station\nConnection lost after 5 of 8 events'
+         UNION ALL SELECT 'X1-0000000002', 'AP Yard', 3, 4, 4, 0, 'Connected to base station\n4 events transferred'
+         UNION ALL SELECT 'X1-0000000002', 'AP Gate', 1, 5, 2, 1, 'Connected to base station\nTransferring') t
+   JOIN devices d ON d.serial_number = t.serial
+   JOIN routers r ON r.router_name = t.ap
+GO
+
 -- ==== end i22 ====
 
 -- ==== i23: issue 23 ====
