@@ -254,16 +254,16 @@ namespace telbeZo.Modules.Settings.LoginHistory
             this.layoutControlGroupMain.TextVisible = false;
             this.layoutControlItem_Search.Control = this.groupControl_Search;
             this.layoutControlItem_Search.Location = new System.Drawing.Point(0, 0);
-            this.layoutControlItem_Search.MaxSize = new System.Drawing.Size(0, 90);
-            this.layoutControlItem_Search.MinSize = new System.Drawing.Size(104, 90);
+            this.layoutControlItem_Search.MaxSize = new System.Drawing.Size(0, 115);
+            this.layoutControlItem_Search.MinSize = new System.Drawing.Size(104, 115);
             this.layoutControlItem_Search.Name = "layoutControlItem_Search";
-            this.layoutControlItem_Search.Size = new System.Drawing.Size(946, 90);
+            this.layoutControlItem_Search.Size = new System.Drawing.Size(946, 115);
             this.layoutControlItem_Search.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem_Search.TextVisible = false;
             this.layoutControlItem_Grid.Control = this.gridControl_History;
-            this.layoutControlItem_Grid.Location = new System.Drawing.Point(0, 90);
+            this.layoutControlItem_Grid.Location = new System.Drawing.Point(0, 115);
             this.layoutControlItem_Grid.Name = "layoutControlItem_Grid";
-            this.layoutControlItem_Grid.Size = new System.Drawing.Size(946, 352);
+            this.layoutControlItem_Grid.Size = new System.Drawing.Size(946, 327);
             this.layoutControlItem_Grid.TextVisible = false;
             // 
             // UCMainLoginHistory
