@@ -128,6 +128,8 @@ namespace DevExpress.XtraCharts
   public class ValueDataMemberCollection : List<string>
   {
     public void AddRange(string[] members) { base.AddRange(members); }
+    /// <summary>A series has one value member per value level: setting one that is not there yet adds it.</summary>
+    public new string this[int index] { get { return base[index]; } set { while (Count <= index) Add(null); base[index] = value; } }
   }
 
   public class NumericOptions { public NumericFormat Format { get; set; } public int Precision { get; set; } = 2; }

@@ -67,5 +67,73 @@ namespace Enterprise.Tests.Desktop
                 Execute("DELETE FROM settings WHERE user_id = 1 AND setting_name IN " + names);
             }
         }
+        [Fact]
+        public void LoginHistoryListsTheSessionsStartedInTheInterval()
+        {
+            int userId = Convert.ToInt32(Execute("INSERT INTO users (full_name, user_account_type, user_type, location_id) VALUES ('I22 Night Driver', 5, 2, 1) RETURNING user_id"));
+            Execute($"INSERT INTO login_history (user_id, location_id, source_type, login_date, logout_date) VALUES ({userId}, 1, 2, '2025-03-10 22:00:00', '2025-03-10 23:30:00')");
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                MainSettings.LocationID = 1;
+                var model = new LoginHistoryModel();
+                DataRow search = model.SearchSource.Rows[0];
+                search["last_week"] = false;
+                search["interval_days"] = true;
+                search["start_date"] = new DateTime(2025, 3, 10);
+                search["end_date"] = new DateTime(2025, 3, 10);
+                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+                DataRow login = Assert.Single(model.HistorySource.Rows.Cast<DataRow>());
+                Assert.Equal("I22 Night Driver", login["full_name"]);
+                Assert.Equal("01:30:00", login["total_time"]);
+
+                // The day before holds no session.
+                search["start_date"] = new DateTime(2025, 3, 9);
+                search["end_date"] = new DateTime(2025, 3, 9);
+                Assert.True(model.LoadData());
+                Assert.Empty(model.HistorySource.Rows);
+            }
+            finally
+            {
+                Execute($"DELETE FROM login_history WHERE user_id = {userId}");
+                Execute($"DELETE FROM users WHERE user_id = {userId}");
+            }
+        }
+
+        [Fact]
+        public void RoutersReportGivesEachAccessPointItsConnectionsPerDay()
+        {
+            int routerId = Convert.ToInt32(Execute("INSERT INTO routers (mac_address, router_name) VALUES ('I2:2I:22:I2:2I:22', 'I22 AP') RETURNING router_id"));
+            // Two finished connections and an interrupted one on 3 March, a pending one on 5 March.
+            Execute("INSERT INTO transfer_logs (serial_number, router_id, start_date, end_date, total_events, total_events_transferred) VALUES " +
+                    $"('I22-1', {routerId}, '2025-03-03 08:00:00', '2025-03-03 08:10:00', 3, 3), ('I22-2', {routerId}, '2025-03-03 09:00:00', '2025-03-03 09:10:00', 2, 2), " +
+                    $"('I22-1', {routerId}, '2025-03-03 18:00:00', '2025-03-03 18:10:00', 5, 1), ('I22-2', {routerId}, '2025-03-05 07:00:00', NULL, 4, 1)");
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var loadParams = new telbeZo.Models.Transfers.LoadParams(FleetType.Devices);
+                loadParams.intervalParams.SetInterval(new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
+                var model = new RoutersReportModel { Parameter = loadParams };
+                List<RouterReport> reports = null;
+                model.OnRefreshRouterReport += list => reports = list;
+                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+
+                RouterReport report = Assert.Single(reports);
+                Assert.Equal("I22 AP", report.RouterName);
+                Assert.Equal(new DateTime(2025, 3, 3), report.MinDate);
+                Assert.Equal(new DateTime(2025, 3, 5), report.MaxDate);
+                Assert.Equal(3, report.MaxConnections);
+                DataRowView first = report.RouterView.Cast<DataRowView>().Single(line => (DateTime)line["date"] == new DateTime(2025, 3, 3));
+                Assert.Equal(2, Convert.ToInt32(first["total_connections_good"]));
+                Assert.Equal(1, Convert.ToInt32(first["total_connections_interrupted"]));
+            }
+            finally
+            {
+                Execute($"DELETE FROM transfer_logs WHERE router_id = {routerId}");
+                Execute($"DELETE FROM routers WHERE router_id = {routerId}");
+            }
+        }
     }
 }

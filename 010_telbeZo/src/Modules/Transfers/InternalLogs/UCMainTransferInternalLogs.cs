@@ -42,7 +42,8 @@ namespace telbeZo.Modules.Transfers.InternalLogs
 
             WaitManager.ShowForm();
             model.LoadData(null);
-            ShowLog(gridView_Logs.GetFocusedDataRow());
+            // The grid starts on the first (newest) log.
+            ShowLog(model.LogsSource.Rows.Count > 0 ? model.LogsSource.Rows[0] : null);
             WaitManager.CloseForm();
         }
 
@@ -158,8 +159,8 @@ namespace telbeZo.Modules.Transfers.InternalLogs
             this.gridView_Logs.Name = "gridView_Logs";
             this.gridView_Logs.OptionsBehavior.Editable = false;
             this.gridView_Logs.OptionsView.ShowGroupPanel = false;
-            AddColumn("start_date", "Start", 130, true);
-            AddColumn("end_date", "End", 130, true);
+            AddColumn("start_date", "Start", 150, true);
+            AddColumn("end_date", "End", 150, true);
             AddColumn("internal_log_status", "Status", 80, false);
             // 
             // memoEdit_Log
@@ -182,16 +183,16 @@ namespace telbeZo.Modules.Transfers.InternalLogs
             this.layoutControlGroupMain.TextVisible = false;
             this.layoutControlItem_Grid.Control = this.gridControl_Logs;
             this.layoutControlItem_Grid.Location = new System.Drawing.Point(0, 0);
-            this.layoutControlItem_Grid.MaxSize = new System.Drawing.Size(370, 0);
-            this.layoutControlItem_Grid.MinSize = new System.Drawing.Size(370, 24);
+            this.layoutControlItem_Grid.MaxSize = new System.Drawing.Size(420, 0);
+            this.layoutControlItem_Grid.MinSize = new System.Drawing.Size(420, 24);
             this.layoutControlItem_Grid.Name = "layoutControlItem_Grid";
-            this.layoutControlItem_Grid.Size = new System.Drawing.Size(370, 442);
+            this.layoutControlItem_Grid.Size = new System.Drawing.Size(420, 442);
             this.layoutControlItem_Grid.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem_Grid.TextVisible = false;
             this.layoutControlItem_Log.Control = this.memoEdit_Log;
-            this.layoutControlItem_Log.Location = new System.Drawing.Point(370, 0);
+            this.layoutControlItem_Log.Location = new System.Drawing.Point(420, 0);
             this.layoutControlItem_Log.Name = "layoutControlItem_Log";
-            this.layoutControlItem_Log.Size = new System.Drawing.Size(576, 442);
+            this.layoutControlItem_Log.Size = new System.Drawing.Size(526, 442);
             this.layoutControlItem_Log.TextVisible = false;
             // 
             // UCMainTransferInternalLogs
