@@ -367,11 +367,26 @@ namespace DevExpress.XtraCharts
       return index;
     }
 
+    static XYDiagramPaneBase PaneOf(Series series) { return (series.View as XYDiagramSeriesViewBase)?.Pane; }
+
     public void Draw(Graphics graphics, Rectangle bounds)
     {
       drawn.Clear();
+      // Series in several panes are drawn in bands one above the other, a pane each, in the order first used.
+      List<XYDiagramPaneBase> panes = Series.Where(s => s.Visible).Select(PaneOf).Distinct().ToList();
+      if (panes.Count < 2) { Draw(graphics, bounds, null); return; }
       graphics.FillRectangle(Brushes.White, bounds);
-      List<Tuple<Series, List<SeriesPoint>>> data = Series.Where(s => s.Visible).Select(s => Tuple.Create(s, s.GetPoints(DataSource))).ToList();
+      for (int i = 0; i < panes.Count; i++)
+      {
+        int top = bounds.Top + bounds.Height * i / panes.Count;
+        Draw(graphics, new Rectangle(bounds.Left, top, bounds.Width, bounds.Top + bounds.Height * (i + 1) / panes.Count - top), panes[i]);
+      }
+    }
+
+    void Draw(Graphics graphics, Rectangle bounds, XYDiagramPaneBase pane)
+    {
+      graphics.FillRectangle(Brushes.White, bounds);
+      List<Tuple<Series, List<SeriesPoint>>> data = Series.Where(s => s.Visible && (pane == null || PaneOf(s) == pane)).Select(s => Tuple.Create(s, s.GetPoints(DataSource))).ToList();
       if (data.All(d => d.Item2.Count == 0))
       {
         TextRenderer.DrawText(graphics, EmptyChartText.Text, SystemFonts.DefaultFont, bounds, Color.Gray);
@@ -385,9 +400,10 @@ namespace DevExpress.XtraCharts
       List<double> xs = data.SelectMany(d => d.Item2.Select((p, i) => x(p, i))).ToList();
       List<double> ys = data.SelectMany(d => d.Item2.Select(p => p.Value)).ToList();
       double minX = xs.Min(), maxX = xs.Max(), minY = Math.Min(0, ys.Min()), maxY = ys.Max();
+      if (xy != null && !categories && xy.AxisX.WholeRange.MinValue != null) { minX = ArgumentValue(xy.AxisX.WholeRange.MinValue, 0); maxX = ArgumentValue(xy.AxisX.WholeRange.MaxValue, 0); }
       if (xy != null && xy.AxisY.WholeRange.MinValue != null) { minY = Convert.ToDouble(xy.AxisY.WholeRange.MinValue); maxY = Convert.ToDouble(xy.AxisY.WholeRange.MaxValue); }
       if (data.Any(d => d.Item1.View.Kind == ViewType.StackedBar))
-        maxY = Math.Max(maxY, data.SelectMany(d => d.Item2.Select((p, i) => new { X = x(p, i), p.Value })).GroupBy(v => v.X).Max(g => g.Sum(v => v.Value)));
+        maxY = Math.Max(maxY, data.Where(d => d.Item1.View.Kind == ViewType.StackedBar).SelectMany(d => d.Item2.Select((p, i) => new { X = x(p, i), p.Value })).GroupBy(v => v.X).Max(g => g.Sum(v => v.Value)));
       if (maxX - minX < 1e-9) { minX -= 1; maxX += 1; }
       if (categories || data.Any(d => d.Item1.View is SideBySideBarSeriesView)) { minX -= 0.5; maxX += 0.5; }
       if (maxY - minY < 1e-9) maxY = minY + 1;
@@ -413,7 +429,7 @@ namespace DevExpress.XtraCharts
       else if (xy == null || xy.AxisX.Label.Visible)
       {
         foreach (double value in new[] { minX, (minX + maxX) / 2, maxX })
-          graphics.DrawString(diagram.DateArguments ? DateTime.FromOADate(value).ToShortTimeString() : value.ToString("0.##"), font, Brushes.Black, px(value) - 10, plot.Bottom + 2);
+          graphics.DrawString(diagram.DateArguments ? (maxX - minX > 2 ? DateTime.FromOADate(value).ToShortDateString() : DateTime.FromOADate(value).ToShortTimeString()) : value.ToString("0.##"), font, Brushes.Black, px(value) - 10, plot.Bottom + 2);
       }
 
       Dictionary<double, double> stacks = new Dictionary<double, double>();
