@@ -205,8 +205,7 @@ GO
 
 -- Two access points and the connections of X1-0000000001 and X1-0000000002 through them this month
 -- (one interrupted, one still open), with the internal logs the devices sent.
-INSERT INTO routers (mac_address, router_name, router_ip) VALUES
-   ('00:1A:2B:3C:4D:01', 'AP Yard', '127.0.0.1'), ('00:1A:2B:3C:4D:02', 'AP Gate', '127.0.0.1')
+INSERT INTO routers (mac_address, router_name) VALUES ('00:1A:2B:3C:4D:01', 'AP Yard'), ('00:1A:2B:3C:4D:02', 'AP Gate')
 GO
 
 INSERT INTO transfer_logs (device_id, serial_number, vehicle_id, router_id, start_date, end_date, finished, transfer_state,
