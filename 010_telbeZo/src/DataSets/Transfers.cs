@@ -16,6 +16,7 @@ namespace telbeZo.DataSets {
                 "total_size:decimal", "downloaded_files:int", "rate:decimal", "max_rate:decimal", "min_rate:decimal", "avg_rate:decimal",
                 "router_name:string", "transfer_log:string");
             this.Tables.Add("RouterReport");
+            this.Tables.Add("InternalLogs");
         }
     }
 }
