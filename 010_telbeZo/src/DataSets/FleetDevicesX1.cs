@@ -8,6 +8,7 @@ namespace telbeZo.DataSets {
             this.Tables.Add("Devices");
             this.Tables.Add("Device_Info");
             this.Tables.Add("Device_Info_Events_Settings");
+            this.Tables.Add("Device_Edit");
         }
     }
 }

@@ -6865,6 +6865,35 @@ GO
 -- ==== i18: issue 18 ====
 -- (only the helper of issue 18 edits between this line and its end marker)
 
+-- CC_Devices_X1_Dashboard_View(userId): the X devices of the user's locations and the unassigned ones,
+-- with what the X devices dashboard shows: model, location, vehicle, connection, settings and whether the
+-- device took them (the *_str, percent and sensitivity columns are filled by the dashboard).
+DROP PROCEDURE IF EXISTS CC_Devices_X1_Dashboard_View
+GO
+
+CREATE PROCEDURE CC_Devices_X1_Dashboard_View(IN p_user_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, d.device_type, CAST(NULL AS CHAR(20)) AS device_type_str,
+          d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, DATEDIFF(NOW(), d.last_connection) AS total_days,
+          d.location_id, l.location_name, d.ip_address AS ip, d.firmware_version,
+          IFNULL(d.gsm_enabled, 0) AS gsm_enabled, CAST(NULL AS CHAR(20)) AS gsm_enabled_str,
+          c.resolution_mode, CAST(NULL AS CHAR(20)) AS resolution_mode_str,
+          IFNULL(c.resolution_uploaded, 0) AS resolution_uploaded, CAST(NULL AS CHAR(20)) AS resolution_uploaded_str,
+          c.gforce_value, IFNULL(c.gforce_uploaded, 0) AS gforce_value_uploaded, IFNULL(c.gforce_uploaded, 0) AS gforce_threshold_uploaded,
+          CAST(NULL AS CHAR(20)) AS gforce_value_uploaded_str,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y,
+          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
+      FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
+      ORDER BY d.serial_number;
+END
+GO
+
 -- ==== end i18 ====
 
 -- ==== i19: issue 19 ====
