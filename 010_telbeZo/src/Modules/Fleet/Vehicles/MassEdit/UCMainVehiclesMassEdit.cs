@@ -26,6 +26,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
         {
             InitializeComponent();
 
+            Caption = "Edit vehicles";
             model = GetModel<VehiclesMassEditModel>();
             model.OnRefreshTreeList += RefreshTreeList;
 

@@ -470,12 +470,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_location_id
             // 
-            this.lookUpEdit_bind1_location_id.Location = new System.Drawing.Point(124, 5);
+            this.lookUpEdit_bind1_location_id.Location = new System.Drawing.Point(144, 5);
             this.lookUpEdit_bind1_location_id.Name = "lookUpEdit_bind1_location_id";
             this.lookUpEdit_bind1_location_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_location_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_location_id.Size = new System.Drawing.Size(247, 20);
+            this.lookUpEdit_bind1_location_id.Size = new System.Drawing.Size(227, 20);
             this.lookUpEdit_bind1_location_id.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_location_id.TabIndex = 2;
             // 
@@ -487,7 +487,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.layoutControlItem2.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem2.Text = "Location";
-            this.layoutControlItem2.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem2.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_department_changed
             // 
@@ -515,12 +515,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_department_id
             // 
-            this.lookUpEdit_bind1_department_id.Location = new System.Drawing.Point(124, 29);
+            this.lookUpEdit_bind1_department_id.Location = new System.Drawing.Point(144, 29);
             this.lookUpEdit_bind1_department_id.Name = "lookUpEdit_bind1_department_id";
             this.lookUpEdit_bind1_department_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_department_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_department_id.Size = new System.Drawing.Size(207, 20);
+            this.lookUpEdit_bind1_department_id.Size = new System.Drawing.Size(187, 20);
             this.lookUpEdit_bind1_department_id.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_department_id.TabIndex = 4;
             // 
@@ -532,7 +532,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem_Group.Name = "layoutControlItem_Group";
             this.layoutControlItem_Group.Size = new System.Drawing.Size(302, 24);
             this.layoutControlItem_Group.Text = "Group/department";
-            this.layoutControlItem_Group.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem_Group.TextSize = new System.Drawing.Size(110, 13);
             // 
             // btnGroup
             // 
@@ -583,12 +583,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_weight_id
             // 
-            this.lookUpEdit_bind1_weight_id.Location = new System.Drawing.Point(124, 53);
+            this.lookUpEdit_bind1_weight_id.Location = new System.Drawing.Point(144, 53);
             this.lookUpEdit_bind1_weight_id.Name = "lookUpEdit_bind1_weight_id";
             this.lookUpEdit_bind1_weight_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_weight_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_weight_id.Size = new System.Drawing.Size(247, 20);
+            this.lookUpEdit_bind1_weight_id.Size = new System.Drawing.Size(227, 20);
             this.lookUpEdit_bind1_weight_id.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_weight_id.TabIndex = 7;
             // 
@@ -600,7 +600,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.layoutControlItem4.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem4.Text = "Weight";
-            this.layoutControlItem4.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem4.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_driving_side_changed
             // 
@@ -628,12 +628,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_driving_side
             // 
-            this.lookUpEdit_bind1_driving_side.Location = new System.Drawing.Point(124, 77);
+            this.lookUpEdit_bind1_driving_side.Location = new System.Drawing.Point(144, 77);
             this.lookUpEdit_bind1_driving_side.Name = "lookUpEdit_bind1_driving_side";
             this.lookUpEdit_bind1_driving_side.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_driving_side.Properties.NullText = "";
-            this.lookUpEdit_bind1_driving_side.Size = new System.Drawing.Size(247, 20);
+            this.lookUpEdit_bind1_driving_side.Size = new System.Drawing.Size(227, 20);
             this.lookUpEdit_bind1_driving_side.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_driving_side.TabIndex = 9;
             // 
@@ -645,7 +645,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem87.Name = "layoutControlItem87";
             this.layoutControlItem87.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem87.Text = "Driving side";
-            this.layoutControlItem87.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem87.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_power_up_changed
             // 
@@ -718,9 +718,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_vehicle_make
             // 
-            this.textEdit_bind1_vehicle_make.Location = new System.Drawing.Point(124, 125);
+            this.textEdit_bind1_vehicle_make.Location = new System.Drawing.Point(144, 125);
             this.textEdit_bind1_vehicle_make.Name = "textEdit_bind1_vehicle_make";
-            this.textEdit_bind1_vehicle_make.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_vehicle_make.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_vehicle_make.StyleController = this.layoutControl_GeneralInfo;
             this.textEdit_bind1_vehicle_make.TabIndex = 13;
             // 
@@ -732,7 +732,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.layoutControlItem6.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem6.Text = "Make";
-            this.layoutControlItem6.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem6.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_vehicle_model_changed
             // 
@@ -760,9 +760,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_vehicle_model
             // 
-            this.textEdit_bind1_vehicle_model.Location = new System.Drawing.Point(124, 149);
+            this.textEdit_bind1_vehicle_model.Location = new System.Drawing.Point(144, 149);
             this.textEdit_bind1_vehicle_model.Name = "textEdit_bind1_vehicle_model";
-            this.textEdit_bind1_vehicle_model.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_vehicle_model.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_vehicle_model.StyleController = this.layoutControl_GeneralInfo;
             this.textEdit_bind1_vehicle_model.TabIndex = 15;
             // 
@@ -774,7 +774,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem7.Name = "layoutControlItem7";
             this.layoutControlItem7.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem7.Text = "Model";
-            this.layoutControlItem7.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem7.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_vehicle_year_changed
             // 
@@ -802,12 +802,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // comboBoxEdit_bind1_vehicle_year
             // 
-            this.comboBoxEdit_bind1_vehicle_year.Location = new System.Drawing.Point(124, 173);
+            this.comboBoxEdit_bind1_vehicle_year.Location = new System.Drawing.Point(144, 173);
             this.comboBoxEdit_bind1_vehicle_year.Name = "comboBoxEdit_bind1_vehicle_year";
             this.comboBoxEdit_bind1_vehicle_year.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboBoxEdit_bind1_vehicle_year.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.comboBoxEdit_bind1_vehicle_year.Size = new System.Drawing.Size(247, 20);
+            this.comboBoxEdit_bind1_vehicle_year.Size = new System.Drawing.Size(227, 20);
             this.comboBoxEdit_bind1_vehicle_year.StyleController = this.layoutControl_GeneralInfo;
             this.comboBoxEdit_bind1_vehicle_year.TabIndex = 17;
             // 
@@ -819,7 +819,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem8.Name = "layoutControlItem8";
             this.layoutControlItem8.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem8.Text = "Year";
-            this.layoutControlItem8.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem8.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_vehicle_color_changed
             // 
@@ -847,9 +847,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_vehicle_color
             // 
-            this.textEdit_bind1_vehicle_color.Location = new System.Drawing.Point(124, 197);
+            this.textEdit_bind1_vehicle_color.Location = new System.Drawing.Point(144, 197);
             this.textEdit_bind1_vehicle_color.Name = "textEdit_bind1_vehicle_color";
-            this.textEdit_bind1_vehicle_color.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_vehicle_color.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_vehicle_color.StyleController = this.layoutControl_GeneralInfo;
             this.textEdit_bind1_vehicle_color.TabIndex = 19;
             // 
@@ -861,7 +861,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.layoutControlItem9.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem9.Text = "Color";
-            this.layoutControlItem9.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem9.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_plate_tag_changed
             // 
@@ -889,9 +889,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_plate_tag
             // 
-            this.textEdit_bind1_plate_tag.Location = new System.Drawing.Point(124, 221);
+            this.textEdit_bind1_plate_tag.Location = new System.Drawing.Point(144, 221);
             this.textEdit_bind1_plate_tag.Name = "textEdit_bind1_plate_tag";
-            this.textEdit_bind1_plate_tag.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_plate_tag.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_plate_tag.StyleController = this.layoutControl_GeneralInfo;
             this.textEdit_bind1_plate_tag.TabIndex = 21;
             // 
@@ -903,7 +903,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem11.Name = "layoutControlItem11";
             this.layoutControlItem11.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem11.Text = "Plate/tag#";
-            this.layoutControlItem11.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem11.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_plate_tag_renewal_changed
             // 
@@ -931,12 +931,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_plate_tag_renewal
             // 
-            this.dateEdit_bind1_plate_tag_renewal.Location = new System.Drawing.Point(124, 245);
+            this.dateEdit_bind1_plate_tag_renewal.Location = new System.Drawing.Point(144, 245);
             this.dateEdit_bind1_plate_tag_renewal.Name = "dateEdit_bind1_plate_tag_renewal";
             this.dateEdit_bind1_plate_tag_renewal.EditValue = null;
             this.dateEdit_bind1_plate_tag_renewal.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_plate_tag_renewal.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_plate_tag_renewal.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_plate_tag_renewal.StyleController = this.layoutControl_GeneralInfo;
             this.dateEdit_bind1_plate_tag_renewal.TabIndex = 23;
             // 
@@ -948,7 +948,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem12.Name = "layoutControlItem12";
             this.layoutControlItem12.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem12.Text = "Plate/tag# renewal";
-            this.layoutControlItem12.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem12.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_vehicle_type_changed
             // 
@@ -976,12 +976,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_vehicle_type_id
             // 
-            this.lookUpEdit_bind1_vehicle_type_id.Location = new System.Drawing.Point(124, 269);
+            this.lookUpEdit_bind1_vehicle_type_id.Location = new System.Drawing.Point(144, 269);
             this.lookUpEdit_bind1_vehicle_type_id.Name = "lookUpEdit_bind1_vehicle_type_id";
             this.lookUpEdit_bind1_vehicle_type_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_vehicle_type_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_vehicle_type_id.Size = new System.Drawing.Size(207, 20);
+            this.lookUpEdit_bind1_vehicle_type_id.Size = new System.Drawing.Size(187, 20);
             this.lookUpEdit_bind1_vehicle_type_id.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_vehicle_type_id.TabIndex = 25;
             // 
@@ -993,7 +993,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem13.Name = "layoutControlItem13";
             this.layoutControlItem13.Size = new System.Drawing.Size(302, 24);
             this.layoutControlItem13.Text = "Vehicle type";
-            this.layoutControlItem13.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem13.TextSize = new System.Drawing.Size(110, 13);
             // 
             // btnVehicleType
             // 
@@ -1044,12 +1044,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_odometer_type_id
             // 
-            this.lookUpEdit_bind1_odometer_type_id.Location = new System.Drawing.Point(124, 293);
+            this.lookUpEdit_bind1_odometer_type_id.Location = new System.Drawing.Point(144, 293);
             this.lookUpEdit_bind1_odometer_type_id.Name = "lookUpEdit_bind1_odometer_type_id";
             this.lookUpEdit_bind1_odometer_type_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_odometer_type_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_odometer_type_id.Size = new System.Drawing.Size(247, 20);
+            this.lookUpEdit_bind1_odometer_type_id.Size = new System.Drawing.Size(227, 20);
             this.lookUpEdit_bind1_odometer_type_id.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_odometer_type_id.TabIndex = 28;
             // 
@@ -1061,7 +1061,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem14.Name = "layoutControlItem14";
             this.layoutControlItem14.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem14.Text = "Odometer type";
-            this.layoutControlItem14.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem14.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_fuel_type_changed
             // 
@@ -1089,12 +1089,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_fuel_type_id
             // 
-            this.lookUpEdit_bind1_fuel_type_id.Location = new System.Drawing.Point(124, 317);
+            this.lookUpEdit_bind1_fuel_type_id.Location = new System.Drawing.Point(144, 317);
             this.lookUpEdit_bind1_fuel_type_id.Name = "lookUpEdit_bind1_fuel_type_id";
             this.lookUpEdit_bind1_fuel_type_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_fuel_type_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_fuel_type_id.Size = new System.Drawing.Size(247, 20);
+            this.lookUpEdit_bind1_fuel_type_id.Size = new System.Drawing.Size(227, 20);
             this.lookUpEdit_bind1_fuel_type_id.StyleController = this.layoutControl_GeneralInfo;
             this.lookUpEdit_bind1_fuel_type_id.TabIndex = 30;
             // 
@@ -1106,7 +1106,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem15.Name = "layoutControlItem15";
             this.layoutControlItem15.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem15.Text = "Fuel type";
-            this.layoutControlItem15.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem15.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_cilinders_changed
             // 
@@ -1134,12 +1134,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // comboBoxEdit_bind1_cilinders
             // 
-            this.comboBoxEdit_bind1_cilinders.Location = new System.Drawing.Point(124, 341);
+            this.comboBoxEdit_bind1_cilinders.Location = new System.Drawing.Point(144, 341);
             this.comboBoxEdit_bind1_cilinders.Name = "comboBoxEdit_bind1_cilinders";
             this.comboBoxEdit_bind1_cilinders.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboBoxEdit_bind1_cilinders.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.comboBoxEdit_bind1_cilinders.Size = new System.Drawing.Size(247, 20);
+            this.comboBoxEdit_bind1_cilinders.Size = new System.Drawing.Size(227, 20);
             this.comboBoxEdit_bind1_cilinders.StyleController = this.layoutControl_GeneralInfo;
             this.comboBoxEdit_bind1_cilinders.TabIndex = 32;
             // 
@@ -1151,7 +1151,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem74.Name = "layoutControlItem74";
             this.layoutControlItem74.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem74.Text = "Cylinders";
-            this.layoutControlItem74.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem74.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_engine_capacity_changed
             // 
@@ -1179,13 +1179,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_engine_capacity
             // 
-            this.textEdit_bind1_engine_capacity.Location = new System.Drawing.Point(124, 365);
+            this.textEdit_bind1_engine_capacity.Location = new System.Drawing.Point(144, 365);
             this.textEdit_bind1_engine_capacity.Name = "textEdit_bind1_engine_capacity";
             this.textEdit_bind1_engine_capacity.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.textEdit_bind1_engine_capacity.Properties.Mask.EditMask = "\\d+";
             this.textEdit_bind1_engine_capacity.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_bind1_engine_capacity.Properties.MaxLength = 5;
-            this.textEdit_bind1_engine_capacity.Size = new System.Drawing.Size(137, 20);
+            this.textEdit_bind1_engine_capacity.Size = new System.Drawing.Size(117, 20);
             this.textEdit_bind1_engine_capacity.StyleController = this.layoutControl_GeneralInfo;
             this.textEdit_bind1_engine_capacity.TabIndex = 34;
             // 
@@ -1197,7 +1197,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem77.Name = "layoutControlItem77";
             this.layoutControlItem77.Size = new System.Drawing.Size(232, 24);
             this.layoutControlItem77.Text = "Engine capacity";
-            this.layoutControlItem77.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem77.TextSize = new System.Drawing.Size(110, 13);
             // 
             // lookUpEdit_bind1_engine_measure_type_id
             // 
@@ -1286,9 +1286,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_license_reference
             // 
-            this.textEdit_bind1_license_reference.Location = new System.Drawing.Point(124, 5);
+            this.textEdit_bind1_license_reference.Location = new System.Drawing.Point(144, 5);
             this.textEdit_bind1_license_reference.Name = "textEdit_bind1_license_reference";
-            this.textEdit_bind1_license_reference.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_license_reference.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_license_reference.StyleController = this.layoutControl_License;
             this.textEdit_bind1_license_reference.TabIndex = 37;
             // 
@@ -1300,7 +1300,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem43.Name = "layoutControlItem43";
             this.layoutControlItem43.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem43.Text = "Reference";
-            this.layoutControlItem43.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem43.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_license_start_date_changed
             // 
@@ -1328,12 +1328,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_license_start_date
             // 
-            this.dateEdit_bind1_license_start_date.Location = new System.Drawing.Point(124, 29);
+            this.dateEdit_bind1_license_start_date.Location = new System.Drawing.Point(144, 29);
             this.dateEdit_bind1_license_start_date.Name = "dateEdit_bind1_license_start_date";
             this.dateEdit_bind1_license_start_date.EditValue = null;
             this.dateEdit_bind1_license_start_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_license_start_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_license_start_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_license_start_date.StyleController = this.layoutControl_License;
             this.dateEdit_bind1_license_start_date.TabIndex = 39;
             // 
@@ -1345,7 +1345,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem17.Name = "layoutControlItem17";
             this.layoutControlItem17.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem17.Text = "Start date";
-            this.layoutControlItem17.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem17.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_license_end_date_changed
             // 
@@ -1373,12 +1373,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_license_end_date
             // 
-            this.dateEdit_bind1_license_end_date.Location = new System.Drawing.Point(124, 53);
+            this.dateEdit_bind1_license_end_date.Location = new System.Drawing.Point(144, 53);
             this.dateEdit_bind1_license_end_date.Name = "dateEdit_bind1_license_end_date";
             this.dateEdit_bind1_license_end_date.EditValue = null;
             this.dateEdit_bind1_license_end_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_license_end_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_license_end_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_license_end_date.StyleController = this.layoutControl_License;
             this.dateEdit_bind1_license_end_date.TabIndex = 41;
             // 
@@ -1390,7 +1390,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem33.Name = "layoutControlItem33";
             this.layoutControlItem33.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem33.Text = "Expires on";
-            this.layoutControlItem33.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem33.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_license_remainder_days_changed
             // 
@@ -1418,13 +1418,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_license_remainder_days
             // 
-            this.textEdit_bind1_license_remainder_days.Location = new System.Drawing.Point(124, 77);
+            this.textEdit_bind1_license_remainder_days.Location = new System.Drawing.Point(144, 77);
             this.textEdit_bind1_license_remainder_days.Name = "textEdit_bind1_license_remainder_days";
             this.textEdit_bind1_license_remainder_days.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.textEdit_bind1_license_remainder_days.Properties.Mask.EditMask = "\\d+";
             this.textEdit_bind1_license_remainder_days.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_bind1_license_remainder_days.Properties.MaxLength = 5;
-            this.textEdit_bind1_license_remainder_days.Size = new System.Drawing.Size(65, 20);
+            this.textEdit_bind1_license_remainder_days.Size = new System.Drawing.Size(45, 20);
             this.textEdit_bind1_license_remainder_days.StyleController = this.layoutControl_License;
             this.textEdit_bind1_license_remainder_days.TabIndex = 43;
             // 
@@ -1436,7 +1436,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem35.Name = "layoutControlItem35";
             this.layoutControlItem35.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem35.Text = "Show reminder";
-            this.layoutControlItem35.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem35.TextSize = new System.Drawing.Size(110, 13);
             // 
             // emptySpaceItem1
             // 
@@ -1514,9 +1514,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_inspection_reference
             // 
-            this.textEdit_bind1_inspection_reference.Location = new System.Drawing.Point(124, 5);
+            this.textEdit_bind1_inspection_reference.Location = new System.Drawing.Point(144, 5);
             this.textEdit_bind1_inspection_reference.Name = "textEdit_bind1_inspection_reference";
-            this.textEdit_bind1_inspection_reference.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_inspection_reference.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_inspection_reference.StyleController = this.layoutControl_Inspection;
             this.textEdit_bind1_inspection_reference.TabIndex = 45;
             // 
@@ -1528,7 +1528,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem45.Name = "layoutControlItem45";
             this.layoutControlItem45.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem45.Text = "Reference";
-            this.layoutControlItem45.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem45.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_inspection_start_date_changed
             // 
@@ -1556,12 +1556,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_inspection_start_date
             // 
-            this.dateEdit_bind1_inspection_start_date.Location = new System.Drawing.Point(124, 29);
+            this.dateEdit_bind1_inspection_start_date.Location = new System.Drawing.Point(144, 29);
             this.dateEdit_bind1_inspection_start_date.Name = "dateEdit_bind1_inspection_start_date";
             this.dateEdit_bind1_inspection_start_date.EditValue = null;
             this.dateEdit_bind1_inspection_start_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_inspection_start_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_inspection_start_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_inspection_start_date.StyleController = this.layoutControl_Inspection;
             this.dateEdit_bind1_inspection_start_date.TabIndex = 47;
             // 
@@ -1573,7 +1573,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem37.Name = "layoutControlItem37";
             this.layoutControlItem37.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem37.Text = "Start date";
-            this.layoutControlItem37.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem37.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_inspection_end_date_changed
             // 
@@ -1601,12 +1601,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_inspection_end_date
             // 
-            this.dateEdit_bind1_inspection_end_date.Location = new System.Drawing.Point(124, 53);
+            this.dateEdit_bind1_inspection_end_date.Location = new System.Drawing.Point(144, 53);
             this.dateEdit_bind1_inspection_end_date.Name = "dateEdit_bind1_inspection_end_date";
             this.dateEdit_bind1_inspection_end_date.EditValue = null;
             this.dateEdit_bind1_inspection_end_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_inspection_end_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_inspection_end_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_inspection_end_date.StyleController = this.layoutControl_Inspection;
             this.dateEdit_bind1_inspection_end_date.TabIndex = 49;
             // 
@@ -1618,7 +1618,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem39.Name = "layoutControlItem39";
             this.layoutControlItem39.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem39.Text = "Expires on";
-            this.layoutControlItem39.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem39.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_inspection_remainder_days_changed
             // 
@@ -1646,13 +1646,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_inspection_remainder_days
             // 
-            this.textEdit_bind1_inspection_remainder_days.Location = new System.Drawing.Point(124, 77);
+            this.textEdit_bind1_inspection_remainder_days.Location = new System.Drawing.Point(144, 77);
             this.textEdit_bind1_inspection_remainder_days.Name = "textEdit_bind1_inspection_remainder_days";
             this.textEdit_bind1_inspection_remainder_days.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.textEdit_bind1_inspection_remainder_days.Properties.Mask.EditMask = "\\d+";
             this.textEdit_bind1_inspection_remainder_days.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_bind1_inspection_remainder_days.Properties.MaxLength = 5;
-            this.textEdit_bind1_inspection_remainder_days.Size = new System.Drawing.Size(65, 20);
+            this.textEdit_bind1_inspection_remainder_days.Size = new System.Drawing.Size(45, 20);
             this.textEdit_bind1_inspection_remainder_days.StyleController = this.layoutControl_Inspection;
             this.textEdit_bind1_inspection_remainder_days.TabIndex = 51;
             // 
@@ -1664,7 +1664,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem41.Name = "layoutControlItem41";
             this.layoutControlItem41.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem41.Text = "Show reminder";
-            this.layoutControlItem41.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem41.TextSize = new System.Drawing.Size(110, 13);
             // 
             // emptySpaceItem3
             // 
@@ -1736,12 +1736,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_gforce_value
             // 
-            this.lookUpEdit_bind1_gforce_value.Location = new System.Drawing.Point(124, 5);
+            this.lookUpEdit_bind1_gforce_value.Location = new System.Drawing.Point(144, 5);
             this.lookUpEdit_bind1_gforce_value.Name = "lookUpEdit_bind1_gforce_value";
             this.lookUpEdit_bind1_gforce_value.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_gforce_value.Properties.NullText = "";
-            this.lookUpEdit_bind1_gforce_value.Size = new System.Drawing.Size(247, 20);
+            this.lookUpEdit_bind1_gforce_value.Size = new System.Drawing.Size(227, 20);
             this.lookUpEdit_bind1_gforce_value.StyleController = this.layoutControl_GforceX1;
             this.lookUpEdit_bind1_gforce_value.TabIndex = 53;
             // 
@@ -1753,7 +1753,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem85.Name = "layoutControlItem85";
             this.layoutControlItem85.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem85.Text = "G-Force value";
-            this.layoutControlItem85.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem85.TextSize = new System.Drawing.Size(110, 13);
             // 
             // layoutControlGroup_GforceX1
             // 
@@ -1814,7 +1814,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // trackBarControl_Threshold
             // 
-            this.trackBarControl_Threshold.Location = new System.Drawing.Point(124, 5);
+            this.trackBarControl_Threshold.Location = new System.Drawing.Point(144, 5);
             this.trackBarControl_Threshold.Name = "trackBarControl_Threshold";
             this.trackBarControl_Threshold.EditValue = 50;
             this.trackBarControl_Threshold.Properties.AutoSize = false;
@@ -1823,8 +1823,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.trackBarControl_Threshold.Properties.ShowLabels = true;
             this.trackBarControl_Threshold.Properties.SmallChange = 10;
             this.trackBarControl_Threshold.Properties.TickFrequency = 10;
+            this.trackBarControl_Threshold.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.trackBarControl_Threshold.Value = 50;
-            this.trackBarControl_Threshold.Size = new System.Drawing.Size(247, 64);
+            this.trackBarControl_Threshold.Size = new System.Drawing.Size(227, 64);
             this.trackBarControl_Threshold.StyleController = this.layoutControl_GforceX2;
             this.trackBarControl_Threshold.TabIndex = 55;
             // 
@@ -1836,7 +1837,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem_GforceThreshold.Name = "layoutControlItem_GforceThreshold";
             this.layoutControlItem_GforceThreshold.Size = new System.Drawing.Size(342, 64);
             this.layoutControlItem_GforceThreshold.Text = "Threshold";
-            this.layoutControlItem_GforceThreshold.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem_GforceThreshold.TextSize = new System.Drawing.Size(110, 13);
             // 
             // layoutControlGroup_GforceX2
             // 
@@ -1909,12 +1910,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_insurer_first_id
             // 
-            this.lookUpEdit_bind1_insurer_first_id.Location = new System.Drawing.Point(124, 5);
+            this.lookUpEdit_bind1_insurer_first_id.Location = new System.Drawing.Point(144, 5);
             this.lookUpEdit_bind1_insurer_first_id.Name = "lookUpEdit_bind1_insurer_first_id";
             this.lookUpEdit_bind1_insurer_first_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_insurer_first_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_insurer_first_id.Size = new System.Drawing.Size(207, 20);
+            this.lookUpEdit_bind1_insurer_first_id.Size = new System.Drawing.Size(187, 20);
             this.lookUpEdit_bind1_insurer_first_id.StyleController = this.layoutControl_FirstInsurance;
             this.lookUpEdit_bind1_insurer_first_id.TabIndex = 57;
             // 
@@ -1926,7 +1927,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem47.Name = "layoutControlItem47";
             this.layoutControlItem47.Size = new System.Drawing.Size(302, 24);
             this.layoutControlItem47.Text = "Insurer";
-            this.layoutControlItem47.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem47.TextSize = new System.Drawing.Size(110, 13);
             // 
             // btnInsurerFirst
             // 
@@ -1977,12 +1978,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_insurer_first_agent_id
             // 
-            this.lookUpEdit_bind1_insurer_first_agent_id.Location = new System.Drawing.Point(124, 29);
+            this.lookUpEdit_bind1_insurer_first_agent_id.Location = new System.Drawing.Point(144, 29);
             this.lookUpEdit_bind1_insurer_first_agent_id.Name = "lookUpEdit_bind1_insurer_first_agent_id";
             this.lookUpEdit_bind1_insurer_first_agent_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_insurer_first_agent_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_insurer_first_agent_id.Size = new System.Drawing.Size(207, 20);
+            this.lookUpEdit_bind1_insurer_first_agent_id.Size = new System.Drawing.Size(187, 20);
             this.lookUpEdit_bind1_insurer_first_agent_id.StyleController = this.layoutControl_FirstInsurance;
             this.lookUpEdit_bind1_insurer_first_agent_id.TabIndex = 60;
             // 
@@ -1994,7 +1995,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem52.Name = "layoutControlItem52";
             this.layoutControlItem52.Size = new System.Drawing.Size(302, 24);
             this.layoutControlItem52.Text = "Insurer agent";
-            this.layoutControlItem52.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem52.TextSize = new System.Drawing.Size(110, 13);
             // 
             // btnInsurerAgentFirst
             // 
@@ -2045,9 +2046,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_first_insurance_reference
             // 
-            this.textEdit_bind1_first_insurance_reference.Location = new System.Drawing.Point(124, 53);
+            this.textEdit_bind1_first_insurance_reference.Location = new System.Drawing.Point(144, 53);
             this.textEdit_bind1_first_insurance_reference.Name = "textEdit_bind1_first_insurance_reference";
-            this.textEdit_bind1_first_insurance_reference.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_first_insurance_reference.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_first_insurance_reference.StyleController = this.layoutControl_FirstInsurance;
             this.textEdit_bind1_first_insurance_reference.TabIndex = 63;
             // 
@@ -2059,7 +2060,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem51.Name = "layoutControlItem51";
             this.layoutControlItem51.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem51.Text = "Reference";
-            this.layoutControlItem51.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem51.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_first_insurance_start_date_changed
             // 
@@ -2087,12 +2088,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_first_insurance_start_date
             // 
-            this.dateEdit_bind1_first_insurance_start_date.Location = new System.Drawing.Point(124, 77);
+            this.dateEdit_bind1_first_insurance_start_date.Location = new System.Drawing.Point(144, 77);
             this.dateEdit_bind1_first_insurance_start_date.Name = "dateEdit_bind1_first_insurance_start_date";
             this.dateEdit_bind1_first_insurance_start_date.EditValue = null;
             this.dateEdit_bind1_first_insurance_start_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_first_insurance_start_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_first_insurance_start_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_first_insurance_start_date.StyleController = this.layoutControl_FirstInsurance;
             this.dateEdit_bind1_first_insurance_start_date.TabIndex = 65;
             // 
@@ -2104,7 +2105,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem55.Name = "layoutControlItem55";
             this.layoutControlItem55.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem55.Text = "Start date";
-            this.layoutControlItem55.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem55.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_first_insurance_end_date_changed
             // 
@@ -2132,12 +2133,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_first_insurance_end_date
             // 
-            this.dateEdit_bind1_first_insurance_end_date.Location = new System.Drawing.Point(124, 101);
+            this.dateEdit_bind1_first_insurance_end_date.Location = new System.Drawing.Point(144, 101);
             this.dateEdit_bind1_first_insurance_end_date.Name = "dateEdit_bind1_first_insurance_end_date";
             this.dateEdit_bind1_first_insurance_end_date.EditValue = null;
             this.dateEdit_bind1_first_insurance_end_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_first_insurance_end_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_first_insurance_end_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_first_insurance_end_date.StyleController = this.layoutControl_FirstInsurance;
             this.dateEdit_bind1_first_insurance_end_date.TabIndex = 67;
             // 
@@ -2149,7 +2150,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem57.Name = "layoutControlItem57";
             this.layoutControlItem57.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem57.Text = "Expires on";
-            this.layoutControlItem57.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem57.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_first_insurance_remainder_days_changed
             // 
@@ -2177,13 +2178,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_first_insurance_remainder_days
             // 
-            this.textEdit_bind1_first_insurance_remainder_days.Location = new System.Drawing.Point(124, 125);
+            this.textEdit_bind1_first_insurance_remainder_days.Location = new System.Drawing.Point(144, 125);
             this.textEdit_bind1_first_insurance_remainder_days.Name = "textEdit_bind1_first_insurance_remainder_days";
             this.textEdit_bind1_first_insurance_remainder_days.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.textEdit_bind1_first_insurance_remainder_days.Properties.Mask.EditMask = "\\d+";
             this.textEdit_bind1_first_insurance_remainder_days.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_bind1_first_insurance_remainder_days.Properties.MaxLength = 5;
-            this.textEdit_bind1_first_insurance_remainder_days.Size = new System.Drawing.Size(65, 20);
+            this.textEdit_bind1_first_insurance_remainder_days.Size = new System.Drawing.Size(45, 20);
             this.textEdit_bind1_first_insurance_remainder_days.StyleController = this.layoutControl_FirstInsurance;
             this.textEdit_bind1_first_insurance_remainder_days.TabIndex = 69;
             // 
@@ -2195,7 +2196,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem59.Name = "layoutControlItem59";
             this.layoutControlItem59.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem59.Text = "Show reminder";
-            this.layoutControlItem59.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem59.TextSize = new System.Drawing.Size(110, 13);
             // 
             // emptySpaceItem2
             // 
@@ -2279,12 +2280,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_insurer_second_id
             // 
-            this.lookUpEdit_bind1_insurer_second_id.Location = new System.Drawing.Point(124, 5);
+            this.lookUpEdit_bind1_insurer_second_id.Location = new System.Drawing.Point(144, 5);
             this.lookUpEdit_bind1_insurer_second_id.Name = "lookUpEdit_bind1_insurer_second_id";
             this.lookUpEdit_bind1_insurer_second_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_insurer_second_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_insurer_second_id.Size = new System.Drawing.Size(207, 20);
+            this.lookUpEdit_bind1_insurer_second_id.Size = new System.Drawing.Size(187, 20);
             this.lookUpEdit_bind1_insurer_second_id.StyleController = this.layoutControl_SecondInsurance;
             this.lookUpEdit_bind1_insurer_second_id.TabIndex = 71;
             // 
@@ -2296,7 +2297,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem60.Name = "layoutControlItem60";
             this.layoutControlItem60.Size = new System.Drawing.Size(302, 24);
             this.layoutControlItem60.Text = "Insurer";
-            this.layoutControlItem60.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem60.TextSize = new System.Drawing.Size(110, 13);
             // 
             // btnInsurerSecond
             // 
@@ -2347,12 +2348,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // lookUpEdit_bind1_insurer_second_agent_id
             // 
-            this.lookUpEdit_bind1_insurer_second_agent_id.Location = new System.Drawing.Point(124, 29);
+            this.lookUpEdit_bind1_insurer_second_agent_id.Location = new System.Drawing.Point(144, 29);
             this.lookUpEdit_bind1_insurer_second_agent_id.Name = "lookUpEdit_bind1_insurer_second_agent_id";
             this.lookUpEdit_bind1_insurer_second_agent_id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookUpEdit_bind1_insurer_second_agent_id.Properties.NullText = "";
-            this.lookUpEdit_bind1_insurer_second_agent_id.Size = new System.Drawing.Size(207, 20);
+            this.lookUpEdit_bind1_insurer_second_agent_id.Size = new System.Drawing.Size(187, 20);
             this.lookUpEdit_bind1_insurer_second_agent_id.StyleController = this.layoutControl_SecondInsurance;
             this.lookUpEdit_bind1_insurer_second_agent_id.TabIndex = 74;
             // 
@@ -2364,7 +2365,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem62.Name = "layoutControlItem62";
             this.layoutControlItem62.Size = new System.Drawing.Size(302, 24);
             this.layoutControlItem62.Text = "Insurer agent";
-            this.layoutControlItem62.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem62.TextSize = new System.Drawing.Size(110, 13);
             // 
             // btnInsurerAgentSecond
             // 
@@ -2415,9 +2416,9 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_second_insurance_reference
             // 
-            this.textEdit_bind1_second_insurance_reference.Location = new System.Drawing.Point(124, 53);
+            this.textEdit_bind1_second_insurance_reference.Location = new System.Drawing.Point(144, 53);
             this.textEdit_bind1_second_insurance_reference.Name = "textEdit_bind1_second_insurance_reference";
-            this.textEdit_bind1_second_insurance_reference.Size = new System.Drawing.Size(247, 20);
+            this.textEdit_bind1_second_insurance_reference.Size = new System.Drawing.Size(227, 20);
             this.textEdit_bind1_second_insurance_reference.StyleController = this.layoutControl_SecondInsurance;
             this.textEdit_bind1_second_insurance_reference.TabIndex = 77;
             // 
@@ -2429,7 +2430,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem64.Name = "layoutControlItem64";
             this.layoutControlItem64.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem64.Text = "Reference";
-            this.layoutControlItem64.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem64.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_second_insurance_start_date_changed
             // 
@@ -2457,12 +2458,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_second_insurance_start_date
             // 
-            this.dateEdit_bind1_second_insurance_start_date.Location = new System.Drawing.Point(124, 77);
+            this.dateEdit_bind1_second_insurance_start_date.Location = new System.Drawing.Point(144, 77);
             this.dateEdit_bind1_second_insurance_start_date.Name = "dateEdit_bind1_second_insurance_start_date";
             this.dateEdit_bind1_second_insurance_start_date.EditValue = null;
             this.dateEdit_bind1_second_insurance_start_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_second_insurance_start_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_second_insurance_start_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_second_insurance_start_date.StyleController = this.layoutControl_SecondInsurance;
             this.dateEdit_bind1_second_insurance_start_date.TabIndex = 79;
             // 
@@ -2474,7 +2475,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem66.Name = "layoutControlItem66";
             this.layoutControlItem66.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem66.Text = "Start date";
-            this.layoutControlItem66.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem66.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_second_insurance_end_date_changed
             // 
@@ -2502,12 +2503,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // dateEdit_bind1_second_insurance_end_date
             // 
-            this.dateEdit_bind1_second_insurance_end_date.Location = new System.Drawing.Point(124, 101);
+            this.dateEdit_bind1_second_insurance_end_date.Location = new System.Drawing.Point(144, 101);
             this.dateEdit_bind1_second_insurance_end_date.Name = "dateEdit_bind1_second_insurance_end_date";
             this.dateEdit_bind1_second_insurance_end_date.EditValue = null;
             this.dateEdit_bind1_second_insurance_end_date.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit_bind1_second_insurance_end_date.Size = new System.Drawing.Size(247, 20);
+            this.dateEdit_bind1_second_insurance_end_date.Size = new System.Drawing.Size(227, 20);
             this.dateEdit_bind1_second_insurance_end_date.StyleController = this.layoutControl_SecondInsurance;
             this.dateEdit_bind1_second_insurance_end_date.TabIndex = 81;
             // 
@@ -2519,7 +2520,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem67.Name = "layoutControlItem67";
             this.layoutControlItem67.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem67.Text = "Expires on";
-            this.layoutControlItem67.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem67.TextSize = new System.Drawing.Size(110, 13);
             // 
             // checkEdit_bind2_second_insurance_remainder_days_changed
             // 
@@ -2547,13 +2548,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_second_insurance_remainder_days
             // 
-            this.textEdit_bind1_second_insurance_remainder_days.Location = new System.Drawing.Point(124, 125);
+            this.textEdit_bind1_second_insurance_remainder_days.Location = new System.Drawing.Point(144, 125);
             this.textEdit_bind1_second_insurance_remainder_days.Name = "textEdit_bind1_second_insurance_remainder_days";
             this.textEdit_bind1_second_insurance_remainder_days.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.textEdit_bind1_second_insurance_remainder_days.Properties.Mask.EditMask = "\\d+";
             this.textEdit_bind1_second_insurance_remainder_days.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_bind1_second_insurance_remainder_days.Properties.MaxLength = 5;
-            this.textEdit_bind1_second_insurance_remainder_days.Size = new System.Drawing.Size(65, 20);
+            this.textEdit_bind1_second_insurance_remainder_days.Size = new System.Drawing.Size(45, 20);
             this.textEdit_bind1_second_insurance_remainder_days.StyleController = this.layoutControl_SecondInsurance;
             this.textEdit_bind1_second_insurance_remainder_days.TabIndex = 83;
             // 
@@ -2565,7 +2566,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem68.Name = "layoutControlItem68";
             this.layoutControlItem68.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem68.Text = "Show reminder";
-            this.layoutControlItem68.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem68.TextSize = new System.Drawing.Size(110, 13);
             // 
             // emptySpaceItem5
             // 
@@ -2684,13 +2685,13 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             // 
             // textEdit_bind1_overdue_days
             // 
-            this.textEdit_bind1_overdue_days.Location = new System.Drawing.Point(124, 29);
+            this.textEdit_bind1_overdue_days.Location = new System.Drawing.Point(144, 29);
             this.textEdit_bind1_overdue_days.Name = "textEdit_bind1_overdue_days";
             this.textEdit_bind1_overdue_days.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.textEdit_bind1_overdue_days.Properties.Mask.EditMask = "\\d+";
             this.textEdit_bind1_overdue_days.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_bind1_overdue_days.Properties.MaxLength = 5;
-            this.textEdit_bind1_overdue_days.Size = new System.Drawing.Size(65, 20);
+            this.textEdit_bind1_overdue_days.Size = new System.Drawing.Size(45, 20);
             this.textEdit_bind1_overdue_days.StyleController = this.layoutControl_Overdue;
             this.textEdit_bind1_overdue_days.TabIndex = 87;
             // 
@@ -2702,7 +2703,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.MassEdit
             this.layoutControlItem79.Name = "layoutControlItem79";
             this.layoutControlItem79.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem79.Text = "Overdue after";
-            this.layoutControlItem79.TextSize = new System.Drawing.Size(90, 13);
+            this.layoutControlItem79.TextSize = new System.Drawing.Size(110, 13);
             // 
             // emptySpaceItem6
             // 
