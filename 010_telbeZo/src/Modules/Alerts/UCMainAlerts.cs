@@ -71,18 +71,20 @@ namespace telbeZo.Modules.Alerts
                 panelBottom.EnableButton("BtnPrint");
         }
 
+        /// <summary>
+        /// The model reloads the list in the background after the change, so the grid is not read
+        /// again here.
+        /// </summary>
         void AssignVehicle()
         {
             DataRow line = gridView.GetSelectedLine();
             if (line != null) model.AssignVehicle(line);
-            CheckPermissions();
         }
 
         void MarkDeviceUnused()
         {
             DataRow line = gridView.GetSelectedLine();
             if (line != null) model.MarkDeviceUnused(line);
-            CheckPermissions();
         }
 
         protected override void InitializeBottomPanel()
