@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using MySqlConnector;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo.Main;
+using telbeZo.Models.Alerts;
+using telbeZo.Models.Fleet.Devices.Dashboard;
+using telbeZo.Models.Fleet.Devices.Edit;
+using telbeZo.Models.Fleet.Vehicles.MassEdit;
+using telbeZo.Models.Settings.Devices;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh.
+    public class FleetScreensTests
+    {
+        private static object Execute(string sql)
+        {
+            var builder = new MySqlConnectionStringBuilder { Server = "127.0.0.1", Database = GlobalSettings.C_SQL_DB_NAME,
+                UserID = GlobalSettings.C_DEFAULT_MYSQL_USER, Password = GlobalSettings.C_DEFAULT_MYSQL_PASSWORD };
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static async Task<DataRow> DashboardRow(int deviceId)
+        {
+            var dashboard = new DevicesDashboardModel();
+            DataView list = null;
+            dashboard.OnGetList += (s, e) => list = e.View;
+            Assert.True(await dashboard.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
+            return list.Cast<DataRowView>().Select(Line => Line.Row).Single(Line => Line.GetValue<int>("device_id") == deviceId);
+        }
+
+        [Fact]
+        public async Task X1DeviceEditSavesItsGeneralSettingsAndTheDashboardShowsThem()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 X1 Truck', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id, device_status) VALUES ('I18X1000001', {vehicleId}, 1, 1, 1) RETURNING device_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var model = new DeviceEditModel();
+                model.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I18X1000001");
+                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal("I18 X1 Truck", model.DeviceEditSource.Rows[0].GetText("vehicle_name"));
+
+                // The settings tabs edit the same line the editor loaded.
+                SettingsModel settings = model.settingsModel;
+                Assert.False(settings.multipleDeviceSelection);
+                settings.SettingsSource.Rows[0]["resolution_mode"] = 5;
+                settings.SettingsSource.Rows[0]["sleep_minutes"] = 30;
+                settings.SettingsSource.Rows[0]["sound_enabled"] = true;
+                Assert.True(settings.Save(SettingsTypes.GeneralSetting, false), telbeZo.Models.BaseDb.LastError);
+
+                Assert.Equal(30, Convert.ToInt32(Execute($"SELECT sleep_minutes FROM devices_config WHERE device_id = {deviceId}")));
+                Assert.True(model.LoadData());
+                Assert.Equal(5, model.DeviceEditSource.Rows[0].GetValue<int>("resolution_mode"));
+
+                DataRow line = await DashboardRow(deviceId);
+                Assert.Equal("800x600", line.GetText("resolution_mode_str"));
+                Assert.Equal("Not yet", line.GetText("resolution_uploaded_str"));
+                Assert.Equal("I18 X1 Truck", line.GetText("vehicle_name"));
+            }
+            finally
+            {
+                Execute($"DELETE FROM devices_config WHERE device_id = {deviceId}");
+                Execute($"DELETE FROM devices WHERE device_id = {deviceId}");
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+
+        [Fact]
+        public void MassEditWritesTheTickedFieldsToEverySelectedVehicleOnly()
+        {
+            int first = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Mass 1', 1) RETURNING vehicle_id"));
+            int second = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Mass 2', 1) RETURNING vehicle_id"));
+            int other = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id, vehicle_model) VALUES ('I18 Mass 3', 1, 'Kept') RETURNING vehicle_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                // The dashboard's rows of the two selected vehicles.
+                var dashboard = new DataTable("Vehicles");
+                dashboard.Columns.Add("vehicle_id", typeof(int));
+                dashboard.Columns.Add("vehicle_name", typeof(string));
+                dashboard.Columns.Add("location_id", typeof(int));
+                var selected = new List<DataRow> { dashboard.Rows.Add(first, "I18 Mass 1", 1), dashboard.Rows.Add(second, "I18 Mass 2", 1) };
+
+                var model = new VehiclesMassEditModel();
+                model.Parameter = selected;
+                Assert.True(model.LoadData());
+
+                // Nothing ticked yet: the model's own message.
+                string error;
+                Assert.False(model.ValidateSave(out error));
+                Assert.Equal("Please select at least one option !", error);
+
+                // Editing a field ticks it; the unticked model stays as it is.
+                model.VehicleEditSource.Rows[0]["vehicle_make"] = "I18Make";
+                model.VehicleEditSource.Rows[0]["vehicle_year"] = 2020;
+                Assert.True(model.MassEditSource.Rows[0].GetValue<bool>("vehicle_make_changed").Value);
+                Assert.True(model.ValidateSave(out error));
+                Assert.True(model.SaveVehicles(true), telbeZo.Models.BaseDb.LastError);
+
+                Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM vehicles WHERE vehicle_make = 'I18Make' AND vehicle_year = 2020 AND vehicle_id IN ({first}, {second})")));
+                Assert.Equal(DBNull.Value, Execute($"SELECT vehicle_make FROM vehicles WHERE vehicle_id = {other}"));
+                Assert.Equal("Kept", Execute($"SELECT vehicle_model FROM vehicles WHERE vehicle_id = {other}"));
+            }
+            finally
+            {
+                Execute($"DELETE FROM vehicles WHERE vehicle_id IN ({first}, {second}, {other})");
+            }
+        }
+
+        [Fact]
+        public async Task AnUnassignedDeviceAssignedFromTheAlertsLeavesTheListAndShowsUnderItsVehicle()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Alert Van', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, device_type, location_id, device_status) VALUES ('I18X1000002', 1, 1, 3) RETURNING device_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var alerts = new AlertsModel();
+                Assert.True(await alerts.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
+                Assert.Contains(alerts.DevicesUnassignedSource.Rows.Cast<DataRow>(), Row => Row.GetValue<int>("device_id") == deviceId);
+
+                // What AssignVehicle stores once the vehicles flyout answers with a vehicle.
+                Assert.True(DbAlerts.AssignVehicle(new List<object> { deviceId, vehicleId, 3, telbeZo.DeviceType.X1.ToString() }), telbeZo.Models.BaseDb.LastError);
+
+                Assert.True(await alerts.LoadDataAsync());
+                Assert.DoesNotContain(alerts.DevicesUnassignedSource.Rows.Cast<DataRow>(), Row => Row.GetValue<int>("device_id") == deviceId);
+                DataRow device = await DashboardRow(deviceId);
+                Assert.Equal("I18 Alert Van", device.GetText("vehicle_name"));
+                Assert.Equal(1, device.GetValue<int>("device_status"));
+            }
+            finally
+            {
+                Execute($"DELETE FROM devices WHERE device_id = {deviceId}");
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+    }
+}
