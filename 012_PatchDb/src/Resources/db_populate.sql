@@ -176,10 +176,6 @@ GO
 -- ==== i18: issue 18 ====
 -- (only the helper of issue 18 edits between this line and its end marker)
 
--- The vehicle weights the central server sends (a vehicle is saved only with one).
-INSERT INTO sync_weight_gforce (uid, name) VALUES ('8f0c1a52-weight-light', 'Light (up to 3.5 t)'), ('8f0c1a52-weight-heavy', 'Heavy (over 3.5 t)')
-GO
-
 -- ==== end i18 ====
 
 -- ==== i19: issue 19 ====
