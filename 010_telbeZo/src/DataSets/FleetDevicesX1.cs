@@ -32,6 +32,7 @@ namespace telbeZo.DataSets {
                 "vehicle_notes", "vehicle_power_up", "vehicle_power_up_str:string", "vehicle_driving_side");
             TableColumns.Add(this.Tables.Add("Device_Info_Events_Settings"), "event_name:string", "length:string", "led:string", "length_led_uploaded:string");
             this.Tables.Add("Device_Details");
+            this.Tables.Add("Device_Edit");
         }
     }
 }
