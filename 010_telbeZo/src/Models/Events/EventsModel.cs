@@ -327,6 +327,14 @@ namespace telbeZo.Models.Events
 
         #region Player and sub screens
 
+        /// <summary>
+        /// The event file: under the events folder, in a subfolder named by the serial number.
+        /// </summary>
+        internal static string EventFilePath(DataRow EventLine)
+        {
+            return PathSettingsExt.GetSettings(PathSettings.EventsFolder) + EventLine.GetText("serial_number") + "\\" + EventLine.GetText("event_filename");
+        }
+
         internal bool PlayEvent(DataRow EventLine, out string message)
         {
             message = string.Empty;
@@ -345,7 +353,7 @@ namespace telbeZo.Models.Events
                     result = player.LoadEvent_Gps(EventLine.GetValue<int>("event_id").Value, eventDate, EventLine.GetValue<DateTime>("end_date") ?? eventDate, out message);
                     break;
                 default:
-                    result = player.LoadEvent_X1(EventLine.GetText("event_filename"), EventLine.GetText("event_backup_filename"), EventLine.GetText("serial_number"),
+                    result = player.LoadEvent_X1(EventLine.GetText("event_filename"), string.Empty, EventLine.GetText("serial_number"),
                         EventLine.GetText("vehicle_name"), EventLine.GetText("driver_name"), Common.CommonStrings.GetEventName(EventLine.GetValue<int>("event_type_id") ?? 0, EventLine.GetText("event_type_custom_name")),
                         eventDate, EventLine.GetText("brivedor_id"), PermsExport(EventLine), PermsAllowEmail(EventLine), out message);
                     break;
@@ -367,8 +375,8 @@ namespace telbeZo.Models.Events
         internal bool ExportEvent(DataRow EventLine, out string message)
         {
             message = string.Empty;
-            string eventPath = EventLine.GetText("event_filename");
-            if (!player.CheckAndTransferEvent(Player.TransferType.X1, eventPath, System.IO.Path.GetFileName(eventPath), EventLine.GetText("serial_number"), out message))
+            string eventPath = EventFilePath(EventLine);
+            if (!player.CheckAndTransferEvent(Player.TransferType.X1, eventPath, EventLine.GetText("event_filename"), EventLine.GetText("serial_number"), out message))
                 return false;
             player.OpenExport(eventPath, PermsExport(EventLine), player.GetEventNotes_X1(eventPath));
             return true;
@@ -383,15 +391,27 @@ namespace telbeZo.Models.Events
 
         internal bool EditEvent(DataRow EventLine, int rowHandle, out string message)
         {
-            message = string.Empty;
-            OpenSubModule(MainModule.EventEdit, EventLine);
+            string eventPath = EventFilePath(EventLine);
+            if (!player.CheckAndTransferEvent(Player.TransferType.X1, eventPath, EventLine.GetText("event_filename"), EventLine.GetText("serial_number"), out message))
+                return false;
+            OpenSubModule(MainModule.EventEdit, new EventEditor.EventEditorParams(EventLine.GetValue<int>("event_id").Value, eventPath,
+                EventLine.GetText("event_filename"), EventLine.GetText("event_image_filename"), EventLine.GetText("serial_number"),
+                EventLine.GetText("vehicle_name"), EventLine.GetText("driver_name"),
+                Common.CommonStrings.GetEventName(EventLine.GetValue<int>("event_type_id") ?? 0, EventLine.GetText("event_type_custom_name")),
+                EventLine.GetValue<DateTime>("record_date") ?? DateTime.Now, EventLine.GetText("brivedor_id"),
+                EventLine.GetValue<bool>("event_edited") ?? false, string.Empty));
             return true;
         }
 
         internal bool LaunchAttachments(DataRow EventLine, out string message)
         {
             message = string.Empty;
-            OpenSubModule(MainModule.EventSingleX1, new SingleEventSearchParams(EventLine.GetValue<int>("event_id").Value, searchParams.searchEventType));
+            Modules.Attachments.UCAttachments attachments = new Modules.Attachments.UCAttachments();
+            attachments.entityID = EventLine.GetValue<int>("event_id").Value;
+            attachments.entityType = EntityAttachmentType.Events;
+            attachments.UserPermisionType = Permission(SoftwareModules.EventsReview, EventLine);
+            attachments.OnTransitionCompleted();
+            attachments.ShowDialog();
             return true;
         }
 
