@@ -548,13 +548,16 @@ namespace quaviVia.Events
 
         /// <summary>
         /// This and GetImgWpf return object, so that GetImage and GetImg name no WPF type and the
-        /// GDI path runs where WPF cannot be loaded (Mono).
+        /// GDI path runs where WPF cannot be loaded (Mono); they are never inlined, as Mono's JIT would
+        /// then load the WPF signatures while compiling the GDI path.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static object AddEmptyWpfImage(int width, int height)
         {
             return AddEmptyBitmapImage(width, height);
         }
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static object GetImgWpf(Stream stream, int width, int height)
         {
             System.Windows.Media.Imaging.BitmapImage srcImage;
