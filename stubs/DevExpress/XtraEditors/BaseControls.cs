@@ -51,6 +51,22 @@ namespace DevExpress.XtraEditors
       properties = CreateRepositoryItem();
       properties.OwnerEdit = this;
       SetStyle(ControlStyles.Selectable, true);
+      DataBindings.CollectionChanged += DataBindings_CollectionChanged;
+    }
+
+    // As on .NET, an editor is not bound to a member that its source's rows (which have columns) lack: Mono
+    // checks the member only once the source has a row, and otherwise fails on the first edit. The binding
+    // leaves the collection, and as Mono keeps it hooked to the editor, it moves no more data.
+    void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
+    {
+      Binding binding = e.Element as Binding;
+      if (e.Action != CollectionChangeAction.Add || binding == null || binding.DataSource == null || BindingContext == null) return;
+      string field = binding.BindingMemberInfo.BindingField;
+      PropertyDescriptorCollection members = BindingContext[binding.DataSource, binding.BindingMemberInfo.BindingPath].GetItemProperties();
+      if (field == "" || members.Count == 0 || members.Find(field, true) != null) return;
+      binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+      binding.ControlUpdateMode = ControlUpdateMode.Never;
+      DataBindings.Remove(binding);
     }
 
     protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
