@@ -41,9 +41,12 @@ namespace telbeZo.Common
             ShowForm(defaultCaption, milliseconds);
         }
 
+        /// <summary>
+        /// A notice ("... saved !"): it closes by itself, as the notices given a time do.
+        /// </summary>
         public static void ShowForm(string caption)
         {
-            ShowForm(caption, -1);
+            ShowForm(caption, 3000);
         }
 
         /// <summary>

@@ -728,6 +728,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Options the code changed after the table was made are applied before it is next used.</summary>
     protected override void OnPaint(PaintEventArgs e)
     {
+      // Rows changed in the data source are read before painting: read while a row paints, they would
+      // take away the rows being painted.
+      view.EnsureData();
       base.OnPaint(e);
       if (view.StyleKey() != styleKey) BeginInvoke(new MethodInvoker(EnsureStyle));
     }
