@@ -29,6 +29,12 @@ namespace telbeZo.DataSets {
                 search.Columns.Add(name, typeof(decimal));
             }
             search.Columns.Add("brivedor_id", typeof(string));
+            // The print list: copies of the selected events (with their columns) and the names of
+            // their reviews, from CC_Event_Reviews_Report.
+            this.Tables.Add("EventsList").Columns.Add("reviews_report", typeof(string));
+            var reviewsReport = this.Tables.Add("EventsReviewsReport");
+            reviewsReport.Columns.Add("event_id", typeof(int));
+            reviewsReport.Columns.Add("review_name", typeof(string));
         }
     }
 }

@@ -3,6 +3,7 @@ using DevExpress.XtraReports.UI;
 using quaviVia.Settings;
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using telbeZo.Models.Email;
@@ -11,7 +12,8 @@ namespace telbeZo.Modules
 {
     /// <summary>
     /// Report viewer of UCStandardReport: loads the screen's model, shows the pages of the report's
-    /// document one under the other, and asks for an e-mail with the report as a PDF attachment.
+    /// document one under the other, prints it, exports it to a PDF file and asks for an e-mail
+    /// with the report as a PDF attachment.
     /// </summary>
     public class UCInternalReport : UCInternal
     {
@@ -21,6 +23,8 @@ namespace telbeZo.Modules
 
         Panel panelPages;
         SimpleButton btnEmail;
+        SimpleButton btnPrint;
+        SimpleButton btnExport;
 
         public UCInternalReport()
         {
@@ -28,12 +32,26 @@ namespace telbeZo.Modules
             panelPages.Dock = DockStyle.Fill;
             panelPages.AutoScroll = true;
             panelPages.BackColor = Color.Gray;
+            Panel panelButtons = new Panel();
+            panelButtons.Dock = DockStyle.Top;
+            panelButtons.Height = 30;
             btnEmail = new SimpleButton();
             btnEmail.Text = "Email";
-            btnEmail.Dock = DockStyle.Top;
             btnEmail.Click += (s, e) => LaunchEmail();
+            btnExport = new SimpleButton();
+            btnExport.Text = "Export to PDF";
+            btnExport.Click += (s, e) => Export();
+            btnPrint = new SimpleButton();
+            btnPrint.Text = "Print";
+            btnPrint.Click += (s, e) => Print();
+            foreach (SimpleButton button in new[] { btnEmail, btnExport, btnPrint })
+            {
+                button.Dock = DockStyle.Left;
+                button.Width = 120;
+                panelButtons.Controls.Add(button);
+            }
             Controls.Add(panelPages);
-            Controls.Add(btnEmail);
+            Controls.Add(panelButtons);
         }
 
         protected internal override void LoadData()
@@ -73,6 +91,51 @@ namespace telbeZo.Modules
             while (panelPages.Controls.Count != 0)
             {
                 panelPages.Controls[0].Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Prints on the printer chosen in the print dialog; where no printer is installed, the
+        /// report can be printed to a PDF file instead.
+        /// </summary>
+        void Print()
+        {
+            if (ReportSource == null)
+            {
+                return;
+            }
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                if (MessageBox.Show("No printer is installed. Print the report to a PDF file?", "Print",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    Export();
+                }
+                return;
+            }
+            using (PrintDialog dialog = new PrintDialog())
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    ReportSource.Print(dialog.PrinterSettings.PrinterName);
+                }
+            }
+        }
+
+        void Export()
+        {
+            if (ReportSource == null)
+            {
+                return;
+            }
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "PDF files (*.pdf)|*.pdf";
+                dialog.FileName = (string.IsNullOrEmpty(ReportSource.DisplayName) ? "Report" : ReportSource.DisplayName) + ".pdf";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    ReportSource.ExportToPdf(dialog.FileName);
+                }
             }
         }
 

@@ -292,10 +292,12 @@ namespace DevExpress.XtraReports.UI
     /// <summary>The pages of the last document made.</summary>
     public List<ReportPage> Pages { get { return PrintingSystem.Pages; } }
 
-    /// <summary>Lays the report out into pages.</summary>
+    /// <summary>Lays the report out into pages, after the report's own BeforePrint; a report it hides or
+    /// cancels makes no pages.</summary>
     public void CreateDocument()
     {
       PrintingSystem.ClearContent();
+      if (!RaiseBeforePrint() || !Visible) return;
       PrintingSystem.Pages.AddRange(new ReportRenderer(this).BuildPages());
     }
 
@@ -332,6 +334,14 @@ namespace DevExpress.XtraReports.UI
     }
 
     public void Print() { CreatePrintDocument().Print(); }
+
+    /// <summary>Prints the pages on the named printer.</summary>
+    public void Print(string printerName)
+    {
+      PrintDocument document = CreatePrintDocument();
+      document.PrinterSettings.PrinterName = printerName;
+      document.Print();
+    }
 
     public DialogResult ShowPreviewDialog()
     {

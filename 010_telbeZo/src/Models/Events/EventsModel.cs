@@ -423,7 +423,10 @@ namespace telbeZo.Models.Events
 
         internal void PrintEvents(List<DataRow> EventLines, bool populateReviews)
         {
-            OpenSubModule(populateReviews ? MainModule.EventsX1PrintReviews : MainModule.EventsX1Print, EventLines);
+            // The print screen is handed its model, which reads the selection from its parameter.
+            PrintList.EventsPrintListModel printModel = new PrintList.EventsPrintListModel();
+            printModel.Parameter = new PrintList.EventsPrintListInput(EventLines, populateReviews);
+            OpenSubModule(populateReviews ? MainModule.EventsX1PrintReviews : MainModule.EventsX1Print, printModel);
         }
 
         #endregion

@@ -78,6 +78,8 @@ namespace telbeZo.Models.Events.PrintList
 
             foreach (var row in SelectedEvents)
             {
+                // The table takes the columns of the row's own table, which the list's procedure gave it.
+                EventsSource.AddColumnsOf(row.Table);
                 EventsSource.ImportRow(row);
             }
         }
@@ -128,6 +130,7 @@ namespace telbeZo.Models.Events.PrintList
             EventsSource.Clear();
             foreach (DataRow Line in SelectedEvents)
             {
+                EventsSource.AddColumnsOf(Line.Table);
                 EventsSource.ImportRow(Line);
                 // ImportRow appends at the end, so the last row is the copy just added, and the
                 // review text is written to that copy.

@@ -55,6 +55,8 @@ namespace telbeZo.Models.Transfers.Print
             {
                 // ImportRow copies each row, keeping its values and state, so the caller's rows
                 // are not moved out of their own table.
+                // The table takes the columns of the row's own table, which the list's procedure gave it.
+                this.LogsSource.AddColumnsOf(CurrentLine.Table);
                 this.LogsSource.ImportRow(CurrentLine);
             }
             // The printed view lists the most recent transfer first.

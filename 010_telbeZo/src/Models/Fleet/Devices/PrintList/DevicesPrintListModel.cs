@@ -41,6 +41,8 @@ namespace telbeZo.Models.Fleet.Devices.PrintList
       this.DevicesSource.Clear();
       foreach (DataRow Line in SelectedDevices)
       {
+        // The table takes the columns of the row's own table, which the list's procedure gave it.
+        this.DevicesSource.AddColumnsOf(Line.Table);
         this.DevicesSource.ImportRow(Line);
       }
     }

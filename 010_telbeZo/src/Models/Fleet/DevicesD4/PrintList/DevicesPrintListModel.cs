@@ -39,7 +39,11 @@ namespace telbeZo.Models.Fleet.DevicesD4.PrintList
             DevicesSource.Clear();
 
             foreach (DataRow selectedDevice in SelectedDevices)
+            {
+                // The table takes the columns of the row's own table, which the list's procedure gave it.
+                DevicesSource.AddColumnsOf(selectedDevice.Table);
                 DevicesSource.ImportRow(selectedDevice);
+            }
         }
     }
 }

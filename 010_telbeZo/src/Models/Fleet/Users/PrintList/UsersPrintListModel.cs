@@ -35,7 +35,11 @@ namespace telbeZo.Models.Fleet.Users.PrintList
 
             // ImportRow copies each row, so the selection's own table is not modified.
             foreach (var row in SelectedUsers)
+            {
+                // The table takes the columns of the row's own table, which the list's procedure gave it.
+                UsersSource.AddColumnsOf(row.Table);
                 UsersSource.ImportRow(row);
+            }
         }
     }
 }

@@ -42,6 +42,8 @@ namespace telbeZo.Models.Fleet.Vehicles.PrintList
             foreach (System.Data.DataRow selectedVehicle in SelectedVehicles)
             {
                 // ImportRow copies each row, so the selected rows stay in their own table.
+                // The table takes the columns of the row's own table, which the list's procedure gave it.
+                VehiclesSource.AddColumnsOf(selectedVehicle.Table);
                 VehiclesSource.ImportRow(selectedVehicle);
             }
         }
