@@ -6870,19 +6870,6 @@ GO
 -- ==== i19: issue 19 ====
 -- (only the helper of issue 19 edits between this line and its end marker)
 
--- CC_Event_Reviews_Report(xmlEvents): the reviews of the listed events (<ROOT><events event_id=".."/></ROOT>),
--- one row per event and review, for the events print with reviews.
-CREATE PROCEDURE CC_Event_Reviews_Report(IN p_xml_events TEXT)
-BEGIN
-   DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//events/@event_id')), ' ', ',');
-   SELECT er.event_id, r.review_name
-      FROM events_reviews er
-      JOIN reviews r ON r.review_id = er.review_id
-      WHERE FIND_IN_SET(er.event_id, v_events)
-      ORDER BY er.event_id, r.review_name;
-END
-GO
-
 -- ==== end i19 ====
 
 -- ==== i20: issue 20 ====
