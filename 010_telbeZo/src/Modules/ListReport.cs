@@ -6,8 +6,7 @@ using System.Drawing;
 namespace telbeZo.Modules
 {
     /// <summary>
-    /// The plain print of a list: its title, a header row with the captions of the list's columns
-    /// (on each page) and one detail row per record of the table.
+    /// The plain print of a list: its title, a header row with the captions of the list's columns and one detail row per record of the table.
     /// </summary>
     public class ListReport : ReportBase
     {
@@ -38,13 +37,15 @@ namespace telbeZo.Modules
                 values.Cells.Add(value);
             }
 
-            PageHeaderBand pageHeader = new PageHeaderBand();
-            pageHeader.HeightF = 30F;
-            pageHeader.Controls.Add(NewTable(captions, width));
+            // The captions row closes the report header, under the title.
+            XRTable header = NewTable(captions, width);
+            header.LocationFloat = new DevExpress.Utils.PointFloat(0F, ReportHeader.HeightF);
+            ReportHeader.Controls.Add(header);
+            ReportHeader.HeightF += 30F;
             DetailBand detail = new DetailBand();
             detail.HeightF = 20F;
             detail.Controls.Add(NewTable(values, width));
-            Bands.AddRange(new Band[] { pageHeader, detail });
+            Bands.Add(detail);
         }
 
         static XRTableCell NewCell(FontStyle style, Color backColor)

@@ -22,8 +22,8 @@ namespace telbeZo.Modules.Settings.Devices.Print
             model.Parameter = GetModel<BaseModel>().Parameter;
             model.LoadData();
             ListReport report = new ListReport("Devices Configuration " + model.locationName, "Devices_Configuration", model.DevicesSource,
-                "Vehicle", "computed_settings_vehicle",
-                "Device", "computed_settings_device",
+                "Vehicle", "vehicle_name",
+                "Device", "serial_number",
                 "Resolution, Sound and Sleep", "computed_settings_general",
                 "Shock Event", "computed_settings_shock",
                 "Wire Events", "computed_settings_wire",
