@@ -20,7 +20,7 @@ namespace Enterprise.Tests.Desktop
             login.Dispose();
 
             // A screen the program does not hold yet gives no module.
-            Assert.Null(activator.CreateModule(MainModule.AlertsPrint));
+            Assert.Null(activator.CreateModule(MainModule.ImportX1));
         }
     }
 }

@@ -96,21 +96,21 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void DeviceDetailsPrintShowsTheDevicesSettings()
         {
-            // The details model's display row, as its load builds it.
+            // The details model's display row, as its load builds it (columns its typed table lacks are added).
             var model = new DeviceDetailsModel();
             DataTable info = model.DeviceInfoSource;
             foreach (string name in new[] { "serial_number", "firmware_version", "location_name", "device_type", "sleep_minutes", "periodic_minutes",
                                             "trigger_speed_seconds", "door_wire_type_name", "door_wire_allow_transfer", "panic_wire_type_name",
                                             "panic_wire_allow_transfer", "alarm_wire_type_name", "gforce_threshold_sensitivity" })
-                info.Columns.Add(name);
+                if (!info.Columns.Contains(name)) info.Columns.Add(name);
             foreach (string name in new[] { "device_type_id", "periodic_random", "door_wire_delete_events_days", "panic_wire_delete_events_days" })
-                info.Columns.Add(name, typeof(int));
+                if (!info.Columns.Contains(name)) info.Columns.Add(name, typeof(int));
             foreach (string name in new[] { "vehicle_power_up", "gsm_enabled", "gforce_threshold_uploaded", "trigger_speed_enabled", "periodic_enabled",
                                             "cont_recording_enabled", "cont_recording_uploaded", "alarm_use_event_trigger" })
-                info.Columns.Add(name, typeof(bool));
+                if (!info.Columns.Contains(name)) info.Columns.Add(name, typeof(bool));
             foreach (string name in new[] { "gforce_value", "resolution_mode", "sleep_uploaded", "trigger_speed", "trigger_super_speed", "trigger_speed_uploaded",
                                             "periodic_uploaded", "sound_enabled", "sound_uploaded", "inside_camera_enabled", "inside_camera_uploaded" })
-                info.Columns.Add(name);
+                if (!info.Columns.Contains(name)) info.Columns.Add(name);
             DataRow row = info.NewRow();
             row["serial_number"] = "PRNX10000001";
             row["firmware_version"] = "7.31";
