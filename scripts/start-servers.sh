@@ -2,6 +2,7 @@
 # Starts the servers the programs and the tests talk to on this machine, and waits until each answers:
 #   MariaDB (both databases), vsftpd on 127.0.0.1:21 (FTP storage, local user brivedor/brivedor),
 #   moto_server on 127.0.0.1:5000 (S3 storage, with the program's buckets), aiosmtpd on 127.0.0.1:8025 (mail).
+#   sshd on 127.0.0.1:2222 (the DrivePad camera's session, local user camera/camera).
 set -u
 if ! mariadb-admin ping >/dev/null 2>&1; then
   service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 &))
@@ -39,3 +40,18 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null; then
   for i in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null && break; sleep 1; done
 fi
 (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null || { echo "aiosmtpd did not start" >&2; exit 1; }
+
+# The DrivePad's camera side (SSH): Debian's OpenSSH server on 127.0.0.1:2222 with its own settings file, and a local
+# user camera/camera whose home folder (/tmp/camera) is the camera's storage: its SD card as stubs/camera lays it out
+# (var/ftp/mnt/ for an X1) and stream/ with the latest frame of each camera (stubs/camera writes them while it calls).
+id camera >/dev/null 2>&1 || useradd -d /tmp/camera -s /bin/sh camera
+echo 'camera:camera' | chpasswd
+mkdir -p /tmp/camera/var/ftp/mnt /tmp/camera/stream /run/sshd
+chown -R camera:camera /tmp/camera
+printf '%s\n' 'Port 2222' 'ListenAddress 127.0.0.1' 'PasswordAuthentication yes' 'KbdInteractiveAuthentication no' 'UsePAM yes' \
+  'PidFile none' 'AllowUsers camera' 'Subsystem sftp internal-sftp' > /etc/ssh/sshd_config_camera
+if ! (exec 3<>/dev/tcp/127.0.0.1/2222) 2>/dev/null; then
+  /usr/sbin/sshd -f /etc/ssh/sshd_config_camera || { echo "sshd did not start" >&2; exit 1; }
+  for i in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/2222) 2>/dev/null && break; sleep 1; done
+fi
+(exec 3<>/dev/tcp/127.0.0.1/2222) 2>/dev/null || { echo "sshd did not start" >&2; exit 1; }

@@ -6,6 +6,8 @@
 //   camera.exe <host> <port> <root folder> [serial] [firmware] [device type] [key=value ...]
 //
 // key=value pairs are the camera's settings (Imei, Imsi, Msisdn...). It serves one session and exits.
+//
+//   camera.exe drivepad <host> <port> <storage folder>      calls a DrivePad instead (see DrivePadCall.cs)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -37,6 +39,10 @@ namespace CameraStandIn
 
         public static int Main(string[] args)
         {
+            if (args.Length == 4 && args[0] == "drivepad")
+            {
+                return DrivePadCall.Run(args[1], int.Parse(args[2]), args[3]);
+            }
             if (args.Length < 3)
             {
                 Console.Error.WriteLine("usage: camera <host> <port> <root folder> [serial] [firmware] [device type] [key=value ...]");

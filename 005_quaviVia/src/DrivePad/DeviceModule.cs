@@ -1,10 +1,10 @@
-// Stand-in: the DrivePad modules (events, files, stream, self diagnostic) worked on the camera over
-// an SSH session, and a device is not rebuilt here. This base opens the device side: with no camera
-// connected, or none answering on the SSH port, it reports the connection refused; the camera's own
-// session can't be had, so even an answering camera is reported without a session.
+// The DrivePad modules (events, files, stream, self diagnostic) work on the camera over an SSH session
+// (SSH.NET): a shell for commands and SFTP for files, opened to the address of the camera that called
+// the DrivePad, with the camera's user, password and SSH port from the settings. With no camera
+// connected, or none answering, the session is reported refused.
 using System;
-using System.Net.Sockets;
 using System.Threading.Tasks;
+using Renci.SshNet;
 using quaviVia.DrivePad.Connection;
 using quaviVia.DrivePad.Modules.Stream;
 using quaviVia.Settings;
@@ -13,10 +13,16 @@ namespace quaviVia.DrivePad
 {
     public abstract class DeviceModule : IDisposable
     {
-        internal const int SshPort = 22;
         internal const int ConnectTimeout = 5000;
 
         protected ConnectionManager connectionManager;
+
+        /// <summary>
+        /// The session on the camera: commands (ssh) and files (sftp); null while there is none.
+        /// </summary>
+        protected SshClient ssh;
+        protected SftpClient sftp;
+        private readonly object sessionSync = new object();
 
         #region Properties
         public bool IsSshConnected { get; protected set; }
@@ -74,7 +80,7 @@ namespace quaviVia.DrivePad
 
         public virtual void Dispose()
         {
-            IsSshConnected = false;
+            CloseSession();
             if (connectionManager != null)
             {
                 connectionManager.CameraDisconnected -= OnCameraDisconnected;
@@ -114,17 +120,65 @@ namespace quaviVia.DrivePad
         }
 
         /// <summary>
-        /// Runs one operation on the camera; without a session it reports why and does nothing.
+        /// Runs one operation on the camera; without a session, or when it fails, it reports why
+        /// (a session found closed is reported lost).
         /// </summary>
-        protected bool RunOnDevice(string operation, out string error)
+        protected bool RunOnDevice(string operation, Action job, out string error)
         {
             if (!IsSshConnected)
             {
                 error = "Device not connected";
                 return false;
             }
-            error = operation + ": the device session is not available";
-            return false;
+            try
+            {
+                job();
+                error = string.Empty;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                error = operation + ": " + ex.GetBaseException().Message;
+                if (ssh == null || !ssh.IsConnected || !sftp.IsConnected)
+                {
+                    LoseSession();
+                }
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Runs a command on the camera: its output, or its error output when it fails.
+        /// </summary>
+        protected bool RunCommand(string command, out string output)
+        {
+            string result = string.Empty;
+            string error;
+            bool done = RunOnDevice(command, () =>
+            {
+                SshCommand sshCommand = ssh.RunCommand(command);
+                result = sshCommand.ExitStatus == 0 ? sshCommand.Result : sshCommand.Result + sshCommand.Error;
+                if (sshCommand.ExitStatus != 0)
+                {
+                    throw new InvalidOperationException(result.Trim() == string.Empty ? "exit status " + sshCommand.ExitStatus : result.Trim());
+                }
+            }, out error);
+            output = done ? result : error;
+            return done;
+        }
+
+        /// <summary>
+        /// Opens the session now, on this thread, when there is none.
+        /// </summary>
+        protected OperationAsyncArgs EnsureSession()
+        {
+            if (IsSshConnected)
+            {
+                return new OperationAsyncArgs(true, string.Empty, string.Empty);
+            }
+            OperationAsyncArgs result = OpenSession();
+            IsSshConnected = result.operationStatus;
+            return result;
         }
 
         /// <summary>
@@ -138,7 +192,6 @@ namespace quaviVia.DrivePad
                 streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("Device not connected"));
                 return false;
             }
-            streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState("The device stream is not available"));
             return true;
         }
 
@@ -174,34 +227,65 @@ namespace quaviVia.DrivePad
             {
                 return new OperationAsyncArgs(false, "Device not connected", "Please wait until the connection will be established");
             }
+            ConnectionParams session = connectionManager.Params;
+            string address = connectionManager.CameraAddress.ToString();
+            CloseSession();
+            SshClient newSsh = null;
+            SftpClient newSftp = null;
             try
             {
-                using (TcpClient client = new TcpClient())
-                {
-                    if (!client.ConnectAsync(connectionManager.CameraAddress, SshPort).Wait(ConnectTimeout))
-                    {
-                        return new OperationAsyncArgs(false, "Unable to connect to the device", "No answer from " + connectionManager.CameraAddress + ":" + SshPort);
-                    }
-                }
+                ConnectionInfo info = new PasswordConnectionInfo(address, session.sshPort, session.sshUser ?? string.Empty, session.sshPassword ?? string.Empty);
+                info.Timeout = TimeSpan.FromMilliseconds(ConnectTimeout);
+                newSsh = new SshClient(info);
+                newSftp = new SftpClient(info);
+                newSsh.Connect();
+                newSftp.Connect();
             }
             catch (Exception ex)
             {
-                Exception inner = ex.GetBaseException();
-                return new OperationAsyncArgs(false, "Unable to connect to the device", inner.Message);
+                if (newSsh != null) newSsh.Dispose();
+                if (newSftp != null) newSftp.Dispose();
+                return new OperationAsyncArgs(false, "Unable to connect to the device", address + ":" + session.sshPort + ": " + ex.GetBaseException().Message);
             }
-            return new OperationAsyncArgs(false, "Unable to open a session on the device", "The device session is not available");
+            lock (sessionSync)
+            {
+                ssh = newSsh;
+                sftp = newSftp;
+            }
+            return new OperationAsyncArgs(true, string.Empty, string.Empty);
+        }
+
+        private void CloseSession()
+        {
+            IsSshConnected = false;
+            lock (sessionSync)
+            {
+                if (sftp != null)
+                {
+                    sftp.Dispose();
+                    sftp = null;
+                }
+                if (ssh != null)
+                {
+                    ssh.Dispose();
+                    ssh = null;
+                }
+            }
+        }
+
+        private void LoseSession()
+        {
+            bool wasConnected = IsSshConnected;
+            CloseSession();
+            if (wasConnected && SshConnectionLost != null)
+            {
+                SshConnectionLost(this, EventArgs.Empty);
+            }
         }
 
         private void OnCameraDisconnected(object sender, EventArgs e)
         {
-            if (IsSshConnected)
-            {
-                IsSshConnected = false;
-                if (SshConnectionLost != null)
-                {
-                    SshConnectionLost(this, EventArgs.Empty);
-                }
-            }
+            LoseSession();
         }
         #endregion
     }

@@ -276,6 +276,13 @@ namespace quaviVia.Settings
 
         ActivateFaceRecognition,
         ActivateFaceRecognitionDemo,
-        MinimumFacesTraining
+        MinimumFacesTraining,
+
+        /// <summary>
+        /// The DrivePad's session on the camera: user, password and SSH port.
+        /// </summary>
+        DrivePadCameraUser,
+        DrivePadCameraPassword,
+        DrivePadCameraPort
     }
 }

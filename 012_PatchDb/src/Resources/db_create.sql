@@ -7439,6 +7439,31 @@ GO
 -- ==== end i25 ====
 
 -- ==== i26: issue 26 ====
+DROP PROCEDURE IF EXISTS CC_DrivePad_Init
+GO
+
+-- CC_DrivePad_Init(): the drive pad's settings in one row, with the camera's session (user, password, port).
+CREATE PROCEDURE CC_DrivePad_Init()
+BEGIN
+   SELECT CC_Setting_Value('DrivePadServerIP', NULL) AS server_ip, CC_Setting_Value('DrivePadMask', NULL) AS mask,
+          CAST(CC_Setting_Value('DrivePadListenPort', NULL) AS SIGNED) AS listen_port,
+          CC_Setting_Value('DrivePadApName', NULL) AS ap_name,
+          CC_Setting_Value('DrivePadBaseStationIP', NULL) AS base_station_ip,
+          CC_Setting_Value('DrivePadBaseStationMask', NULL) AS base_station_mask,
+          CC_Setting_Value('DrivePadApConnectionIP', NULL) AS ap_connection_ip,
+          CAST(CC_Setting_Value('DrivePadApConnectionPort', NULL) AS SIGNED) AS ap_connection_port,
+          CC_Setting_Value('DrivePadShowFileExplorer', NULL) = '1' AS show_file_explorer,
+          CC_Setting_Value('DrivePadShowFaceRecognition', NULL) = '1' AS show_face_recognition,
+          CC_Setting_Value('FaceRecognitionServerHost', NULL) AS face_recognition_server_host,
+          CAST(CC_Setting_Value('FaceRecognitionServerPort', NULL) AS SIGNED) AS face_recognition_server_port,
+          CAST(CC_Setting_Value('FaceRecognitionServerAdminPort', NULL) AS SIGNED) AS face_recognition_server_admin_port,
+          CC_Setting_Value('AmazonS3BucketFaceRecognition', NULL) AS s3_face_recognition_bucket,
+          CC_Setting_Value('AmazonS3BucketFaceRecognitionRegion', NULL) AS s3_face_recognition_region,
+          CC_Setting_Value('DrivePadCameraUser', NULL) AS camera_user,
+          CC_Setting_Value('DrivePadCameraPassword', NULL) AS camera_password,
+          CAST(CC_Setting_Value('DrivePadCameraPort', NULL) AS SIGNED) AS camera_port;
+END
+GO
 -- (only the helper of issue 26 edits between this line and its end marker)
 
 -- ==== end i26 ====

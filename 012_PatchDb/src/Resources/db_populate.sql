@@ -245,6 +245,13 @@ GO
 
 -- ==== i26: issue 26 ====
 -- (only the helper of issue 26 edits between this line and its end marker)
+-- The DrivePad's network on this machine: it listens for the camera's call on 127.0.0.1:4660; the camera's
+-- session is the local OpenSSH server of scripts/start-servers.sh (port 2222, user camera).
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DrivePadServerIP', 0, '127.0.0.1'), ('DrivePadMask', 0, '255.0.0.0'),
+    ('DrivePadListenPort', 0, '4660'), ('DrivePadBaseStationIP', 0, '127.0.0.1'), ('DrivePadApConnectionIP', 0, '127.0.0.1'),
+    ('DrivePadApConnectionPort', 0, '5560'), ('DrivePadCameraUser', 0, 'camera'), ('DrivePadCameraPassword', 0, 'camera'),
+    ('DrivePadCameraPort', 0, '2222')
+GO
 
 -- ==== end i26 ====
 

@@ -1,8 +1,8 @@
-// Stand-in: the DrivePad linked with the camera over its Wi-Fi network (the computer took an address
-// on it, the camera called back, then an SSH session to the camera). A device is not rebuilt here:
-// this manager listens on the given address and port for the camera's call and reports it connected
-// while that link stays open. Where no device calls, it waits; a network it can't listen on is
-// reported as a failed connection.
+// The DrivePad links with the camera over its Wi-Fi network (the computer takes an address on it, the
+// camera calls back, then the device modules open an SSH session to the camera's address). This
+// manager listens on the given address and port for the camera's call and reports it connected while
+// that link stays open. Where no device calls, it waits; a network it can't listen on is reported as a
+// failed connection. (Joining the camera's Wi-Fi network is the machine's own setup.)
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -28,6 +28,14 @@ namespace quaviVia.DrivePad.Connection
         /// The camera's address once it has called.
         /// </summary>
         public IPAddress CameraAddress { get; private set; }
+
+        /// <summary>
+        /// The device's session (user, password, SSH port) as the settings give it.
+        /// </summary>
+        public ConnectionParams Params
+        {
+            get { return connectionParams; }
+        }
 
         public int? deviceID
         {

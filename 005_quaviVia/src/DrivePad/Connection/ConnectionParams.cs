@@ -2,7 +2,7 @@ namespace quaviVia.DrivePad.Connection
 {
     /// <summary>
     /// The device to link with and the network the computer offers it: the computer's address and
-    /// mask on the camera's network and the port the camera calls back on.
+    /// mask on the camera's network and the port the camera calls back on; then the camera's session.
     /// </summary>
     public class ConnectionParams
     {
@@ -13,6 +13,9 @@ namespace quaviVia.DrivePad.Connection
         public int? deviceID;
         public int? vehicleID;
         public string vehicleName;
+        public string sshUser;
+        public string sshPassword;
+        public int sshPort = 22;
 
         public ConnectionParams(string deviceSerial, string serverIP, string mask, int listenPort, int? deviceID, int? vehicleID, string vehicleName)
         {
@@ -23,6 +26,16 @@ namespace quaviVia.DrivePad.Connection
             this.deviceID = deviceID;
             this.vehicleID = vehicleID;
             this.vehicleName = vehicleName;
+        }
+
+        /// <summary>
+        /// The camera's session: its user, password and SSH port.
+        /// </summary>
+        public void SetSession(string sshUser, string sshPassword, int sshPort)
+        {
+            this.sshUser = sshUser;
+            this.sshPassword = sshPassword;
+            this.sshPort = sshPort;
         }
     }
 }

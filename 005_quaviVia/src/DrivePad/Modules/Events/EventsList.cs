@@ -1,10 +1,10 @@
-// Stand-in: part of the DrivePad events explorer, whose files lived on the camera (reached over SSH,
-// which can't be had here). This plain control lists the camera's event files, picked with a check
-// column in selection mode.
+// Part of the DrivePad events explorer: lists the camera's event files (read over the device session),
+// picked with a check column in selection mode.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Renci.SshNet.Sftp;
 
 namespace quaviVia.DrivePad.Modules.Events
 {
@@ -68,9 +68,27 @@ namespace quaviVia.DrivePad.Modules.Events
             }
         }
 
+        /// <summary>
+        /// The remote path of the row opened (or else selected).
+        /// </summary>
+        internal string ActivatedFile
+        {
+            get { return gridFiles.CurrentRow == null ? null : gridFiles.CurrentRow.Tag as string; }
+        }
+
         internal void Clear()
         {
             gridFiles.Rows.Clear();
+        }
+
+        internal void ShowFiles(IEnumerable<SftpFile> files)
+        {
+            gridFiles.Rows.Clear();
+            foreach (SftpFile file in files)
+            {
+                int index = gridFiles.Rows.Add(false, file.Name, file.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss"), file.Length.ToString("N0"));
+                gridFiles.Rows[index].Tag = file.FullName;
+            }
         }
     }
 }

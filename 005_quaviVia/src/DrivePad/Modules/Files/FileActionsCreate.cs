@@ -1,5 +1,4 @@
-// Stand-in: part of the DrivePad file explorer, whose camera was reached over SSH; a device is not
-// rebuilt here, so the folder is made through FileManager, which refuses it without a session.
+// Part of the DrivePad file explorer: creates a folder in the camera folder shown.
 using System;
 using System.Windows.Forms;
 
@@ -35,7 +34,7 @@ namespace quaviVia.DrivePad.Modules.Files
                 return;
             }
             string error;
-            labelResult.Text = FileManager.Run("Create directory " + textName.Text.Trim(), out error) ? "OK" : error;
+            labelResult.Text = FileManager.CreateDirectory(textName.Text.Trim(), out error) ? "OK" : error;
         }
     }
 }

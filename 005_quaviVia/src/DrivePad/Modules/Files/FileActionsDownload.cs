@@ -1,6 +1,4 @@
-// Stand-in: part of the DrivePad file explorer, whose camera was reached over SSH; a device is not
-// rebuilt here, so the download runs through FileManager (see FileActionsRun), which refuses it without
-// a session.
+// Part of the DrivePad file explorer: downloads the files picked on the camera (see FileActionsRun).
 namespace quaviVia.DrivePad.Modules.Files
 {
     public class FileActionsDownload : FileActionsRun
@@ -22,6 +20,11 @@ namespace quaviVia.DrivePad.Modules.Files
         public FileActionsDownload()
             : base("Download")
         {
+        }
+
+        protected override bool RunItem(string item, out string error)
+        {
+            return FileManager.Download(item, FileManager.LocalFolder, out error);
         }
     }
 }

@@ -1,8 +1,10 @@
-// Stand-in: part of the DrivePad file explorer, whose camera was reached over SSH; a device is not
-// rebuilt here, so each action (delete, download, upload) runs through FileManager, which refuses it
-// without a session.
+// The run button and log that the file explorer's delete, download and upload share: each runs its
+// action on the files picked, one after the other, in the background, over the device session.
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using quaviVia.Settings;
 
 namespace quaviVia.DrivePad.Modules.Files
 {
@@ -30,27 +32,55 @@ namespace quaviVia.DrivePad.Modules.Files
             buttonRun = new Button();
             buttonRun.Text = operation;
             buttonRun.Dock = DockStyle.Top;
+            buttonRun.Height = 30;
             buttonRun.Click += buttonRun_Click;
             textLog = new TextBox();
             textLog.Multiline = true;
             textLog.ReadOnly = true;
+            textLog.ScrollBars = ScrollBars.Vertical;
             textLog.Dock = DockStyle.Fill;
             this.Controls.Add(textLog);
             this.Controls.Add(buttonRun);
         }
 
+        /// <summary>
+        /// The files the action runs on: by default the ones picked in the explorer.
+        /// </summary>
+        protected virtual List<string> Items()
+        {
+            return FileManager.SelectedFiles;
+        }
+
+        /// <summary>
+        /// Runs the action on one file.
+        /// </summary>
+        protected abstract bool RunItem(string item, out string error);
+
         private void buttonRun_Click(object sender, EventArgs e)
         {
-            if (FileManager == null)
+            if (FileManager == null || IsRunning)
             {
                 return;
             }
+            List<string> items = Items();
             IsRunning = true;
             CancelRun = false;
-            string error;
-            bool done = FileManager.Run(operation, out error);
-            textLog.AppendText(operation + ": " + (done ? "OK" : error) + Environment.NewLine);
-            IsRunning = false;
+            buttonRun.Enabled = false;
+            Task.Factory.StartNew(() =>
+            {
+                foreach (string item in items)
+                {
+                    if (CancelRun)
+                    {
+                        break;
+                    }
+                    string error;
+                    bool done = RunItem(item, out error);
+                    this.SafeInvoke(() => textLog.AppendText(operation + " " + item + ": " + (done ? "OK" : error) + Environment.NewLine));
+                }
+                IsRunning = false;
+                this.SafeInvoke(() => buttonRun.Enabled = true);
+            });
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in: the terminal ran commands on the camera over SSH; a device is not rebuilt here, so each
-// command goes through FileManager, which refuses it without a session.
+// The file explorer's terminal: each command typed runs on the camera over the device session, in
+// the folder shown, and its output follows it.
 using System;
 using System.Windows.Forms;
 
@@ -40,12 +40,10 @@ namespace quaviVia.DrivePad.Modules.Files
             {
                 return;
             }
-            string error;
+            string output;
             textOutput.AppendText("> " + textCommand.Text + Environment.NewLine);
-            if (!FileManager.Run(textCommand.Text, out error))
-            {
-                textOutput.AppendText(error + Environment.NewLine);
-            }
+            FileManager.Terminal(textCommand.Text, out output);
+            textOutput.AppendText(output.Replace("\n", Environment.NewLine) + Environment.NewLine);
             textCommand.Clear();
         }
     }

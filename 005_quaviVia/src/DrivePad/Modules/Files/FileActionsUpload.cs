@@ -1,10 +1,15 @@
-// Stand-in: part of the DrivePad file explorer, whose camera was reached over SSH; a device is not
-// rebuilt here, so the upload runs through FileManager (see FileActionsRun), which refuses it without
-// a session.
+// Part of the DrivePad file explorer: uploads local files into the camera folder shown (see
+// FileActionsRun); the files are named in the box (several split by ';') or picked with "...".
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace quaviVia.DrivePad.Modules.Files
 {
     public class FileActionsUpload : FileActionsRun
     {
+        private TextBox textLocalFiles;
+
         public bool IsUploading
         {
             get { return IsRunning; }
@@ -22,6 +27,39 @@ namespace quaviVia.DrivePad.Modules.Files
         public FileActionsUpload()
             : base("Upload")
         {
+            Panel panel = new Panel();
+            panel.Dock = DockStyle.Top;
+            panel.Height = 24;
+            textLocalFiles = new TextBox();
+            textLocalFiles.Dock = DockStyle.Fill;
+            Button buttonBrowse = new Button();
+            buttonBrowse.Text = "...";
+            buttonBrowse.Width = 30;
+            buttonBrowse.Dock = DockStyle.Right;
+            buttonBrowse.Click += delegate
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    dialog.Multiselect = true;
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        textLocalFiles.Text = string.Join(";", dialog.FileNames);
+                    }
+                }
+            };
+            panel.Controls.Add(textLocalFiles);
+            panel.Controls.Add(buttonBrowse);
+            this.Controls.Add(panel);
+        }
+
+        protected override List<string> Items()
+        {
+            return textLocalFiles.Text.Split(';').Select(f => f.Trim()).Where(f => f != string.Empty).ToList();
+        }
+
+        protected override bool RunItem(string item, out string error)
+        {
+            return FileManager.Upload(item, out error);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in: part of the DrivePad file explorer (camera reached over SSH, which can't be had here):
+// Part of the DrivePad file explorer:
 // the folder where downloads go on this computer.
 using System;
 using System.Windows.Forms;

@@ -1,14 +1,22 @@
-// Stand-in: the camera's live stream was started over the SSH session and decoded by native video
-// code; a device is not rebuilt here. The stream needs the session that DeviceModule opens (refused
-// where no device is), and the player shows why no stream runs.
+// The camera's live stream over the device session (see DeviceModule): the camera keeps its latest
+// frame of each camera as an image in its stream folder (stream/0.jpg road, stream/1.jpg inside),
+// which is read again every second and shown on the player.
 using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using quaviVia.DrivePad.Connection;
+using quaviVia.Settings;
 
 namespace quaviVia.DrivePad.Modules.Stream
 {
     public class StreamManager : DeviceModule
     {
+        internal const int FrameInterval = 1000;
+
         private StreamPlayerControl streamPlayerControl;
+        private CancellationTokenSource streaming;
 
         public event EventHandler<StreamStartedEventArgs> StreamStarted;
 
@@ -19,18 +27,68 @@ namespace quaviVia.DrivePad.Modules.Stream
         }
 
         /// <summary>
-        /// Starts the live stream of a camera (0 road, 1 inside).
+        /// Starts the live stream of a camera (0 road, 1 inside), opening the session first.
         /// </summary>
         public void Stream(byte camera)
         {
-            if (!ShowStreamState(streamPlayerControl))
+            StopStream();
+            CancellationTokenSource token = new CancellationTokenSource();
+            streaming = token;
+            OnWaitShow("Starting the stream...");
+            Task.Factory.StartNew(() =>
             {
-                return;
-            }
-            if (StreamStarted != null)
+                OperationAsyncArgs session = EnsureSession();
+                OnWaitClose();
+                if (!session.operationStatus)
+                {
+                    streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState(session.operationError));
+                    OnError(session.operationError, session.operationErrorDetail);
+                    return;
+                }
+                if (!ShowStreamState(streamPlayerControl))
+                {
+                    return;
+                }
+                if (StreamStarted != null)
+                {
+                    StreamStarted(this, new StreamStartedEventArgs(camera));
+                }
+                string frameFile = "stream/" + camera + ".jpg";
+                while (!token.IsCancellationRequested)
+                {
+                    byte[] frame = null;
+                    string error;
+                    if (!RunOnDevice("No frame", () => frame = sftp.ReadAllBytes(frameFile), out error))
+                    {
+                        streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowState(IsSshConnected ? error : "Device not connected"));
+                        if (!IsSshConnected)
+                        {
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        Image image = Image.FromStream(new MemoryStream(frame));
+                        streamPlayerControl.SafeInvoke(() => streamPlayerControl.ShowFrame(image));
+                    }
+                    token.Token.WaitHandle.WaitOne(FrameInterval);
+                }
+            }, TaskCreationOptions.LongRunning);
+        }
+
+        public void StopStream()
+        {
+            if (streaming != null)
             {
-                StreamStarted(this, new StreamStartedEventArgs(camera));
+                streaming.Cancel();
+                streaming = null;
             }
+        }
+
+        public override void Dispose()
+        {
+            StopStream();
+            base.Dispose();
         }
     }
 }

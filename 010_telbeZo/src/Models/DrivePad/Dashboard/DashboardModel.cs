@@ -79,6 +79,9 @@ namespace telbeZo.Models.DrivePad.Dashboard
             DrivePadSettings.BaseStationMask = line.GetText("base_station_mask", DrivePadSettings.BaseStationMask);
             DrivePadSettings.ApConnectionIP = line.GetText("ap_connection_ip", DrivePadSettings.ApConnectionIP);
             DrivePadSettings.ApConnectionPort = line.GetValue<int>("ap_connection_port", DrivePadSettings.ApConnectionPort).Value;
+            DrivePadSettings.CameraUser = line.GetText("camera_user", DrivePadSettings.CameraUser);
+            DrivePadSettings.CameraPassword = line.GetText("camera_password", DrivePadSettings.CameraPassword);
+            DrivePadSettings.CameraPort = line.GetValue<int>("camera_port", DrivePadSettings.CameraPort).Value;
             DrivePadSettings.ShowFileExplorer = line.GetValue<bool>("show_file_explorer", DrivePadSettings.ShowFileExplorer).Value;
             DrivePadSettings.ShowFaceRecognition = line.GetValue<bool>("show_face_recognition", DrivePadSettings.ShowFaceRecognition).Value;
             DrivePadSettings.FaceRecognitionServerHost = line.GetText("face_recognition_server_host", DrivePadSettings.FaceRecognitionServerHost);

@@ -303,6 +303,7 @@ namespace telbeZo.Models.DrivePad.DeviceSelection
                 deviceID,
                 vehicleID,
                 vehicleName);
+            connectionParams.SetSession(DrivePadSettings.CameraUser, DrivePadSettings.CameraPassword, DrivePadSettings.CameraPort);
         }
 
         /// <summary>
@@ -318,6 +319,7 @@ namespace telbeZo.Models.DrivePad.DeviceSelection
                 null,
                 null,
                 string.Empty);
+            connectionParams.SetSession(DrivePadSettings.CameraUser, DrivePadSettings.CameraPassword, DrivePadSettings.CameraPort);
         }
 
         #endregion

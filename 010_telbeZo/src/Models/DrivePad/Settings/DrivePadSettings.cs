@@ -29,6 +29,15 @@ namespace telbeZo.Models.DrivePad.Settings
 
         public static int ApConnectionPort = 5560;
 
+        /// <summary>
+        /// The camera's session: its user, password and SSH port.
+        /// </summary>
+        public static string CameraUser = "root";
+
+        public static string CameraPassword = string.Empty;
+
+        public static int CameraPort = 22;
+
         public static bool ShowFileExplorer = false;
 
         public static bool ShowFaceRecognition = false;

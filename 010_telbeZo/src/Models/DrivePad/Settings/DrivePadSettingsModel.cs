@@ -35,6 +35,9 @@ namespace telbeZo.Models.DrivePad.Settings
             this.SettingsLine["base_station_mask"] = DrivePadSettings.BaseStationMask;
             this.SettingsLine["ap_connection_ip"] = DrivePadSettings.ApConnectionIP;
             this.SettingsLine["ap_connection_port"] = DrivePadSettings.ApConnectionPort;
+            this.SettingsLine["camera_user"] = DrivePadSettings.CameraUser;
+            this.SettingsLine["camera_password"] = DrivePadSettings.CameraPassword;
+            this.SettingsLine["camera_port"] = DrivePadSettings.CameraPort;
             // 1 means miles and 2 means not miles; SaveData treats every value other than 1 as not
             // miles.
             this.SettingsLine["cc_use_miles"] = MainSettings.UseMilesPerHour ? 1 : 2;
@@ -53,6 +56,9 @@ namespace telbeZo.Models.DrivePad.Settings
             DrivePadSettings.BaseStationMask = SettingsLine.GetText("base_station_mask", DrivePadSettings.BaseStationMask);
             DrivePadSettings.ApConnectionIP = SettingsLine.GetText("ap_connection_ip", DrivePadSettings.ApConnectionIP);
             DrivePadSettings.ApConnectionPort = SettingsLine.GetValue<int>("ap_connection_port", DrivePadSettings.ApConnectionPort).Value;
+            DrivePadSettings.CameraUser = SettingsLine.GetText("camera_user", DrivePadSettings.CameraUser);
+            DrivePadSettings.CameraPassword = SettingsLine.GetText("camera_password", DrivePadSettings.CameraPassword);
+            DrivePadSettings.CameraPort = SettingsLine.GetValue<int>("camera_port", DrivePadSettings.CameraPort).Value;
             // The fallback 1 means miles.
             MainSettings.UseMilesPerHour = SettingsLine.GetValue<int>("cc_use_miles", 1).Value == 1;
             // Only the last local write passes true as its third argument.
@@ -63,6 +69,9 @@ namespace telbeZo.Models.DrivePad.Settings
             DbSettings.UpdateSettings(SettingsType.DrivePadBaseStationMask, DrivePadSettings.BaseStationMask, false);
             DbSettings.UpdateSettings(SettingsType.DrivePadApConnectionIP, DrivePadSettings.ApConnectionIP, false);
             DbSettings.UpdateSettings(SettingsType.DrivePadApConnectionPort, DrivePadSettings.ApConnectionPort.ToString(), false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadCameraUser, DrivePadSettings.CameraUser, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadCameraPassword, DrivePadSettings.CameraPassword, false);
+            DbSettings.UpdateSettings(SettingsType.DrivePadCameraPort, DrivePadSettings.CameraPort.ToString(), false);
             DbSettings.UpdateSettings(SettingsType.UseMilesPerHour, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString(), true);
             // The miles flag is stored both locally and in the server settings.
             DbSettings.UpdateSettingsServer(SettingsTypeServer.UseMilesPerHour, Conversion.ToIntFromBool(MainSettings.UseMilesPerHour).ToString());
