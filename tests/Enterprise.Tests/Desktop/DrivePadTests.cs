@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using quaviVia.DatabaseSql;
+using quaviVia.DrivePad;
+using quaviVia.DrivePad.Connection;
+using quaviVia.DrivePad.Modules.Files;
+using telbeZo.Models.DrivePad.Dashboard;
+using telbeZo.Models.DrivePad.Settings;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh and the camera's sshd of scripts/start-servers.sh
+    // (127.0.0.1:2222, user camera, home /tmp/camera).
+    public class DrivePadTests
+    {
+        private const string CameraHome = "/tmp/camera";
+
+        [Fact]
+        public void SettingsAreSavedAndReadAgainByTheDashboard()
+        {
+            Database.SetConnString();
+            var model = new DrivePadSettingsModel();
+            Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+            var line = model.SettingsSource.Rows[0];
+            string user = (string)line["camera_user"];
+            int port = (int)line["camera_port"];
+            try
+            {
+                line["camera_user"] = "dptest";
+                line["camera_port"] = 2299;
+                model.SaveData();
+
+                DrivePadSettings.CameraUser = string.Empty;
+                DrivePadSettings.CameraPort = 0;
+                Assert.True(new DashboardModel().LoadData(), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal("dptest", DrivePadSettings.CameraUser);
+                Assert.Equal(2299, DrivePadSettings.CameraPort);
+
+                var reopened = new DrivePadSettingsModel();
+                Assert.True(reopened.LoadData());
+                Assert.Equal("dptest", reopened.SettingsSource.Rows[0]["camera_user"]);
+            }
+            finally
+            {
+                line["camera_user"] = user;
+                line["camera_port"] = port;
+                model.SaveData();
+            }
+        }
+
+        [Fact]
+        public void CameraFileIsListedAndDownloadedOverTheSession()
+        {
+            string name = "dptest-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+            File.WriteAllText(Path.Combine(CameraHome, name), "camera file");
+            string local = Path.Combine(Path.GetTempPath(), "dptest-" + Guid.NewGuid().ToString("N"));
+            var connection = new ConnectionManager();
+            var parameters = new ConnectionParams("DPTEST0001", "127.0.0.1", "255.0.0.0", 46611, null, null, string.Empty);
+            parameters.SetSession("camera", "camera", 2222);
+            var explorer = new quaviVia.DrivePad.Modules.Files.FileExplorer();
+            var manager = new FileManager(connection, explorer, new quaviVia.DrivePad.Modules.Files.FileOptions());
+            try
+            {
+                // No camera has called: the session is refused.
+                Assert.False(Connect(manager).operationStatus);
+
+                connection.StartConnection(parameters);
+                var camera = Task.Run(() => CameraStandIn.DrivePadCall.Run("127.0.0.1", 46611, CameraHome));
+                for (int i = 0; i < 100 && !connection.IsCameraConnected; i++) Thread.Sleep(100);
+                Assert.True(connection.IsCameraConnected);
+
+                OperationAsyncArgs status = Connect(manager);
+                Assert.True(status.operationStatus, status.operationErrorDetail);
+                ListView list = explorer.Controls.OfType<ListView>().Single();
+                ListViewItem item = list.Items.Cast<ListViewItem>().Single(i => i.Text == name);
+
+                string error;
+                Assert.True(manager.Download((string)item.Tag, local, out error), error);
+                Assert.Equal("camera file", File.ReadAllText(Path.Combine(local, name)));
+
+                connection.StopConnection();
+                Assert.True(camera.Wait(5000));
+                Assert.False(manager.IsSshConnected);
+            }
+            finally
+            {
+                manager.Dispose();
+                connection.Dispose();
+                File.Delete(Path.Combine(CameraHome, name));
+                if (Directory.Exists(local)) Directory.Delete(local, true);
+            }
+        }
+
+        private static OperationAsyncArgs Connect(FileManager manager)
+        {
+            var done = new TaskCompletionSource<OperationAsyncArgs>();
+            EventHandler<OperationAsyncArgs> handler = (s, e) => done.TrySetResult(e);
+            manager.SshConnectionStatus += handler;
+            manager.Connect();
+            Assert.True(done.Task.Wait(20000));
+            manager.SshConnectionStatus -= handler;
+            return done.Task.Result;
+        }
+    }
+}
