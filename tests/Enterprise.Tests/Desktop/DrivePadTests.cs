@@ -24,9 +24,12 @@ namespace Enterprise.Tests.Desktop
         public void SettingsAreSavedAndReadAgainByTheDashboard()
         {
             Database.SetConnString();
+            // The settings screen opens from the dashboard, which has read the stored settings.
+            Assert.True(new DashboardModel().LoadData(), telbeZo.Models.BaseDb.LastError);
             var model = new DrivePadSettingsModel();
             Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
             var line = model.SettingsSource.Rows[0];
+            Assert.Equal("127.0.0.1", line["server_ip"]);
             string user = (string)line["camera_user"];
             int port = (int)line["camera_port"];
             try

@@ -92,10 +92,10 @@ namespace telbeZo.Modules.DrivePad.Settings
             item.Name = "item_" + column;
             item.Text = text;
             item.Location = new System.Drawing.Point(0, top);
-            item.Size = new System.Drawing.Size(500, 24);
-            item.TextSize = new System.Drawing.Size(190, 13);
+            item.Size = new System.Drawing.Size(500, editor is RadioGroup ? 50 : 24);
+            item.TextSize = new System.Drawing.Size(150, 13);
             layoutControlGroupMain.Items.Add(item);
-            top += 24;
+            top += item.Size.Height;
         }
 
         private void InitializeComponent()
@@ -137,9 +137,9 @@ namespace telbeZo.Modules.DrivePad.Settings
             layoutControlGroupMain.TextVisible = false;
 
             int top = 0;
-            AddEditor(new TextEdit(), "server_ip", "DrivePad IP (camera network)", ref top);
+            AddEditor(new TextEdit(), "server_ip", "DrivePad IP", ref top);
             AddEditor(new TextEdit(), "mask", "DrivePad mask", ref top);
-            AddEditor(new TextEdit(), "listen_port", "Listen port (camera call)", ref top);
+            AddEditor(new TextEdit(), "listen_port", "Listen port", ref top);
             AddEditor(new TextEdit(), "camera_user", "Camera user", ref top);
             TextEdit password = new TextEdit();
             password.Properties.PasswordChar = '*';
@@ -147,12 +147,16 @@ namespace telbeZo.Modules.DrivePad.Settings
             AddEditor(new TextEdit(), "camera_port", "Camera SSH port", ref top);
             AddEditor(new TextEdit(), "base_station_ip", "Base station IP", ref top);
             AddEditor(new TextEdit(), "base_station_mask", "Base station mask", ref top);
-            AddEditor(new TextEdit(), "ap_connection_ip", "Access point connection IP", ref top);
-            AddEditor(new TextEdit(), "ap_connection_port", "Access point connection port", ref top);
+            AddEditor(new TextEdit(), "ap_connection_ip", "Access point IP", ref top);
+            AddEditor(new TextEdit(), "ap_connection_port", "Access point port", ref top);
             RadioGroup speedUnit = new RadioGroup();
             speedUnit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Miles"));
             speedUnit.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Kilometers"));
             AddEditor(speedUnit, "cc_use_miles", "Speed unit", ref top);
+            EmptySpaceItem emptySpace = new EmptySpaceItem();
+            emptySpace.Location = new System.Drawing.Point(0, top);
+            emptySpace.Size = new System.Drawing.Size(500, 452 - top);
+            layoutControlGroupMain.Items.Add(emptySpace);
             // 
             // UCMainDrivePadSettings
             // 
