@@ -43,10 +43,10 @@ fi
 
 # The DrivePad's camera side (SSH): Debian's OpenSSH server on 127.0.0.1:2222 with its own settings file, and a local
 # user camera/camera whose home folder (/tmp/camera) is the camera's storage: its SD card as stubs/camera lays it out
-# (var/ftp/mnt/ for an X1) and stream/ with the latest frame of each camera (stubs/camera writes them while it calls).
+# (mnt/media_rw/storage/ for its default device type 3) and stream/ with the latest frame of each camera (stubs/camera writes them while it calls).
 id camera >/dev/null 2>&1 || useradd -d /tmp/camera -s /bin/sh camera
 echo 'camera:camera' | chpasswd
-mkdir -p /tmp/camera/var/ftp/mnt /tmp/camera/stream /run/sshd
+mkdir -p /tmp/camera/mnt/media_rw/storage /tmp/camera/stream /run/sshd
 chown -R camera:camera /tmp/camera
 printf '%s\n' 'Port 2222' 'ListenAddress 127.0.0.1' 'PasswordAuthentication yes' 'KbdInteractiveAuthentication no' 'UsePAM yes' \
   'PidFile none' 'AllowUsers camera' 'Subsystem sftp internal-sftp' > /etc/ssh/sshd_config_camera

@@ -45,8 +45,6 @@ namespace telbeZo.Modules.DrivePad.Settings
 
         private void Save()
         {
-            // The editor being typed in hands its value to the line first.
-            Validate();
             bindingSource.EndEdit();
             model.SaveData();
             WriteInfo("The settings have been saved", "", null);
