@@ -175,7 +175,8 @@ namespace DevExpress.XtraEditors
   {
     readonly TileGroup owner;
     internal TileItemCollection(TileGroup owner) { this.owner = owner; }
-    public void Add(TileItem item) { item.Group = owner; base.Add(item); owner.Control?.Relayout(); }
+    // An item belongs to one group: added to another, it leaves the one it was in.
+    public void Add(TileItem item) { if (item.Group != null && item.Group != owner) item.Group.Items.Remove(item); item.Group = owner; base.Add(item); owner.Control?.Relayout(); }
     public void Remove(TileItem item) { base.Remove(item); item.Group = null; owner.Control?.Relayout(); }
     public new void Clear() { base.Clear(); owner.Control?.Relayout(); }
   }

@@ -1,30 +1,32 @@
 namespace telbeZo.Modules.DrivePad.EventsExplorer
 {
     using System;
-    using quaviVia.DrivePad.Modules.Events;
 
     /// <summary>
     /// Flyout of the events explorer that deletes the selected event files of the device (EventsManager).
     /// </summary>
-    public class UCEventsExplorerDelete : UCStandardFlyout
+    public class UCEventsExplorerDelete : UCEventsExplorerRun
     {
-        #region Fields
-        private EventsManager eventsManager;
-        #endregion
-
-        #region Properties
-        public EventsManager EventsManager
-        {
-            set { eventsManager = value; }
-        }
-        #endregion
-
         #region Constructor
         public UCEventsExplorerDelete()
         {
-            Height -= panelBottom.Height;
             Caption = "Delete";
         }
         #endregion
+
+        protected override void Run()
+        {
+            foreach (string file in eventsManager.SelectedFiles)
+            {
+                string error;
+                bool done = eventsManager.Delete(file, out error);
+                Log(done ? "Deleted " + file : error, done);
+            }
+        }
+
+        protected override void Finished()
+        {
+            eventsManager.Reload();
+        }
     }
 }

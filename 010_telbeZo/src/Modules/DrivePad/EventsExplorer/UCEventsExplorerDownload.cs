@@ -1,30 +1,30 @@
 namespace telbeZo.Modules.DrivePad.EventsExplorer
 {
     using System;
-    using quaviVia.DrivePad.Modules.Events;
+    using System.IO;
 
     /// <summary>
-    /// Flyout of the events explorer that downloads the selected event files of the device (EventsManager).
+    /// Flyout of the events explorer that downloads the selected event files of the device (EventsManager)
+    /// into the user's documents, in a folder named after the device.
     /// </summary>
-    public class UCEventsExplorerDownload : UCStandardFlyout
+    public class UCEventsExplorerDownload : UCEventsExplorerRun
     {
-        #region Fields
-        private EventsManager eventsManager;
-        #endregion
-
-        #region Properties
-        public EventsManager EventsManager
-        {
-            set { eventsManager = value; }
-        }
-        #endregion
-
         #region Constructor
         public UCEventsExplorerDownload()
         {
-            Height -= panelBottom.Height;
             Caption = "Download";
         }
         #endregion
+
+        protected override void Run()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), eventsManager.deviceSerial);
+            foreach (string file in eventsManager.SelectedFiles)
+            {
+                string localPath, error;
+                bool done = eventsManager.Download(file, folder, out localPath, out error);
+                Log(done ? "Downloaded " + localPath : error, done);
+            }
+        }
     }
 }

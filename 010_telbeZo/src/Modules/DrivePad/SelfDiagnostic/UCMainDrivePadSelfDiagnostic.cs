@@ -81,6 +81,10 @@ namespace telbeZo.Modules.DrivePad.SelfDiagnostic
                 item.SubItems.Add(e.result ? "OK" : "Failed");
                 item.SubItems.Add(e.details);
                 item.ForeColor = e.result ? Color.DarkGreen : Color.Red;
+                // The line of a check that waited for a skip gets its result.
+                int last = listDiagnostic.Items.Count - 1;
+                if (last >= 0 && listDiagnostic.Items[last].Text == e.diagnostic)
+                    listDiagnostic.Items.RemoveAt(last);
                 listDiagnostic.Items.Add(item);
             }, true);
         }
