@@ -50,6 +50,10 @@ namespace quaviVia.DrivePad.Modules.Events
             gridFiles.Columns.Add("file", "File");
             gridFiles.Columns.Add("date", "Date");
             gridFiles.Columns.Add("size", "Size");
+            // Only the check column is edited: a file is opened, not renamed.
+            gridFiles.Columns["file"].ReadOnly = true;
+            gridFiles.Columns["date"].ReadOnly = true;
+            gridFiles.Columns["size"].ReadOnly = true;
             gridFiles.CellDoubleClick += delegate { if (FileActivated != null) FileActivated(this, EventArgs.Empty); };
             this.Controls.Add(gridFiles);
         }
