@@ -7466,6 +7466,25 @@ END
 GO
 -- (only the helper of issue 26 edits between this line and its end marker)
 
+DROP PROCEDURE IF EXISTS CC_DrivePad_UploadGet
+GO
+
+-- CC_DrivePad_UploadGet(): where the files go (the cloud bucket and the location folder), then the files waiting with
+-- what the upload list shows of each: its vehicle and the location it goes to (the vehicle's, else the device's).
+CREATE PROCEDURE CC_DrivePad_UploadGet()
+BEGIN
+   SELECT CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
+          CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region, Sync_Location_Id() AS ftp_location_id;
+   SELECT w.ID, w.ID AS upload_id, w.upload_type, w.serial_number, w.upload_filename, w.event_id, v.vehicle_name,
+          l.location_guid AS target_location_uid, l.location_name AS target_location_name
+      FROM drivepad_uploads_waiting w
+      JOIN devices d ON d.serial_number = w.serial_number
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      ORDER BY w.upload_type, w.ID;
+END
+GO
+
 -- ==== end i26 ====
 
 -- ==== i27: issue 27 ====
