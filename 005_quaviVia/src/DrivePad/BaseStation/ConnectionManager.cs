@@ -38,7 +38,8 @@ namespace quaviVia.DrivePad.BaseStation
                 try
                 {
                     bool found = NetworkInterface.GetAllNetworkInterfaces()
-                        .Where(nic => nic.OperationalStatus == OperationalStatus.Up)
+                        // Linux gives its loopback no carrier state: "unknown" counts as up.
+                        .Where(nic => nic.OperationalStatus == OperationalStatus.Up || nic.OperationalStatus == OperationalStatus.Unknown)
                         .SelectMany(nic => nic.GetIPProperties().UnicastAddresses)
                         .Any(address => address.Address.AddressFamily == AddressFamily.InterNetwork && address.Address.ToString() == connectionParams.ip);
                     result = found ? new OperationAsyncArgs(true, string.Empty, string.Empty)
