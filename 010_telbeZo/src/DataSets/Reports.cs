@@ -15,13 +15,58 @@ namespace telbeZo.DataSets {
             this.Tables.Add("EventsCommentsSource");
             this.Tables.Add("GpsDriversSource");
             this.Tables.Add("GpsVehiclesSource");
-            this.Tables.Add("ReportCoachDays");
-            this.Tables.Add("ReportEntitiesReviewsInterval");
-            this.Tables.Add("ReportRawData");
+            AddTable("ReportCoachDays",
+                "day1", typeof(global::System.DateTime), "day2", typeof(global::System.DateTime),
+                "day3", typeof(global::System.DateTime), "day4", typeof(global::System.DateTime),
+                "day5", typeof(global::System.DateTime), "day6", typeof(global::System.DateTime),
+                "day7", typeof(global::System.DateTime), "day8", typeof(global::System.DateTime));
+            AddTable("ReportEntitiesReviewsInterval",
+                "entity_id", typeof(int),
+                "review_id", typeof(int),
+                "week", typeof(global::System.DateTime),
+                "total_events", typeof(int));
+            AddTable("ReportRawData",
+                "entity_id", typeof(int),
+                "entity_name", typeof(string),
+                "total_events", typeof(int),
+                "total_incidents", typeof(int),
+                "total_events_score_4", typeof(int),
+                "total_events_score_3", typeof(int),
+                "total_events_score_2", typeof(int),
+                "total_events_score_1", typeof(int),
+                "distance", typeof(decimal),
+                "max_speed", typeof(decimal));
             this.Tables.Add("ReportRawDataOverview");
-            this.Tables.Add("ReportReviewsDetailed");
-            this.Tables.Add("ReportReviewsEventsDetailed");
-            this.Tables.Add("ReportScorePercentage");
+            AddTable("ReportReviewsDetailed",
+                "review_id", typeof(int),
+                "review_name", typeof(string),
+                "compliant_behavior", typeof(bool),
+                "entity_name", typeof(string),
+                "total_events_last_week", typeof(int),
+                "percent_events_last_week", typeof(float),
+                "total_events_last_two_weeks", typeof(int),
+                "percent_events_last_two_weeks", typeof(float),
+                "example_last_week", typeof(string),
+                "example_last_week_deleted", typeof(bool),
+                "example_last_two_weeks", typeof(string),
+                "example_last_two_weeks_deleted", typeof(bool));
+            AddTable("ReportReviewsEventsDetailed",
+                "review_id", typeof(int),
+                "review_name", typeof(string),
+                "review_score", typeof(int),
+                "event_date", typeof(global::System.DateTime),
+                "event_type", typeof(string),
+                "brivedor_id", typeof(string),
+                "driver_name", typeof(string),
+                "vehicle_name", typeof(string),
+                "event_deleted", typeof(bool));
+            AddTable("ReportScorePercentage",
+                "percent_last_week", typeof(float),
+                "percent_last_months", typeof(float),
+                "score_value", typeof(int));
+            this.Tables.Add("OverviewTemplates");
+            this.Tables.Add("OverviewTemplate");
+            this.Tables.Add("OverviewEventTypes");
             AddTable("ReportIncidents",
                 "entity_id", typeof(int),
                 "entity_name", typeof(string),
@@ -45,7 +90,9 @@ namespace telbeZo.DataSets {
                 "severity_last_week", typeof(int),
                 "severity_last_two_weeks", typeof(int),
                 "percent_last_week", typeof(float),
-                "percent_last_two_weeks", typeof(float));
+                "percent_last_two_weeks", typeof(float),
+                "severity1", typeof(int), "severity2", typeof(int), "severity3", typeof(int), "severity4", typeof(int),
+                "severity5", typeof(int), "severity6", typeof(int), "severity7", typeof(int), "severity8", typeof(int));
             AddTable("ReportEntities",
                 "entity_id", typeof(int),
                 "entity_name", typeof(string));
@@ -97,14 +144,14 @@ namespace telbeZo.DataSets {
                 "entity_id", typeof(int),
                 "event_type_report", typeof(string),
                 "driver_vehicle_name", typeof(string),
-                "brivedor_id", typeof(int),
+                "brivedor_id", typeof(string),
                 "event_date", typeof(global::System.DateTime),
                 "event_type", typeof(string),
                 "event_score", typeof(int),
                 "max_speed", typeof(decimal),
                 "max_gforce", typeof(decimal),
-                "reviews", typeof(int),
-                "comments", typeof(int),
+                "reviews", typeof(string),
+                "comments", typeof(string),
                 "deleted", typeof(bool));
             AddTable("ReportEntitiesGeneralInfo",
                 "entity_id", typeof(int),

@@ -26,6 +26,15 @@ namespace telbeZo.Modules
             uInternalReport.OnLaunchEmail += LaunchEmail;
         }
 
+        /// <summary>
+        /// A report screen with its own model (the reports screen's ReportModel).
+        /// </summary>
+        protected UCStandardReport(System.Func<object> modelInjector) : base(modelInjector)
+        {
+            InitializeComponent();
+            uInternalReport.OnLaunchEmail += LaunchEmail;
+        }
+
         protected override internal void OnTransitionCompleted()
         {
             // The screen's parameter is forwarded only when it is a BaseModel; any other or null

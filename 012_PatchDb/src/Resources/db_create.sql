@@ -7436,6 +7436,148 @@ GO
 -- ==== i25: issue 25 ====
 -- (only the helper of issue 25 edits between this line and its end marker)
 
+-- CC_Report_Main_View as above, its events' and comments' columns in the order the entities' events report
+-- copies them (ReportEntitiesEvents.BuildEvents*Source load them by position into clones of the tables), the
+-- comment's text as comments.
+DROP PROCEDURE IF EXISTS CC_Report_Main_View
+GO
+
+CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
+    IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
+    IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
+    IN p_load_gps TINYINT)
+BEGIN
+   IF p_fleet_type = 1 THEN
+      SELECT u.user_id AS driver_id, u.full_name AS driver_name
+         FROM users u
+         WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
+           AND (p_entity_id IS NULL OR u.user_id = p_entity_id)
+         ORDER BY u.full_name;
+   ELSE
+      SELECT v.vehicle_id, v.vehicle_name
+         FROM vehicles v
+         WHERE CC_User_Sees_Location(p_user_id, v.location_id)
+           AND (p_entity_id IS NULL OR v.vehicle_id = p_entity_id)
+         ORDER BY v.vehicle_name;
+   END IF;
+
+   IF p_load_reviews THEN
+      SELECT r.review_id, r.review_name, r.review_key, r.score_value, r.compliant_behavior FROM reviews r;
+   END IF;
+
+   IF p_load_events THEN
+      SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name, e.event_status,
+             CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, e.vehicle_id, u.full_name AS driver_name,
+             v.vehicle_name, e.record_date_local AS event_date, e.event_score,
+             COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
+             e.max_speed, e.max_gforce, e.deleted
+         FROM events_x1 e
+         JOIN vehicles v ON v.vehicle_id = e.vehicle_id
+         LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
+         LEFT JOIN events_types t ON t.type_id = e.event_type
+         WHERE e.record_date_local BETWEEN p_start AND p_end
+           AND CC_User_Sees_Location(p_user_id, v.location_id)
+           AND (NOT p_only_incidents OR e.event_status = 5)
+         ORDER BY e.record_date_local;
+   END IF;
+
+   IF p_load_events_reviews THEN
+      SELECT er.event_id, er.review_id, r.review_name, r.score_value, e.record_date_local AS event_date
+         FROM events_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         JOIN events_x1 e ON e.event_id = er.event_id
+         WHERE e.record_date_local BETWEEN p_start AND p_end;
+   END IF;
+
+   IF p_load_events_comments THEN
+      SELECT c.event_id, c.comment_text AS comments, c.comment_id, c.user_id, c.comment_date
+         FROM events_comments c
+         JOIN events_x1 e ON e.event_id = c.event_id
+         WHERE e.record_date_local BETWEEN p_start AND p_end;
+   END IF;
+
+   IF p_load_gps THEN
+      SELECT g.gps_id, g.vehicle_id, g.driver_id, g.gps_date, g.max_speed, g.distance, g.journey_time, g.idle_time,
+             g.journey_time_higher_speed, g.journey_time_lower_speed, g.stops
+         FROM gps_tracker_days g
+         WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
+           AND (p_fleet_type = 1 AND g.driver_id IS NOT NULL OR p_fleet_type <> 1 AND g.vehicle_id IS NOT NULL);
+   END IF;
+END
+GO
+
+-- The overview report's templates: page (landscape, paper kind 0 A3 / 1 A4 / 2 Legal / 3 Letter) and the event
+-- types that get a column, in order.
+CREATE TABLE IF NOT EXISTS report_overview_templates (
+   template_id INT AUTO_INCREMENT PRIMARY KEY,
+   template_name VARCHAR(100) NOT NULL UNIQUE,
+   landscape TINYINT NOT NULL DEFAULT 0,
+   paper_kind INT NOT NULL DEFAULT 1
+)
+GO
+
+CREATE TABLE IF NOT EXISTS report_overview_template_events (
+   template_id INT NOT NULL,
+   event_type_id INT NOT NULL,
+   position INT NOT NULL,
+   PRIMARY KEY (template_id, event_type_id)
+)
+GO
+
+-- CC_Report_Overview_Templates_Lookup(): the stored templates by name.
+CREATE PROCEDURE CC_Report_Overview_Templates_Lookup()
+BEGIN
+   SELECT template_id, template_name FROM report_overview_templates ORDER BY template_name;
+END
+GO
+
+-- CC_Report_Overview_View(templateId): the template's page settings (no row without a template), then every
+-- event type with selected set for the template's ones, these first in their order.
+CREATE PROCEDURE CC_Report_Overview_View(IN p_template_id INT)
+BEGIN
+   SELECT template_id, template_name, landscape, paper_kind
+      FROM report_overview_templates
+      WHERE template_id = p_template_id;
+
+   SELECT t.type_id AS event_type_id, t.type_name AS event_type_name, te.template_id IS NOT NULL AS selected
+      FROM events_types t
+      LEFT JOIN report_overview_template_events te ON te.event_type_id = t.type_id AND te.template_id = p_template_id
+      ORDER BY te.template_id IS NULL, te.position, t.type_name;
+END
+GO
+
+-- CC_Report_Overview_Insert(name, landscape, paperKind, eventTypes "id,id,..."): saves the template under its
+-- name (a template of that name is replaced).
+CREATE PROCEDURE CC_Report_Overview_Insert(IN p_template_name VARCHAR(100), IN p_landscape TINYINT,
+    IN p_paper_kind INT, IN p_event_types TEXT)
+BEGIN
+   DECLARE v_template_id INT;
+   DECLARE v_rest TEXT DEFAULT IFNULL(p_event_types, '');
+   DECLARE v_position INT DEFAULT 0;
+
+   INSERT INTO report_overview_templates (template_name, landscape, paper_kind)
+      VALUES (p_template_name, p_landscape, p_paper_kind)
+      ON DUPLICATE KEY UPDATE landscape = p_landscape, paper_kind = p_paper_kind;
+   SELECT template_id INTO v_template_id FROM report_overview_templates WHERE template_name = p_template_name;
+
+   DELETE FROM report_overview_template_events WHERE template_id = v_template_id;
+   WHILE v_rest <> '' DO
+      SET v_position = v_position + 1;
+      INSERT IGNORE INTO report_overview_template_events (template_id, event_type_id, position)
+         VALUES (v_template_id, CAST(SUBSTRING_INDEX(v_rest, ',', 1) AS SIGNED), v_position);
+      SET v_rest = IF(LOCATE(',', v_rest) > 0, SUBSTRING(v_rest, LOCATE(',', v_rest) + 1), '');
+   END WHILE;
+END
+GO
+
+-- CC_Report_Overview_Template_Delete(templateId)
+CREATE PROCEDURE CC_Report_Overview_Template_Delete(IN p_template_id INT)
+BEGIN
+   DELETE FROM report_overview_template_events WHERE template_id = p_template_id;
+   DELETE FROM report_overview_templates WHERE template_id = p_template_id;
+END
+GO
+
 -- ==== end i25 ====
 
 -- ==== i26: issue 26 ====

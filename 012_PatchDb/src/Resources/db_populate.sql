@@ -241,6 +241,16 @@ GO
 -- ==== i25: issue 25 ====
 -- (only the helper of issue 25 edits between this line and its end marker)
 
+-- The seeded events' types, as their file names end (_2 Shock, _8 Panic, _1 Door), and their drivers
+-- (Truck 01's John Driver, Truck 02's Mary Driver), for the reports by event type and by driver.
+UPDATE events_x1 SET event_type = CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(file_name, '.', 1), '_', -1) AS SIGNED)
+   WHERE event_type IS NULL AND file_name LIKE 'X1-000000000%\_2026120%.evt'
+GO
+
+UPDATE events_x1 SET driver_id = IF(vehicle_id = 1, '2', '3')
+   WHERE driver_id IS NULL AND file_name LIKE 'X1-000000000%\_2026120%.evt'
+GO
+
 -- ==== end i25 ====
 
 -- ==== i26: issue 26 ====

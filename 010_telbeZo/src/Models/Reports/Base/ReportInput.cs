@@ -381,6 +381,7 @@ namespace telbeZo.Models.Reports.Base
             if (loadDataType != LoadDataType.Random)
                 switch (reportType)
                 {
+                    case ReportType.Scores:
                     case ReportType.Coach:
                     case ReportType.Entities:
                     case ReportType.Reviews:

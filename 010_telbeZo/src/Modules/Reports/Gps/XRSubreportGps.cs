@@ -60,14 +60,10 @@ namespace telbeZo.Modules.Reports.Gps
         {
             float height = 0;
             ArrangeCaption(xrCaption, width, ref height);
-            ReportHeader.HeightF = height;
-        }
-
-        protected override void ArrangePageHeader(float width)
-        {
-            xrTableHeader.LocationF = new PointF(0, 0);
+            // A subreport prints no page header: the column captions follow the caption.
+            xrTableHeader.LocationF = new PointF(0, height);
             xrTableHeader.WidthF = width;
-            PageHeader.HeightF = xrTableHeader.HeightF;
+            ReportHeader.HeightF = height + xrTableHeader.HeightF;
         }
 
         protected override void ArrangeDetail(float width)
@@ -87,7 +83,7 @@ namespace telbeZo.Modules.Reports.Gps
                 cell.Borders = DevExpress.XtraPrinting.BorderSide.All;
                 if (!header)
                 {
-                    cell.DataBindings.Add(new XRBinding("Text", null, column, column == "idle_time_percent" ? "{0:0.##}%" : String.Empty));
+                    cell.DataBindings.Add(new XRBinding("Text", null, column, column == "idle_time_percent" ? "{0:0.##}%" : column == "distance" ? "{0:n2}" : String.Empty));
                 }
                 xrTableRow.Cells.Add(cell);
             }
@@ -105,7 +101,7 @@ namespace telbeZo.Modules.Reports.Gps
             this.xrTableHeader.BackColor = MainColor;
             this.xrTableDetail.BorderColor = MainColor;
             this.ReportHeader.Controls.Add(this.xrCaption);
-            this.PageHeader.Controls.Add(this.xrTableHeader);
+            this.ReportHeader.Controls.Add(this.xrTableHeader);
             this.Detail.Controls.Add(this.xrTableDetail);
         }
 

@@ -74,11 +74,12 @@ namespace telbeZo.Modules.Reports.Entities.Gps
         #endregion
         #region Methods
 
-        protected override void ArrangePageHeader(float width)
+        // A subreport prints no page header: the column captions head the report.
+        protected override void ArrangeHeader(float width)
         {
             xrTableHeader.LocationF = new System.Drawing.PointF(0, 0);
             xrTableHeader.WidthF = width;
-            PageHeader.HeightF = xrTableHeader.HeightF;
+            ReportHeader.HeightF = xrTableHeader.HeightF;
         }
 
         protected override void ArrangeDetail(float width)
@@ -98,7 +99,7 @@ namespace telbeZo.Modules.Reports.Entities.Gps
                 cell.Borders = DevExpress.XtraPrinting.BorderSide.All;
                 if (!header)
                 {
-                    cell.DataBindings.Add(new XRBinding("Text", null, column, column == "gps_date" ? "{0:d}" : String.Empty));
+                    cell.DataBindings.Add(new XRBinding("Text", null, column, column == "gps_date" ? "{0:d}" : column == "max_speed" || column == "distance" ? "{0:n2}" : String.Empty));
                 }
                 xrTableRow.Cells.Add(cell);
             }
@@ -113,7 +114,7 @@ namespace telbeZo.Modules.Reports.Entities.Gps
             this.xrTableDetail = CreateTable(false);
             this.xrTableHeader.BackColor = MainColor;
             this.xrTableDetail.BorderColor = MainColor;
-            this.PageHeader.Controls.Add(this.xrTableHeader);
+            this.ReportHeader.Controls.Add(this.xrTableHeader);
             this.Detail.Controls.Add(this.xrTableDetail);
         }
 
