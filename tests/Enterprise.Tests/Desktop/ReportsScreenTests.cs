@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Threading;
 using MySqlConnector;
@@ -59,17 +60,6 @@ namespace Enterprise.Tests.Desktop
             return RunReport(reportType, new LoadParams(vehicleId, vehicleName, FleetType.Vehicles), DateTime.Today, extraData);
         }
 
-        [Theory]
-        [InlineData(0, 0)] [InlineData(1, 0)] [InlineData(2, 0)] [InlineData(3, 0)] [InlineData(4, 0)] [InlineData(5, 0)] [InlineData(6, 0)] [InlineData(7, 0)] [InlineData(8, 0)]
-        [InlineData(0, 1)] [InlineData(1, 1)] [InlineData(2, 1)] [InlineData(3, 1)] [InlineData(4, 1)] [InlineData(5, 1)] [InlineData(6, 1)] [InlineData(7, 1)] [InlineData(8, 1)]
-        [InlineData(0, 2)] [InlineData(1, 2)] [InlineData(2, 2)] [InlineData(3, 2)] [InlineData(4, 2)] [InlineData(5, 2)] [InlineData(6, 2)] [InlineData(7, 2)] [InlineData(8, 2)]
-        public void TmpAll(int type, int who)
-        {
-            LoadParams p = who == 0 ? new LoadParams(FleetType.Vehicles, LoadParams.InputType.Regular_Report)
-                : who == 1 ? new LoadParams(1, "Truck 01", FleetType.Vehicles) : new LoadParams(3, "Mary Driver", FleetType.Drivers);
-            RunReport((ReportType)type, p, new DateTime(2026, 12, 5), (ReportType)type == ReportType.Overview ? new ReportOverviewData() : null);
-        }
-
         private string RunReport(ReportType reportType, LoadParams loadParams, DateTime selectedDate, object extraData)
         {
             Database.SetConnString();
@@ -87,9 +77,15 @@ namespace Enterprise.Tests.Desktop
             model.OnErrorReport += (s, e) => error = e.error;
             model.OnAfterPrint += (s, e) => done.Set();
             model.OnErrorReport += (s, e) => done.Set();
+            // The model tells its errors to a Brivedor user only.
+            var accountType = MainSettings.UserAccountType;
             MainSettings.UserAccountType = UserAccountType.BrivedorUser;
-            model.LoadReport(loader);
-            Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
+            try
+            {
+                model.LoadReport(loader);
+                Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
+            }
+            finally { MainSettings.UserAccountType = accountType; }
             Assert.True(error == null, error);
 
             report.CreateDocument();
@@ -108,7 +104,8 @@ namespace Enterprise.Tests.Desktop
                 data.eventTypes.Add(2);
                 data.eventTypes.Add(8);
                 string text = RunReport(ReportType.Overview, vehicleId, "i25 Overview Truck", data);
-                Assert.Contains("i25 Overview Truck", text);
+                // Scores 4, 3, 2, 1, then the template's types in its order: Shock, Panic.
+                Assert.Contains("Shock\nPanic\ni25 Overview Truck\n2\n1\n0\n0\n2\n1\n", text);
             }
             finally { DeleteVehicle(vehicleId); }
         }
@@ -120,7 +117,9 @@ namespace Enterprise.Tests.Desktop
             try
             {
                 string text = RunReport(ReportType.Reviews, vehicleId, "i25 Events Truck");
-                Assert.Contains("Shock", text);
+                // Each type's events of the last week and its share of them.
+                Assert.Contains("Shock\n2\n66.67%", text);
+                Assert.Contains("Panic\n1\n33.33%", text);
             }
             finally { DeleteVehicle(vehicleId); }
         }
@@ -132,7 +131,9 @@ namespace Enterprise.Tests.Desktop
             try
             {
                 string text = RunReport(ReportType.Scores, vehicleId, "i25 Scores Truck");
-                Assert.Contains("i25 Scores Truck", text);
+                // The shares of scores 4 to 1 last week (each beside the week before's), and the vehicle's counts.
+                Assert.Contains("25.00%\n0.00%\n50.00%\n0.00%\n0.00%\n0.00%\n25.00%\n0.00%", text);
+                Assert.Contains("i25 Scores Truck\n1\n2\n0\n1\n", text);
             }
             finally { DeleteVehicle(vehicleId); }
         }
@@ -145,10 +146,35 @@ namespace Enterprise.Tests.Desktop
                    "(" + vehicleId + ", NULL, CURDATE() - INTERVAL 1 DAY, 61.5, 37.25, 3600, 600, 900, 2700, 4)");
             try
             {
-                string text = RunReport(ReportType.Gps_Idle_Time, vehicleId, "i25 Gps Truck");
-                Assert.Contains("i25 Gps Truck", text);
+                bool milesPerHour = MainSettings.UseMilesPerHour;
+                MainSettings.UseMilesPerHour = false;
+                string text;
+                try { text = RunReport(ReportType.Gps_Idle_Time, vehicleId, "i25 Gps Truck"); }
+                finally { MainSettings.UseMilesPerHour = milesPerHour; }
+                // 37.25 miles in km, journey and idle seconds, idle share 600 of 4200; the day's line with 61.5 mph in km/h.
+                Assert.Contains("i25 Gps Truck\n59.95\n3600\n600\n14.29%", text);
+                Assert.Contains("98.97\n59.95\n3600\n600\n4", text);
             }
             finally { DeleteVehicle(vehicleId); }
+        }
+
+        [Fact]
+        public void OverviewTemplateKeepsItsPageAndEventTypesInOrder()
+        {
+            Database.SetConnString();
+            Assert.True(DbReportOverviewData.SaveConfig(new System.Collections.Generic.List<object> { "i25 template", true, 3, "8,2" }));
+            try
+            {
+                var reports = new telbeZo.DataSets.Reports();
+                Assert.True(DbReportOverviewData.LoadTemplates(reports.Tables["OverviewTemplates"]));
+                object id = reports.Tables["OverviewTemplates"].Select("template_name = 'i25 template'")[0]["template_id"];
+                var tables = new System.Collections.Generic.List<System.Data.DataTable> { reports.Tables["OverviewTemplate"], reports.Tables["OverviewEventTypes"] };
+                Assert.True(DbReportOverviewData.LoadConfig(tables, new System.Collections.Generic.List<object> { id }));
+                Assert.Equal(3, Convert.ToInt32(tables[0].Rows[0]["paper_kind"]));
+                var selected = tables[1].Rows.Cast<DataRow>().Where(r => Convert.ToBoolean(r["selected"])).Select(r => Convert.ToInt32(r["event_type_id"])).ToList();
+                Assert.Equal(new[] { 8, 2 }, selected);
+            }
+            finally { Scalar("DELETE t, e FROM report_overview_templates t LEFT JOIN report_overview_template_events e ON e.template_id = t.template_id WHERE t.template_name = 'i25 template'"); }
         }
     }
 }

@@ -188,7 +188,7 @@ namespace telbeZo.Models.Reports.Base
                         // Exceptions reach listeners only for BrivedorUser accounts. For every
                         // other account they are swallowed silently.
                         if (MainSettings.UserAccountType == UserAccountType.BrivedorUser)
-                            WriteError(ex.ToString());
+                            WriteError(ex.Message);
                     }
                 });
             }
