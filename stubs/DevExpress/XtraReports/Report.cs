@@ -353,7 +353,25 @@ namespace DevExpress.XtraReports.UI
     {
       this.report = report;
       rows = GetList(report.DataSource, report.DataMember);
-      if (rows != null && !string.IsNullOrEmpty(report.FilterString)) rows = Filter(rows, report.FilterString);
+      if (rows != null && !string.IsNullOrEmpty(report.FilterString)) rows = Filter(rows, WithParameters(report, report.FilterString));
+    }
+
+    /// <summary>The filter with each ?Name replaced by the value of the report's parameter of that name.</summary>
+    static string WithParameters(XtraReportBase report, string filter)
+    {
+      XtraReport owner = report as XtraReport;
+      if (owner == null) return filter;
+      foreach (Parameter parameter in owner.Parameters.OrderByDescending(p => p.Name.Length))
+      {
+        object value = parameter.Value;
+        string literal = value == null || value == DBNull.Value ? "NULL"
+          : value is string ? "'" + ((string)value).Replace("'", "''") + "'"
+          : value is DateTime ? "#" + ((DateTime)value).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#"
+          : value is bool ? ((bool)value ? "true" : "false")
+          : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+        filter = filter.Replace("?" + parameter.Name, literal);
+      }
+      return filter;
     }
 
     static Graphics CreateMeasureGraphics()
