@@ -2,7 +2,7 @@ namespace telbeZo.DataSets {
     /// <summary>
     /// Sources of the reports ("*Source", filled by CC_Report_Main_View or the central CC_Reports_Get) and the
     /// tables each report lays out ("Report*"): the columns the report models fill; the others take theirs from
-    /// the rows or tables copied into them.
+    /// the rows or tables copied into them. The overview's templates ("Overview*") are read by the reports screen.
     /// </summary>
     public class Reports : global::System.Data.DataSet {
         public Reports() {
