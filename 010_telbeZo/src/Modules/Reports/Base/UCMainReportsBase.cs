@@ -305,6 +305,7 @@ namespace telbeZo.Modules.Reports.Base
         #endregion
 
         #region Initialize component
+        Panel panelContent;
         Panel panelLeft;
         Panel panelChoice;
         RadioGroup radioGroup_ReportType;
@@ -325,6 +326,7 @@ namespace telbeZo.Modules.Reports.Base
 
         private void InitializeComponent()
         {
+            this.panelContent = new Panel();
             this.panelLeft = new Panel();
             this.panelChoice = new Panel();
             this.radioGroup_ReportType = new RadioGroup();
@@ -407,9 +409,13 @@ namespace telbeZo.Modules.Reports.Base
             // 
             // UCMainReportsBase
             // 
-            this.Controls.Add(this.panelLeft);
+            // The choices and the viewer share one panel, so a sub-screen (raw data) covers them both.
+            this.panelContent.Dock = DockStyle.Fill;
+            this.panelContent.Controls.Add(this.uInternalReport);
+            this.panelContent.Controls.Add(this.panelLeft);
+            this.Controls.Add(this.panelContent);
             this.Name = "UCMainReportsBase";
-            this.Controls.SetChildIndex(this.panelLeft, 1);
+            this.Controls.SetChildIndex(this.panelContent, 0);
             this.ResumeLayout(false);
         }
         #endregion
