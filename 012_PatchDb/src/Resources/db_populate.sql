@@ -316,9 +316,4 @@ GO
 -- ==== i27: issue 27 ====
 -- (only the helper of issue 27 edits between this line and its end marker)
 
--- The seeded events' types, as their file names say (..._2 Shock, ..._8 Panic, ..._1 Door).
-UPDATE events_x1 SET event_type = CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(file_name, '_', -1), '.', 1) AS INT)
-WHERE event_type IS NULL AND file_name LIKE 'X1-%.evt'
-GO
-
 -- ==== end i27 ====
