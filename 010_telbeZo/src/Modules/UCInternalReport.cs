@@ -98,7 +98,7 @@ namespace telbeZo.Modules
         /// Prints on the printer chosen in the print dialog; where no printer is installed, the
         /// report can be printed to a PDF file instead.
         /// </summary>
-        void Print()
+        internal void Print()
         {
             if (ReportSource == null)
             {

@@ -154,10 +154,7 @@ namespace telbeZo.Modules.Reports.Base
 
         void Print()
         {
-            if (ReportSource != null)
-            {
-                ReportSource.ShowPreviewDialog();
-            }
+            uInternalReport.Print();
         }
 
         void ExportToPdf()
