@@ -92,6 +92,13 @@ GO
 -- ==== i17: issue 17 ====
 -- (only the helper of issue 17 edits between this line and its end marker)
 
+-- The vehicle weights of every location (location_uid NULL): the sync service's data pass brings them into
+-- the local sync_weight_gforce, from which the vehicle editor's required Weight list is filled.
+INSERT INTO vehicle_weight_gforce (uid, location_uid, name) VALUES
+   ('weight-light', NULL, 'Light (up to 3.5 t)'), ('weight-medium', NULL, 'Medium (3.5 - 12 t)'),
+   ('weight-heavy', NULL, 'Heavy (over 12 t)')
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====

@@ -7042,6 +7042,115 @@ BEGIN
 END
 GO
 
+-- The devices' settings list shows a short text of each settings group (computed_settings_*, one
+-- memo cell a group); the procedure returns them beside the raw values.
+DROP PROCEDURE IF EXISTS CC_Device_X1_Configuration_All_View
+GO
+
+CREATE PROCEDURE CC_Device_X1_Configuration_All_View(IN p_user_id INT)
+BEGIN
+   SELECT d.device_id, d.serial_number, IFNULL(d.device_type, 1) AS device_type,
+          IFNULL(d.vehicle_id, 0) AS vehicle_id, v.vehicle_name, v.gforce_value AS vehicle_gforce,
+          IFNULL(v.power_up, 0) AS vehicle_power_up, IFNULL(d.location_id, 0) AS location_id, l.location_name,
+          wd.wire_name AS door_wire_type_name, wp.wire_name AS panic_wire_type_name, wa.wire_name AS alarm_wire_type_name,
+          0 AS selected,
+          IFNULL(v.vehicle_name, 'Unassigned') AS computed_settings_vehicle,
+          CONCAT(d.serial_number, '\n', ELT(IFNULL(d.device_type, 1), 'X1', 'X1-P', 'X2', 'X3')) AS computed_settings_device,
+          CONCAT('Resolution: ', IFNULL(IF(IFNULL(d.device_type, 1) >= 3, ELT(c.resolution_mode, '1280x720'),
+             ELT(c.resolution_mode, '1600x1200', NULL, '1024x768', NULL, '800x600', NULL, NULL, '640x480')), '-'),
+             '\nSound: ', IF(c.sound_enabled, 'ON', 'OFF'), '\nInside camera: ', IF(c.inside_camera_enabled, 'ON', 'OFF'),
+             '\nSleep: ', IFNULL(c.sleep_minutes, '-'), ' min') AS computed_settings_general,
+          CONCAT(IFNULL(c.shock_event_length, '-'), ' sec - LED ', IF(c.shock_led_on, 'ON', 'OFF'),
+             '\nG-force: ', IFNULL(c.gforce_value, '-'), ' / sleep ', IFNULL(c.gforce_value_sleep_mode, '-')) AS computed_settings_shock,
+          CONCAT('Door: ', IFNULL(c.door_event_length, '-'), ' sec - LED ', IF(c.door_led_on, 'ON', 'OFF'), ' - ', IFNULL(wd.wire_name, '-'),
+             '\nPanic: ', IFNULL(c.panic_event_length, '-'), ' sec - LED ', IF(c.panic_led_on, 'ON', 'OFF'), ' - ', IFNULL(wp.wire_name, '-'),
+             '\nAlarm: ', IFNULL(c.alarm_event_length, '-'), ' sec - LED ', IF(c.alarm_led_on, 'ON', 'OFF'), ' - ', IFNULL(wa.wire_name, '-')) AS computed_settings_wire,
+          CONCAT(IFNULL(c.wire_panic_event_length, '-'), ' sec - LED ', IF(c.wire_panic_led_on, 'ON', 'OFF')) AS computed_settings_wire_panic,
+          CONCAT(IF(c.speed_trigger_enabled, 'ON', 'OFF'), ': ', IFNULL(c.speed_value, '-'), ' / ', IFNULL(c.super_speed_value, '-'), ' for ', IFNULL(c.speed_trigger_seconds, '-'), ' sec',
+             '\nSpeed: ', IFNULL(c.speed_event_length, '-'), ' sec - LED ', IF(c.speed_led_on, 'ON', 'OFF'),
+             '\nSuper speed: ', IFNULL(c.super_speed_event_length, '-'), ' sec - LED ', IF(c.super_speed_led_on, 'ON', 'OFF')) AS computed_settings_speed,
+          CONCAT(IF(c.periodic_trigger_enabled, 'ON', 'OFF'), ': every ', IFNULL(c.periodic_minutes, '-'), ' min', IF(c.peridic_random, ' (random)', ''),
+             '\n', IFNULL(c.periodic_event_length, '-'), ' sec - LED ', IF(c.periodic_led_on, 'ON', 'OFF')) AS computed_settings_periodic,
+          CONCAT(IFNULL(c.power_off_event_length, '-'), ' sec - LED ', IF(c.power_off_led_on, 'ON', 'OFF')) AS computed_settings_power_off,
+          CONCAT(IF(c.cont_recording_enabled, 'ON', 'OFF'), '\n', IFNULL(c.cont_recording_percentage, '-'), ' % - ', IFNULL(c.cont_recording_minutes, '-'), ' min') AS computed_settings_cont_recording,
+          CONCAT(IFNULL(c.telematics_event_length, '-'), ' sec - LED ', IF(c.telematics_led_on, 'ON', 'OFF')) AS computed_settings_telematics,
+          CONCAT('Drowsiness: ', IFNULL(c.sdw_event_length, '-'), ' sec - LED ', IF(c.sdw_led_on, 'ON', 'OFF'),
+             '\nFace: ', IFNULL(c.face_rec_event_length, '-'), ' sec - LED ', IF(c.face_rec_led_on, 'ON', 'OFF'),
+             '\nDistractions: ', IFNULL(c.distractions_event_length, '-'), ' sec - LED ', IF(c.distractions_led_on, 'ON', 'OFF'),
+             '\nCovered camera: ', IFNULL(c.covered_camera_event_length, '-'), ' sec - LED ', IF(c.covered_camera_led_on, 'ON', 'OFF'),
+             '\nSeatbelt: ', IFNULL(c.seatbelt_event_length, '-'), ' sec - LED ', IF(c.seatbelt_led_on, 'ON', 'OFF')) AS computed_settings_advanced_events,
+          c.resolution_mode,
+          c.sleep_minutes,
+          c.sound_enabled,
+          c.inside_camera_enabled,
+          c.door_event_length AS door_length_event,
+          c.door_led_on,
+          c.door_wire_type_id,
+          c.door_allow_transfer AS door_wire_allow_transfer,
+          c.door_delete_events_days AS door_wire_delete_events_days,
+          c.shock_event_length AS shock_length_event,
+          c.shock_led_on,
+          c.gforce_value,
+          c.gforce_value_sleep_mode AS gforce_value_sleep,
+          c.frontal_axis_enabled,
+          c.lateral_axis_enabled,
+          c.vertical_axis_enabled,
+          c.panic_event_length AS panic_length_event,
+          c.panic_led_on,
+          c.panic_wire_type_id,
+          c.panic_allow_transfer AS panic_wire_allow_transfer,
+          c.panic_delete_events_days AS panic_wire_delete_events_days,
+          c.wire_panic_event_length AS wire_panic_length_event,
+          c.wire_panic_led_on,
+          c.alarm_event_length AS alarm_length_event,
+          c.alarm_led_on,
+          c.alarm_wire_type_id,
+          c.alarm_allow_transfer AS alarm_wire_allow_transfer,
+          c.alarm_delete_events_days AS alarm_wire_delete_events_days,
+          c.power_off_event_length AS power_off_length_event,
+          c.power_off_led_on,
+          c.speed_event_length AS speed_length_event,
+          c.speed_led_on,
+          c.super_speed_event_length AS super_speed_length_event,
+          c.super_speed_led_on,
+          c.speed_trigger_enabled AS trigger_speed_enabled,
+          c.speed_value AS trigger_speed,
+          c.super_speed_value AS trigger_super_speed,
+          c.speed_trigger_seconds AS trigger_speed_seconds,
+          c.periodic_event_length AS periodic_length_event,
+          c.periodic_led_on,
+          c.periodic_trigger_enabled AS periodic_enabled,
+          c.peridic_random AS periodic_random,
+          c.periodic_minutes,
+          c.cont_recording_enabled,
+          c.cont_recording_percentage AS cont_recording_video_percentage,
+          c.cont_recording_minutes AS cont_recording_video_minutes,
+          c.telematics_event_length AS telematics_length_event,
+          c.telematics_led_on,
+          c.sdw_event_length AS sdw_length_event,
+          c.sdw_led_on,
+          c.face_rec_event_length AS face_rec_length_event,
+          c.face_rec_led_on,
+          c.distractions_event_length AS distractions_length_event,
+          c.distractions_led_on,
+          c.covered_camera_event_length AS covered_camera_length_event,
+          c.covered_camera_led_on,
+          c.seatbelt_event_length AS seatbelt_length_event,
+          c.seatbelt_led_on,
+          c.trigger_face_rec_event,
+          c.trigger_covered_camera_event
+      FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
+      LEFT JOIN wire_types wd ON wd.wire_type_id = c.door_wire_type_id
+      LEFT JOIN wire_types wp ON wp.wire_type_id = c.panic_wire_type_id
+      LEFT JOIN wire_types wa ON wa.wire_type_id = c.alarm_wire_type_id
+      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
+      ORDER BY IFNULL(d.location_id, 0), d.serial_number;
+END
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
