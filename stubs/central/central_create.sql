@@ -2413,6 +2413,10 @@ BEGIN
 END
 GO
 
+-- A weight carries the G-force value the vehicle editor sets when the weight is picked (its required G-Force).
+ALTER TABLE vehicle_weight_gforce ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====

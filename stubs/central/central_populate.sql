@@ -93,10 +93,11 @@ GO
 -- (only the helper of issue 17 edits between this line and its end marker)
 
 -- The vehicle weights of every location (location_uid NULL): the sync service's data pass brings them into
--- the local sync_weight_gforce, from which the vehicle editor's required Weight list is filled.
-INSERT INTO vehicle_weight_gforce (uid, location_uid, name) VALUES
-   ('weight-light', NULL, 'Light (up to 3.5 t)'), ('weight-medium', NULL, 'Medium (3.5 - 12 t)'),
-   ('weight-heavy', NULL, 'Heavy (over 12 t)')
+-- the local sync_weight_gforce, from which the vehicle editor's required Weight list is filled; a weight's
+-- G-force value becomes the vehicle's (required) G-Force when it is picked.
+INSERT INTO vehicle_weight_gforce (uid, location_uid, name, gforce_value) VALUES
+   ('weight-light', NULL, 'Light (up to 3.5 t)', 0.60), ('weight-medium', NULL, 'Medium (3.5 - 12 t)', 0.45),
+   ('weight-heavy', NULL, 'Heavy (over 12 t)', 0.35)
 GO
 
 -- ==== end i17 ====

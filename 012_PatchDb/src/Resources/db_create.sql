@@ -7151,6 +7151,24 @@ BEGIN
 END
 GO
 
+-- The weights bring their G-force value from the central server (the sync fills columns by name): picking a
+-- weight in the vehicle editor sets the vehicle's required G-Force.
+ALTER TABLE sync_weight_gforce ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL
+GO
+
+DROP PROCEDURE IF EXISTS CC_Vehicle_Weight_Gforce_Lookup
+GO
+
+CREATE PROCEDURE CC_Vehicle_Weight_Gforce_Lookup()
+BEGIN
+   SELECT w.ID AS weight_id, w.name AS weight_description, w.gforce_value,
+          CAST(NULL AS SIGNED) AS gforce_window_x, CAST(NULL AS SIGNED) AS gforce_window_y,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y
+      FROM sync_weight_gforce w ORDER BY w.name;
+END
+GO
+
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
