@@ -2281,11 +2281,8 @@ BEGIN
 END
 GO
 
--- CC_Reports_Get(customerUid, locationUid, departmentUid, userUid, entityUid, fleetType '1' drivers / '2' vehicles,
--- start, end, loadReviews, loadEvents, onlyIncidents, loadEventsReviews, loadEventsComments, loadGps, languageId): the
--- report data of the customer's locations (one location, department or entity when given) in the result sets and
--- columns of the local CC_Report_Main_View: the entities, then, each only when asked, the reviews, the events of the
--- interval, their reviews, their comments and the GPS days.
+-- CC_Reports_Get as above, its events' and comments' columns in the order the entities' events report copies
+-- them (ReportEntitiesEvents loads them by position into clones of the tables), the comment's text as comments.
 CREATE PROCEDURE CC_Reports_Get(IN p_customer_uid VARCHAR(64), IN p_location_uid CHAR(32), IN p_department_uid VARCHAR(200),
    IN p_user_uid VARCHAR(64), IN p_entity_uid VARCHAR(200), IN p_fleet_type VARCHAR(2), IN p_start DATETIME, IN p_end DATETIME,
    IN p_load_reviews VARCHAR(5), IN p_load_events VARCHAR(5), IN p_only_incidents VARCHAR(5), IN p_load_events_reviews VARCHAR(5),
@@ -2338,9 +2335,9 @@ BEGIN
    END IF;
 
    IF p_load_events = '1' THEN
-      SELECT e.event_id, NULL AS event_type_id, NULL AS event_type_custom_name, e.uid AS brivedor_id, e.event_date,
-             NULL AS event_status, e.event_score, e.vehicle_id, v.name AS vehicle_name, e.driver_id,
-             CONCAT_WS(' ', p.first_name, p.last_name) AS driver_name, NULL AS max_speed, NULL AS max_gforce, 0 AS deleted
+      SELECT e.event_id, NULL AS event_type_id, NULL AS event_type_custom_name, NULL AS event_status, e.driver_id,
+             e.vehicle_id, CONCAT_WS(' ', p.first_name, p.last_name) AS driver_name, v.name AS vehicle_name, e.event_date,
+             e.event_score, e.uid AS brivedor_id, NULL AS max_speed, NULL AS max_gforce, 0 AS deleted
          FROM cc_reports_events e
          LEFT JOIN `vehicles` v ON v.id = e.vehicle_id
          LEFT JOIN `personnel` p ON p.id = e.driver_id
@@ -2357,7 +2354,7 @@ BEGIN
    END IF;
 
    IF p_load_events_comments = '1' THEN
-      SELECT c.id AS comment_id, e.event_id, NULL AS user_id, c.modified AS comment_date, c.comment AS comment_text
+      SELECT e.event_id, c.comment AS comments, c.id AS comment_id, NULL AS user_id, c.modified AS comment_date
          FROM `events_reviews_comments` c
          JOIN cc_reports_events e ON e.uid = c.event_uid;
    END IF;
@@ -2457,108 +2454,7 @@ GO
 -- ==== i25: issue 25 ====
 -- (only the helper of issue 25 edits between this line and its end marker)
 
--- CC_Reports_Get as above, its events' and comments' columns in the order the entities' events report copies
--- them (ReportEntitiesEvents loads them by position into clones of the tables), the comment's text as comments.
-DROP PROCEDURE IF EXISTS CC_Reports_Get
-GO
 
-CREATE PROCEDURE CC_Reports_Get(IN p_customer_uid VARCHAR(64), IN p_location_uid CHAR(32), IN p_department_uid VARCHAR(200),
-   IN p_user_uid VARCHAR(64), IN p_entity_uid VARCHAR(200), IN p_fleet_type VARCHAR(2), IN p_start DATETIME, IN p_end DATETIME,
-   IN p_load_reviews VARCHAR(5), IN p_load_events VARCHAR(5), IN p_only_incidents VARCHAR(5), IN p_load_events_reviews VARCHAR(5),
-   IN p_load_events_comments VARCHAR(5), IN p_load_gps VARCHAR(5), IN p_language_id VARCHAR(10))
-BEGIN
-   CREATE TEMPORARY TABLE IF NOT EXISTS cc_reports_locations (location_uid CHAR(32) PRIMARY KEY);
-   DELETE FROM cc_reports_locations;
-   INSERT INTO cc_reports_locations
-      SELECT location_uid FROM locations
-      WHERE (company_uid = p_customer_uid OR company_uid IS NULL) AND (p_location_uid IS NULL OR location_uid = p_location_uid);
-
-   CREATE TEMPORARY TABLE IF NOT EXISTS cc_reports_events (event_id INT PRIMARY KEY, uid VARCHAR(64), vehicle_id INT,
-      driver_id INT, event_date DATETIME, event_score INT);
-   DELETE FROM cc_reports_events;
-   INSERT INTO cc_reports_events
-      SELECT e.id, e.uid, MIN(v.id), MIN(p.id), e.event_date, MAX(s.score)
-         FROM `events` e
-         JOIN cc_reports_locations rl ON rl.location_uid = e.location_uid
-         LEFT JOIN `devices` d ON d.serial_number = e.serial_number
-         LEFT JOIN `devices_vehicles` dv ON dv.device_uid = d.uid
-         LEFT JOIN `vehicles` v ON v.uid = dv.vehicle_uid
-         LEFT JOIN `personnel_vehicles` pv ON pv.vehicle_uid = v.uid
-         LEFT JOIN `personnel` p ON p.uid = pv.user_uid
-         LEFT JOIN `events_scores` s ON s.event_uid = e.uid
-         WHERE e.event_date BETWEEN p_start AND p_end
-         GROUP BY e.id, e.uid, e.event_date;
-
-   IF p_fleet_type = '1' THEN
-      SELECT p.id AS driver_id, CONCAT_WS(' ', p.first_name, p.last_name) AS driver_name
-         FROM `personnel` p
-         JOIN cc_reports_locations rl ON rl.location_uid = p.location_uid
-         WHERE (p_department_uid IS NULL OR p.department_uid = p_department_uid)
-           AND (p_entity_uid IS NULL OR p.uid = p_entity_uid)
-         ORDER BY driver_name;
-   ELSE
-      SELECT v.id AS vehicle_id, v.name AS vehicle_name
-         FROM `vehicles` v
-         JOIN cc_reports_locations rl ON rl.location_uid = v.location_uid
-         WHERE (p_department_uid IS NULL OR v.department_uid = p_department_uid)
-           AND (p_entity_uid IS NULL OR v.uid = p_entity_uid)
-         ORDER BY vehicle_name;
-   END IF;
-
-   IF p_load_reviews = '1' THEN
-      SELECT r.id AS review_id, r.name AS review_name, LOWER(REPLACE(r.name, ' ', '_')) AS review_key,
-             rs.score AS score_value, LOWER(REPLACE(r.name, ' ', '_')) IN ('compliant_behavior', 'compliant_behaviour') AS compliant_behavior
-         FROM `reviews` r
-         LEFT JOIN `reviews_scores` rs ON rs.name = r.name
-         WHERE r.location_uid IS NULL OR r.location_uid IN (SELECT location_uid FROM cc_reports_locations);
-   END IF;
-
-   IF p_load_events = '1' THEN
-      SELECT e.event_id, NULL AS event_type_id, NULL AS event_type_custom_name, NULL AS event_status, e.driver_id,
-             e.vehicle_id, CONCAT_WS(' ', p.first_name, p.last_name) AS driver_name, v.name AS vehicle_name, e.event_date,
-             e.event_score, e.uid AS brivedor_id, NULL AS max_speed, NULL AS max_gforce, 0 AS deleted
-         FROM cc_reports_events e
-         LEFT JOIN `vehicles` v ON v.id = e.vehicle_id
-         LEFT JOIN `personnel` p ON p.id = e.driver_id
-         WHERE p_only_incidents <> '1' OR EXISTS (SELECT 1 FROM `events_locked` l WHERE l.event_uid = e.uid AND l.locked = 1)
-         ORDER BY e.event_date;
-   END IF;
-
-   IF p_load_events_reviews = '1' THEN
-      SELECT e.event_id, r.id AS review_id, r.name AS review_name, rs.score AS score_value, e.event_date
-         FROM `events_reviews` er
-         JOIN cc_reports_events e ON e.uid = er.event_uid
-         JOIN `reviews` r ON r.uid = er.review_uid
-         LEFT JOIN `reviews_scores` rs ON rs.name = r.name;
-   END IF;
-
-   IF p_load_events_comments = '1' THEN
-      SELECT e.event_id, c.comment AS comments, c.id AS comment_id, NULL AS user_id, c.modified AS comment_date
-         FROM `events_reviews_comments` c
-         JOIN cc_reports_events e ON e.uid = c.event_uid;
-   END IF;
-
-   IF p_load_gps = '1' THEN
-      IF p_fleet_type = '1' THEN
-         SELECT g.id AS gps_id, NULL AS vehicle_id, p.id AS driver_id, DATE(g.day) AS gps_date, NULL AS max_speed,
-                NULL AS distance, NULL AS journey_time, NULL AS idle_time, NULL AS journey_time_higher_speed,
-                NULL AS journey_time_lower_speed, NULL AS stops
-            FROM `gps_tracker_days_drivers` g
-            JOIN cc_reports_locations rl ON rl.location_uid = g.location_uid
-            JOIN `personnel` p ON p.uid = g.user_uid
-            WHERE g.day BETWEEN DATE(p_start) AND p_end;
-      ELSE
-         SELECT g.id AS gps_id, v.id AS vehicle_id, NULL AS driver_id, DATE(g.day) AS gps_date, NULL AS max_speed,
-                NULL AS distance, NULL AS journey_time, NULL AS idle_time, NULL AS journey_time_higher_speed,
-                NULL AS journey_time_lower_speed, NULL AS stops
-            FROM `gps_tracker_days_vehicles` g
-            JOIN cc_reports_locations rl ON rl.location_uid = g.location_uid
-            JOIN `vehicles` v ON v.uid = g.vehicle_uid
-            WHERE g.day BETWEEN DATE(p_start) AND p_end;
-      END IF;
-   END IF;
-END
-GO
 
 -- ==== end i25 ====
 

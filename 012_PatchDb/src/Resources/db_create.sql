@@ -2246,16 +2246,36 @@ BEGIN
 END
 GO
 
+-- The service's status for the request and the event of the video. A video found by date that was downloaded with
+-- the card's other files comes without its event id: it is the newest shown event of the device among the files
+-- TT_WifiRequest_GetEventID made a row for, and those rows, now held by their event, go.
 CREATE PROCEDURE TT_WifiRequest_Update(IN p_request_id INT, IN p_request_status INT, IN p_event_id INT)
 BEGIN
-    UPDATE wifi_requests SET request_status = p_request_status, event_id = COALESCE(p_event_id, event_id), updated_at = NOW()
+    IF IFNULL(p_event_id, 0) = 0 AND p_request_status = 2 THEN
+        SELECT MAX(x.event_id) INTO p_event_id
+        FROM wifi_requests r
+        JOIN events_x1 p ON p.device_id = r.device_id AND p.deleted = 1 AND p.transfer_status = 0 AND p.record_date IS NULL
+        JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
+        WHERE r.request_id = p_request_id;
+        DELETE p FROM events_x1 p
+        JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
+        JOIN wifi_requests r ON r.device_id = p.device_id AND r.request_id = p_request_id
+        WHERE p.deleted = 1 AND p.transfer_status = 0 AND p.record_date IS NULL;
+    END IF;
+    UPDATE wifi_requests SET request_status = p_request_status, event_id = COALESCE(NULLIF(p_event_id, 0), event_id),
+        updated_at = NOW()
     WHERE request_id = p_request_id;
 END
 GO
 
--- The event a requested video belongs to (by the device's file name), 0 when none.
+-- The device found the requested video: its event, or, for a video no event holds yet, a hidden event row for the
+-- file (transfer_status 0) that the download then fills (Common_Event_X1_Update by its id, which shows it).
 CREATE PROCEDURE TT_WifiRequest_GetEventID(IN p_device_id INT, IN p_file_name VARCHAR(255))
 BEGIN
+    IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE device_id = p_device_id AND file_name = p_file_name) THEN
+        INSERT INTO events_x1 (device_id, vehicle_id, file_name, transfer_status, deleted)
+            SELECT p_device_id, d.vehicle_id, p_file_name, 0, 1 FROM devices d WHERE d.device_id = p_device_id;
+    END IF;
     SELECT COALESCE(MAX(event_id), 0) AS event_id, COALESCE(MAX(transfer_status), 0) AS transfer_status
     FROM events_x1 WHERE device_id = p_device_id AND file_name = p_file_name;
 END
@@ -2766,38 +2786,78 @@ BEGIN
 END
 GO
 
--- CC_Vehicles_Dashboard_View(userId): the vehicles of the locations the user may see.
+-- The fleet lists read more than the dashboard counts: the procedures return every column their screens
+-- and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model). The X devices'
+-- one is issue 18's.
 CREATE PROCEDURE CC_Vehicles_Dashboard_View(IN p_user_id INT)
 BEGIN
-   SELECT v.vehicle_id, v.vehicle_name, v.location_id, v.out_of_service, v.show_alert_overdue_days, v.overdue_days,
+   SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
+          x.serial_number, x.device_type, x.last_connection, IF(x.device_id IS NULL, NULL, IF(x.gsm_enabled, 'Enabled', 'Disabled')) AS gsm_module,
+          d4.serial_number AS serial_number_d4, IFNULL(v.out_of_service, 0) AS out_of_service,
+          IFNULL(v.show_alert_overdue_days, 0) AS show_alert_overdue_days, IFNULL(v.overdue_days, 0) AS overdue_days,
           IFNULL(DATEDIFF(CURDATE(), v.last_event_date), 0) AS total_days,
-          v.license_end_date, v.license_remainder_days, v.inspection_end_date, v.inspection_remainder_days,
-          v.first_insurance_end_date, v.first_insurance_remainder_days,
-          v.second_insurance_end_date, v.second_insurance_remainder_days
+          v.license_end_date, IFNULL(v.license_remainder_days, 0) AS license_remainder_days,
+          v.inspection_end_date, IFNULL(v.inspection_remainder_days, 0) AS inspection_remainder_days,
+          v.first_insurance_end_date, IFNULL(v.first_insurance_remainder_days, 0) AS first_insurance_remainder_days,
+          v.second_insurance_end_date, IFNULL(v.second_insurance_remainder_days, 0) AS second_insurance_remainder_days,
+          w.name AS weight_description, v.gforce_value, v.gforce_window_x, v.gforce_window_y,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y,
+          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity,
+          IF(IFNULL(v.power_up, 0), 'Yes', 'No') AS has_power_up,
+          ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side,
+          (SELECT GROUP_CONCAT(u.full_name ORDER BY u.full_name SEPARATOR ', ') FROM vehicles_drivers vd JOIN users u ON u.user_id = vd.driver_id
+              WHERE vd.vehicle_id = v.vehicle_id AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= NOW())) AS drivers
       FROM vehicles v
-      WHERE CC_User_Sees_Location(p_user_id, v.location_id)
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
+      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = v.vehicle_id)
+      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = v.vehicle_id)
+      WHERE v.deleted = 0 AND CC_User_Sees_Location(p_user_id, v.location_id)
       ORDER BY v.vehicle_name;
 END
 GO
 
--- CC_Users_Dashboard_View(userId): the people of the locations the user may see.
+-- The screens read the account type as user_accout_type.
 CREATE PROCEDURE CC_Users_Dashboard_View(IN p_user_id INT)
 BEGIN
-   SELECT u.user_id, u.user_guid, u.full_name, u.email, u.user_type, u.user_account_type, u.location_id,
-          u.department_id, u.driver_key_id, u.license_end_date, u.license_remainder_days,
-          u.health_end_date, u.health_remainder_days
+   SELECT u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid, u.full_name, u.email, u.title, u.phone1,
+          u.user_type, u.user_account_type AS user_accout_type, u.location_id, l.location_name,
+          u.department_id, dp.name AS department_name, u.driver_key_id, k.serial_number AS driver_key,
+          u.birthdate, u.license_start_date, u.license_end_date, u.license_remainder_days,
+          u.health_end_date, u.health_remainder_days, u.image_id
       FROM users u
+      LEFT JOIN locations l ON l.location_id = u.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = u.department_id
+      LEFT JOIN sync_keys k ON k.ID = u.driver_key_id
       WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
       ORDER BY u.full_name;
 END
 GO
 
--- CC_Devices_X1_Dashboard_View(userId): X devices of the user's locations, and the unassigned ones.
+-- CC_Devices_X1_Dashboard_View(userId): the X devices of the user's locations and the unassigned ones,
+-- with what the X devices dashboard shows: model, location, vehicle, connection, settings and whether the
+-- device took them (the *_str, percent and sensitivity columns are filled by the dashboard).
 CREATE PROCEDURE CC_Devices_X1_Dashboard_View(IN p_user_id INT)
 BEGIN
-   SELECT d.device_id, d.serial_number, d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, d.location_id
+   SELECT d.device_id, d.serial_number, d.device_type, CAST(NULL AS CHAR(20)) AS device_type_str,
+          d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, DATEDIFF(NOW(), d.last_connection) AS total_days,
+          d.location_id, l.location_name, d.ip_address AS ip, d.firmware_version,
+          IFNULL(d.gsm_enabled, 0) AS gsm_enabled, CAST(NULL AS CHAR(20)) AS gsm_enabled_str,
+          c.resolution_mode, CAST(NULL AS CHAR(20)) AS resolution_mode_str,
+          IFNULL(c.resolution_uploaded, 0) AS resolution_uploaded, CAST(NULL AS CHAR(20)) AS resolution_uploaded_str,
+          c.gforce_value, IFNULL(c.gforce_uploaded, 0) AS gforce_value_uploaded, IFNULL(c.gforce_uploaded, 0) AS gforce_threshold_uploaded,
+          CAST(NULL AS CHAR(20)) AS gforce_value_uploaded_str,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
+          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_threshold_x, v.gforce_threshold_y,
+          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
       FROM devices d
+      LEFT JOIN devices_config c ON c.device_id = d.device_id
       LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
       WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
       ORDER BY d.serial_number;
 END
@@ -2805,9 +2865,10 @@ GO
 
 CREATE PROCEDURE CC_Devices_D4_Dashboard_View(IN p_user_id INT)
 BEGIN
-   SELECT d.device_id, d.serial_number, d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, d.location_id
+   SELECT d.device_id, d.serial_number, d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, d.location_id, l.location_name
       FROM devices_d4 d
       LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = d.location_id
       WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
       ORDER BY d.serial_number;
 END
@@ -2964,10 +3025,9 @@ CREATE TABLE IF NOT EXISTS gps_tracker_days (
 )
 GO
 
--- CC_Report_Main_View(userId, entityId, fleetType 1 drivers / 2 vehicles, start, end, loadReviews, loadEvents,
--- onlyIncidents, loadEventsReviews, loadEventsComments, loadGps): the entities of the user's locations (one when
--- entityId is set), then, each only when asked, the reviews, the events of the interval, their reviews, their
--- comments and the GPS days, in that order.
+-- CC_Report_Main_View as above, its events' and comments' columns in the order the entities' events report
+-- copies them (ReportEntitiesEvents.BuildEvents*Source load them by position into clones of the tables), the
+-- comment's text as comments.
 CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
     IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
     IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
@@ -2992,10 +3052,10 @@ BEGIN
    END IF;
 
    IF p_load_events THEN
-      SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name,
+      SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name, e.event_status,
+             CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, e.vehicle_id, u.full_name AS driver_name,
+             v.vehicle_name, e.record_date_local AS event_date, e.event_score,
              COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
-             e.record_date_local AS event_date, e.event_status, e.event_score, e.vehicle_id, v.vehicle_name,
-             CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, u.full_name AS driver_name,
              e.max_speed, e.max_gforce, e.deleted
          FROM events_x1 e
          JOIN vehicles v ON v.vehicle_id = e.vehicle_id
@@ -3016,7 +3076,7 @@ BEGIN
    END IF;
 
    IF p_load_events_comments THEN
-      SELECT c.comment_id, c.event_id, c.user_id, c.comment_date, c.comment_text
+      SELECT c.event_id, c.comment_text AS comments, c.comment_id, c.user_id, c.comment_date
          FROM events_comments c
          JOIN events_x1 e ON e.event_id = c.event_id
          WHERE e.record_date_local BETWEEN p_start AND p_end;
@@ -3732,6 +3792,8 @@ ALTER TABLE devices_d4
    ADD COLUMN IF NOT EXISTS vehicle_id INT NULL
 GO
 
+-- The vehicle's details screen shows its lookups by name, its devices, last connection and drivers: CC_Vehicle_View
+-- returns them after the editor's columns.
 CREATE PROCEDURE CC_Vehicle_View(IN p_vehicle_id INT)
 BEGIN
    SELECT v.vehicle_id,
@@ -3798,8 +3860,29 @@ BEGIN
           (SELECT MIN(d4.device_id) FROM devices_d4 d4 WHERE d4.vehicle_id = v.vehicle_id) AS device_id_d4,
           0 AS device_id_d4_changed, NULL AS device_id_d4_previous, NULL AS device_id_d4_previous_status,
           NULL AS gforce_threshold_min_x, NULL AS gforce_threshold_max_x, NULL AS gforce_threshold_min_y, NULL AS gforce_threshold_max_y,
-          v.last_update
+          v.last_update,
+          l.location_name, dp.name AS department_name, vt.name AS vehicle_type, ot.name AS odometer_type, ft.name AS fuel_type,
+          w.name AS weight_description, et.name AS engine_measure_type, ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side_description,
+          i1.name AS insurer_first_name, i2.name AS insurer_second_name, a1.name AS first_agent_name, a2.name AS second_agent_name,
+          x.serial_number, d4.serial_number AS serial_number_d4, x.last_connection, lx.location_name AS last_connection_location,
+          DATEDIFF(NOW(), x.last_connection) AS total_days, NULL AS events_locked_user_name, NULL AS history_log, NULL AS history_date,
+          (SELECT GROUP_CONCAT(u.full_name ORDER BY u.full_name SEPARATOR ', ') FROM vehicles_drivers vd JOIN users u ON u.user_id = vd.driver_id
+              WHERE vd.vehicle_id = v.vehicle_id AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= NOW())) AS drivers
       FROM vehicles v
+      LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
+      LEFT JOIN sync_vehicles_types vt ON vt.ID = v.vehicle_type_id
+      LEFT JOIN sync_vehicles_odometer_types ot ON ot.ID = v.odometer_type_id
+      LEFT JOIN sync_vehicles_fuel_types ft ON ft.ID = v.fuel_type_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
+      LEFT JOIN sync_vehicles_engine_types et ON et.ID = v.engine_measure_type_id
+      LEFT JOIN sync_insurers i1 ON i1.ID = v.insurer_first_id
+      LEFT JOIN sync_insurers i2 ON i2.ID = v.insurer_second_id
+      LEFT JOIN sync_insurers_agents a1 ON a1.ID = v.insurer_first_agent_id
+      LEFT JOIN sync_insurers_agents a2 ON a2.ID = v.insurer_second_agent_id
+      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = v.vehicle_id)
+      LEFT JOIN locations lx ON lx.location_id = x.location_id
+      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = v.vehicle_id)
       WHERE v.vehicle_id = p_vehicle_id AND v.deleted = 0;
    SELECT vd.vehicle_id, vd.driver_id, u.full_name AS driver_name, vd.assigned_date_start, vd.assigned_date_end
       FROM vehicles_drivers vd
@@ -4914,15 +4997,14 @@ BEGIN
 END
 GO
 
--- CC_WiFi_Requests_Get_New(userId): the requests of the user's devices whose files came and wait to be looked at,
--- and the oldest of them.
+-- The new requests are the finished ones not yet seen (CC_WiFi_Requests_Change_Status marks them).
 CREATE PROCEDURE CC_WiFi_Requests_Get_New(IN p_user_id INT)
 BEGIN
    SELECT COUNT(*) AS new_requests, MIN(r.request_date) AS min_request_date
       FROM wifi_requests r
       LEFT JOIN devices d ON d.device_id = r.device_id
       LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      WHERE r.request_status = 2
+      WHERE r.request_status = 2 AND r.show_as_new = 1
         AND (IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)));
 END
 GO
@@ -4951,62 +5033,105 @@ ALTER TABLE events_x1
    ADD COLUMN IF NOT EXISTS player_second INT NULL
 GO
 
--- CC_Event_Reviews_View(userId, eventId, source 'X1', useLocalTime, useMph): the event (with its row version as
--- bytes), the reviews by group with those given to it, the scores, and its reviews and comments in time order.
+-- CC_Event_Reviews_View(userId, eventId, source 'X1'/'Gps', useLocalTime, useMph): the event (with its row version
+-- as bytes, a GPS event's marked 'GPS:'), the reviews by group, the scores, and its reviews and comments in time
+-- order.
 CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
-   SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
-          x.event_image_filename, x.serial_number, x.device_id, x.vehicle_id, x.vehicle_name, x.driver_id,
-          x.driver_name, x.location_id, x.location_name, x.department_name, x.record_date_utc, x.record_date_local,
-          x.download_date, x.duration, x.event_size, x.gforce_max, x.gforce_trigger, x.max_speed, x.avg_speed,
-          x.event_status, x.event_score, x.event_new, x.event_locked, x.event_locked_code, x.event_locked_vehicle,
-          x.event_locked_vehicle_code, x.valid_gps_line, x.event_face_recognized, x.event_edited,
-          x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
-          x.reviews, x.event_session_id,
-          IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
-          x.event_score AS event_score_id, e.comments, e.player_second,
-          CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
-          CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
-          CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
-          CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
-      FROM events_x1_list x
-      JOIN events_x1 e ON e.event_id = x.event_id
-      WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+   IF p_source = 'Gps' THEN
+      SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.serial_number, x.device_id,
+             x.vehicle_id, x.vehicle_name, x.driver_id, x.driver_name, x.location_id, x.location_name,
+             x.department_name, x.record_date_utc, x.record_date_local, x.download_date, x.duration, x.gforce_max,
+             x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
+             IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+             IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
+             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+             e.event_score AS event_score_id, e.comments, NULL AS player_second,
+             CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
+             CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
+             CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
+             CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
+         FROM events_other_list x
+         JOIN events_gps e ON e.event_id = x.event_id
+         WHERE x.event_kind = 3 AND x.event_id = p_event_id
+           AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+   ELSE
+      SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
+             x.event_image_filename, x.serial_number, x.device_id, x.vehicle_id, x.vehicle_name, x.driver_id,
+             x.driver_name, x.location_id, x.location_name, x.department_name, x.record_date_utc, x.record_date_local,
+             x.download_date, x.duration, x.event_size, x.gforce_max, x.gforce_trigger, x.max_speed, x.avg_speed,
+             x.event_status, x.event_score, x.event_new, x.event_locked, x.event_locked_code, x.event_locked_vehicle,
+             x.event_locked_vehicle_code, x.valid_gps_line, x.event_face_recognized, x.event_edited,
+             x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
+             x.reviews, x.event_session_id,
+             IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+             x.event_score AS event_score_id, e.comments, e.player_second,
+             CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
+             CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
+             CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
+             CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
+         FROM events_x1_list x
+         JOIN events_x1 e ON e.event_id = x.event_id
+         WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
+   END IF;
 
-   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value,
-          EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = p_event_id AND er.review_id = r.review_id) AS selected
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value
       FROM reviews r
       LEFT JOIN reviews_groups g ON g.group_id = r.group_id
-      ORDER BY g.group_name, r.review_name;
+      ORDER BY g.group_name, g.group_id, r.review_name;
 
    SELECT score_value AS score_id, score_value, score_name FROM scores ORDER BY score_value;
 
-   SELECT * FROM (
+   IF p_source = 'Gps' THEN
       SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
-         FROM events_reviews er
+         FROM events_gps_reviews er
          JOIN reviews r ON r.review_id = er.review_id
          LEFT JOIN users u ON u.user_id = er.user_id
          WHERE er.event_id = p_event_id
-      UNION ALL
-      SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
-         FROM events_comments c
-         LEFT JOIN users u ON u.user_id = c.user_id
-         WHERE c.event_id = p_event_id) rc
-   ORDER BY rc.review_date;
+         ORDER BY er.review_date;
+   ELSE
+      SELECT * FROM (
+         SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+            FROM events_reviews er
+            JOIN reviews r ON r.review_id = er.review_id
+            LEFT JOIN users u ON u.user_id = er.user_id
+            WHERE er.event_id = p_event_id
+         UNION ALL
+         SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
+            FROM events_comments c
+            LEFT JOIN users u ON u.user_id = c.user_id
+            WHERE c.event_id = p_event_id) rc
+      ORDER BY rc.review_date;
+   END IF;
 END
 GO
 
 -- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
--- rowVersion): stores the review of the event: 1 done, -1 changed by someone else since it was read, -2 deleted. The
--- reviews not given before are added (by the user, at the player second), those taken away are dropped.
+-- rowVersion): stores the review of the event (a GPS event when the row version says 'GPS:'): 1 done, -1 changed
+-- by someone else since it was read, -2 deleted. The reviews ticked are added to those given before, by the user,
+-- at the player second.
 CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
    IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
    IN p_version VARBINARY(40))
 BEGIN
    DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
-   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+   IF LEFT(p_version, 4) = 'GPS:' THEN
+      IF NOT EXISTS (SELECT 1 FROM events_gps WHERE event_id = p_event_id AND deleted = 0) THEN
+         SELECT -2;
+      ELSEIF (SELECT CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY)
+                FROM events_gps WHERE event_id = p_event_id) <> p_version THEN
+         SELECT -1;
+      ELSE
+         UPDATE events_gps SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                               driver_id = p_driver_id, event_score = p_score, last_update = NOW(6)
+            WHERE event_id = p_event_id;
+         INSERT IGNORE INTO events_gps_reviews (event_id, review_id, user_id, review_date, event_second)
+            SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
+         SELECT 1;
+      END IF;
+   ELSEIF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
       SELECT -2;
    ELSEIF (SELECT CAST(DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) FROM events_x1
              WHERE event_id = p_event_id) <> p_version THEN
@@ -5016,7 +5141,6 @@ BEGIN
                            driver_id = CAST(p_driver_id AS CHAR), event_score = p_score,
                            player_second = IFNULL(p_player_second, player_second), last_update = NOW(6), sent = 0
          WHERE event_id = p_event_id;
-      DELETE FROM events_reviews WHERE event_id = p_event_id AND NOT FIND_IN_SET(review_id, v_reviews);
       INSERT IGNORE INTO events_reviews (event_id, review_id, user_id, review_date, event_second)
          SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
       SELECT 1;
@@ -5371,7 +5495,7 @@ BEGIN
 END
 GO
 
--- CC_DrivePad_Init(): the drive pad's settings in one row.
+-- CC_DrivePad_Init(): the drive pad's settings in one row, with the camera's session (user, password, port).
 CREATE PROCEDURE CC_DrivePad_Init()
 BEGIN
    SELECT CC_Setting_Value('DrivePadServerIP', NULL) AS server_ip, CC_Setting_Value('DrivePadMask', NULL) AS mask,
@@ -5387,7 +5511,10 @@ BEGIN
           CAST(CC_Setting_Value('FaceRecognitionServerPort', NULL) AS SIGNED) AS face_recognition_server_port,
           CAST(CC_Setting_Value('FaceRecognitionServerAdminPort', NULL) AS SIGNED) AS face_recognition_server_admin_port,
           CC_Setting_Value('AmazonS3BucketFaceRecognition', NULL) AS s3_face_recognition_bucket,
-          CC_Setting_Value('AmazonS3BucketFaceRecognitionRegion', NULL) AS s3_face_recognition_region;
+          CC_Setting_Value('AmazonS3BucketFaceRecognitionRegion', NULL) AS s3_face_recognition_region,
+          CC_Setting_Value('DrivePadCameraUser', NULL) AS camera_user,
+          CC_Setting_Value('DrivePadCameraPassword', NULL) AS camera_password,
+          CAST(CC_Setting_Value('DrivePadCameraPort', NULL) AS SIGNED) AS camera_port;
 END
 GO
 
@@ -5413,12 +5540,19 @@ CREATE OR REPLACE VIEW drivepad_uploads_waiting AS
       WHERE g.file_name IS NOT NULL AND NOT EXISTS (SELECT 1 FROM drivepad_uploads u WHERE u.upload_type = 2 AND u.item_id = g.gps_tracker_id)
 GO
 
--- CC_DrivePad_UploadGet(): where the files go (the cloud bucket and the location folder), then the files waiting.
+-- CC_DrivePad_UploadGet(): where the files go (the cloud bucket and the location folder), then the files waiting with
+-- what the upload list shows of each: its vehicle and the location it goes to (the vehicle's, else the device's).
 CREATE PROCEDURE CC_DrivePad_UploadGet()
 BEGIN
    SELECT CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
           CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region, Sync_Location_Id() AS ftp_location_id;
-   SELECT ID, upload_type, serial_number, upload_filename, event_id FROM drivepad_uploads_waiting ORDER BY upload_type, ID;
+   SELECT w.ID, w.ID AS upload_id, w.upload_type, w.serial_number, w.upload_filename, w.event_id, v.vehicle_name,
+          l.location_guid AS target_location_uid, l.location_name AS target_location_name
+      FROM drivepad_uploads_waiting w
+      JOIN devices d ON d.serial_number = w.serial_number
+      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      ORDER BY w.upload_type, w.ID;
 END
 GO
 
@@ -5804,10 +5938,9 @@ BEGIN
 END
 GO
 
--- The weights keep only their names: their G-force values are left to the vehicle.
 CREATE PROCEDURE CC_Vehicle_Weight_Gforce_Lookup()
 BEGIN
-   SELECT w.ID AS weight_id, w.name AS weight_description, CAST(NULL AS DECIMAL(18,4)) AS gforce_value,
+   SELECT w.ID AS weight_id, w.name AS weight_description, w.gforce_value,
           CAST(NULL AS SIGNED) AS gforce_window_x, CAST(NULL AS SIGNED) AS gforce_window_y,
           CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
           CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y
@@ -6556,8 +6689,8 @@ ALTER TABLE devices_config
    ADD COLUMN IF NOT EXISTS trigger_covered_camera_event TINYINT NULL
 GO
 
--- CC_Device_X1_Configuration_All_View(userId): the X devices of the user's locations, grouped by
--- location, with their vehicle and settings (Devices_Vehicles).
+-- The devices' settings list shows a short text of each settings group (computed_settings_*, one
+-- memo cell a group); the procedure returns them beside the raw values.
 CREATE PROCEDURE CC_Device_X1_Configuration_All_View(IN p_user_id INT)
 BEGIN
    SELECT d.device_id, d.serial_number, IFNULL(d.device_type, 1) AS device_type,
@@ -6565,6 +6698,31 @@ BEGIN
           IFNULL(v.power_up, 0) AS vehicle_power_up, IFNULL(d.location_id, 0) AS location_id, l.location_name,
           wd.wire_name AS door_wire_type_name, wp.wire_name AS panic_wire_type_name, wa.wire_name AS alarm_wire_type_name,
           0 AS selected,
+          IFNULL(v.vehicle_name, 'Unassigned') AS computed_settings_vehicle,
+          CONCAT(d.serial_number, '\n', ELT(IFNULL(d.device_type, 1), 'X1', 'X1-P', 'X2', 'X3')) AS computed_settings_device,
+          CONCAT('Resolution: ', IFNULL(IF(IFNULL(d.device_type, 1) >= 3, ELT(c.resolution_mode, '1280x720'),
+             ELT(c.resolution_mode, '1600x1200', NULL, '1024x768', NULL, '800x600', NULL, NULL, '640x480')), '-'),
+             '\nSound: ', IF(c.sound_enabled, 'ON', 'OFF'), '\nInside camera: ', IF(c.inside_camera_enabled, 'ON', 'OFF'),
+             '\nSleep: ', IFNULL(c.sleep_minutes, '-'), ' min') AS computed_settings_general,
+          CONCAT(IFNULL(c.shock_event_length, '-'), ' sec - LED ', IF(c.shock_led_on, 'ON', 'OFF'),
+             '\nG-force: ', IFNULL(c.gforce_value, '-'), ' / sleep ', IFNULL(c.gforce_value_sleep_mode, '-')) AS computed_settings_shock,
+          CONCAT('Door: ', IFNULL(c.door_event_length, '-'), ' sec - LED ', IF(c.door_led_on, 'ON', 'OFF'), ' - ', IFNULL(wd.wire_name, '-'),
+             '\nPanic: ', IFNULL(c.panic_event_length, '-'), ' sec - LED ', IF(c.panic_led_on, 'ON', 'OFF'), ' - ', IFNULL(wp.wire_name, '-'),
+             '\nAlarm: ', IFNULL(c.alarm_event_length, '-'), ' sec - LED ', IF(c.alarm_led_on, 'ON', 'OFF'), ' - ', IFNULL(wa.wire_name, '-')) AS computed_settings_wire,
+          CONCAT(IFNULL(c.wire_panic_event_length, '-'), ' sec - LED ', IF(c.wire_panic_led_on, 'ON', 'OFF')) AS computed_settings_wire_panic,
+          CONCAT(IF(c.speed_trigger_enabled, 'ON', 'OFF'), ': ', IFNULL(c.speed_value, '-'), ' / ', IFNULL(c.super_speed_value, '-'), ' for ', IFNULL(c.speed_trigger_seconds, '-'), ' sec',
+             '\nSpeed: ', IFNULL(c.speed_event_length, '-'), ' sec - LED ', IF(c.speed_led_on, 'ON', 'OFF'),
+             '\nSuper speed: ', IFNULL(c.super_speed_event_length, '-'), ' sec - LED ', IF(c.super_speed_led_on, 'ON', 'OFF')) AS computed_settings_speed,
+          CONCAT(IF(c.periodic_trigger_enabled, 'ON', 'OFF'), ': every ', IFNULL(c.periodic_minutes, '-'), ' min', IF(c.peridic_random, ' (random)', ''),
+             '\n', IFNULL(c.periodic_event_length, '-'), ' sec - LED ', IF(c.periodic_led_on, 'ON', 'OFF')) AS computed_settings_periodic,
+          CONCAT(IFNULL(c.power_off_event_length, '-'), ' sec - LED ', IF(c.power_off_led_on, 'ON', 'OFF')) AS computed_settings_power_off,
+          CONCAT(IF(c.cont_recording_enabled, 'ON', 'OFF'), '\n', IFNULL(c.cont_recording_percentage, '-'), ' % - ', IFNULL(c.cont_recording_minutes, '-'), ' min') AS computed_settings_cont_recording,
+          CONCAT(IFNULL(c.telematics_event_length, '-'), ' sec - LED ', IF(c.telematics_led_on, 'ON', 'OFF')) AS computed_settings_telematics,
+          CONCAT('Drowsiness: ', IFNULL(c.sdw_event_length, '-'), ' sec - LED ', IF(c.sdw_led_on, 'ON', 'OFF'),
+             '\nFace: ', IFNULL(c.face_rec_event_length, '-'), ' sec - LED ', IF(c.face_rec_led_on, 'ON', 'OFF'),
+             '\nDistractions: ', IFNULL(c.distractions_event_length, '-'), ' sec - LED ', IF(c.distractions_led_on, 'ON', 'OFF'),
+             '\nCovered camera: ', IFNULL(c.covered_camera_event_length, '-'), ' sec - LED ', IF(c.covered_camera_led_on, 'ON', 'OFF'),
+             '\nSeatbelt: ', IFNULL(c.seatbelt_event_length, '-'), ' sec - LED ', IF(c.seatbelt_led_on, 'ON', 'OFF')) AS computed_settings_advanced_events,
           c.resolution_mode,
           c.sleep_minutes,
           c.sound_enabled,
@@ -6868,340 +7026,29 @@ GO
 -- ==== i17: issue 17 ====
 -- (only the helper of issue 17 edits between this line and its end marker)
 
--- The fleet lists read more than the dashboard counts: the procedures return every column their screens
--- and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model). The X devices'
--- one is issue 18's.
-DROP PROCEDURE IF EXISTS CC_Vehicles_Dashboard_View
-GO
 
-CREATE PROCEDURE CC_Vehicles_Dashboard_View(IN p_user_id INT)
-BEGIN
-   SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
-          x.serial_number, x.device_type, x.last_connection, IF(x.device_id IS NULL, NULL, IF(x.gsm_enabled, 'Enabled', 'Disabled')) AS gsm_module,
-          d4.serial_number AS serial_number_d4, IFNULL(v.out_of_service, 0) AS out_of_service,
-          IFNULL(v.show_alert_overdue_days, 0) AS show_alert_overdue_days, IFNULL(v.overdue_days, 0) AS overdue_days,
-          IFNULL(DATEDIFF(CURDATE(), v.last_event_date), 0) AS total_days,
-          v.license_end_date, IFNULL(v.license_remainder_days, 0) AS license_remainder_days,
-          v.inspection_end_date, IFNULL(v.inspection_remainder_days, 0) AS inspection_remainder_days,
-          v.first_insurance_end_date, IFNULL(v.first_insurance_remainder_days, 0) AS first_insurance_remainder_days,
-          v.second_insurance_end_date, IFNULL(v.second_insurance_remainder_days, 0) AS second_insurance_remainder_days,
-          w.name AS weight_description, v.gforce_value, v.gforce_window_x, v.gforce_window_y,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
-          v.gforce_threshold_x, v.gforce_threshold_y,
-          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity,
-          IF(IFNULL(v.power_up, 0), 'Yes', 'No') AS has_power_up,
-          ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side,
-          (SELECT GROUP_CONCAT(u.full_name ORDER BY u.full_name SEPARATOR ', ') FROM vehicles_drivers vd JOIN users u ON u.user_id = vd.driver_id
-              WHERE vd.vehicle_id = v.vehicle_id AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= NOW())) AS drivers
-      FROM vehicles v
-      LEFT JOIN locations l ON l.location_id = v.location_id
-      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
-      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
-      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = v.vehicle_id)
-      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = v.vehicle_id)
-      WHERE v.deleted = 0 AND CC_User_Sees_Location(p_user_id, v.location_id)
-      ORDER BY v.vehicle_name;
-END
-GO
 
--- The screens read the account type as user_accout_type.
-DROP PROCEDURE IF EXISTS CC_Users_Dashboard_View
-GO
 
-CREATE PROCEDURE CC_Users_Dashboard_View(IN p_user_id INT)
-BEGIN
-   SELECT u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid, u.full_name, u.email, u.title, u.phone1,
-          u.user_type, u.user_account_type AS user_accout_type, u.location_id, l.location_name,
-          u.department_id, dp.name AS department_name, u.driver_key_id, k.serial_number AS driver_key,
-          u.birthdate, u.license_start_date, u.license_end_date, u.license_remainder_days,
-          u.health_end_date, u.health_remainder_days, u.image_id
-      FROM users u
-      LEFT JOIN locations l ON l.location_id = u.location_id
-      LEFT JOIN sync_departments dp ON dp.ID = u.department_id
-      LEFT JOIN sync_keys k ON k.ID = u.driver_key_id
-      WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
-      ORDER BY u.full_name;
-END
-GO
 
-DROP PROCEDURE IF EXISTS CC_Devices_D4_Dashboard_View
-GO
 
-CREATE PROCEDURE CC_Devices_D4_Dashboard_View(IN p_user_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, d.location_id, l.location_name
-      FROM devices_d4 d
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
-      ORDER BY d.serial_number;
-END
-GO
 
--- The vehicle's details screen shows its lookups by name, its devices, last connection and drivers: CC_Vehicle_View
--- returns them after the editor's columns.
-DROP PROCEDURE IF EXISTS CC_Vehicle_View
-GO
 
-CREATE PROCEDURE CC_Vehicle_View(IN p_vehicle_id INT)
-BEGIN
-   SELECT v.vehicle_id,
-          v.vehicle_name,
-          v.location_id,
-          v.department_id,
-          v.vehicle_type_id,
-          v.odometer_type_id,
-          v.fuel_type_id,
-          v.weight_id,
-          v.gforce_value,
-          v.gforce_window_x,
-          v.gforce_window_y,
-          v.gforce_threshold_x,
-          v.gforce_threshold_y,
-          v.power_up,
-          v.driving_side,
-          v.cilinders,
-          v.engine_measure_type_id,
-          v.engine_capacity,
-          v.events_locked,
-          v.events_locked_code,
-          v.vehicle_assignation_type,
-          v.vehicle_make,
-          v.vehicle_model,
-          v.vehicle_year,
-          v.vehicle_color,
-          v.vehicle_vin,
-          v.plate_tag,
-          v.plate_tag_renewal,
-          v.insurer_first_id,
-          v.insurer_second_id,
-          v.insurer_first_agent_id,
-          v.insurer_second_agent_id,
-          v.overdue_days,
-          v.show_alert_overdue_days,
-          v.license_reference,
-          v.license_comments,
-          v.license_start_date,
-          v.license_end_date,
-          v.license_remainder_days,
-          v.inspection_reference,
-          v.inspection_comments,
-          v.inspection_start_date,
-          v.inspection_end_date,
-          v.inspection_remainder_days,
-          v.first_insurance_reference,
-          v.first_insurance_comments,
-          v.first_insurance_start_date,
-          v.first_insurance_end_date,
-          v.first_insurance_remainder_days,
-          v.second_insurance_reference,
-          v.second_insurance_comments,
-          v.second_insurance_start_date,
-          v.second_insurance_end_date,
-          v.second_insurance_remainder_days,
-          v.comments,
-          v.unused,
-          v.unused_reasons,
-          v.image_id, '' AS image_upload_path, 0 AS image_delete,
-          (SELECT MIN(d.device_id) FROM devices d WHERE d.vehicle_id = v.vehicle_id) AS device_id,
-          (SELECT MIN(d.device_type) FROM devices d WHERE d.vehicle_id = v.vehicle_id) AS device_type,
-          0 AS device_id_changed, NULL AS device_id_previous, NULL AS device_id_previous_status,
-          (SELECT MIN(d4.device_id) FROM devices_d4 d4 WHERE d4.vehicle_id = v.vehicle_id) AS device_id_d4,
-          0 AS device_id_d4_changed, NULL AS device_id_d4_previous, NULL AS device_id_d4_previous_status,
-          NULL AS gforce_threshold_min_x, NULL AS gforce_threshold_max_x, NULL AS gforce_threshold_min_y, NULL AS gforce_threshold_max_y,
-          v.last_update,
-          l.location_name, dp.name AS department_name, vt.name AS vehicle_type, ot.name AS odometer_type, ft.name AS fuel_type,
-          w.name AS weight_description, et.name AS engine_measure_type, ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side_description,
-          i1.name AS insurer_first_name, i2.name AS insurer_second_name, a1.name AS first_agent_name, a2.name AS second_agent_name,
-          x.serial_number, d4.serial_number AS serial_number_d4, x.last_connection, lx.location_name AS last_connection_location,
-          DATEDIFF(NOW(), x.last_connection) AS total_days, NULL AS events_locked_user_name, NULL AS history_log, NULL AS history_date,
-          (SELECT GROUP_CONCAT(u.full_name ORDER BY u.full_name SEPARATOR ', ') FROM vehicles_drivers vd JOIN users u ON u.user_id = vd.driver_id
-              WHERE vd.vehicle_id = v.vehicle_id AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= NOW())) AS drivers
-      FROM vehicles v
-      LEFT JOIN locations l ON l.location_id = v.location_id
-      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
-      LEFT JOIN sync_vehicles_types vt ON vt.ID = v.vehicle_type_id
-      LEFT JOIN sync_vehicles_odometer_types ot ON ot.ID = v.odometer_type_id
-      LEFT JOIN sync_vehicles_fuel_types ft ON ft.ID = v.fuel_type_id
-      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
-      LEFT JOIN sync_vehicles_engine_types et ON et.ID = v.engine_measure_type_id
-      LEFT JOIN sync_insurers i1 ON i1.ID = v.insurer_first_id
-      LEFT JOIN sync_insurers i2 ON i2.ID = v.insurer_second_id
-      LEFT JOIN sync_insurers_agents a1 ON a1.ID = v.insurer_first_agent_id
-      LEFT JOIN sync_insurers_agents a2 ON a2.ID = v.insurer_second_agent_id
-      LEFT JOIN devices x ON x.device_id = (SELECT MIN(device_id) FROM devices WHERE vehicle_id = v.vehicle_id)
-      LEFT JOIN locations lx ON lx.location_id = x.location_id
-      LEFT JOIN devices_d4 d4 ON d4.device_id = (SELECT MIN(device_id) FROM devices_d4 WHERE vehicle_id = v.vehicle_id)
-      WHERE v.vehicle_id = p_vehicle_id AND v.deleted = 0;
-   SELECT vd.vehicle_id, vd.driver_id, u.full_name AS driver_name, vd.assigned_date_start, vd.assigned_date_end
-      FROM vehicles_drivers vd
-      LEFT JOIN users u ON u.user_id = vd.driver_id
-      WHERE vd.vehicle_id = p_vehicle_id
-      ORDER BY vd.assigned_date_start;
-END
-GO
 
--- The devices' settings list shows a short text of each settings group (computed_settings_*, one
--- memo cell a group); the procedure returns them beside the raw values.
-DROP PROCEDURE IF EXISTS CC_Device_X1_Configuration_All_View
-GO
 
-CREATE PROCEDURE CC_Device_X1_Configuration_All_View(IN p_user_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, IFNULL(d.device_type, 1) AS device_type,
-          IFNULL(d.vehicle_id, 0) AS vehicle_id, v.vehicle_name, v.gforce_value AS vehicle_gforce,
-          IFNULL(v.power_up, 0) AS vehicle_power_up, IFNULL(d.location_id, 0) AS location_id, l.location_name,
-          wd.wire_name AS door_wire_type_name, wp.wire_name AS panic_wire_type_name, wa.wire_name AS alarm_wire_type_name,
-          0 AS selected,
-          IFNULL(v.vehicle_name, 'Unassigned') AS computed_settings_vehicle,
-          CONCAT(d.serial_number, '\n', ELT(IFNULL(d.device_type, 1), 'X1', 'X1-P', 'X2', 'X3')) AS computed_settings_device,
-          CONCAT('Resolution: ', IFNULL(IF(IFNULL(d.device_type, 1) >= 3, ELT(c.resolution_mode, '1280x720'),
-             ELT(c.resolution_mode, '1600x1200', NULL, '1024x768', NULL, '800x600', NULL, NULL, '640x480')), '-'),
-             '\nSound: ', IF(c.sound_enabled, 'ON', 'OFF'), '\nInside camera: ', IF(c.inside_camera_enabled, 'ON', 'OFF'),
-             '\nSleep: ', IFNULL(c.sleep_minutes, '-'), ' min') AS computed_settings_general,
-          CONCAT(IFNULL(c.shock_event_length, '-'), ' sec - LED ', IF(c.shock_led_on, 'ON', 'OFF'),
-             '\nG-force: ', IFNULL(c.gforce_value, '-'), ' / sleep ', IFNULL(c.gforce_value_sleep_mode, '-')) AS computed_settings_shock,
-          CONCAT('Door: ', IFNULL(c.door_event_length, '-'), ' sec - LED ', IF(c.door_led_on, 'ON', 'OFF'), ' - ', IFNULL(wd.wire_name, '-'),
-             '\nPanic: ', IFNULL(c.panic_event_length, '-'), ' sec - LED ', IF(c.panic_led_on, 'ON', 'OFF'), ' - ', IFNULL(wp.wire_name, '-'),
-             '\nAlarm: ', IFNULL(c.alarm_event_length, '-'), ' sec - LED ', IF(c.alarm_led_on, 'ON', 'OFF'), ' - ', IFNULL(wa.wire_name, '-')) AS computed_settings_wire,
-          CONCAT(IFNULL(c.wire_panic_event_length, '-'), ' sec - LED ', IF(c.wire_panic_led_on, 'ON', 'OFF')) AS computed_settings_wire_panic,
-          CONCAT(IF(c.speed_trigger_enabled, 'ON', 'OFF'), ': ', IFNULL(c.speed_value, '-'), ' / ', IFNULL(c.super_speed_value, '-'), ' for ', IFNULL(c.speed_trigger_seconds, '-'), ' sec',
-             '\nSpeed: ', IFNULL(c.speed_event_length, '-'), ' sec - LED ', IF(c.speed_led_on, 'ON', 'OFF'),
-             '\nSuper speed: ', IFNULL(c.super_speed_event_length, '-'), ' sec - LED ', IF(c.super_speed_led_on, 'ON', 'OFF')) AS computed_settings_speed,
-          CONCAT(IF(c.periodic_trigger_enabled, 'ON', 'OFF'), ': every ', IFNULL(c.periodic_minutes, '-'), ' min', IF(c.peridic_random, ' (random)', ''),
-             '\n', IFNULL(c.periodic_event_length, '-'), ' sec - LED ', IF(c.periodic_led_on, 'ON', 'OFF')) AS computed_settings_periodic,
-          CONCAT(IFNULL(c.power_off_event_length, '-'), ' sec - LED ', IF(c.power_off_led_on, 'ON', 'OFF')) AS computed_settings_power_off,
-          CONCAT(IF(c.cont_recording_enabled, 'ON', 'OFF'), '\n', IFNULL(c.cont_recording_percentage, '-'), ' % - ', IFNULL(c.cont_recording_minutes, '-'), ' min') AS computed_settings_cont_recording,
-          CONCAT(IFNULL(c.telematics_event_length, '-'), ' sec - LED ', IF(c.telematics_led_on, 'ON', 'OFF')) AS computed_settings_telematics,
-          CONCAT('Drowsiness: ', IFNULL(c.sdw_event_length, '-'), ' sec - LED ', IF(c.sdw_led_on, 'ON', 'OFF'),
-             '\nFace: ', IFNULL(c.face_rec_event_length, '-'), ' sec - LED ', IF(c.face_rec_led_on, 'ON', 'OFF'),
-             '\nDistractions: ', IFNULL(c.distractions_event_length, '-'), ' sec - LED ', IF(c.distractions_led_on, 'ON', 'OFF'),
-             '\nCovered camera: ', IFNULL(c.covered_camera_event_length, '-'), ' sec - LED ', IF(c.covered_camera_led_on, 'ON', 'OFF'),
-             '\nSeatbelt: ', IFNULL(c.seatbelt_event_length, '-'), ' sec - LED ', IF(c.seatbelt_led_on, 'ON', 'OFF')) AS computed_settings_advanced_events,
-          c.resolution_mode,
-          c.sleep_minutes,
-          c.sound_enabled,
-          c.inside_camera_enabled,
-          c.door_event_length AS door_length_event,
-          c.door_led_on,
-          c.door_wire_type_id,
-          c.door_allow_transfer AS door_wire_allow_transfer,
-          c.door_delete_events_days AS door_wire_delete_events_days,
-          c.shock_event_length AS shock_length_event,
-          c.shock_led_on,
-          c.gforce_value,
-          c.gforce_value_sleep_mode AS gforce_value_sleep,
-          c.frontal_axis_enabled,
-          c.lateral_axis_enabled,
-          c.vertical_axis_enabled,
-          c.panic_event_length AS panic_length_event,
-          c.panic_led_on,
-          c.panic_wire_type_id,
-          c.panic_allow_transfer AS panic_wire_allow_transfer,
-          c.panic_delete_events_days AS panic_wire_delete_events_days,
-          c.wire_panic_event_length AS wire_panic_length_event,
-          c.wire_panic_led_on,
-          c.alarm_event_length AS alarm_length_event,
-          c.alarm_led_on,
-          c.alarm_wire_type_id,
-          c.alarm_allow_transfer AS alarm_wire_allow_transfer,
-          c.alarm_delete_events_days AS alarm_wire_delete_events_days,
-          c.power_off_event_length AS power_off_length_event,
-          c.power_off_led_on,
-          c.speed_event_length AS speed_length_event,
-          c.speed_led_on,
-          c.super_speed_event_length AS super_speed_length_event,
-          c.super_speed_led_on,
-          c.speed_trigger_enabled AS trigger_speed_enabled,
-          c.speed_value AS trigger_speed,
-          c.super_speed_value AS trigger_super_speed,
-          c.speed_trigger_seconds AS trigger_speed_seconds,
-          c.periodic_event_length AS periodic_length_event,
-          c.periodic_led_on,
-          c.periodic_trigger_enabled AS periodic_enabled,
-          c.peridic_random AS periodic_random,
-          c.periodic_minutes,
-          c.cont_recording_enabled,
-          c.cont_recording_percentage AS cont_recording_video_percentage,
-          c.cont_recording_minutes AS cont_recording_video_minutes,
-          c.telematics_event_length AS telematics_length_event,
-          c.telematics_led_on,
-          c.sdw_event_length AS sdw_length_event,
-          c.sdw_led_on,
-          c.face_rec_event_length AS face_rec_length_event,
-          c.face_rec_led_on,
-          c.distractions_event_length AS distractions_length_event,
-          c.distractions_led_on,
-          c.covered_camera_event_length AS covered_camera_length_event,
-          c.covered_camera_led_on,
-          c.seatbelt_event_length AS seatbelt_length_event,
-          c.seatbelt_led_on,
-          c.trigger_face_rec_event,
-          c.trigger_covered_camera_event
-      FROM devices d
-      LEFT JOIN devices_config c ON c.device_id = d.device_id
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      LEFT JOIN wire_types wd ON wd.wire_type_id = c.door_wire_type_id
-      LEFT JOIN wire_types wp ON wp.wire_type_id = c.panic_wire_type_id
-      LEFT JOIN wire_types wa ON wa.wire_type_id = c.alarm_wire_type_id
-      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
-      ORDER BY IFNULL(d.location_id, 0), d.serial_number;
-END
-GO
 
 -- The weights bring their G-force value from the central server (the sync fills columns by name): picking a
 -- weight in the vehicle editor sets the vehicle's required G-Force.
 ALTER TABLE sync_weight_gforce ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL
 GO
 
-DROP PROCEDURE IF EXISTS CC_Vehicle_Weight_Gforce_Lookup
-GO
 
-CREATE PROCEDURE CC_Vehicle_Weight_Gforce_Lookup()
-BEGIN
-   SELECT w.ID AS weight_id, w.name AS weight_description, w.gforce_value,
-          CAST(NULL AS SIGNED) AS gforce_window_x, CAST(NULL AS SIGNED) AS gforce_window_y,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y
-      FROM sync_weight_gforce w ORDER BY w.name;
-END
-GO
 
 -- ==== end i17 ====
 
 -- ==== i18: issue 18 ====
 -- (only the helper of issue 18 edits between this line and its end marker)
 
--- CC_Devices_X1_Dashboard_View(userId): the X devices of the user's locations and the unassigned ones,
--- with what the X devices dashboard shows: model, location, vehicle, connection, settings and whether the
--- device took them (the *_str, percent and sensitivity columns are filled by the dashboard).
-DROP PROCEDURE IF EXISTS CC_Devices_X1_Dashboard_View
-GO
 
-CREATE PROCEDURE CC_Devices_X1_Dashboard_View(IN p_user_id INT)
-BEGIN
-   SELECT d.device_id, d.serial_number, d.device_type, CAST(NULL AS CHAR(20)) AS device_type_str,
-          d.vehicle_id, v.vehicle_name, d.device_status, d.last_connection, DATEDIFF(NOW(), d.last_connection) AS total_days,
-          d.location_id, l.location_name, d.ip_address AS ip, d.firmware_version,
-          IFNULL(d.gsm_enabled, 0) AS gsm_enabled, CAST(NULL AS CHAR(20)) AS gsm_enabled_str,
-          c.resolution_mode, CAST(NULL AS CHAR(20)) AS resolution_mode_str,
-          IFNULL(c.resolution_uploaded, 0) AS resolution_uploaded, CAST(NULL AS CHAR(20)) AS resolution_uploaded_str,
-          c.gforce_value, IFNULL(c.gforce_uploaded, 0) AS gforce_value_uploaded, IFNULL(c.gforce_uploaded, 0) AS gforce_threshold_uploaded,
-          CAST(NULL AS CHAR(20)) AS gforce_value_uploaded_str,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
-          v.gforce_threshold_x, v.gforce_threshold_y,
-          CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
-      FROM devices d
-      LEFT JOIN devices_config c ON c.device_id = d.device_id
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      LEFT JOIN locations l ON l.location_id = d.location_id
-      WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
-      ORDER BY d.serial_number;
-END
-GO
 
 -- ==== end i18 ====
 
@@ -7230,126 +7077,9 @@ CREATE TABLE IF NOT EXISTS events_gps_reviews (
 )
 GO
 
-DROP PROCEDURE IF EXISTS CC_Event_Reviews_View
-GO
 
--- CC_Event_Reviews_View(userId, eventId, source 'X1'/'Gps', useLocalTime, useMph): the event (with its row version
--- as bytes, a GPS event's marked 'GPS:'), the reviews by group, the scores, and its reviews and comments in time
--- order.
-CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
-   IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
-BEGIN
-   IF p_source = 'Gps' THEN
-      SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.serial_number, x.device_id,
-             x.vehicle_id, x.vehicle_name, x.driver_id, x.driver_name, x.location_id, x.location_name,
-             x.department_name, x.record_date_utc, x.record_date_local, x.download_date, x.duration, x.gforce_max,
-             x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
-             IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-             IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
-             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
-             e.event_score AS event_score_id, e.comments, NULL AS player_second,
-             CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
-             CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
-             CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
-             CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
-         FROM events_other_list x
-         JOIN events_gps e ON e.event_id = x.event_id
-         WHERE x.event_kind = 3 AND x.event_id = p_event_id
-           AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
-   ELSE
-      SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
-             x.event_image_filename, x.serial_number, x.device_id, x.vehicle_id, x.vehicle_name, x.driver_id,
-             x.driver_name, x.location_id, x.location_name, x.department_name, x.record_date_utc, x.record_date_local,
-             x.download_date, x.duration, x.event_size, x.gforce_max, x.gforce_trigger, x.max_speed, x.avg_speed,
-             x.event_status, x.event_score, x.event_new, x.event_locked, x.event_locked_code, x.event_locked_vehicle,
-             x.event_locked_vehicle_code, x.valid_gps_line, x.event_face_recognized, x.event_edited,
-             x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
-             x.reviews, x.event_session_id,
-             IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
-             x.event_score AS event_score_id, e.comments, e.player_second,
-             CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
-             CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
-             CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
-             CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
-         FROM events_x1_list x
-         JOIN events_x1 e ON e.event_id = x.event_id
-         WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
-   END IF;
 
-   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value
-      FROM reviews r
-      LEFT JOIN reviews_groups g ON g.group_id = r.group_id
-      ORDER BY g.group_name, g.group_id, r.review_name;
 
-   SELECT score_value AS score_id, score_value, score_name FROM scores ORDER BY score_value;
-
-   IF p_source = 'Gps' THEN
-      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
-         FROM events_gps_reviews er
-         JOIN reviews r ON r.review_id = er.review_id
-         LEFT JOIN users u ON u.user_id = er.user_id
-         WHERE er.event_id = p_event_id
-         ORDER BY er.review_date;
-   ELSE
-      SELECT * FROM (
-         SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
-            FROM events_reviews er
-            JOIN reviews r ON r.review_id = er.review_id
-            LEFT JOIN users u ON u.user_id = er.user_id
-            WHERE er.event_id = p_event_id
-         UNION ALL
-         SELECT 0, c.comment_text, c.comment_date, u.full_name, c.user_id, NULL
-            FROM events_comments c
-            LEFT JOIN users u ON u.user_id = c.user_id
-            WHERE c.event_id = p_event_id) rc
-      ORDER BY rc.review_date;
-   END IF;
-END
-GO
-
-DROP PROCEDURE IF EXISTS CC_Event_Reviews_Update
-GO
-
--- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
--- rowVersion): stores the review of the event (a GPS event when the row version says 'GPS:'): 1 done, -1 changed
--- by someone else since it was read, -2 deleted. The reviews ticked are added to those given before, by the user,
--- at the player second.
-CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
-   IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
-   IN p_version VARBINARY(40))
-BEGIN
-   DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
-   IF LEFT(p_version, 4) = 'GPS:' THEN
-      IF NOT EXISTS (SELECT 1 FROM events_gps WHERE event_id = p_event_id AND deleted = 0) THEN
-         SELECT -2;
-      ELSEIF (SELECT CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY)
-                FROM events_gps WHERE event_id = p_event_id) <> p_version THEN
-         SELECT -1;
-      ELSE
-         UPDATE events_gps SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
-                               driver_id = p_driver_id, event_score = p_score, last_update = NOW(6)
-            WHERE event_id = p_event_id;
-         INSERT IGNORE INTO events_gps_reviews (event_id, review_id, user_id, review_date, event_second)
-            SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
-         SELECT 1;
-      END IF;
-   ELSEIF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
-      SELECT -2;
-   ELSEIF (SELECT CAST(DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) FROM events_x1
-             WHERE event_id = p_event_id) <> p_version THEN
-      SELECT -1;
-   ELSE
-      UPDATE events_x1 SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
-                           driver_id = CAST(p_driver_id AS CHAR), event_score = p_score,
-                           player_second = IFNULL(p_player_second, player_second), last_update = NOW(6), sent = 0
-         WHERE event_id = p_event_id;
-      INSERT IGNORE INTO events_reviews (event_id, review_id, user_id, review_date, event_second)
-         SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
-      SELECT 1;
-   END IF;
-END
-GO
 
 -- The addresses a user has sent e-mails to.
 CREATE TABLE IF NOT EXISTS users_email_contacts (
@@ -7515,61 +7245,11 @@ BEGIN
 END
 GO
 
--- The new requests are the finished ones not yet seen (CC_WiFi_Requests_Change_Status marks them).
-DROP PROCEDURE IF EXISTS CC_WiFi_Requests_Get_New
-GO
 
-CREATE PROCEDURE CC_WiFi_Requests_Get_New(IN p_user_id INT)
-BEGIN
-   SELECT COUNT(*) AS new_requests, MIN(r.request_date) AS min_request_date
-      FROM wifi_requests r
-      LEFT JOIN devices d ON d.device_id = r.device_id
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      WHERE r.request_status = 2 AND r.show_as_new = 1
-        AND (IFNULL(v.location_id, d.location_id) IS NULL OR CC_User_Sees_Location(p_user_id, IFNULL(v.location_id, d.location_id)));
-END
-GO
 
--- The device found the requested video: its event, or, for a video no event holds yet, a hidden event row for the
--- file (transfer_status 0) that the download then fills (Common_Event_X1_Update by its id, which shows it).
-DROP PROCEDURE IF EXISTS TT_WifiRequest_GetEventID
-GO
 
-CREATE PROCEDURE TT_WifiRequest_GetEventID(IN p_device_id INT, IN p_file_name VARCHAR(255))
-BEGIN
-    IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE device_id = p_device_id AND file_name = p_file_name) THEN
-        INSERT INTO events_x1 (device_id, vehicle_id, file_name, transfer_status, deleted)
-            SELECT p_device_id, d.vehicle_id, p_file_name, 0, 1 FROM devices d WHERE d.device_id = p_device_id;
-    END IF;
-    SELECT COALESCE(MAX(event_id), 0) AS event_id, COALESCE(MAX(transfer_status), 0) AS transfer_status
-    FROM events_x1 WHERE device_id = p_device_id AND file_name = p_file_name;
-END
-GO
 
--- The service's status for the request and the event of the video. A video found by date that was downloaded with
--- the card's other files comes without its event id: it is the newest shown event of the device among the files
--- TT_WifiRequest_GetEventID made a row for, and those rows, now held by their event, go.
-DROP PROCEDURE IF EXISTS TT_WifiRequest_Update
-GO
 
-CREATE PROCEDURE TT_WifiRequest_Update(IN p_request_id INT, IN p_request_status INT, IN p_event_id INT)
-BEGIN
-    IF IFNULL(p_event_id, 0) = 0 AND p_request_status = 2 THEN
-        SELECT MAX(x.event_id) INTO p_event_id
-        FROM wifi_requests r
-        JOIN events_x1 p ON p.device_id = r.device_id AND p.deleted = 1 AND p.transfer_status = 0 AND p.record_date IS NULL
-        JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
-        WHERE r.request_id = p_request_id;
-        DELETE p FROM events_x1 p
-        JOIN events_x1 x ON x.device_id = p.device_id AND x.file_name = p.file_name AND x.deleted = 0
-        JOIN wifi_requests r ON r.device_id = p.device_id AND r.request_id = p_request_id
-        WHERE p.deleted = 1 AND p.transfer_status = 0 AND p.record_date IS NULL;
-    END IF;
-    UPDATE wifi_requests SET request_status = p_request_status, event_id = COALESCE(NULLIF(p_event_id, 0), event_id),
-        updated_at = NOW()
-    WHERE request_id = p_request_id;
-END
-GO
 
 
 -- ==== end i21 ====
@@ -7613,75 +7293,7 @@ GO
 -- ==== i25: issue 25 ====
 -- (only the helper of issue 25 edits between this line and its end marker)
 
--- CC_Report_Main_View as above, its events' and comments' columns in the order the entities' events report
--- copies them (ReportEntitiesEvents.BuildEvents*Source load them by position into clones of the tables), the
--- comment's text as comments.
-DROP PROCEDURE IF EXISTS CC_Report_Main_View
-GO
 
-CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
-    IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
-    IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
-    IN p_load_gps TINYINT)
-BEGIN
-   IF p_fleet_type = 1 THEN
-      SELECT u.user_id AS driver_id, u.full_name AS driver_name
-         FROM users u
-         WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
-           AND (p_entity_id IS NULL OR u.user_id = p_entity_id)
-         ORDER BY u.full_name;
-   ELSE
-      SELECT v.vehicle_id, v.vehicle_name
-         FROM vehicles v
-         WHERE CC_User_Sees_Location(p_user_id, v.location_id)
-           AND (p_entity_id IS NULL OR v.vehicle_id = p_entity_id)
-         ORDER BY v.vehicle_name;
-   END IF;
-
-   IF p_load_reviews THEN
-      SELECT r.review_id, r.review_name, r.review_key, r.score_value, r.compliant_behavior FROM reviews r;
-   END IF;
-
-   IF p_load_events THEN
-      SELECT e.event_id, e.event_type AS event_type_id, t.type_name AS event_type_custom_name, e.event_status,
-             CAST(NULLIF(e.driver_id, '') AS SIGNED) AS driver_id, e.vehicle_id, u.full_name AS driver_name,
-             v.vehicle_name, e.record_date_local AS event_date, e.event_score,
-             COALESCE(e.event_uid, CAST(e.event_id AS CHAR)) AS brivedor_id,
-             e.max_speed, e.max_gforce, e.deleted
-         FROM events_x1 e
-         JOIN vehicles v ON v.vehicle_id = e.vehicle_id
-         LEFT JOIN users u ON u.user_id = CAST(NULLIF(e.driver_id, '') AS SIGNED)
-         LEFT JOIN events_types t ON t.type_id = e.event_type
-         WHERE e.record_date_local BETWEEN p_start AND p_end
-           AND CC_User_Sees_Location(p_user_id, v.location_id)
-           AND (NOT p_only_incidents OR e.event_status = 5)
-         ORDER BY e.record_date_local;
-   END IF;
-
-   IF p_load_events_reviews THEN
-      SELECT er.event_id, er.review_id, r.review_name, r.score_value, e.record_date_local AS event_date
-         FROM events_reviews er
-         JOIN reviews r ON r.review_id = er.review_id
-         JOIN events_x1 e ON e.event_id = er.event_id
-         WHERE e.record_date_local BETWEEN p_start AND p_end;
-   END IF;
-
-   IF p_load_events_comments THEN
-      SELECT c.event_id, c.comment_text AS comments, c.comment_id, c.user_id, c.comment_date
-         FROM events_comments c
-         JOIN events_x1 e ON e.event_id = c.event_id
-         WHERE e.record_date_local BETWEEN p_start AND p_end;
-   END IF;
-
-   IF p_load_gps THEN
-      SELECT g.gps_id, g.vehicle_id, g.driver_id, g.gps_date, g.max_speed, g.distance, g.journey_time, g.idle_time,
-             g.journey_time_higher_speed, g.journey_time_lower_speed, g.stops
-         FROM gps_tracker_days g
-         WHERE g.gps_date BETWEEN DATE(p_start) AND DATE(p_end)
-           AND (p_fleet_type = 1 AND g.driver_id IS NOT NULL OR p_fleet_type <> 1 AND g.vehicle_id IS NOT NULL);
-   END IF;
-END
-GO
 
 -- The overview report's templates: page (landscape, paper kind 0 A3 / 1 A4 / 2 Legal / 3 Letter) and the event
 -- types that get a column, in order.
@@ -7758,51 +7370,10 @@ GO
 -- ==== end i25 ====
 
 -- ==== i26: issue 26 ====
-DROP PROCEDURE IF EXISTS CC_DrivePad_Init
-GO
 
--- CC_DrivePad_Init(): the drive pad's settings in one row, with the camera's session (user, password, port).
-CREATE PROCEDURE CC_DrivePad_Init()
-BEGIN
-   SELECT CC_Setting_Value('DrivePadServerIP', NULL) AS server_ip, CC_Setting_Value('DrivePadMask', NULL) AS mask,
-          CAST(CC_Setting_Value('DrivePadListenPort', NULL) AS SIGNED) AS listen_port,
-          CC_Setting_Value('DrivePadApName', NULL) AS ap_name,
-          CC_Setting_Value('DrivePadBaseStationIP', NULL) AS base_station_ip,
-          CC_Setting_Value('DrivePadBaseStationMask', NULL) AS base_station_mask,
-          CC_Setting_Value('DrivePadApConnectionIP', NULL) AS ap_connection_ip,
-          CAST(CC_Setting_Value('DrivePadApConnectionPort', NULL) AS SIGNED) AS ap_connection_port,
-          CC_Setting_Value('DrivePadShowFileExplorer', NULL) = '1' AS show_file_explorer,
-          CC_Setting_Value('DrivePadShowFaceRecognition', NULL) = '1' AS show_face_recognition,
-          CC_Setting_Value('FaceRecognitionServerHost', NULL) AS face_recognition_server_host,
-          CAST(CC_Setting_Value('FaceRecognitionServerPort', NULL) AS SIGNED) AS face_recognition_server_port,
-          CAST(CC_Setting_Value('FaceRecognitionServerAdminPort', NULL) AS SIGNED) AS face_recognition_server_admin_port,
-          CC_Setting_Value('AmazonS3BucketFaceRecognition', NULL) AS s3_face_recognition_bucket,
-          CC_Setting_Value('AmazonS3BucketFaceRecognitionRegion', NULL) AS s3_face_recognition_region,
-          CC_Setting_Value('DrivePadCameraUser', NULL) AS camera_user,
-          CC_Setting_Value('DrivePadCameraPassword', NULL) AS camera_password,
-          CAST(CC_Setting_Value('DrivePadCameraPort', NULL) AS SIGNED) AS camera_port;
-END
-GO
 -- (only the helper of issue 26 edits between this line and its end marker)
 
-DROP PROCEDURE IF EXISTS CC_DrivePad_UploadGet
-GO
 
--- CC_DrivePad_UploadGet(): where the files go (the cloud bucket and the location folder), then the files waiting with
--- what the upload list shows of each: its vehicle and the location it goes to (the vehicle's, else the device's).
-CREATE PROCEDURE CC_DrivePad_UploadGet()
-BEGIN
-   SELECT CC_Setting_Value('AmazonS3BucketDownloadPoint', NULL) AS s3_bucket,
-          CC_Setting_Value('AmazonS3BucketDownloadPointRegion', NULL) AS s3_region, Sync_Location_Id() AS ftp_location_id;
-   SELECT w.ID, w.ID AS upload_id, w.upload_type, w.serial_number, w.upload_filename, w.event_id, v.vehicle_name,
-          l.location_guid AS target_location_uid, l.location_name AS target_location_name
-      FROM drivepad_uploads_waiting w
-      JOIN devices d ON d.serial_number = w.serial_number
-      LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
-      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
-      ORDER BY w.upload_type, w.ID;
-END
-GO
 
 -- ==== end i26 ====
 

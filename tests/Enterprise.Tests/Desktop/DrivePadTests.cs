@@ -73,7 +73,8 @@ namespace Enterprise.Tests.Desktop
                 Assert.False(Connect(manager).operationStatus);
 
                 connection.StartConnection(parameters);
-                var camera = Task.Run(() => CameraStandIn.DrivePadCall.Run("127.0.0.1", 46611, CameraHome));
+                // The connection binds its port on a worker: the camera calls again until it is in.
+                var camera = Task.Run(() => { for (int i = 0; i < 50 && CameraStandIn.DrivePadCall.Run("127.0.0.1", 46611, CameraHome) == 1; i++) Thread.Sleep(100); });
                 for (int i = 0; i < 100 && !connection.IsCameraConnected; i++) Thread.Sleep(100);
                 Assert.True(connection.IsCameraConnected);
 
