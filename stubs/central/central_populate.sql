@@ -10,7 +10,6 @@
 --
 
 
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== db: settings and common ====
 -- (only helper 'db' edits between this line and its end marker)
@@ -29,12 +28,8 @@ INSERT INTO locations (location_uid, location_name) VALUES ('0a1b2c3d4e5f6071829
 GO
 
 
-
 -- ==== end db ====
 -- ----------------------------------------------------------------------------------------------------
-
-
-
 
 
 -- ----------------------------------------------------------------------------------------------------
@@ -46,21 +41,13 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
-
-
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== conn: 008/009 terminals and wifi ====
 -- (only helper 'conn' edits between this line and its end marker)
 
 
-
-
 -- ==== end conn ====
 -- ----------------------------------------------------------------------------------------------------
-
-
-
 
 
 -- ----------------------------------------------------------------------------------------------------
@@ -68,13 +55,8 @@ GO
 -- (only helper 'desk' edits between this line and its end marker)
 
 
-
-
 -- ==== end desk ====
 -- ----------------------------------------------------------------------------------------------------
-
-
-
 
 
 -- ----------------------------------------------------------------------------------------------------
@@ -82,11 +64,8 @@ GO
 -- (only helper 'extract' edits between this line and its end marker)
 
 
-
-
 -- ==== end extract ====
 -- ----------------------------------------------------------------------------------------------------
-
 
 
 -- ==== i17: issue 17 ====
@@ -102,52 +81,4 @@ GO
 
 -- ==== end i17 ====
 
--- ==== i18: issue 18 ====
--- (only the helper of issue 18 edits between this line and its end marker)
 
--- ==== end i18 ====
-
--- ==== i19: issue 19 ====
--- (only the helper of issue 19 edits between this line and its end marker)
-
--- ==== end i19 ====
-
--- ==== i20: issue 20 ====
--- (only the helper of issue 20 edits between this line and its end marker)
-
--- ==== end i20 ====
-
--- ==== i21: issue 21 ====
--- (only the helper of issue 21 edits between this line and its end marker)
-
--- ==== end i21 ====
-
--- ==== i22: issue 22 ====
--- (only the helper of issue 22 edits between this line and its end marker)
-
--- ==== end i22 ====
-
--- ==== i23: issue 23 ====
--- (only the helper of issue 23 edits between this line and its end marker)
-
--- ==== end i23 ====
-
--- ==== i24: issue 24 ====
--- (only the helper of issue 24 edits between this line and its end marker)
-
--- ==== end i24 ====
-
--- ==== i25: issue 25 ====
--- (only the helper of issue 25 edits between this line and its end marker)
-
--- ==== end i25 ====
-
--- ==== i26: issue 26 ====
--- (only the helper of issue 26 edits between this line and its end marker)
-
--- ==== end i26 ====
-
--- ==== i27: issue 27 ====
--- (only the helper of issue 27 edits between this line and its end marker)
-
--- ==== end i27 ====

@@ -10,7 +10,6 @@
 --
 
 
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== db: settings and common ====
 -- (only helper 'db' edits between this line and its end marker)
@@ -50,12 +49,8 @@ END
 GO
 
 
-
 -- ==== end db ====
 -- ----------------------------------------------------------------------------------------------------
-
-
-
 
 
 -- ----------------------------------------------------------------------------------------------------
@@ -1725,9 +1720,6 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
-
-
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== conn: 008/009 terminals and wifi ====
 -- (only helper 'conn' edits between this line and its end marker)
@@ -2507,9 +2499,6 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
-
-
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== desk: 010 desktop ====
 -- (only helper 'desk' edits between this line and its end marker)
@@ -2946,14 +2935,9 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
-
-
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== extract ====
 -- (only helper 'extract' edits between this line and its end marker)
-
-
 
 
 -- ==== end extract ====
@@ -5700,8 +5684,6 @@ GO
 -- ----------------------------------------------------------------------------------------------------
 
 
-
-
 -- ----------------------------------------------------------------------------------------------------
 -- ==== scr5 ====
 -- (only helper 'scr5' edits between this line and its end marker)
@@ -7027,35 +7009,14 @@ GO
 -- (only the helper of issue 17 edits between this line and its end marker)
 
 
-
-
-
-
-
-
-
-
-
 -- The weights bring their G-force value from the central server (the sync fills columns by name): picking a
 -- weight in the vehicle editor sets the vehicle's required G-Force.
 ALTER TABLE sync_weight_gforce ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL
 GO
 
 
-
 -- ==== end i17 ====
 
--- ==== i18: issue 18 ====
--- (only the helper of issue 18 edits between this line and its end marker)
-
-
-
--- ==== end i18 ====
-
--- ==== i19: issue 19 ====
--- (only the helper of issue 19 edits between this line and its end marker)
-
--- ==== end i19 ====
 
 -- ==== i20: issue 20 ====
 -- (only the helper of issue 20 edits between this line and its end marker)
@@ -7076,9 +7037,6 @@ CREATE TABLE IF NOT EXISTS events_gps_reviews (
    UNIQUE (event_id, review_id)
 )
 GO
-
-
-
 
 
 -- The addresses a user has sent e-mails to.
@@ -7246,12 +7204,6 @@ END
 GO
 
 
-
-
-
-
-
-
 -- ==== end i21 ====
 
 -- ==== i22: issue 22 ====
@@ -7270,10 +7222,6 @@ GO
 
 -- ==== end i22 ====
 
--- ==== i23: issue 23 ====
--- (only the helper of issue 23 edits between this line and its end marker)
-
--- ==== end i23 ====
 
 -- ==== i24: issue 24 ====
 -- (only the helper of issue 24 edits between this line and its end marker)
@@ -7292,7 +7240,6 @@ GO
 
 -- ==== i25: issue 25 ====
 -- (only the helper of issue 25 edits between this line and its end marker)
-
 
 
 -- The overview report's templates: page (landscape, paper kind 0 A3 / 1 A4 / 2 Legal / 3 Letter) and the event
@@ -7374,10 +7321,5 @@ GO
 -- (only the helper of issue 26 edits between this line and its end marker)
 
 
-
 -- ==== end i26 ====
 
--- ==== i27: issue 27 ====
--- (only the helper of issue 27 edits between this line and its end marker)
-
--- ==== end i27 ====
