@@ -42,7 +42,11 @@ namespace quaviVia.Extract
             try
             {
                 string name = Path.GetFileNameWithoutExtension(fileName) + ".jpg";
-                eventImage.Save(folder + name, ImageFormat.Jpeg);
+                // Through a file stream, so the folder's Windows separators are mapped as every other file path is.
+                using (FileStream file = File.Create(folder + name))
+                {
+                    eventImage.Save(file, ImageFormat.Jpeg);
+                }
                 imageFileName = name;
             }
             catch

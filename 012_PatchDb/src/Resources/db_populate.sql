@@ -119,10 +119,10 @@ INSERT INTO vehicles (vehicle_id, vehicle_name, location_id, show_alert_overdue_
 GO
 
 INSERT INTO devices (serial_number, vehicle_id, location_id, device_status, last_connection) VALUES
-   ('X1-0000000001', 1, 1, 1, NOW()),
-   ('X1-0000000002', 2, 1, 1, NULL),
-   ('X1-0000000003', NULL, 1, 3, NULL),
-   ('X1-0000000004', NULL, 1, 2, NULL)
+   ('X1A000000001', 1, 1, 1, NOW()),
+   ('X1A000000002', 2, 1, 1, NULL),
+   ('X1A000000003', NULL, 1, 3, NULL),
+   ('X1A000000004', NULL, 1, 2, NULL)
 GO
 
 INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status, last_connection) VALUES
@@ -131,10 +131,10 @@ INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status, l
 GO
 
 INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, record_date_local, event_status, event_score) VALUES
-   ('X1-0000000001_20261201_080000_2.evt', 1, 1, '2026-12-01 08:00:00', '2026-12-01 09:00:00', 1, 4),
-   ('X1-0000000001_20261202_090000_2.evt', 1, 1, '2026-12-02 09:00:00', '2026-12-02 10:00:00', 5, 3),
-   ('X1-0000000002_20261203_100000_8.evt', 2, 2, '2026-12-03 10:00:00', '2026-12-03 11:00:00', 4, 0),
-   ('X1-0000000002_20261204_110000_1.evt', 2, 2, '2026-12-04 11:00:00', '2026-12-04 12:00:00', 1, 2)
+   ('X1A000000001_20261201_080000.2', 1, 1, '2026-12-01 08:00:00', '2026-12-01 09:00:00', 1, 4),
+   ('X1A000000001_20261202_090000.2', 1, 1, '2026-12-02 09:00:00', '2026-12-02 10:00:00', 5, 3),
+   ('X1A000000002_20261203_100000.8', 2, 2, '2026-12-03 10:00:00', '2026-12-03 11:00:00', 4, 0),
+   ('X1A000000002_20261204_110000.1', 2, 2, '2026-12-04 11:00:00', '2026-12-04 12:00:00', 1, 2)
 GO
 
 
@@ -203,7 +203,7 @@ INSERT INTO login_history (user_id, location_id, source_type, login_date, logout
    (1, 1, 1, NOW() - INTERVAL 3 DAY, NOW() - INTERVAL 3 DAY + INTERVAL 2 HOUR)
 GO
 
--- Two access points and the connections of X1-0000000001 and X1-0000000002 through them this month
+-- Two access points and the connections of X1A000000001 and X1A000000002 through them this month
 -- (one interrupted, one still open), with the internal logs the devices sent.
 INSERT INTO routers (mac_address, router_name) VALUES ('00:1A:2B:3C:4D:01', 'AP Yard'), ('00:1A:2B:3C:4D:02', 'AP Gate')
 GO
@@ -213,11 +213,11 @@ INSERT INTO transfer_logs (device_id, serial_number, vehicle_id, router_id, star
    SELECT d.device_id, d.serial_number, d.vehicle_id, r.router_id, NOW() - INTERVAL t.days DAY,
           IF(t.open, NULL, NOW() - INTERVAL t.days DAY + INTERVAL 12 MINUTE), 1 - t.open, IF(t.open, 1, 2), t.total, t.done, 0, 0,
           IF(t.done < t.total, 5, 4), t.log
-   FROM (SELECT 'X1-0000000001' AS serial, 'AP Yard' AS ap, 10 AS days, 6 AS total, 6 AS done, 0 AS open,
+   FROM (SELECT 'X1A000000001' AS serial, 'AP Yard' AS ap, 10 AS days, 6 AS total, 6 AS done, 0 AS open,
                 'Connected to base station\nSD card OK\n6 events transferred' AS log
-         UNION ALL SELECT 'X1-0000000001', 'AP Yard', 3, 8, 5, 0, 'Connected to base station\nConnection lost after 5 of 8 events'
-         UNION ALL SELECT 'X1-0000000002', 'AP Yard', 3, 4, 4, 0, 'Connected to base station\n4 events transferred'
-         UNION ALL SELECT 'X1-0000000002', 'AP Gate', 1, 5, 2, 1, 'Connected to base station\nTransferring') t
+         UNION ALL SELECT 'X1A000000001', 'AP Yard', 3, 8, 5, 0, 'Connected to base station\nConnection lost after 5 of 8 events'
+         UNION ALL SELECT 'X1A000000002', 'AP Yard', 3, 4, 4, 0, 'Connected to base station\n4 events transferred'
+         UNION ALL SELECT 'X1A000000002', 'AP Gate', 1, 5, 2, 1, 'Connected to base station\nTransferring') t
    JOIN devices d ON d.serial_number = t.serial
    JOIN routers r ON r.router_name = t.ap
 GO
@@ -259,14 +259,14 @@ GO
 -- ==== i25: issue 25 ====
 -- (only the helper of issue 25 edits between this line and its end marker)
 
--- The seeded events' types, as their file names end (_2 Shock, _8 Panic, _1 Door), and their drivers
+-- The seeded events' types, as their file names end (.2 Shock, .8 Panic, .1 Door), and their drivers
 -- (Truck 01's John Driver, Truck 02's Mary Driver), for the reports by event type and by driver.
-UPDATE events_x1 SET event_type = CAST(SUBSTRING_INDEX(SUBSTRING_INDEX(file_name, '.', 1), '_', -1) AS SIGNED)
-   WHERE event_type IS NULL AND file_name LIKE 'X1-000000000%\_2026120%.evt'
+UPDATE events_x1 SET event_type = CAST(SUBSTRING_INDEX(file_name, '.', -1) AS SIGNED)
+   WHERE event_type IS NULL AND file_name LIKE 'X1A00000000%\_2026120%'
 GO
 
 UPDATE events_x1 SET driver_id = IF(vehicle_id = 1, '2', '3')
-   WHERE driver_id IS NULL AND file_name LIKE 'X1-000000000%\_2026120%.evt'
+   WHERE driver_id IS NULL AND file_name LIKE 'X1A00000000%\_2026120%'
 GO
 
 -- ==== end i25 ====

@@ -12,14 +12,14 @@ using Xunit;
 
 namespace Enterprise.Tests.Desktop
 {
-    // Needs the databases of scripts/create-databases.sh (vehicle 1 with device X1-0000000001 in location 1).
+    // Needs the databases of scripts/create-databases.sh (vehicle 1 with device X1A000000001 in location 1).
     public class DeleteEventsTests
     {
         [Fact]
         public void TheEventsAndTheirSessionAreBackedUpAndDeletedAndTheKeptIncidentStays()
         {
             string folder = Path.Combine(Path.GetTempPath(), "delete-" + Guid.NewGuid().ToString("N"));
-            string events = Path.Combine(folder, "Data", "X1-0000000001"), backup = Path.Combine(folder, "backup");
+            string events = Path.Combine(folder, "Data", "X1A000000001"), backup = Path.Combine(folder, "backup");
             string savedFolder = PathSettingsExt.DataFolder;
             var permission = new PermissionLocation(SoftwareModules.EventsReview, 1, UserPermisionType.FullPermission);
             Database.SetConnString();
@@ -51,7 +51,7 @@ namespace Enterprise.Tests.Desktop
 
                 Assert.Equal(new[] { 1, 1, 0 }, names.Select(n => Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT deleted FROM events_x1 WHERE file_name = '" + n + "'")))));
                 Assert.Equal(new[] { false, false, true }, names.Select(n => File.Exists(Path.Combine(events, n))));
-                Assert.Equal(new[] { true, true, false }, names.Select(n => File.Exists(Path.Combine(backup, "X1-0000000001", n))));
+                Assert.Equal(new[] { true, true, false }, names.Select(n => File.Exists(Path.Combine(backup, "X1A000000001", n))));
             }
             finally
             {

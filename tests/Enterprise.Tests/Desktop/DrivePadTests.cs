@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -7,7 +10,11 @@ using System.Windows.Forms;
 using quaviVia.DatabaseSql;
 using quaviVia.DrivePad;
 using quaviVia.DrivePad.Connection;
+using quaviVia.DrivePad.Modules.Events;
 using quaviVia.DrivePad.Modules.Files;
+using quaviVia.Settings;
+using Enterprise.Tests.Connectors;
+using Enterprise.Tests.Extract;
 using telbeZo.Models.DrivePad.Dashboard;
 using telbeZo.Models.DrivePad.Settings;
 using Xunit;
@@ -90,6 +97,8 @@ namespace Enterprise.Tests.Desktop
                 connection.StopConnection();
                 Assert.True(camera.Wait(5000));
                 Assert.False(manager.IsSshConnected);
+                // Stopped by the user: no device is selected anymore (the access-point upload may open).
+                Assert.Equal(string.Empty, connection.deviceSerial);
             }
             finally
             {
@@ -97,6 +106,39 @@ namespace Enterprise.Tests.Desktop
                 connection.Dispose();
                 File.Delete(Path.Combine(CameraHome, name));
                 if (Directory.Exists(local)) Directory.Delete(local, true);
+            }
+        }
+
+        [Fact]
+        public void DownloadedEventIsImportedUnderItsDeviceWithItsPreview()
+        {
+            string serial = "DPT" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpper();
+            string name = serial + "_20261214_100000.2";
+            string savedFolder = PathSettingsExt.DataFolder;
+            Database.SetConnString();
+            LocalDevices.Add(serial);
+            using (var files = new DeviceFiles())
+            {
+                string local = files.Event(name, 0, "Fps=1\n", new Color?[] { Color.Red, Color.Blue });
+                try
+                {
+                    PathSettingsExt.DataFolder = files.Folder + "data";
+                    var model = new telbeZo.Models.DrivePad.EventsExplorer.ImportModel();
+                    model.ImportParams = new DownloadFinishedImportArgs(new List<FileImport> { new FileImport(local, "mnt/media_rw/storage/" + name) }, false);
+                    var finished = new ManualResetEventSlim();
+                    model.OnImportFinished += type => finished.Set();
+                    model.DoImport();
+                    Assert.True(finished.Wait(30000));
+
+                    DataRow row = Database.ExecuteDataSet("CC_Import_GetInfo", 1, name, serial).Tables[0].Rows[0];
+                    Assert.Equal(1, Convert.ToInt32(row["decrypt_status"]));
+                    Assert.True(File.Exists(Path.Combine(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + serial, serial + "_20261214_100000.jpg")));
+                }
+                finally
+                {
+                    PathSettingsExt.DataFolder = savedFolder;
+                    LocalDevices.Add(serial, "DELETE FROM events_x1 WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = @serial)");
+                }
             }
         }
 

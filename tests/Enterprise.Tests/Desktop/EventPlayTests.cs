@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Desktop
 {
-    // Needs the databases of scripts/create-databases.sh (vehicle 1 with device X1-0000000001 in location 1)
+    // Needs the databases of scripts/create-databases.sh (vehicle 1 with device X1A000000001 in location 1)
     // and MONO_IOMAP=all (the program joins the event's path with '\').
     public class EventPlayTests
     {
@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Desktop
         public void AListedEventPlaysItsFileFromTheEventsFolderUnderItsSerialNumber()
         {
             string folder = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
-            string events = Path.Combine(folder, "Data", "X1-0000000001");
+            string events = Path.Combine(folder, "Data", "X1A000000001");
             string savedFolder = PathSettingsExt.DataFolder;
             Database.SetConnString();
             try
@@ -45,7 +45,7 @@ namespace Enterprise.Tests.Desktop
                 string message;
 
                 Assert.True(model.PlayEvent(line, out message), message);
-                Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1-0000000001\\i17b-play.evt", player.eventPath);
+                Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1A000000001\\i17b-play.evt", player.eventPath);
                 // four frames at two a second: the second second is there to show
                 player.Seek(1);
                 Assert.Equal(1, player.currentSecond);

@@ -85,12 +85,14 @@ namespace quaviVia.DrivePad.Connection
         }
 
         /// <summary>
-        /// Closes the link and stops listening; a connected camera is reported disconnected.
+        /// Closes the link and stops listening; a connected camera is reported disconnected, and no
+        /// device is selected anymore.
         /// </summary>
         public void StopConnection()
         {
             lock (sync)
             {
+                connectionParams = null;
                 if (cancel != null)
                 {
                     cancel.Cancel();
