@@ -1,12 +1,13 @@
 namespace telbeZo.DataSets {
     /// <summary>
     /// The DrivePad screens' tables: devices to pick, settings and uploads. The lists take their columns
-    /// from the procedures' results when filled; the settings line holds the columns its models use.
+    /// from the procedures' results when filled (the device list's check columns are bool, as its check
+    /// boxes take them); the settings line holds the columns its models use.
     /// </summary>
     public class DrivePad : global::System.Data.DataSet {
         public DrivePad() {
             this.DataSetName = "DrivePad";
-            this.Tables.Add("DeviceSelection");
+            AddTable("DeviceSelection", "can_select:bool", "selected:bool");
             // one line: CC_DrivePad_Init's columns, which the dashboard reads and the settings screen writes
             AddTable("Settings", "server_ip:string", "mask:string", "listen_port:int", "ap_name:string", "base_station_ip:string",
                 "base_station_mask:string", "ap_connection_ip:string", "ap_connection_port:int", "show_file_explorer:bool",

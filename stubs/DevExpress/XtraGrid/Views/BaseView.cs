@@ -135,6 +135,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     /// <summary>Set while the table paints: rows read then keep their place, and the queued re-read comes after.</summary>
     internal int painting;
+    internal bool DataDirty { get { return dataDirty; } }
     internal void EnsureData() { if (dataDirty && !refreshing && painting == 0) RefreshData(); }
     internal bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
     internal virtual bool IsGroupRow(int rowHandle) { return false; }

@@ -639,6 +639,14 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
+    /// <summary>A Click handler that has just written the row (the click came first) leaves the rows to be read
+    /// again: they are read now, with the value it wrote, instead of toggling a cell the re-read replaces.</summary>
+    protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+    {
+      if (view.DataDirty) { view.EnsureData(); return; }
+      base.OnCellContentClick(e);
+    }
+
     protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
     {
       if (!view.IsDataRow(view.LineHandle(e.RowIndex)) || !view.RaiseShowingEditor()) e.Cancel = true;
