@@ -304,7 +304,9 @@ namespace cyteTec.WiFi
 			else
 			{
 				transferObj.connections++;
+				DateTime startDate = transferObj.startDate;
 				transferObj.ResetFields();
+				transferObj.startDate = startDate;
 			}
 
 			transferObj.deviceType = deviceType;

@@ -126,6 +126,21 @@ namespace Enterprise.Tests.Connectors
         }
 
         [Fact]
+        public void RepeatConnectionLogCarriesItsStartDate()
+        {
+            string serial = NewSerial();
+            Session(serial);
+            // The stored dates have whole seconds.
+            DateTime second = DateTime.Now.AddSeconds(-1);
+            Session(serial);
+
+            // The device's logs as the internal logs screen lists them, in the order they were written.
+            DataRow[] logs = Database.ExecuteDataSet("CC_Transfer_Internal_Logs_View", DBNull.Value, serial).Tables[0].Select("", "transfer_log_id");
+            Assert.Equal(2, logs.Length);
+            Assert.InRange(Convert.ToDateTime(logs[1]["start_date"]), second, DateTime.Now);
+        }
+
+        [Fact]
         public void BadFileOverItsRetriesIsDeletedFromTheCardWithoutDownload()
         {
             string serial = NewSerial();
