@@ -33,5 +33,28 @@ namespace quaviVia.Settings
                 return false;
             }
         }
+
+        /// <summary>
+        /// The reverse of CompressString: the UTF-8 text of the Base64 GZip.
+        /// </summary>
+        public static bool DecompressString(string compressed, out string text, out string error)
+        {
+            text = string.Empty;
+            error = string.Empty;
+            try
+            {
+                using (GZipStream gzip = new GZipStream(new MemoryStream(Convert.FromBase64String(compressed)), CompressionMode.Decompress))
+                using (StreamReader reader = new StreamReader(gzip, Encoding.UTF8))
+                {
+                    text = reader.ReadToEnd();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                error = ex.Message;
+                return false;
+            }
+        }
     }
 }

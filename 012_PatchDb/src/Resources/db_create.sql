@@ -7213,7 +7213,8 @@ GO
 -- newest first.
 CREATE PROCEDURE CC_Transfer_Internal_Logs_View(IN p_device_id INT, IN p_serial_number VARCHAR(255))
 BEGIN
-   SELECT transfer_log_id, device_id, serial_number, start_date, end_date, internal_log_status, internal_log
+   SELECT transfer_log_id, device_id, serial_number, start_date, end_date, internal_log_status, internal_log,
+          internal_log_too_many_retries
       FROM transfer_logs
       WHERE (device_id = p_device_id OR serial_number = p_serial_number) AND internal_log IS NOT NULL
       ORDER BY start_date DESC;

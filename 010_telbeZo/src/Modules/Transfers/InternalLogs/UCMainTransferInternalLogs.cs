@@ -59,9 +59,17 @@ namespace telbeZo.Modules.Transfers.InternalLogs
             ShowLog(gridView_Logs.GetFocusedDataRow());
         }
 
+        /// <summary>
+        /// The WiFi service stores a log over 1000 characters compressed, flagged in
+        /// internal_log_too_many_retries: its text is shown.
+        /// </summary>
         private void ShowLog(DataRow Line)
         {
-            memoEdit_Log.Text = Line == null ? string.Empty : Line.GetText("internal_log");
+            string log = Line == null ? string.Empty : Line.GetText("internal_log");
+            if (Line != null && Line.GetValue<bool>("internal_log_too_many_retries", false).Value
+                && CompressFile.DecompressString(log, out string text, out string error))
+                log = text;
+            memoEdit_Log.Text = log;
         }
 
         /// <summary>
