@@ -4832,7 +4832,20 @@ BEGIN
           CC_Setting_Value('FtpUserAttachments', NULL) AS ftp_attachments_user,
           CC_Setting_Value('FtpPasswordAttachments', NULL) AS ftp_attachments_password,
           CC_Setting_Value('UploadDatabase', NULL) = '1' AS upload_database,
-          CC_Setting_Value('UploadAttachments', NULL) = '1' AS upload_attachments;
+          CC_Setting_Value('UploadAttachments', NULL) = '1' AS upload_attachments,
+          CC_Setting_Value('UseAmazonS3Events', NULL) = '1' AS use_s3_event,
+          CC_Setting_Value('UseAmazonS3Download', NULL) = '1' AS use_s3_download,
+          CC_Setting_Value('UseAmazonS3UploadDatabase', NULL) = '1' AS use_s3_upload,
+          CC_Setting_Value('UseAmazonS3Attachments', NULL) = '1' AS use_s3_attachments,
+          CC_Setting_Value('UseAmazonS3Http', NULL) = '1' AS use_s3_http,
+          CC_Setting_Value('AmazonS3BucketEvents', NULL) AS s3_events_bucket,
+          CC_Setting_Value('AmazonS3BucketEventsRegion', NULL) AS s3_events_region,
+          CC_Setting_Value('AmazonS3BucketDownload', NULL) AS s3_download_bucket,
+          CC_Setting_Value('AmazonS3BucketDownloadRegion', NULL) AS s3_download_region,
+          CC_Setting_Value('AmazonS3BucketUploadDatabase', NULL) AS s3_upload_bucket,
+          CC_Setting_Value('AmazonS3BucketUploadDatabaseRegion', NULL) AS s3_upload_region,
+          CC_Setting_Value('AmazonS3BucketAttachments', NULL) AS s3_attachments_bucket,
+          CC_Setting_Value('AmazonS3BucketAttachmentsRegion', NULL) AS s3_attachments_region;
 END
 GO
 
