@@ -400,7 +400,30 @@ namespace telbeZo.Models.Events
                 Common.CommonStrings.GetEventName(EventLine.GetValue<int>("event_type_id") ?? 0, EventLine.GetText("event_type_custom_name")),
                 EventLine.GetValue<DateTime>("record_date") ?? DateTime.Now, EventLine.GetText("brivedor_id"),
                 EventLine.GetValue<bool>("event_edited") ?? false, string.Empty));
+            // The editor leaves its wait form open on a save for this screen, which shows the edited event.
+            MainModel mainModel = ParentViewModel as MainModel;
+            Modules.Events.EventEditor.UCMainEventEditor editor = mainModel == null ? null : mainModel.GetModule(MainModule.EventEdit) as Modules.Events.EventEditor.UCMainEventEditor;
+            if (editor != null)
+                editor.EventSaved += (sender, e) => EventEdited(EventLine, rowHandle, e);
             return true;
+        }
+
+        /// <summary>
+        /// The saved event's line keeps whether its original was kept, shows its new thumbnail and plays the edited event.
+        /// </summary>
+        private void EventEdited(DataRow EventLine, int rowHandle, EventEditor.EventSavedArgs e)
+        {
+            EventLine["event_edited"] = e.keepOriginalEvent;
+            UnsetEventImage(EventLine.GetText("event_image_filename"));
+            if (OnSetLineFocusByRowHandle != null)
+                OnSetLineFocusByRowHandle(rowHandle);
+            if (OnRefreshFocusedLine != null)
+                OnRefreshFocusedLine(this, EventArgs.Empty);
+            string message;
+            bool played = PlayEvent(EventLine, out message);
+            Common.WaitManager.CloseForm();
+            if (!played && message != string.Empty)
+                System.Windows.Forms.MessageBox.Show(message, "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
 
         internal bool LaunchAttachments(DataRow EventLine, out string message)

@@ -42,10 +42,10 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
             Caption = "Permissions: " + model.loadParams.fullName;
         }
 
-        protected override async void LoadData()
+        protected override void LoadData()
         {
             WaitManager.ShowForm();
-            await model.LoadDataAsync();
+            model.LoadData();
             bindingSource.DataSource = model.PermissionsSource;
             gridView.Columns.Clear();
             foreach (System.Data.DataColumn column in model.PermissionsSource.Columns)
