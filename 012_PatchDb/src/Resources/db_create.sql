@@ -6597,12 +6597,12 @@ ALTER TABLE sync_users_faces
    ADD COLUMN IF NOT EXISTS quality INT NULL
 GO
 
--- CC_Users_Faces_View(userId or NULL): the faces of the person, or of everyone.
+-- CC_Users_Faces_View(userId or NULL): the faces of the person, or of everyone, and the days since each was saved.
 CREATE PROCEDURE CC_Users_Faces_View(IN p_user_id INT)
 BEGIN
    SELECT f.ID AS face_id, f.uid AS face_guid, u.user_id, u.user_guid, REPLACE(u.user_guid, '-', '') AS user_uid,
           f.category_id, f.thumbnail AS image_file_name, f.template_file_name, f.total_faces, f.min_quality, f.max_quality,
-          f.quality, f.history_log, f.history_date, 0 AS selected
+          f.quality, f.history_log, f.history_date, DATEDIFF(NOW(), f.history_date) AS total_days, 0 AS selected
       FROM sync_users_faces f
       JOIN users u ON REPLACE(u.user_guid, '-', '') = REPLACE(f.driver_uid, '-', '')
       WHERE (p_user_id IS NULL OR u.user_id = p_user_id) AND u.deleted = 0
