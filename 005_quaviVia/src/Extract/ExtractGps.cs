@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using quaviVia.Events;
 using quaviVia.Gps;
 
@@ -16,6 +17,7 @@ namespace quaviVia.Extract
     ///   mmddyyyy|hh:mm:ss|KEY|driver id                driver identified by key
     ///   mmddyyyy|hh:mm:ss|FACE|driver uid              driver identified by face recognition
     /// Numbers use '.' as decimal separator. A line that does not parse is skipped.
+    /// A file ending in .gz holds these lines gzipped.
     /// </summary>
     public static class ExtractGps
     {
@@ -79,7 +81,7 @@ namespace quaviVia.Extract
             string[] fileLines;
             try
             {
-                fileLines = File.ReadAllLines(filePath);
+                fileLines = ReadLines(filePath);
             }
             catch
             {
@@ -122,6 +124,27 @@ namespace quaviVia.Extract
             }
             data.Ignitions = ignitionTracker.Parse();
             return true;
+        }
+
+        /// <summary>
+        /// A gzip GPS file (*.gz, as the cameras keep them) is read ungzipped.
+        /// </summary>
+        private static string[] ReadLines(string filePath)
+        {
+            if (!filePath.EndsWith(".gz", StringComparison.OrdinalIgnoreCase))
+            {
+                return File.ReadAllLines(filePath);
+            }
+            using (StreamReader reader = new StreamReader(new GZipStream(File.OpenRead(filePath), CompressionMode.Decompress)))
+            {
+                List<string> lines = new List<string>();
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    lines.Add(line);
+                }
+                return lines.ToArray();
+            }
         }
 
         internal static bool ParseDate(string strDate, string strTime, out DateTime date)
