@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -139,6 +140,27 @@ namespace Enterprise.Tests.Desktop
                     PathSettingsExt.DataFolder = savedFolder;
                     LocalDevices.Add(serial, "DELETE FROM events_x1 WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = @serial)");
                 }
+            }
+        }
+
+        [Fact]
+        public void GzipGpsFileFromTheCardShowsItsLinesInTheTracker()
+        {
+            using (var files = new DeviceFiles())
+            {
+                string path = files.Folder + "X1A000000003_20261214.gps.gz";
+                using (var gzip = new StreamWriter(new GZipStream(File.Create(path), CompressionMode.Compress)))
+                    gzip.Write("12142026|08:00:00|START\n12142026|08:00:00|A|45.00|9.00|20\n12142026|08:01:00|A|45.01|9.00|30\n12142026|08:02:00|OFF\n");
+                // The events explorer opens the tracker with the file it downloaded (a *.gz is a GPS file).
+                var model = new telbeZo.Models.DrivePad.EventsExplorer.GpsTrackerModel();
+                var list = new quaviVia.PlayerGps.PlayerGpsList();
+                model.Player = new quaviVia.PlayerGps.PlayerGpsControl();
+                model.PlayerList = list;
+                model.Parameter = new telbeZo.Models.DrivePad.EventsExplorer.GpsParams(path, "X1A000000003", string.Empty);
+
+                Assert.True(model.LoadData());
+                DataGridView lines = list.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "45.000000", "45.010000" }, lines.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["latitude"].Value));
             }
         }
 

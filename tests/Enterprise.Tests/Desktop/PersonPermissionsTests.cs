@@ -1,0 +1,59 @@
+using System;
+using System.Data;
+using System.Linq;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo;
+using telbeZo.Main;
+using telbeZo.Models;
+using telbeZo.Models.Fleet.Users.Permissions;
+using telbeZo.Modules.Fleet.Users.Permissions;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh (location 1).
+    public class PersonPermissionsTests
+    {
+        private static PermissionsModel OpenScreen(int userId)
+        {
+            // Fleet Manager › a person › Edit › Permissions opens the screen with the person's id.
+            var screen = new UCMainUserPermissions();
+            ModelHelper.EnsureModule(screen, new object(), new LoadParams(userId, "I37 Person"));
+            screen.OnTransitionCompleted();
+            return (PermissionsModel)((ISupportModel)screen).Model;
+        }
+
+        [Fact]
+        public void APersonsPermissionsAreListedAndAChangeSavedShowsAgain()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int userId = Convert.ToInt32(Database.ExecuteScalar(new Query(
+                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'I37 Person', 6, 1, 1) RETURNING user_id")));
+            try
+            {
+                Database.ExecuteNonQuery(new Query("INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES " +
+                    $"({userId}, 'EventsPlayer', 1, 1), ({userId}, 'Reports', 1, 1)"));
+
+                PermissionsModel model = OpenScreen(userId);
+                Assert.Equal(new[] { "EventsPlayer", "Reports" }, model.PermissionsSource.Rows.Cast<DataRow>().Select(r => r.GetText("section_key")));
+                model.PermissionsSource.Rows[1]["L1"] = 2;
+                telbeZo.UpdateStatus status;
+                Assert.True(model.SavePermissions(out status), BaseDb.LastError);
+                Assert.Equal(telbeZo.UpdateStatus.UpdateOk, status);
+
+                Assert.Equal(2, Convert.ToInt32(Database.ExecuteScalar(new Query(
+                    $"SELECT permission_type FROM users_permissions_locations WHERE user_id = {userId} AND section_key = 'Reports' AND location_id = 1"))));
+                DataRow reports = OpenScreen(userId).PermissionsSource.Rows.Cast<DataRow>().Single(r => r.GetText("section_key") == "Reports");
+                Assert.Equal(2, reports.GetValue<int>("L1"));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users_permissions_locations WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users_permissions_departments WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users WHERE user_id = {userId}"));
+            }
+        }
+    }
+}
