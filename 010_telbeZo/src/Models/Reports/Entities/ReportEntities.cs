@@ -38,18 +38,19 @@ namespace telbeZo.Models.Reports.Entities { internal class ReportEntities : Repo
         public ReportEntities(DataSet DataSource, ReportEntityInfo ReportEntityInfo, ReportIntervals ReportIntervals, LanguageDictionary languageDictionary, List<int> CoachEntities, ReportTypeEntity reportType) : base(ReportEntityInfo, ReportIntervals, languageDictionary)
         {
             this.reportType = reportType;
-            EntitiesSource = ReportEntityInfo.GetSource(CoachEntities);
+            // An empty list with All is the stand-alone report: every entity (GetSource's null list).
+            EntitiesSource = ReportEntityInfo.GetSource(CoachEntities.Count == 0 && reportType == ReportTypeEntity.All ? null : CoachEntities);
 
             ///Report Source
             ReportSource = DataSource.Tables["ReportEntities"].Clone();
 
-            // Only All includes general info. General adds events, incidents and reviews,
+            // Only All includes general info. Events adds events, incidents and reviews,
             // Incidents adds incidents alone, and Gps adds GPS alone. A report type outside these
             // values creates no sub-report, and LoadData then emits only the entity list.
             bool generalInfo = reportType == ReportTypeEntity.All;
-            bool events = reportType == ReportTypeEntity.General || reportType == ReportTypeEntity.All;
-            bool incidents = reportType == ReportTypeEntity.General || reportType == ReportTypeEntity.Incidents || reportType == ReportTypeEntity.All;
-            bool reviews = reportType == ReportTypeEntity.General || reportType == ReportTypeEntity.All;
+            bool events = reportType == ReportTypeEntity.Events || reportType == ReportTypeEntity.All;
+            bool incidents = reportType == ReportTypeEntity.Events || reportType == ReportTypeEntity.Incidents || reportType == ReportTypeEntity.All;
+            bool reviews = reportType == ReportTypeEntity.Events || reportType == ReportTypeEntity.All;
             bool Gps = reportType == ReportTypeEntity.Gps || reportType == ReportTypeEntity.All;
             
             if (generalInfo)
