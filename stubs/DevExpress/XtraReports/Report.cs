@@ -492,6 +492,8 @@ namespace DevExpress.XtraReports.UI
     IEnumerable<Band> Sequence()
     {
       report.ActiveRenderer = this;
+      // The report header's bindings show the first row.
+      current = rows != null && rows.Count > 0 ? 0 : -1;
       yield return FindBand<ReportHeaderBand>();
       List<GroupHeaderBand> groupBands = report.Bands.OfType<GroupHeaderBand>().OrderByDescending(b => b.Level).ToList();
       DetailBand detail = FindBand<DetailBand>();
