@@ -17,7 +17,8 @@ namespace Enterprise.Tests.Desktop
 {
     // Needs the databases of scripts/create-databases.sh (location 1 "Main Depot", event types of db_populate.sql).
     // Each test makes its own vehicle, with events of two days ago, and runs the report of that vehicle as the
-    // reports screen does: XRReport laid out over the ReportModel, then the model's load.
+    // reports screen does: XRReport laid out over the ReportModel, then the model's load. The Coach and Entities
+    // tests read db_populate.sql's events of John Driver and Mary Driver (Dec 1-4, 2026).
     public class ReportsScreenTests
     {
         readonly ITestOutputHelper output;
@@ -156,6 +157,27 @@ namespace Enterprise.Tests.Desktop
                 Assert.Contains("98.97\n59.95\n3600\n600\n4", text);
             }
             finally { DeleteVehicle(vehicleId); }
+        }
+
+        [Fact]
+        public void CoachReportGivesTheSeededDriversExamplesOfEventsAndIncidents()
+        {
+            // The week of db_populate.sql's events: John Driver's score 4 Shock of Dec 1 and score 3 Shock incident of Dec 2.
+            string text = RunReport(ReportType.Coach, new LoadParams(FleetType.Drivers, LoadParams.InputType.Regular_Report), new DateTime(2026, 12, 4), null);
+            Assert.Contains("1. John Driver", text);
+            Assert.Contains("Shock (Incident)", text);
+        }
+
+        [Fact]
+        public void EntitiesReportListsEverySeededDriverWithTheirEvents()
+        {
+            // The stand-alone report over all drivers, in the week of db_populate.sql's events.
+            string text = RunReport(ReportType.Entities, new LoadParams(FleetType.Drivers, LoadParams.InputType.Regular_Report), new DateTime(2026, 12, 4), null);
+            // Each driver's page, with the truck of their example events.
+            Assert.Contains("John Driver", text);
+            Assert.Contains("Mary Driver", text);
+            Assert.Contains("Truck 01", text);
+            Assert.Contains("Truck 02", text);
         }
 
         [Fact]
