@@ -3011,7 +3011,7 @@ GO
 
 -- CC_Report_Main_View as above, its events' and comments' columns in the order the entities' events report
 -- copies them (ReportEntitiesEvents.BuildEvents*Source load them by position into clones of the tables), the
--- comment's text as comments.
+-- comment's text as comments. Without an entity, the drivers are those in reports (user_type 2).
 CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
     IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
     IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
@@ -3021,7 +3021,7 @@ BEGIN
       SELECT u.user_id AS driver_id, u.full_name AS driver_name
          FROM users u
          WHERE u.deleted = 0 AND CC_User_Sees_Location(p_user_id, u.location_id)
-           AND (p_entity_id IS NULL OR u.user_id = p_entity_id)
+           AND (p_entity_id IS NULL AND u.user_type = 2 OR u.user_id = p_entity_id)
          ORDER BY u.full_name;
    ELSE
       SELECT v.vehicle_id, v.vehicle_name
