@@ -190,10 +190,12 @@ namespace telbeZo.Main
 
         /// <summary>
         /// Reads settings.xml (&lt;settings&gt;&lt;name&gt;value&lt;/name&gt;...); a missing file or element keeps the
-        /// current value.
+        /// current value. The DrivePad mode is the database's RunAsDrivePad row, which its switch writes and the
+        /// services read.
         /// </summary>
         public static void LoadXmlSettings()
         {
+            RunAsDrivePad = Models.Settings.DbSettings.GetSettings(SettingsType.RunAsDrivePad).ToBool(RunAsDrivePad);
             if (!File.Exists(XmlFile)) return;
 
             XmlDocument xmlDoc = new XmlDocument();
@@ -205,7 +207,6 @@ namespace telbeZo.Main
                 return node == null ? null : node.InnerText;
             };
 
-            RunAsDrivePad = Conversion.ToBool(read("run_as_drive_pad"), RunAsDrivePad);
             ExternalPlayerPath = read("external_player_path") ?? ExternalPlayerPath;
             AutomaticallyDeleteEventsOption = Conversion.ToInteger(read("automatically_delete_events_option"), AutomaticallyDeleteEventsOption);
             AutomaticallyDeleteEventsDays2 = Conversion.ToInteger(read("automatically_delete_events_days"), AutomaticallyDeleteEventsDays2);
@@ -238,7 +239,6 @@ namespace telbeZo.Main
                 root.AppendChild(element);
             };
 
-            write("run_as_drive_pad", RunAsDrivePad);
             write("external_player_path", ExternalPlayerPath);
             write("automatically_delete_events_option", AutomaticallyDeleteEventsOption);
             write("automatically_delete_events_days", AutomaticallyDeleteEventsDays2);

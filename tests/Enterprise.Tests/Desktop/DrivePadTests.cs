@@ -15,8 +15,10 @@ using quaviVia.DrivePad.Modules.Files;
 using quaviVia.Settings;
 using Enterprise.Tests.Connectors;
 using Enterprise.Tests.Extract;
+using telbeZo.Main;
 using telbeZo.Models.DrivePad.Dashboard;
 using telbeZo.Models.DrivePad.Settings;
+using telbeZo.Models.Settings.Brivedor;
 using Xunit;
 
 namespace Enterprise.Tests.Desktop
@@ -60,6 +62,32 @@ namespace Enterprise.Tests.Desktop
                 line["camera_user"] = user;
                 line["camera_port"] = port;
                 model.SaveData();
+            }
+        }
+
+        [Fact]
+        public void DrivePadSwitchHoldsWhenTheSettingsAreLoadedAgain()
+        {
+            Database.SetConnString();
+            MainSettings.LoadXmlSettings();
+            bool before = MainSettings.RunAsDrivePad;
+            var model = new BrivedorModel();
+            Assert.True(model.downloadPointModel.LoadData());
+            try
+            {
+                // Switched on, then off: a restart (the mode it started with) loads the switched mode.
+                foreach (bool switched in new[] { !before, before })
+                {
+                    Assert.True(model.downloadPointModel.ChangeDrivePadState(), telbeZo.Models.BaseDb.LastError);
+                    MainSettings.RunAsDrivePad = !switched;
+                    MainSettings.LoadXmlSettings();
+                    Assert.Equal(switched, MainSettings.RunAsDrivePad);
+                }
+            }
+            finally
+            {
+                Database.ExecuteNonQuery("Common_Settings_Insert", "RunAsDrivePad", before ? "1" : "0", DBNull.Value);
+                MainSettings.RunAsDrivePad = before;
             }
         }
 
