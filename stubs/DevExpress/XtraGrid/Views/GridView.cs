@@ -640,10 +640,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>A Click handler that has just written the row (the click came first) leaves the rows to be read
-    /// again: they are read now, with the value it wrote, instead of toggling a cell the re-read replaces.</summary>
+    /// again: they are read now, with the value it wrote, instead of toggling a cell the re-read replaces; the
+    /// check box's edit, opened by the press, is dropped first, or the re-read would write its old value back.</summary>
     protected override void OnCellContentClick(DataGridViewCellEventArgs e)
     {
-      if (view.DataDirty) { view.EnsureData(); return; }
+      if (view.DataDirty) { CancelEdit(); view.EnsureData(); return; }
       base.OnCellContentClick(e);
     }
 
