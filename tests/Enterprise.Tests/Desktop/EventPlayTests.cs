@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Enterprise.Tests.Extract;
 using quaviVia.DatabaseSql;
 using quaviVia.Player;
+using quaviVia.PlayerDvr;
 using quaviVia.Settings;
+using SplitStandIn;
 using telbeZo;
 using telbeZo.Main;
 using telbeZo.Models.Events;
@@ -14,8 +18,8 @@ using Xunit;
 
 namespace Enterprise.Tests.Desktop
 {
-    // Needs the databases of scripts/create-databases.sh (vehicle 1 with device X1A000000001 in location 1)
-    // and MONO_IOMAP=all (the program joins the event's path with '\').
+    // Needs the databases of scripts/create-databases.sh (vehicle 1 with device X1A000000001 in location 1, the D4
+    // recorder D4-0000000001 on vehicle 3) and MONO_IOMAP=all (the program joins the event's path with '\').
     public class EventPlayTests
     {
         [Fact]
@@ -53,6 +57,51 @@ namespace Enterprise.Tests.Desktop
             finally
             {
                 Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i17b-play.evt'"));
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
+            }
+        }
+
+        [Fact]
+        public void PlayingAD4EventLeavesTheXEventOfTheSameIdAsItWas()
+        {
+            const string serial = "D4-0000000001", name = "20261214-100000-5_D4-0000000001.avi";
+            string folder = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            Database.SetConnString();
+            // One id for a not viewed X event and a D4 event (they are numbered apart).
+            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT GREATEST((SELECT IFNULL(MAX(event_id), 0) FROM events_x1), (SELECT IFNULL(MAX(event_id), 0) FROM events_d4)) + 1")));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "DataDvr", serial));
+                PathSettingsExt.DataFolder = folder;
+                MainSettings.UserID = 1;
+                var frames = new List<byte[]>();
+                for (int i = 0; i < 5; i++)
+                    using (var bitmap = new Bitmap(64, 48))
+                    using (var image = new MemoryStream())
+                    {
+                        bitmap.Save(image, ImageFormat.Jpeg);
+                        frames.Add(image.ToArray());
+                    }
+                Avi.Write(Path.Combine(folder, "DataDvr", serial, name), frames, 1000000);
+                Database.ExecuteNonQuery(new Query($"INSERT INTO events_x1 (event_id, file_name, device_id, vehicle_id, record_date, event_status) VALUES ({id}, 'i31-play.evt', 1, 1, NOW(), 1)"));
+                Database.ExecuteNonQuery(new Query($"INSERT INTO events_d4 (event_id, file_name, device_id, vehicle_id, start_date, end_date, duration, event_status) VALUES ({id}, '{name}', 1, 3, NOW(), NOW() + INTERVAL 5 SECOND, 5, 1)"));
+
+                var model = new EventsModel();
+                model.searchParams.searchEventType = SearchEventType.D4Event;
+                Assert.True(model.LoadDataAsync().Result);
+                DataRow line = model.EventsSource.Rows.Cast<DataRow>().Single(r => r.GetValue<int>("event_id") == id);
+                model.Player_D4 = new PlayerDvrControl();
+                string message;
+
+                Assert.True(model.PlayEvent(line, out message), message);
+                Assert.Equal("1 -", Database.ExecuteScalar(new Query($"SELECT CONCAT(event_status, ' ', IFNULL(last_update, '-')) FROM events_x1 WHERE event_id = {id}")));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_d4 WHERE event_id = {id}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_x1 WHERE event_id = {id}"));
                 PathSettingsExt.DataFolder = savedFolder;
                 try { Directory.Delete(folder, true); } catch { }
             }

@@ -282,10 +282,13 @@ namespace telbeZo.Models.Events
         }
 
         /// <summary>
-        /// A not viewed event becomes viewed once played.
+        /// A not viewed X event becomes viewed once played. CC_Event_Status_Update holds the X events'
+        /// table only: a D4, external video or GPS event, whose id may be an X event's too, is left as it is.
         /// </summary>
         private void SetViewed(DataRow EventLine)
         {
+            if (searchParams.searchEventType != SearchEventType.X1)
+                return;
             if ((EventLine.GetValue<int>("event_status") ?? (int)EventStatus.NotViewed) != (int)EventStatus.NotViewed)
                 return;
             int eventStatus = (int)EventStatus.Viewed;
