@@ -5430,16 +5430,17 @@ CREATE TABLE IF NOT EXISTS attachments (
 )
 GO
 
--- CC_Attachments_View(entityId, entityType): the entity's attachments, then the space they take.
+-- CC_Attachments_View(entityId, entityType): the entity's attachments, then the space they take; sizes in MB (the
+-- table keeps bytes), as the screen shows them and the model compares them with the MB settings.
 CREATE PROCEDURE CC_Attachments_View(IN p_entity_id INT, IN p_entity_type INT)
 BEGIN
-   SELECT a.attachment_id, a.file_name, a.stored_file_name, a.file_size, a.is_thumbnail, a.history_date,
+   SELECT a.attachment_id, a.file_name, a.stored_file_name, CAST(a.file_size / 1048576 AS DECIMAL(20,6)) AS file_size, a.is_thumbnail, a.history_date,
           CONCAT_WS(' ', 'Added by', IFNULL(u.full_name, '-')) AS history_log
       FROM attachments a
       LEFT JOIN users u ON u.user_id = a.user_id
       WHERE a.entity_id = p_entity_id AND a.entity_type = p_entity_type
       ORDER BY a.history_date DESC;
-   SELECT CAST(IFNULL(SUM(file_size), 0) AS DECIMAL(20,2)) AS total_attachment_size
+   SELECT CAST(IFNULL(SUM(file_size), 0) / 1048576 AS DECIMAL(20,6)) AS total_attachment_size
       FROM attachments WHERE entity_id = p_entity_id AND entity_type = p_entity_type;
 END
 GO

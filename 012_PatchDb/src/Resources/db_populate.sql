@@ -283,3 +283,11 @@ GO
 
 -- ==== end i26 ====
 
+-- ==== i31: issue 31 ====
+-- (only the helper of issue 31 edits between this line and its end marker)
+
+-- The largest attachment and the most an item's attachments may take, in MB (login reads them).
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('AttachmentMaxSizeFile', 0, '10'), ('AttachmentMaxSizeTotal', 0, '50')
+GO
+
+-- ==== end i31 ====

@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using quaviVia.DatabaseSql;
+using quaviVia.Settings;
+using telbeZo;
+using telbeZo.Main;
+using telbeZo.Models.Attachments;
+using Xunit;
+
+namespace Enterprise.Tests.Desktop
+{
+    // Needs the databases of scripts/create-databases.sh.
+    public class AttachmentsTests
+    {
+        [Fact]
+        public void ASecondFileWithinTheMbLimitIsAttachedAndBothAreListedInMb()
+        {
+            const int eventId = 31031;
+            string folder = Path.Combine(Path.GetTempPath(), "attach-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            decimal savedFile = MainSettings.AttachmentMaxSizePerFileMB, savedTotal = MainSettings.AttachmentMaxSizeTotalMB;
+            Database.SetConnString();
+            try
+            {
+                Directory.CreateDirectory(folder);
+                PathSettingsExt.DataFolder = folder;
+                MainSettings.UserID = 1;
+                // The limits as login reads them from the seeded settings.
+                MainSettings.AttachmentMaxSizePerFileMB = 10;
+                MainSettings.AttachmentMaxSizeTotalMB = 50;
+                string first = Path.Combine(folder, "first.bin"), second = Path.Combine(folder, "second.bin");
+                File.WriteAllBytes(first, new byte[1024 * 1024]);
+                File.WriteAllBytes(second, new byte[2 * 1024 * 1024]);
+
+                // As the attachments screen does: load, attach, load again.
+                var model = new AttachmentModel(eventId, EntityAttachmentType.Events);
+                Assert.True(model.LoadData());
+                Assert.True(model.InsertAttachment(false, first), model.LastError);
+                Assert.True(model.LoadData());
+                Assert.True(model.InsertAttachment(false, second), model.LastError);
+                Assert.True(model.LoadData());
+
+                Assert.Equal(new[] { 1m, 2m }, model.AttachmentSource.Rows.Cast<DataRow>().Select(r => r.GetValue<decimal>("file_size").Value).OrderBy(v => v));
+                Assert.Equal(47m, model.remainingSpace);
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM attachments WHERE entity_type = {(int)EntityAttachmentType.Events} AND entity_id = {eventId}"));
+                MainSettings.AttachmentMaxSizePerFileMB = savedFile;
+                MainSettings.AttachmentMaxSizeTotalMB = savedTotal;
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
+            }
+        }
+    }
+}
