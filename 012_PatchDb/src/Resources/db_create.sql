@@ -6782,7 +6782,7 @@ GO
 -- writes the values of one settings tab (SettingsTypes) to the listed devices (ids separated by
 -- commas); restore writes the tab's defaults instead; a NULL value keeps the stored one. The values
 -- of the other tabs are passed too and ignored. vehicleId (single device, general tab) assigns the
--- device's vehicle, 0 unassigns it.
+-- device's vehicle (the device is then in use), 0 unassigns it (the device is then unassigned).
 CREATE PROCEDURE CC_Device_X1_Insert_Configuration_All(IN p_device_ids TEXT, IN p_user_id INT, IN p_settings_type INT,
    IN p_restore TINYINT, IN p_vehicle_id INT,
    IN p_resolution_mode INT,
@@ -6929,12 +6929,14 @@ BEGIN
       d.config_update_pending = 1
       WHERE FIND_IN_SET(c.device_id, p_device_ids);
    IF p_vehicle_id IS NOT NULL THEN
-      UPDATE devices SET vehicle_id = NULLIF(p_vehicle_id, 0) WHERE FIND_IN_SET(device_id, p_device_ids);
+      UPDATE devices SET vehicle_id = NULLIF(p_vehicle_id, 0), device_status = IF(p_vehicle_id <> 0, 1, 3)
+         WHERE FIND_IN_SET(device_id, p_device_ids);
    END IF;
 END
 GO
 
--- CC_Device_X1_Update(deviceId, ...): the same for one device.
+-- CC_Device_X1_Update(deviceId, ..., description): the same for one device; its general tab also stores the
+-- device's notes (description), which a restore keeps.
 CREATE PROCEDURE CC_Device_X1_Update(IN p_device_id INT, IN p_user_id INT, IN p_settings_type INT,
    IN p_restore TINYINT, IN p_vehicle_id INT,
    IN p_resolution_mode INT,
@@ -6996,10 +6998,14 @@ CREATE PROCEDURE CC_Device_X1_Update(IN p_device_id INT, IN p_user_id INT, IN p_
    IN p_seatbelt_length_event INT,
    IN p_seatbelt_led_on TINYINT,
    IN p_trigger_face_rec_event TINYINT,
-   IN p_trigger_covered_camera_event TINYINT)
+   IN p_trigger_covered_camera_event TINYINT,
+   IN p_description TEXT)
 BEGIN
    CALL CC_Device_X1_Insert_Configuration_All(CAST(p_device_id AS CHAR), p_user_id, p_settings_type, p_restore, p_vehicle_id,
       p_resolution_mode, p_sleep_minutes, p_sound_enabled, p_inside_camera_enabled, p_door_length_event, p_door_led_on, p_door_wire_type_id, p_door_wire_allow_transfer, p_door_wire_delete_events_days, p_shock_length_event, p_shock_led_on, p_gforce_value, p_gforce_value_sleep, p_frontal_axis_enabled, p_lateral_axis_enabled, p_vertical_axis_enabled, p_panic_length_event, p_panic_led_on, p_panic_wire_type_id, p_panic_wire_allow_transfer, p_panic_wire_delete_events_days, p_wire_panic_length_event, p_wire_panic_led_on, p_alarm_length_event, p_alarm_led_on, p_alarm_wire_type_id, p_alarm_wire_allow_transfer, p_alarm_wire_delete_events_days, p_power_off_length_event, p_power_off_led_on, p_speed_length_event, p_speed_led_on, p_super_speed_length_event, p_super_speed_led_on, p_trigger_speed_enabled, p_trigger_speed, p_trigger_super_speed, p_trigger_speed_seconds, p_periodic_length_event, p_periodic_led_on, p_periodic_enabled, p_periodic_random, p_periodic_minutes, p_cont_recording_enabled, p_cont_recording_video_percentage, p_cont_recording_video_minutes, p_telematics_length_event, p_telematics_led_on, p_sdw_length_event, p_sdw_led_on, p_face_rec_length_event, p_face_rec_led_on, p_distractions_length_event, p_distractions_led_on, p_covered_camera_length_event, p_covered_camera_led_on, p_seatbelt_length_event, p_seatbelt_led_on, p_trigger_face_rec_event, p_trigger_covered_camera_event);
+   IF p_settings_type = 1 AND NOT p_restore THEN
+      UPDATE devices SET description = p_description WHERE device_id = p_device_id;
+   END IF;
 END
 GO
 

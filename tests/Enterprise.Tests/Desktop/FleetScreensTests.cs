@@ -80,6 +80,40 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
+        public void X1DeviceEditSavesItsNotesAndVehicleAndTheDeviceIsInUse()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I31 X1 Van', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, device_type, location_id, device_status) VALUES ('I31X10000001', 1, 1, 2) RETURNING device_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var model = new DeviceEditModel();
+                model.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I31X10000001");
+                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+
+                // The general tab: its notes, and the vehicle chosen with Assign.
+                SettingsModel settings = model.settingsModel;
+                settings.SettingsSource.Rows[0]["description"] = "Behind the mirror";
+                settings.ChangeDeviceAssignation(new telbeZo.Models.Fleet.Devices.Assignation.DeviceAssignationResult { vehicleID = vehicleId, vehicleChanged = true });
+                Assert.True(settings.Save(SettingsTypes.GeneralSetting, false), telbeZo.Models.BaseDb.LastError);
+
+                var reopened = new DeviceEditModel();
+                reopened.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I31X10000001");
+                Assert.True(reopened.LoadData(), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal("Behind the mirror", reopened.DeviceEditSource.Rows[0].GetText("description"));
+                Assert.Equal("I31 X1 Van", reopened.DeviceEditSource.Rows[0].GetText("vehicle_name"));
+                Assert.Equal(1, Convert.ToInt32(Execute($"SELECT device_status FROM devices WHERE device_id = {deviceId}")));
+            }
+            finally
+            {
+                Execute($"DELETE FROM devices_config WHERE device_id = {deviceId}");
+                Execute($"DELETE FROM devices WHERE device_id = {deviceId}");
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+
+        [Fact]
         public void MassEditWritesTheTickedFieldsToEverySelectedVehicleOnly()
         {
             int first = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Mass 1', 1) RETURNING vehicle_id"));

@@ -257,7 +257,7 @@ namespace telbeZo.Models.Settings.Devices
 
         /// <summary>
         /// Writes the tab's values (or, with restore, its default values) to the selected devices,
-        /// or to the single device; the general settings also store the single device's vehicle.
+        /// or to the single device; the general settings also store the single device's vehicle and notes.
         /// </summary>
         internal bool Save(SettingsTypes settingsType, bool restore)
         {
@@ -279,6 +279,9 @@ namespace telbeZo.Models.Settings.Devices
                 bool inSection = columns.Contains(column) && !restore && SettingsSource.Columns.Contains(column);
                 dbList.Add(inSection ? SettingsLine[column] : DBNull.Value);
             }
+            // The single device's notes, which CC_Device_X1_Update stores with the general settings.
+            if (!multipleDeviceSelection)
+                dbList.Add(SettingsSource.Columns.Contains("description") ? SettingsLine["description"] : DBNull.Value);
 
             bool success = DbSettings.SaveSettings(dbList, multipleDeviceSelection);
             if (success)

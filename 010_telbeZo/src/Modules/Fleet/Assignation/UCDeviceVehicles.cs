@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using quaviVia.Controls;
 using quaviVia.DevExpressEx;
 using telbeZo.Models.Fleet.Devices.Assignation;
@@ -42,7 +43,9 @@ namespace telbeZo.Modules.Fleet.Assignation
             gridView = new GridViewEx(gridControl);
             gridControl.Dock = DockStyle.Fill;
             gridControl.DataSource = bindingSource;
-            gridView.Columns.AddVisible("selection").Caption = "Selection";
+            var colSelection = gridView.Columns.AddVisible("selection");
+            colSelection.Caption = "Selection";
+            colSelection.ColumnEdit = new RepositoryItemCheckEdit();
             gridView.Columns.AddVisible("vehicle_name").Caption = "Vehicle";
 
             textEdit_SearchVehicle = new TextEdit();
