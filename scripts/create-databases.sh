@@ -4,7 +4,8 @@
 # each dropped first and filled by PatchDb.exe from its embedded scripts:
 #   brivedor          local database   (db_create.sql, db_populate.sql)
 #   brivedor_central  central server   (central_create.sql, central_populate.sql)
-# and writes the files of the seeded events (scripts/seed-event-files.cs) and installs the split tool's stand-in.
+# and writes the files of the seeded events and GPS tracks (scripts/seed-event-files.cs) and installs the split tool's
+# stand-in.
 set -u
 cd "$(dirname "$0")/.."
 patchdb=012_PatchDb/bin/Debug/PatchDb.exe
@@ -35,6 +36,10 @@ data="${XDG_DATA_HOME:-$HOME/.local/share}/Brivedor/Data"
 mcs -nologo -r:System.Drawing -out:/tmp/seed-event-files.exe scripts/seed-event-files.cs || exit 1
 mariadb -N brivedor -e "SELECT d.serial_number, e.file_name FROM events_x1 e JOIN devices d ON d.device_id = e.device_id" |
   mono /tmp/seed-event-files.exe "$data" || exit 1
+# The seeded GPS tracks' files, where the GPS tracker reads them: <data folder>/DataGps/<serial>/<file name>.
+mariadb -N brivedor -e "SELECT d.serial_number, g.file_name, DATE_FORMAT(g.start_date, '%Y-%m-%dT%T'), DATE_FORMAT(g.end_date, '%Y-%m-%dT%T'),
+    g.good_coordinates FROM gps_tracker g JOIN devices d ON d.device_id = g.device_id" |
+  mono /tmp/seed-event-files.exe "$data/../DataGps" || exit 1
 # The video split tool's stand-in (stubs/ffmpeg), where the desktop runs it: <data folder>/FFMpeg/ffmpeg.exe.
 dotnet build stubs/ffmpeg/ffmpeg.csproj -v q -nologo >/dev/null || { echo "ffmpeg stand-in did not build" >&2; exit 1; }
 mkdir -p "$data/../FFMpeg" && cp stubs/ffmpeg/bin/Debug/ffmpeg.exe "$data/../FFMpeg/ffmpeg.exe" || exit 1

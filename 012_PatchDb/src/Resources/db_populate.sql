@@ -81,9 +81,10 @@ GO
 INSERT INTO company (company_id, company_name, company_highlighted) VALUES (1, 'Brivedor Demo Fleet', 0)
 GO
 
--- The station's own location: its LocationUid, as the central server keeps it (without dashes).
+-- The station's own location: its LocationUid, as the central server keeps it (without dashes); its GPS circle
+-- (radius in km) holds the seeded events' and tracks' fixes (scripts/seed-event-files.cs).
 INSERT INTO locations (location_id, location_guid, location_name, company_id, is_download_point, latitude, longitude, radius)
-   VALUES (1, '0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Main Depot', 1, 0, 40.4168, -3.7038, 500)
+   VALUES (1, '0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Main Depot', 1, 0, 45.5, 9.2, 500)
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, read_eula)
@@ -159,10 +160,11 @@ INSERT INTO sync_keys (ID, uid, serial_number, sent) VALUES (7, '5e1f0c7a9b2d4e6
 GO
 
 -- Today's GPS track of Truck 01 driven by John Driver, and its day's totals for the GPS dashboard
--- (distance in miles, speed in mph, times in seconds, as the imports write them).
+-- (distance in miles, speed in mph, times in seconds, as the imports write them). create-databases.sh writes
+-- its file; the name starts with the device's serial, which a GPS event cut from the track reads from it.
 INSERT INTO gps_tracker (device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local, good_coordinates, bad_coordinates, file_name, uid, sent)
    VALUES (1, 1, CURDATE() + INTERVAL 8 HOUR, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 10 HOUR, 120, 0,
-           'seed_truck01_today.gps', 'c0ffee00a1b2c3d4e5f60718293a4b5c', 1)
+           CONCAT('X1A000000001_', DATE_FORMAT(CURDATE(), '%Y%m%d'), '_080000.gps'), 'c0ffee00a1b2c3d4e5f60718293a4b5c', 1)
 GO
 
 INSERT INTO gps_tracker_days (vehicle_id, driver_id, gps_date, max_speed, distance, journey_time, idle_time, journey_time_higher_speed, journey_time_lower_speed, stops)
