@@ -410,6 +410,9 @@ namespace DevExpress.XtraReports.UI
 
     public object CurrentRow { get { return rows != null && current >= 0 && current < rows.Count ? rows[current] : null; } }
 
+    /// <summary>The report's rows, as its filter leaves them, for a control bound to the report's data source; else null.</summary>
+    public IList RowsOf(object dataSource) { return dataSource != null && dataSource == report.DataSource ? rows : null; }
+
     static object ReadField(object row, string field)
     {
       if (row == null || string.IsNullOrEmpty(field)) return null;

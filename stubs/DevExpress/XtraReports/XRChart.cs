@@ -27,7 +27,14 @@ namespace DevExpress.XtraReports.UI
     {
       RectangleF bounds = new RectangleF(x + LocationF.X, y + LocationF.Y, SizeF.Width, SizeF.Height);
       Bitmap picture = new Bitmap(Math.Max(1, (int)bounds.Width), Math.Max(1, (int)bounds.Height));
-      using (Graphics graphics = Graphics.FromImage(picture)) model.Draw(graphics, new Rectangle(Point.Empty, picture.Size));
+      // A chart bound to its report's data source draws the report's rows, as the report's filter leaves them.
+      object dataSource = model.DataSource;
+      model.DataSource = renderer.RowsOf(dataSource) ?? dataSource;
+      try
+      {
+        using (Graphics graphics = Graphics.FromImage(picture)) model.Draw(graphics, new Rectangle(Point.Empty, picture.Size));
+      }
+      finally { model.DataSource = dataSource; }
       ReportPageItem item = ReportPageItem.Box(this, bounds);
       item.Image = picture;
       item.Sizing = XtraPrinting.ImageSizeMode.StretchImage;
