@@ -81,9 +81,10 @@ GO
 INSERT INTO company (company_id, company_name, company_highlighted) VALUES (1, 'Brivedor Demo Fleet', 0)
 GO
 
--- The station's own location: its LocationUid, as the central server keeps it (without dashes).
+-- The station's own location: its LocationUid, as the central server keeps it (without dashes); its GPS circle
+-- (radius in km) holds the seeded events' and tracks' fixes (scripts/seed-event-files.cs).
 INSERT INTO locations (location_id, location_guid, location_name, company_id, is_download_point, latitude, longitude, radius)
-   VALUES (1, '0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Main Depot', 1, 0, 40.4168, -3.7038, 500)
+   VALUES (1, '0a1b2c3d4e5f60718293a4b5c6d7e8f9', 'Main Depot', 1, 0, 45.5, 9.2, 500)
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, read_eula)
@@ -106,7 +107,9 @@ GO
 
 INSERT INTO events_types (type_id, type_name) VALUES
    (1, 'Door'), (2, 'Shock'), (4, 'Power Off'), (8, 'Panic'), (16, 'Wire'), (32, 'Alarm'),
-   (130, 'Periodic'), (131, 'Speed'), (132, 'Super Speed'), (133, 'Continuous Recording')
+   (130, 'Periodic'), (131, 'Speed'), (132, 'Super Speed'), (133, 'Continuous Recording'),
+   (134, 'Telematics'), (135, 'Safe Distance Warning'), (136, 'Face Unrecognized'), (137, 'Face Recognized'),
+   (138, 'Distractions'), (139, 'Covered Camera'), (140, 'Seatbelt')
 GO
 
 INSERT INTO scores (score_value, score_name) VALUES (0, 'None'), (1, 'Low'), (2, 'Medium'), (3, 'High'), (4, 'Critical')
@@ -159,10 +162,11 @@ INSERT INTO sync_keys (ID, uid, serial_number, sent) VALUES (7, '5e1f0c7a9b2d4e6
 GO
 
 -- Today's GPS track of Truck 01 driven by John Driver, and its day's totals for the GPS dashboard
--- (distance in miles, speed in mph, times in seconds, as the imports write them).
+-- (distance in miles, speed in mph, times in seconds, as the imports write them). create-databases.sh writes
+-- its file; the name starts with the device's serial, which a GPS event cut from the track reads from it.
 INSERT INTO gps_tracker (device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local, good_coordinates, bad_coordinates, file_name, uid, sent)
    VALUES (1, 1, CURDATE() + INTERVAL 8 HOUR, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 9 HOUR, CURDATE() + INTERVAL 10 HOUR, 120, 0,
-           'seed_truck01_today.gps', 'c0ffee00a1b2c3d4e5f60718293a4b5c', 1)
+           CONCAT('X1A000000001_', DATE_FORMAT(CURDATE(), '%Y%m%d'), '_080000.gps'), 'c0ffee00a1b2c3d4e5f60718293a4b5c', 1)
 GO
 
 INSERT INTO gps_tracker_days (vehicle_id, driver_id, gps_date, max_speed, distance, journey_time, idle_time, journey_time_higher_speed, journey_time_lower_speed, stops)
@@ -283,3 +287,11 @@ GO
 
 -- ==== end i26 ====
 
+-- ==== i31: issue 31 ====
+-- (only the helper of issue 31 edits between this line and its end marker)
+
+-- The largest attachment and the most an item's attachments may take, in MB (login reads them).
+INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('AttachmentMaxSizeFile', 0, '10'), ('AttachmentMaxSizeTotal', 0, '50')
+GO
+
+-- ==== end i31 ====
