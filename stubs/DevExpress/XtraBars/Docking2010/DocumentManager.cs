@@ -35,14 +35,23 @@ namespace DevExpress.XtraBars.Docking2010
       get { return containerControl; }
       set
       {
-        if (containerControl != null) containerControl.Resize -= Container_Resize;
+        if (containerControl != null) { containerControl.Resize -= Container_Resize; containerControl.Layout -= Container_Layout; }
         containerControl = value;
-        if (containerControl != null) containerControl.Resize += Container_Resize;
+        if (containerControl != null) { containerControl.Resize += Container_Resize; containerControl.Layout += Container_Layout; }
         view?.Arrange();
       }
     }
 
     void Container_Resize(object sender, EventArgs e) { view?.Arrange(); }
+
+    // Arranged again when the container's docked panels are shown or hidden (a sub-screen hides them while it is open).
+    bool arranging;
+    void Container_Layout(object sender, LayoutEventArgs e)
+    {
+      if (arranging) return;
+      arranging = true;
+      try { view?.Arrange(); } finally { arranging = false; }
+    }
 
     public void BeginInit() { }
     public void EndInit() { view?.Arrange(); }
@@ -311,10 +320,13 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     {
       if (doc.Frame != null && doc.Frame.Parent == container) return;
       Panel frame = new Panel { BorderStyle = BorderStyle.FixedSingle };
-      Panel bar = new Panel { Dock = DockStyle.Top, Height = 22, Visible = doc.Caption.Length > 0 || doc.Properties.ShowMaximizeButton == DefaultBoolean.True };
+      // AllowMaximize True both allows maximizing and shows the button, unless ShowMaximizeButton says otherwise.
+      bool showMaximize = doc.Properties.ShowMaximizeButton == DefaultBoolean.Default
+        ? doc.Properties.AllowMaximize == DefaultBoolean.True : doc.Properties.ShowMaximizeButton == DefaultBoolean.True;
+      Panel bar = new Panel { Dock = DockStyle.Top, Height = 22, Visible = doc.Caption.Length > 0 || showMaximize };
       Label caption = new Label { Text = doc.Caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
       bar.Controls.Add(caption);
-      if (doc.Properties.ShowMaximizeButton == DefaultBoolean.True)
+      if (showMaximize)
       {
         Button maximize = new Button { Text = "□", Dock = DockStyle.Right, Width = 24, FlatStyle = FlatStyle.Flat };
         maximize.Click += (s, e) => SetMaximized(doc, !doc.IsMaximized);
