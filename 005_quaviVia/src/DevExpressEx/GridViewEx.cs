@@ -56,7 +56,8 @@ namespace quaviVia.DevExpressEx
         }
 
         /// <summary>
-        /// Rows the commands work on: the selected ones in selection mode, else the focused one.
+        /// Rows the commands work on: the selected (ticked) ones in selection mode or in the
+        /// check box selection mode, else the focused one.
         /// </summary>
         public int GetSelectedLinesNumber()
         {
@@ -65,7 +66,7 @@ namespace quaviVia.DevExpressEx
 
         public List<DataRow> GetSelectedDataRows()
         {
-            if (!selectionActivated)
+            if (!selectionActivated && !(OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect))
             {
                 List<DataRow> focused = new List<DataRow>();
                 if (GetFocusedDataRow() != null) focused.Add(GetFocusedDataRow());
