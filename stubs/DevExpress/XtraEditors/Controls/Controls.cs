@@ -37,12 +37,16 @@ namespace DevExpress.XtraEditors.Controls
   /// <summary>One choice of a radio group: stored value and caption.</summary>
   public class RadioGroupItem
   {
+    bool enabled;
+    internal RadioGroupItemCollection Owner { get; set; }
+
     public RadioGroupItem() { Enabled = true; }
     public RadioGroupItem(object value, string description) : this(value, description, true) { }
     public RadioGroupItem(object value, string description, bool enabled) { Value = value; Description = description; Enabled = enabled; }
     public object Value { get; set; }
     public string Description { get; set; }
-    public bool Enabled { get; set; }
+    /// <summary>Whether the item's button can be chosen; a change reaches the group's buttons at once.</summary>
+    public bool Enabled { get { return enabled; } set { if (enabled == value) return; enabled = value; Owner?.RaiseChanged(); } }
     public object Tag { get; set; }
     public override string ToString() { return Description; }
   }
@@ -51,8 +55,8 @@ namespace DevExpress.XtraEditors.Controls
   {
     internal event EventHandler Changed;
     internal void RaiseChanged() { Changed?.Invoke(this, EventArgs.Empty); }
-    public new void Add(RadioGroupItem item) { base.Add(item); RaiseChanged(); }
-    public new void AddRange(IEnumerable<RadioGroupItem> items) { base.AddRange(items); RaiseChanged(); }
+    public new void Add(RadioGroupItem item) { item.Owner = this; base.Add(item); RaiseChanged(); }
+    public new void AddRange(IEnumerable<RadioGroupItem> items) { foreach (RadioGroupItem item in items) item.Owner = this; base.AddRange(items); RaiseChanged(); }
     public new void Clear() { base.Clear(); RaiseChanged(); }
     public int GetItemIndexByValue(object value)
     {
