@@ -1,6 +1,7 @@
 // Stand-in for the commercial DevExpress suite, written from this project's callers (005_quaviVia, 010_telbeZo):
 // base classes of the editors and forms, each on a plain WinForms Control, UserControl or Form.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -44,7 +45,9 @@ namespace DevExpress.XtraEditors
   {
     RepositoryItem properties;
     object editValue;
-    bool updating, redocking;
+    bool updating, redocking, writing;
+    readonly List<CurrencyManager> watchedManagers = new List<CurrencyManager>();
+    readonly List<Binding> listeningBindings = new List<Binding>();
 
     public BaseEdit()
     {
@@ -63,10 +66,47 @@ namespace DevExpress.XtraEditors
       if (e.Action != CollectionChangeAction.Add || binding == null || binding.DataSource == null || BindingContext == null) return;
       string field = binding.BindingMemberInfo.BindingField;
       PropertyDescriptorCollection members = BindingContext[binding.DataSource, binding.BindingMemberInfo.BindingPath].GetItemProperties();
-      if (field == "" || members.Count == 0 || members.Find(field, true) != null) return;
+      if (field == "" || members.Count == 0 || members.Find(field, true) != null) { WatchManagers(); return; }
       binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
       binding.ControlUpdateMode = ControlUpdateMode.Never;
       DataBindings.Remove(binding);
+    }
+
+    protected override void OnBindingContextChanged(EventArgs e)
+    {
+      base.OnBindingContextChanged(e);
+      WatchManagers();
+    }
+
+    // As on .NET, a bound editor shows its row's values when the list is reset, gets or loses rows, or its current
+    // row changes: Mono moves them only when the position moves, so the editor reads its bindings again then.
+    void WatchManagers()
+    {
+      foreach (Binding binding in DataBindings)
+      {
+        CurrencyManager manager = binding.BindingManagerBase as CurrencyManager;
+        if (manager == null || watchedManagers.Contains(manager)) continue;
+        watchedManagers.Add(manager);
+        manager.ListChanged += Manager_ListChanged;
+      }
+    }
+
+    void Manager_ListChanged(object sender, ListChangedEventArgs e)
+    {
+      CurrencyManager manager = (CurrencyManager)sender;
+      if (writing || IsDisposed || manager.Position < 0 || manager.Position >= manager.Count) return;
+      if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged
+        || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) return;
+      if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex != manager.Position) return;
+      foreach (Binding binding in DataBindings)
+        if (binding.BindingManagerBase == manager && binding.ControlUpdateMode != ControlUpdateMode.Never) binding.ReadValue();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      foreach (CurrencyManager manager in watchedManagers) manager.ListChanged -= Manager_ListChanged;
+      watchedManagers.Clear();
+      base.Dispose(disposing);
     }
 
     protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
@@ -82,7 +122,12 @@ namespace DevExpress.XtraEditors
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
     public RepositoryItem Properties { get { return properties; } }
 
-    public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
+    // A binding listens here (Mono's writes the editor's value on each change) before it joins DataBindings and shows its value.
+    public event EventHandler EditValueChanged
+    {
+      add { properties.EditValueChanged += value; if (value != null && value.Target is Binding) listeningBindings.Add((Binding)value.Target); }
+      remove { properties.EditValueChanged -= value; if (value != null && value.Target is Binding) listeningBindings.Remove((Binding)value.Target); }
+    }
     public event ChangingEventHandler EditValueChanging { add { properties.EditValueChanging += value; } remove { properties.EditValueChanging -= value; } }
     public event ConvertEditValueEventHandler ParseEditValue { add { properties.ParseEditValue += value; } remove { properties.ParseEditValue -= value; } }
 
@@ -136,10 +181,40 @@ namespace DevExpress.XtraEditors
 
     protected virtual void OnEditValueChanged()
     {
-      properties.RaiseEditValueChanged(this);
-      foreach (Binding binding in DataBindings)
-        if (binding.PropertyName == "EditValue" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
-          binding.WriteValue();
+      // A value its source already holds (a bound value being shown) is not written back, as on .NET: Mono's binding
+      // writes on every change notification, which leaves the source's row in edit and its later changes unannounced.
+      List<Binding> held = new List<Binding>();
+      foreach (Binding binding in listeningBindings)
+        if (binding.PropertyName == "EditValue" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged && SourceHolds(binding, editValue))
+        {
+          held.Add(binding);
+          binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+        }
+      writing = true;
+      try
+      {
+        properties.RaiseEditValueChanged(this);
+        foreach (Binding binding in DataBindings)
+          if (binding.PropertyName == "EditValue" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+            binding.WriteValue();
+      }
+      finally
+      {
+        writing = false;
+        foreach (Binding binding in held) binding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+      }
+    }
+
+    // The source's current value is the editor's (empty counts as equal to empty).
+    static bool SourceHolds(Binding binding, object value)
+    {
+      BindingManagerBase manager = binding.BindingManagerBase;
+      if (manager == null || manager.Position < 0 || manager.Position >= manager.Count) return false;
+      PropertyDescriptor member = manager.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true);
+      if (member == null) return false;
+      object current = member.GetValue(manager.Current);
+      if (current == null || current is DBNull) return value == null || value is DBNull || "".Equals(value);
+      return Equals(current, value);
     }
 
     /// <summary>Shows the current value and settings in the inner control.</summary>
