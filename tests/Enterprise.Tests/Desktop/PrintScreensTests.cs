@@ -5,7 +5,9 @@ using System.Linq;
 using MySqlConnector;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
+using telbeZo;
 using telbeZo.Main;
+using telbeZo.Models.Events;
 using telbeZo.Models.Events.PrintList;
 using telbeZo.Models.Fleet.Devices.Details;
 using telbeZo.Models.Fleet.Vehicles.PrintList;
@@ -15,7 +17,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Desktop
 {
-    // Needs the databases of scripts/create-databases.sh.
+    // Needs the databases of scripts/create-databases.sh (the events of db_populate.sql).
     public class PrintScreensTests
     {
         private static object Execute(string sql)
@@ -57,6 +59,29 @@ namespace Enterprise.Tests.Desktop
             Assert.Contains("PRN Truck 3", text);
             Assert.DoesNotContain("PRN Truck 2", text);
             Assert.Contains("PRN Yard", text);
+        }
+
+        [Fact]
+        public void EventsPrintHoldsTheTwoEventsSelectedInTheEventsList()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            var list = new EventsModel();
+            Assert.True(list.LoadDataAsync().Result);
+            List<DataRow> rows = list.EventsView.Cast<DataRowView>().Select(v => v.Row).ToList();
+            var selected = new List<DataRow> { rows.First(r => r.GetText("vehicle_name") == "Truck 01"), rows.First(r => r.GetText("vehicle_name") == "Truck 02") };
+
+            // The list's print button hands its selected rows to the print screen's model (EventsModel.PrintEvents).
+            var model = new EventsPrintListModel();
+            model.Parameter = new EventsPrintListInput(selected, false);
+            Assert.True(model.LoadData());
+
+            var report = new ListReport("Events", "Events", model.EventsSource, "Vehicle", "vehicle_name", "Device", "serial_number");
+            report.LoadData();
+            string text = PagesText(report);
+            Assert.Equal(selected.Select(r => r.GetValue<int>("event_id")), model.EventsSource.Rows.Cast<DataRow>().Select(r => r.GetValue<int>("event_id")));
+            Assert.Contains("Truck 01", text);
+            Assert.Contains("Truck 02", text);
         }
 
         [Fact]
