@@ -134,8 +134,11 @@ namespace Enterprise.Tests.Connectors
             DateTime second = DateTime.Now.AddSeconds(-1);
             Session(serial);
 
-            // The device's logs as the internal logs screen lists them, in the order they were written.
-            DataRow[] logs = Database.ExecuteDataSet("CC_Transfer_Internal_Logs_View", DBNull.Value, serial).Tables[0].Select("", "transfer_log_id");
+            // The device's logs as the internal logs screen lists them, in the order they were written (the service
+            // writes a log just after it marks the session closed).
+            DataRow[] logs = null;
+            for (int i = 0; i < 100 && (logs == null || logs.Length < 2); i++, Thread.Sleep(100))
+                logs = Database.ExecuteDataSet("CC_Transfer_Internal_Logs_View", DBNull.Value, serial).Tables[0].Select("", "transfer_log_id");
             Assert.Equal(2, logs.Length);
             Assert.InRange(Convert.ToDateTime(logs[1]["start_date"]), second, DateTime.Now);
         }
