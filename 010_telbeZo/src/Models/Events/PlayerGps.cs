@@ -101,9 +101,9 @@ namespace telbeZo.Models.Events
                     }
                     string deviceSerialNumberDriver = DriverFileLine.GetText("serial_number");
                     string vehicleNameDriver = DriverFileLine.GetText("vehicle_name");
-                    // Each file path is the events folder setting, then the serial number of the
+                    // Each file path is the GPS folder setting, then the serial number of the
                     // device, then a backslash, then the file name.
-                    string DriverFile = PathSettings.EventsFolder.GetSettings() + deviceSerialNumberDriver
+                    string DriverFile = PathSettings.GpsFolder.GetSettings() + deviceSerialNumberDriver
                                               + "\\" + DriverFileLine.GetText("event_filename");
                     inputDriver.AddDeviceVehicleLine(DriverFile, deviceIDDriver, vehicleIDDriver, deviceSerialNumberDriver, vehicleNameDriver);
                 }
@@ -118,7 +118,7 @@ namespace telbeZo.Models.Events
                 {
                     int DeviceID = DeviceFileLine.GetValue<int>("device_id").Value;
                     string DeviceSerialNumber = DeviceFileLine.GetText("serial_number");
-                    string DeviceFile = PathSettings.EventsFolder.GetSettings() + DeviceSerialNumber
+                    string DeviceFile = PathSettings.GpsFolder.GetSettings() + DeviceSerialNumber
                                               + "\\" + DeviceFileLine.GetText("event_filename");
 
                     inputVehicle.AddDeviceLine(DeviceFile, DeviceID, DeviceSerialNumber);
@@ -145,7 +145,7 @@ namespace telbeZo.Models.Events
                 {
                     // Every row uses the serial number of the first row, since all rows here are
                     // taken to belong to one device.
-                    string DeviceFile = PathSettings.EventsFolder.GetSettings() + deviceSerialNumber
+                    string DeviceFile = PathSettings.GpsFolder.GetSettings() + deviceSerialNumber
                                               + "\\" + DeviceFileLine.GetText("event_filename");
 
                     inputDevice.AddVehicleLine(DeviceFile, null, string.Empty);
