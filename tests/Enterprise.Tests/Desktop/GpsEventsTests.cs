@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using quaviVia.DatabaseSql;
 using quaviVia.PlayerGps;
 using quaviVia.Settings;
@@ -13,7 +15,8 @@ using Xunit;
 
 namespace Enterprise.Tests.Desktop
 {
-    // Needs the databases of scripts/create-databases.sh (user 1 sees location 1, where vehicle 1 is).
+    // Needs the databases of scripts/create-databases.sh (user 1 sees location 1, where vehicle 1 is) and MONO_IOMAP=all
+    // (the program joins a GPS file's path with '\').
     public class GpsEventsTests
     {
         [Fact]
@@ -70,6 +73,51 @@ namespace Enterprise.Tests.Desktop
             {
                 MainSettings.UseLocalTime = localTime;
                 MainSettings.UseMilesPerHour = milesPerHour;
+            }
+        }
+
+        [Fact]
+        public void AGpsEventCutFromAGpsFilePlaysItsLinesFromTheGpsFolder()
+        {
+            const string serial = "X1A000000001", name = "X1A000000001_20261214_080000.gps";
+            string folder = Path.Combine(Path.GetTempPath(), "gps-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            bool localTime = MainSettings.UseLocalTime;
+            Database.SetConnString();
+            string note = "played gps event " + Guid.NewGuid().ToString("N");
+            try
+            {
+                PathSettingsExt.DataFolder = folder;
+                MainSettings.UserID = 1;
+                MainSettings.UseLocalTime = false;
+                // The tracker's file of Truck 01: three lines, the event takes the last two.
+                DateTime start = DateTime.UtcNow.Date.AddHours(DateTime.UtcNow.Hour);
+                Directory.CreateDirectory(Path.Combine(folder, "DataGps", serial));
+                File.WriteAllText(Path.Combine(folder, "DataGps", serial, name), string.Join("\n", new[] { 0, 1, 2 }.Select(i =>
+                    start.AddMinutes(i).ToString("MMddyyyy|HH:mm:ss") + "|A|45.50" + i + "|9.200|" + (20 + i))) + "\n");
+                Assert.True(DbGpsTracker.InsertGpsEvent(new List<object> { 1, 1, 1, DBNull.Value, start.AddMinutes(1), start.AddMinutes(1),
+                    start.AddMinutes(2), start.AddMinutes(2), 21m, 21m, note,
+                    "<ROOT><files serial_number=\"" + serial + "\" event_filename=\"" + name + "\" /></ROOT>", DBNull.Value }));
+
+                var model = new EventsModel();
+                model.searchParams.searchEventType = SearchEventType.Gps;
+                Assert.True(model.LoadDataAsync().Result);
+                DataRow line = model.EventsSource.Rows.Cast<DataRow>().Single(r => r.GetText("comments") == note);
+                var list = new PlayerGpsList();
+                model.Player_Gps = new PlayerGpsControl();
+                model.PlayerGps_List = list;
+                string message;
+
+                Assert.True(model.PlayEvent(line, out message), message);
+                Assert.Equal(new[] { "45.501000", "45.502000" }, list.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => (string)r.Cells["latitude"].Value));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_gps WHERE comments = '{note}'"));
+                MainSettings.UseLocalTime = localTime;
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
             }
         }
     }
