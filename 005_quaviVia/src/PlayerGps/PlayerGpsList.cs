@@ -16,6 +16,7 @@ namespace quaviVia.PlayerGps
         private List<PlayerGpsSource> sources = new List<PlayerGpsSource>();
         private bool selectionActivated;
         private bool filling;
+        private bool useMiles;
         #endregion
 
         #region Properties
@@ -62,8 +63,9 @@ namespace quaviVia.PlayerGps
 
         #region Public methods
         /// <summary>
-        /// A GPS event over the period from the first to the last picked line: its speeds, the events
-        /// and files inside it, and the device, vehicle and driver when the period has only one of each.
+        /// A GPS event over the period from the first to the last picked line: its speeds (in the unit the
+        /// list shows), the events and files inside it, and the device, vehicle and driver when the period
+        /// has only one of each.
         /// </summary>
         public PlayerGpsEventArgs CreateGpsEvent(out string error)
         {
@@ -85,8 +87,8 @@ namespace quaviVia.PlayerGps
             result.endDate = endDate;
             if (lines.Count != 0)
             {
-                result.maxSpeed = lines.Max(source => source.gpsLine.speed);
-                result.avgSpeed = Math.Round(lines.Average(source => source.gpsLine.speed), 2);
+                result.maxSpeed = lines.Max(source => useMiles ? source.gpsLine.speed : source.gpsLine.speedKm);
+                result.avgSpeed = Math.Round(lines.Average(source => useMiles ? source.gpsLine.speed : source.gpsLine.speedKm), 2);
             }
             result.deviceID = Single(period.Select(source => source.deviceID));
             result.vehicleID = Single(period.Select(source => source.vehicleID));
@@ -102,6 +104,7 @@ namespace quaviVia.PlayerGps
         {
             filling = true;
             this.sources = sources;
+            this.useMiles = useMiles;
             gridLines.Rows.Clear();
             gridLines.Columns["speed"].HeaderText = useMiles ? "Speed (mph)" : "Speed (km/h)";
             foreach (PlayerGpsSource source in sources)

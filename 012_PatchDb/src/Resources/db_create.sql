@@ -4317,7 +4317,8 @@ END
 GO
 
 -- CC_Event__Gps_View(the D4 list's parameters up to locked, then useLocalTime, useMph, onlyWithVehicles,
--- xmlReviews, allReviews): the GPS events of the search, newest first.
+-- xmlReviews, allReviews): the GPS events of the search, newest first; their speeds are stored in mph (as Create Gps
+-- Event saves them) and given in km/h unless useMph.
 CREATE PROCEDURE CC_Event__Gps_View(IN p_user_id INT, IN p_event_id INT, IN p_global INT, IN p_device_id INT,
     IN p_vehicle_id INT, IN p_driver_id INT, IN p_location_id INT, IN p_location_id_download INT, IN p_department_id INT,
     IN p_brivedor_id VARCHAR(64), IN p_score INT, IN p_high_scores TINYINT, IN p_status INT, IN p_new TINYINT,
@@ -4327,7 +4328,7 @@ CREATE PROCEDURE CC_Event__Gps_View(IN p_user_id INT, IN p_event_id INT, IN p_gl
 BEGIN
    SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
-          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+          x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 3
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
