@@ -29,12 +29,11 @@ namespace quaviVia.PlayerGps
             List<PlayerGpsSource> lines = sources.Where(source => source.IsValidGpsLine).ToList();
             string unit = useMiles ? "mi" : "km";
             double distance = lines.Sum(source => source.distance);
-            int idleMinutes = lines.Sum(source => source.idleMinutes);
             TimeSpan total = lines.Count < 2 ? TimeSpan.Zero : lines.Last().gpsLine.gpsDate - lines.First().gpsLine.gpsDate;
             Add("GPS lines", lines.Count.ToString());
             Add("Distance (" + unit + ")", (useMiles ? distance : distance * GpsLine.KmPerMile).ToString("0.00"));
             Add("Total time", total.ToString(@"d\.hh\:mm"));
-            Add("Idle time", TimeSpan.FromMinutes(idleMinutes).ToString(@"d\.hh\:mm"));
+            Add("Idle time", PlayerGpsSource.IdleTime(lines).ToString(@"d\.hh\:mm"));
             if (lines.Count != 0)
             {
                 double max = lines.Max(source => source.gpsLine.speed), avg = lines.Average(source => source.gpsLine.speed);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using quaviVia.Gps;
 
 namespace quaviVia.PlayerGps
@@ -25,6 +26,23 @@ namespace quaviVia.PlayerGps
         internal bool IsValidGpsLine
         {
             get { return eventX1 == null && gpsLine.validGps; }
+        }
+
+        /// <summary>
+        /// The time the vehicle stood over the lines given (valid GPS lines in time order): between two
+        /// lines the time counts as idle when the later one stands, as the day totals of the imports count it.
+        /// </summary>
+        internal static TimeSpan IdleTime(List<PlayerGpsSource> lines)
+        {
+            TimeSpan idle = TimeSpan.Zero;
+            for (int i = 1; i < lines.Count; i++)
+            {
+                if (lines[i].gpsLine.speed == 0)
+                {
+                    idle += lines[i].gpsLine.gpsDate - lines[i - 1].gpsLine.gpsDate;
+                }
+            }
+            return idle;
         }
 
         /// <summary>

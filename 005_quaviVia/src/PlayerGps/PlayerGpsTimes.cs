@@ -32,7 +32,7 @@ namespace quaviVia.PlayerGps
                 .GroupBy(source => source.GetDate(useLocalTime).Date))
             {
                 DateTime first = day.Min(source => source.GetDate(useLocalTime)), last = day.Max(source => source.GetDate(useLocalTime));
-                TimeSpan idle = TimeSpan.FromMinutes(day.Sum(source => source.idleMinutes));
+                TimeSpan idle = PlayerGpsSource.IdleTime(day.ToList());
                 TimeSpan driving = last - first - idle;
                 listTimes.Items.Add(new ListViewItem(new string[]
                 {
