@@ -1930,7 +1930,8 @@ BEGIN
 END
 GO
 
--- Stores the track summary and returns the name its file is kept under.
+-- Stores the track summary and returns the name its file is kept under (in DataGps/<serial>/): the device's serial, then
+-- the track's start, SERIAL_yyyyMMdd_HHmmss.gps, as Create Gps Event reads the serial from the first 12 characters.
 CREATE PROCEDURE Common_GpsTracker_Insert(IN p_device_id INT, IN p_vehicle_id INT, IN p_start_date DATETIME,
     IN p_start_date_local DATETIME, IN p_end_date DATETIME, IN p_end_date_local DATETIME, IN p_good_coordinates INT,
     IN p_bad_coordinates INT, IN p_xml_drivers TEXT, IN p_xml_report TEXT)
@@ -1939,7 +1940,8 @@ BEGIN
         good_coordinates, bad_coordinates, xml_drivers, xml_report)
     VALUES (p_device_id, p_vehicle_id, p_start_date, p_start_date_local, p_end_date, p_end_date_local,
         p_good_coordinates, p_bad_coordinates, p_xml_drivers, p_xml_report);
-    UPDATE gps_tracker SET file_name = CONCAT(DATE_FORMAT(p_start_date, '%Y%m%d%H%i%s'), '_', gps_tracker_id, '.gps')
+    UPDATE gps_tracker SET file_name = CONCAT((SELECT serial_number FROM devices WHERE device_id = p_device_id), '_',
+        DATE_FORMAT(p_start_date, '%Y%m%d_%H%i%s'), '.gps')
     WHERE gps_tracker_id = LAST_INSERT_ID();
     SELECT file_name FROM gps_tracker WHERE gps_tracker_id = LAST_INSERT_ID();
 END
