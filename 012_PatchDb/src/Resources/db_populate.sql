@@ -173,6 +173,11 @@ INSERT INTO gps_tracker_days (vehicle_id, driver_id, gps_date, max_speed, distan
    VALUES (1, 2, CURDATE(), 54.5, 23.8, 2700, 900, 600, 2100, 3)
 GO
 
+-- The drivers assigned to the vehicles, as the seeded events and day totals name them (John Driver drives Truck 01, Mary
+-- Driver Truck 02): the GPS tracker gives a track's lines the drivers of its vehicle.
+INSERT INTO vehicles_drivers (vehicle_id, driver_id) VALUES (1, 2), (2, 3)
+GO
+
 -- The seeded people's first and last names, as their full names give them (the person editor shows and asks for them).
 UPDATE users SET first_name = SUBSTRING_INDEX(full_name, ' ', 1), last_name = SUBSTRING(full_name, LENGTH(SUBSTRING_INDEX(full_name, ' ', 1)) + 2)
    WHERE user_id IN (1, 2, 3) AND first_name IS NULL
