@@ -1936,6 +1936,9 @@ CREATE PROCEDURE Common_GpsTracker_Insert(IN p_device_id INT, IN p_vehicle_id IN
     IN p_start_date_local DATETIME, IN p_end_date DATETIME, IN p_end_date_local DATETIME, IN p_good_coordinates INT,
     IN p_bad_coordinates INT, IN p_xml_drivers TEXT, IN p_xml_report TEXT)
 BEGIN
+    DECLARE i INT DEFAULT 1;
+    DECLARE v_days INT DEFAULT ExtractValue(IFNULL(p_xml_report, ''), 'count(/ROOT/report)');
+    DECLARE v_day VARCHAR(200);
     INSERT INTO gps_tracker (device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local,
         good_coordinates, bad_coordinates, xml_drivers, xml_report)
     VALUES (p_device_id, p_vehicle_id, p_start_date, p_start_date_local, p_end_date, p_end_date_local,
@@ -1944,6 +1947,26 @@ BEGIN
         DATE_FORMAT(p_start_date, '%Y%m%d_%H%i%s'), '.gps')
     WHERE gps_tracker_id = LAST_INSERT_ID();
     SELECT file_name FROM gps_tracker WHERE gps_tracker_id = LAST_INSERT_ID();
+    -- The track's day totals (<ROOT><report gps_date distance max_speed journey_time idle_time stops/>) add to the
+    -- vehicle's GPS days, which the GPS dashboard lists.
+    WHILE p_vehicle_id IS NOT NULL AND i <= v_days DO
+        SET v_day = CONCAT('/ROOT/report[', i, ']/@');
+        UPDATE gps_tracker_days
+            SET distance = IFNULL(distance, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'distance')),
+                max_speed = GREATEST(IFNULL(max_speed, 0), ExtractValue(p_xml_report, CONCAT(v_day, 'max_speed'))),
+                journey_time = IFNULL(journey_time, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time')),
+                idle_time = IFNULL(idle_time, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'idle_time')),
+                stops = IFNULL(stops, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'stops'))
+            WHERE vehicle_id = p_vehicle_id AND gps_date = ExtractValue(p_xml_report, CONCAT(v_day, 'gps_date'));
+        IF ROW_COUNT() = 0 THEN
+            INSERT INTO gps_tracker_days (vehicle_id, gps_date, distance, max_speed, journey_time, idle_time, stops)
+            VALUES (p_vehicle_id, ExtractValue(p_xml_report, CONCAT(v_day, 'gps_date')),
+                ExtractValue(p_xml_report, CONCAT(v_day, 'distance')), ExtractValue(p_xml_report, CONCAT(v_day, 'max_speed')),
+                ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time')), ExtractValue(p_xml_report, CONCAT(v_day, 'idle_time')),
+                ExtractValue(p_xml_report, CONCAT(v_day, 'stops')));
+        END IF;
+        SET i = i + 1;
+    END WHILE;
 END
 GO
 

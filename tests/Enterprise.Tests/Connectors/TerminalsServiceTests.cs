@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Enterprise.Tests.Extract;
 using MySqlConnector;
@@ -168,6 +169,37 @@ namespace Enterprise.Tests.Connectors
             Assert.Equal(1, Convert.ToInt32(row["decrypt_status"]));
             // The track is stored under the name the database gave it, in the serial's folder.
             Assert.Contains(Directory.GetFiles(PathSettingsExt.GetSettings(PathSettings.GpsFolder) + Serial), f => f.EndsWith(".gps"));
+        }
+
+        [Fact]
+        public void ImportedGpsFileAddsItsDayToTheVehicleOnTheGpsDashboard()
+        {
+            const string serial = "X1A000000778";
+            Database.ExecuteNonQuery(new Query("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('gps day van', 1)"));
+            int vehicle = Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT MAX(vehicle_id) FROM vehicles")));
+            LocalDevices.Add(serial, "INSERT INTO devices (serial_number, vehicle_id) VALUES (@serial, " + vehicle + ") ON DUPLICATE KEY UPDATE vehicle_id = " + vehicle);
+            try
+            {
+                using (var files = new DeviceFiles())
+                {
+                    string gps = files.Text(serial + ".GPS", "01032024|03:04:05|A|45.50|9.20|30", "01032024|03:05:05|A|45.51|9.20|40");
+                    var client = Connect();
+                    Assert.True(client.SendGpsFile(gps, "upload\\" + serial + ".GPS"), client.LastError);
+                    Assert.True(client.ImportGpsFile("upload\\" + serial + ".GPS"), client.LastError);
+                    client.Disconnect();
+                }
+
+                // The day as the GPS dashboard lists it: one minute driven at 40 mph at most.
+                DataRow day = Database.ExecuteDataSet("CC_GpsDashboard_Vehicles_View", 1, new DateTime(2024, 1, 3), new DateTime(2024, 1, 3))
+                    .Tables[0].Select("vehicle_id = " + vehicle).Single();
+                Assert.Equal(60, Convert.ToInt32(day["journey_time"]));
+                Assert.Equal(40m, Convert.ToDecimal(day["max_speed"]));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query("DELETE FROM gps_tracker_days WHERE vehicle_id = " + vehicle));
+                Database.ExecuteNonQuery(new Query("UPDATE devices SET vehicle_id = NULL WHERE serial_number = '" + serial + "'"));
+            }
         }
     }
 }
