@@ -3223,7 +3223,7 @@ BEGIN
    DECLARE v_types TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_event_types, ''), '//@event_type')), ' ', ',');
    DECLARE v_reviews TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
    SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+          x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_x1_list x
       WHERE (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
         AND (p_event_id IS NULL OR x.event_id = p_event_id)
@@ -3244,8 +3244,8 @@ BEGIN
         AND (NOT p_extended OR x.event_type_id = 133)
         AND (p_gforce_from IS NULL OR x.gforce_max >= p_gforce_from)
         AND (p_gforce_to IS NULL OR x.gforce_max <= p_gforce_to)
-        AND (p_speed_from IS NULL OR x.max_speed * IF(p_use_mph, 0.621371, 1) >= p_speed_from)
-        AND (p_speed_to IS NULL OR x.max_speed * IF(p_use_mph, 0.621371, 1) <= p_speed_to)
+        AND (p_speed_from IS NULL OR x.max_speed * IF(p_use_mph, 1, 1.609344) >= p_speed_from)
+        AND (p_speed_to IS NULL OR x.max_speed * IF(p_use_mph, 1, 1.609344) <= p_speed_to)
         AND (NOT p_only_with_vehicles OR x.vehicle_id IS NOT NULL)
         AND (v_types = '' OR FIND_IN_SET(x.event_type_id, v_types))
         AND (v_reviews = '' OR EXISTS (SELECT 1 FROM events_reviews er WHERE er.event_id = x.event_id AND FIND_IN_SET(er.review_id, v_reviews)))
@@ -3259,7 +3259,7 @@ CREATE PROCEDURE CC_Event__X1_View_Multiple_Events(IN p_user_id INT, IN p_xml_ev
 BEGIN
    DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
    SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-          x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg
+          x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_x1_list x
       WHERE FIND_IN_SET(x.event_id, v_events)
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -4561,7 +4561,7 @@ GO
 CREATE PROCEDURE CC_GpsTracker_Vehicles_View(IN p_vehicle_id INT, IN p_start DATETIME, IN p_end DATETIME,
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
-   SELECT s.*, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+   SELECT s.*, s.event_max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max
       FROM gps_tracker_sources s
       WHERE s.vehicle_id = p_vehicle_id
         AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
@@ -4583,7 +4583,7 @@ GO
 CREATE PROCEDURE CC_GpsTracker_Devices_X1_View(IN p_device_id INT, IN p_start DATETIME, IN p_end DATETIME,
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
-   SELECT s.*, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+   SELECT s.*, s.event_max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max
       FROM gps_tracker_sources s
       WHERE s.device_id = p_device_id
         AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
@@ -4602,7 +4602,7 @@ BEGIN
           s.event_type_id, s.event_type_custom_name, s.event_image_filename, s.event_record_date, s.event_record_date_local,
           s.end_date, s.end_date_local, s.event_valid_gps_line, s.event_max_gforce, s.event_trigger_gforce, s.event_max_speed,
           s.event_latitude, s.event_longitude, s.event_location_name, s.event_locked, s.event_locked_code,
-          s.event_locked_vehicle, s.event_locked_vehicle_code, s.event_max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max
+          s.event_locked_vehicle, s.event_locked_vehicle_code, s.event_max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max
       FROM gps_tracker_sources s
       JOIN users u ON u.user_id = p_driver_id
       WHERE IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
@@ -5069,7 +5069,7 @@ BEGIN
              x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
              IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
-             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+             x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg,
              e.event_score AS event_score_id, e.comments, NULL AS player_second,
              CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
@@ -5089,7 +5089,7 @@ BEGIN
              x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
              x.reviews, x.event_session_id,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-             x.max_speed * IF(p_use_mph, 0.621371, 1) AS speed_max, x.avg_speed * IF(p_use_mph, 0.621371, 1) AS speed_avg,
+             x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg,
              x.event_score AS event_score_id, e.comments, e.player_second,
              CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
