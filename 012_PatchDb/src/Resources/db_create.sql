@@ -5590,11 +5590,11 @@ ALTER TABLE events_x1
 GO
 
 -- CC_Event_Edited(userId, eventId, keepOriginal, originalFileName): the event's video was edited (its original kept
--- under the name given, or not kept).
+-- under the name given, or not kept). The row version stays: the events list keeps the line it plays the edited
+-- event from, whose status update needs it.
 CREATE PROCEDURE CC_Event_Edited(IN p_user_id INT, IN p_event_id INT, IN p_keep_original TINYINT, IN p_original_file_name VARCHAR(255))
 BEGIN
-   UPDATE events_x1 SET edited = 1, original_file_name = IF(p_keep_original, NULLIF(p_original_file_name, ''), NULL),
-                        last_update = NOW(6)
+   UPDATE events_x1 SET edited = 1, original_file_name = IF(p_keep_original, NULLIF(p_original_file_name, ''), NULL)
       WHERE event_id = p_event_id;
 END
 GO

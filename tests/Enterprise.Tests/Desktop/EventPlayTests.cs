@@ -23,7 +23,7 @@ namespace Enterprise.Tests.Desktop
     public class EventPlayTests
     {
         [Fact]
-        public void AListedEventPlaysItsFileFromTheEventsFolderUnderItsSerialNumber()
+        public void AListedEventPlaysItsFileFromTheEventsFolderUnderItsSerialNumberAndTurnsViewedAfterItsEditIsSaved()
         {
             string folder = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
             string events = Path.Combine(folder, "Data", "X1A000000001");
@@ -38,7 +38,7 @@ namespace Enterprise.Tests.Desktop
                     File.Copy(files.Event("i17b-play.evt", 0, "Fps=2",
                         new Color?[] { Color.Red, Color.Blue }, new Color?[] { Color.Green, Color.Blue },
                         new Color?[] { Color.Yellow, Color.Blue }, new Color?[] { Color.White, Color.Blue }), Path.Combine(events, "i17b-play.evt"));
-                Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, event_status) VALUES ('i17b-play.evt', 1, 1, NOW(), 2)"));
+                Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, event_status) VALUES ('i17b-play.evt', 1, 1, NOW(), 1)"));
 
                 var model = new EventsModel();
                 Assert.True(model.LoadDataAsync().Result);
@@ -47,9 +47,12 @@ namespace Enterprise.Tests.Desktop
                 var player = new PlayerControl();
                 model.Player_X1 = player;
                 string message;
+                // the editor's save, after which the events list plays the edited event from its line
+                telbeZo.Models.Events.EventEditor.DbEventEditor.EventSaved(new List<object>() { 1, line["event_id"], false, string.Empty });
 
                 Assert.True(model.PlayEvent(line, out message), message);
                 Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1A000000001\\i17b-play.evt", player.eventPath);
+                Assert.Equal(2, Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT event_status FROM events_x1 WHERE file_name = 'i17b-play.evt'"))));
                 // four frames at two a second: the second second is there to show
                 player.Seek(1);
                 Assert.Equal(1, player.currentSecond);
