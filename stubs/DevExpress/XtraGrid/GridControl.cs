@@ -190,6 +190,9 @@ namespace DevExpress.XtraGrid
         Controls.Add(display);
         display.BringToFront();
         mainView.OnDataSourceChanged();
+        // The find box and the navigator are the main view's (the events list swaps its grid for tiles).
+        ShowFindPanel((mainView as Views.Grid.GridView)?.OptionsFind.AlwaysVisible ?? (mainView as Views.Tile.TileView)?.OptionsFind.AlwaysVisible ?? false);
+        UpdateNavigator();
       }
     }
 

@@ -406,7 +406,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Applies the options and appearances to the table.</summary>
     internal void ApplyStyle(DataGridView grid)
     {
-      GridControl?.ShowFindPanel(OptionsFind.AlwaysVisible);
+      if (GridControl?.MainView == this) GridControl.ShowFindPanel(OptionsFind.AlwaysVisible);
       grid.RowHeadersVisible = OptionsView.ShowIndicator;
       grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
       grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;

@@ -181,9 +181,9 @@ namespace DevExpress.XtraGrid.Views.Tile
       }
     }
 
-    internal override void OnRowsChanged() { items.Clear(); display?.LayoutTiles(); }
+    internal override void OnRowsChanged() { items.Clear(); display?.LayoutTiles(); GridControl?.UpdateNavigator(); }
     internal override void OnColumnsChanged() { items.Clear(); display?.Invalidate(); }
-    internal override void OnFocusedRowChangedCore() { display?.ShowFocus(); }
+    internal override void OnFocusedRowChangedCore() { display?.ShowFocus(); GridControl?.UpdateNavigator(); }
     internal override void OnSelectionChangedCore() { display?.Invalidate(); }
     public override void RefreshRow(int rowHandle) { items.Remove(rowHandle); display?.Invalidate(); }
 
