@@ -426,6 +426,16 @@ namespace DevExpress.XtraGrid.Views.Base
       SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
     }
 
+    /// <summary>Selects the row if it is not selected, else unselects it (a check box selection's click).</summary>
+    internal void InvertRowSelection(int rowHandle)
+    {
+      if (!IsDataRow(rowHandle)) return;
+      bool removed = selection.Remove(rows[rowHandle]);
+      if (!removed) selection.Add(rows[rowHandle]);
+      OnSelectionChangedCore();
+      SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(removed ? CollectionChangeAction.Remove : CollectionChangeAction.Add, rowHandle));
+    }
+
     public void ClearSelection()
     {
       if (selection.Count == 0) return;

@@ -37,8 +37,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
   public class GridOptionsSelection
   {
-    public bool MultiSelect { get; set; }
-    public GridMultiSelectMode MultiSelectMode { get; set; }
+    bool multiSelect;
+    GridMultiSelectMode multiSelectMode;
+    internal Action Changed; // the view shows or hides its check column at once
+
+    public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
+    public GridMultiSelectMode MultiSelectMode { get { return multiSelectMode; } set { multiSelectMode = value; Changed?.Invoke(); } }
     public bool EnableAppearanceFocusedCell { get; set; } = true;
     public bool EnableAppearanceFocusedRow { get; set; } = true;
     public bool EnableAppearanceHideSelection { get; set; } = true;
@@ -147,6 +151,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       Appearance = new GridViewAppearances();
       GroupSummary = new GridGroupSummaryItemCollection();
       RowHeight = -1;
+      OptionsSelection.Changed = () => { if (!IsUpdateLocked) display?.EnsureStyle(); };
     }
 
     public GridView(GridControl grid) : this() { grid.MainView = this; }
@@ -188,6 +193,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     internal override bool MultiSelectEnabled { get { return OptionsSelection.MultiSelect; } }
+
+    /// <summary>Check box selection: a check column first, whose ticks are the selected rows.</summary>
+    internal bool CheckBoxSelector { get { return OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect; } }
 
     #region Group rows
 
@@ -527,6 +535,9 @@ namespace DevExpress.XtraGrid.Views.Grid
       {
         view.ApplyStyle(this);
         Columns.Clear();
+        if (view.CheckBoxSelector)
+          Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "", ReadOnly = true, SortMode = DataGridViewColumnSortMode.NotSortable,
+            Width = view.OptionsSelection.CheckBoxSelectorColumnWidth > 0 ? view.OptionsSelection.CheckBoxSelectorColumnWidth : 30 });
         foreach (GridColumn column in view.VisibleColumns)
         {
           DataGridViewColumn dgvColumn;
@@ -592,15 +603,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     int FirstVisibleColumnIndex()
     {
-      foreach (DataGridViewColumn column in Columns) if (column.Visible) return column.Index;
+      foreach (DataGridViewColumn column in Columns) if (column.Visible && column.Tag != null) return column.Index;
       return -1;
     }
 
     GridColumn ColumnAt(int index) { return index >= 0 && index < Columns.Count ? Columns[index].Tag as GridColumn : null; }
 
+    /// <summary>The check column of the check box selection (the only one with no view column).</summary>
+    bool IsCheckColumn(int index) { return index >= 0 && index < Columns.Count && Columns[index].Tag == null; }
+
     protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
     {
       int handle = view.LineHandle(e.RowIndex);
+      if (IsCheckColumn(e.ColumnIndex)) { e.Value = view.IsRowSelected(handle); return; }
       GridColumn column = ColumnAt(e.ColumnIndex);
       if (column == null) return;
       if (view.IsGroupRow(handle))
@@ -698,10 +713,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         BeginInvoke(new MethodInvoker(() => ShowFocus(view.GetVisibleIndex(view.FocusedRowHandle))));
     }
 
+    /// <summary>A click on a row's check box ticks or unticks it, the other ticks staying (not with Ctrl, Shift or Alt).</summary>
+    protected override void OnMouseDown(MouseEventArgs e)
+    {
+      HitTestInfo hit = HitTest(e.X, e.Y);
+      if (e.Button == MouseButtons.Left && ModifierKeys == Keys.None && hit.Type == DataGridViewHitTestType.Cell && IsCheckColumn(hit.ColumnIndex))
+        view.InvertRowSelection(view.LineHandle(hit.RowIndex));
+      base.OnMouseDown(e);
+    }
+
     protected override void OnSelectionChanged(EventArgs e)
     {
       base.OnSelectionChanged(e);
       if (building || !ContainsFocus && MouseButtons == MouseButtons.None) return;
+      // With the check column, a click or a move elsewhere (without Ctrl or Shift) leaves the ticked rows selected.
+      if (view.CheckBoxSelector && (ModifierKeys & (Keys.Control | Keys.Shift)) == Keys.None)
+      {
+        BeginInvoke(new MethodInvoker(view.OnSelectionChangedCore));
+        return;
+      }
       HashSet<int> indexes = new HashSet<int>();
       foreach (DataGridViewRow row in SelectedRows) indexes.Add(row.Index);
       foreach (DataGridViewCell cell in SelectedCells) indexes.Add(cell.RowIndex);
@@ -751,7 +781,8 @@ namespace DevExpress.XtraGrid.Views.Grid
       string key = view.StyleKey();
       if (key == styleKey) return;
       styleKey = key;
-      view.ApplyStyle(this);
+      if (IsCheckColumn(0) != view.CheckBoxSelector) BuildColumns();
+      else view.ApplyStyle(this);
     }
 
     protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
