@@ -251,6 +251,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     void BuildLines()
     {
+      // Rows the data source changed are read first: reading them builds the lines, which the loop below
+      // would otherwise add to (a list rebound and then expanded showed each row twice).
+      EnsureData();
       lines.Clear();
       if (groups.Count == 0)
       {
