@@ -299,12 +299,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public void ExpandAllGroups()
     {
+      EnsureData(); // the groups of the rows the data source now holds
       foreach (string key in groupKeys) expanded[key] = true;
       BuildLines();
     }
 
     public void CollapseAllGroups()
     {
+      EnsureData();
       foreach (string key in groupKeys) expanded[key] = false;
       BuildLines();
     }
@@ -610,6 +612,13 @@ namespace DevExpress.XtraGrid.Views.Grid
       return -1;
     }
 
+    /// <summary>The column a group row writes its text in: the first text column shown (a check box shows none).</summary>
+    int GroupTextColumnIndex()
+    {
+      foreach (DataGridViewColumn column in Columns) if (column.Visible && column.Tag != null && column is DataGridViewTextBoxColumn) return column.Index;
+      return FirstVisibleColumnIndex();
+    }
+
     GridColumn ColumnAt(int index) { return index >= 0 && index < Columns.Count ? Columns[index].Tag as GridColumn : null; }
 
     /// <summary>The check column of the check box selection (the only one with no view column).</summary>
@@ -622,7 +631,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       GridColumn column = ColumnAt(e.ColumnIndex);
       if (column == null) return;
       if (view.IsGroupRow(handle))
-        e.Value = e.ColumnIndex == FirstVisibleColumnIndex() ? view.GetGroupText(handle) : null;
+        e.Value = e.ColumnIndex == GroupTextColumnIndex() ? view.GetGroupText(handle) : null;
       else if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
       {
         object value = view.GetRowCellValue(handle, column);
