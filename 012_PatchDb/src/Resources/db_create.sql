@@ -5571,13 +5571,17 @@ END
 GO
 
 -- CC_DrivePad_DeviceSelection(locationId, minFirmwareVersion): the X devices of the location the drive pad can
--- connect to (those with at least the firmware given), none selected yet.
+-- connect to (those with at least the firmware given), none selected yet, with the location and the vehicle's
+-- department the screen groups and shows them by.
 CREATE PROCEDURE CC_DrivePad_DeviceSelection(IN p_location_id INT, IN p_min_firmware DECIMAL(10,2))
 BEGIN
    SELECT d.device_id, d.serial_number, d.device_type, d.firmware_version, d.vehicle_id, v.vehicle_name,
-          IFNULL(d.firmware_version, 0) >= IFNULL(p_min_firmware, 0) AS can_select, FALSE AS selected
+          IFNULL(d.firmware_version, 0) >= IFNULL(p_min_firmware, 0) AS can_select, FALSE AS selected,
+          IFNULL(v.location_id, d.location_id) AS location_id, l.location_name, v.department_id, dp.name AS department_name
       FROM devices d
       LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN locations l ON l.location_id = IFNULL(v.location_id, d.location_id)
+      LEFT JOIN sync_departments dp ON dp.ID = v.department_id
       WHERE p_location_id IS NULL OR IFNULL(v.location_id, d.location_id) = p_location_id OR IFNULL(v.location_id, d.location_id) IS NULL
       ORDER BY d.serial_number;
 END

@@ -18,6 +18,7 @@ using Enterprise.Tests.Connectors;
 using Enterprise.Tests.Extract;
 using telbeZo.Main;
 using telbeZo.Models.DrivePad.Dashboard;
+using telbeZo.Models.DrivePad.DeviceSelection;
 using telbeZo.Models.DrivePad.Settings;
 using telbeZo.Models.Settings.Brivedor;
 using Xunit;
@@ -90,6 +91,30 @@ namespace Enterprise.Tests.Desktop
                 Database.ExecuteNonQuery("Common_Settings_Insert", "RunAsDrivePad", before ? "1" : "0", DBNull.Value);
                 MainSettings.RunAsDrivePad = before;
             }
+        }
+
+        [Fact]
+        public void DeviceSelectionListsTheLocationsDevicesUnderTheirLocation()
+        {
+            Database.SetConnString();
+            int location = MainSettings.LocationID;
+            MainSettings.LocationID = 1;
+            try
+            {
+                var model = new DeviceSelectionModel();
+                var loaded = new TaskCompletionSource<bool>();
+                DataView all = null;
+                model.DataLoaded += (sender, e) => loaded.TrySetResult(true);
+                model.RefreshSource += (sender, e) => all = e.View;
+                Assert.True(model.LoadData());
+                Assert.True(loaded.Task.Wait(10000));
+
+                // the screen groups the list by location when the devices have one
+                Assert.True(model.foundLocations);
+                model.ShowDevices(true);
+                Assert.Equal("Main Depot", all.Cast<DataRowView>().Single(v => (string)v["serial_number"] == "X1A000000001")["location_name"]);
+            }
+            finally { MainSettings.LocationID = location; }
         }
 
         [Fact]
