@@ -53,6 +53,8 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.PlayEvent(line, out message), message);
                 Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1A000000001\\i17b-play.evt", player.eventPath);
                 Assert.Equal(2, Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT event_status FROM events_x1 WHERE file_name = 'i17b-play.evt'"))));
+                // the list no longer shows it as new
+                Assert.False(line.GetValue<bool>("event_new").Value);
                 // four frames at two a second: the second second is there to show
                 player.Seek(1);
                 Assert.Equal(1, player.currentSecond);

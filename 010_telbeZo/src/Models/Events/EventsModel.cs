@@ -282,7 +282,7 @@ namespace telbeZo.Models.Events
         }
 
         /// <summary>
-        /// A not viewed X event becomes viewed once played. CC_Event_Status_Update holds the X events'
+        /// A not viewed X event becomes viewed (no longer new) once played. CC_Event_Status_Update holds the X events'
         /// table only: a D4, external video or GPS event, whose id may be an X event's too, is left as it is.
         /// </summary>
         private void SetViewed(DataRow EventLine)
@@ -297,6 +297,7 @@ namespace telbeZo.Models.Events
             if (DbEvents.UpdateEvent_Status(DbList, ref eventStatus, ref lastUpdate))
             {
                 EventLine["event_status"] = eventStatus;
+                EventLine["event_new"] = false;
                 EventLine["last_update"] = lastUpdate;
                 DataChanged = true;
                 if (OnRefreshFocusedLine != null)
