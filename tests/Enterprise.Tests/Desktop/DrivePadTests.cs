@@ -112,7 +112,9 @@ namespace Enterprise.Tests.Desktop
                 // the screen groups the list by location when the devices have one
                 Assert.True(model.foundLocations);
                 model.ShowDevices(true);
-                Assert.Equal("Main Depot", all.Cast<DataRowView>().Single(v => (string)v["serial_number"] == "X1A000000001")["location_name"]);
+                // (the location's name as stored: a sync pass may have renamed it)
+                Assert.Equal(Database.ExecuteScalar(new Query("SELECT location_name FROM locations WHERE location_id = 1")),
+                    all.Cast<DataRowView>().Single(v => (string)v["serial_number"] == "X1A000000001")["location_name"]);
             }
             finally { MainSettings.LocationID = location; }
         }
