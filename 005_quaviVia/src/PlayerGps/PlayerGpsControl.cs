@@ -242,7 +242,6 @@ namespace quaviVia.PlayerGps
                     sourceType = GpsSourceType.Gps,
                     gpsLine = line.gpsLine,
                     distance = line.distance,
-                    idleMinutes = line.idleMinutes,
                     gpsPath = gpsPath,
                     deviceID = deviceID,
                     vehicleID = vehicleID,

@@ -12,7 +12,6 @@ namespace quaviVia.PlayerGps
         internal GpsSourceType sourceType;
         public GpsLine gpsLine;
         public double distance;
-        public int idleMinutes;
         public string gpsPath = string.Empty;
         public int? deviceID;
         public int? vehicleID;
