@@ -68,7 +68,7 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
-        public void PlayingAD4EventLeavesTheXEventOfTheSameIdAsItWas()
+        public void APlayedD4EventIsSeenInTheListAndTheNewTotalAndLeavesTheXEventOfTheSameIdAsItWas()
         {
             const string serial = "D4-0000000001", name = "20261214-100000-5_D4-0000000001.avi";
             string folder = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
@@ -97,10 +97,15 @@ namespace Enterprise.Tests.Desktop
                 model.searchParams.searchEventType = SearchEventType.D4Event;
                 Assert.True(model.LoadDataAsync().Result);
                 DataRow line = model.EventsSource.Rows.Cast<DataRow>().Single(r => r.GetValue<int>("event_id") == id);
+                int newEvents = model.TotalsSource.Rows[0].GetValue<int>("new_events").Value;
+                int? shownNew = null;
+                model.OnGetTotalEvents += (sender, e) => shownNew = e.newEvents;
                 model.Player_D4 = new PlayerDvrControl();
                 string message;
 
                 Assert.True(model.PlayEvent(line, out message), message);
+                Assert.False(line.GetValue<bool>("event_new").Value);
+                Assert.Equal(newEvents - 1, shownNew);
                 Assert.Equal("1 -", Database.ExecuteScalar(new Query($"SELECT CONCAT(event_status, ' ', IFNULL(last_update, '-')) FROM events_x1 WHERE event_id = {id}")));
             }
             finally
