@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 
 using DevExpress.XtraReports.UI;
+using quaviVia.Settings;
 
 using telbeZo.Models.Reports.Base;
 using telbeZo.Modules.Reports.Base;
@@ -84,6 +85,9 @@ namespace telbeZo.Modules.Reports.Gps
                 if (!header)
                 {
                     cell.DataBindings.Add(new XRBinding("Text", null, column, column == "idle_time_percent" ? "{0:0.##}%" : column == "distance" ? "{0:n2}" : String.Empty));
+                    // journey and idle times are seconds, shown as a duration
+                    if (column == "journey_time" || column == "idle_time")
+                        cell.BeforePrint += (sender, e) => cell.Text = UtilsDateTime.GetFormattedTime(Convert.ToInt64(cell.Text));
                 }
                 xrTableRow.Cells.Add(cell);
             }

@@ -2,6 +2,7 @@ using System;
 
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using quaviVia.Settings;
 
 namespace telbeZo.Modules.Reports.Entities.Gps
 {
@@ -100,6 +101,9 @@ namespace telbeZo.Modules.Reports.Entities.Gps
                 if (!header)
                 {
                     cell.DataBindings.Add(new XRBinding("Text", null, column, column == "gps_date" ? "{0:d}" : column == "max_speed" || column == "distance" ? "{0:n2}" : String.Empty));
+                    // journey and idle times are seconds, shown as a duration (a day without GPS lines has none)
+                    if (column == "journey_time" || column == "idle_time")
+                        cell.BeforePrint += (sender, e) => cell.Text = cell.Text == String.Empty ? cell.Text : UtilsDateTime.GetFormattedTime(Convert.ToInt64(cell.Text));
                 }
                 xrTableRow.Cells.Add(cell);
             }
