@@ -50,7 +50,7 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
             gridView.Columns.Clear();
             foreach (System.Data.DataColumn column in model.PermissionsSource.Columns)
             {
-                if (column.ColumnName != "section_key") gridView.Columns.AddVisible(column.ColumnName);
+                if (column.ColumnName != "section_key") gridView.Columns.AddVisible(column.ColumnName).Caption = column.Caption;
             }
             WaitManager.CloseForm();
         }
