@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using quaviVia.Settings;
+using telbeZo.Common;
 using telbeZo.Models.Fleet.Users.Details;
 
 namespace telbeZo.Modules.Fleet.Users.Details
@@ -57,7 +58,8 @@ namespace telbeZo.Modules.Fleet.Users.Details
 
         private void LoadDetails(object sender, DetailsArgs e)
         {
-            this.SafeInvoke(() => labelControl_Totals.Text = "Last 7 days: " + e.totalEvents + " events, " + e.totalDistance + " distance, max speed " + e.maxSpeed, true);
+            this.SafeInvoke(() => labelControl_Totals.Text = "Last 7 days: " + e.totalEvents + " events, " + e.totalDistance.ToString("N2") + " (" + CommonStrings.GetDistanceSufix() + ") distance, max speed " +
+                e.maxSpeed.ToString("N2") + " (" + CommonStrings.GetSpeedSufix() + ")", true);
         }
 
         protected override void OnDisposing()
