@@ -152,9 +152,9 @@ namespace Enterprise.Tests.Desktop
                 string text;
                 try { text = RunReport(ReportType.Gps_Idle_Time, vehicleId, "i25 Gps Truck"); }
                 finally { MainSettings.UseMilesPerHour = milesPerHour; }
-                // 37.25 miles in km, journey and idle seconds, idle share 600 of 4200; the day's line with 61.5 mph in km/h.
-                Assert.Contains("i25 Gps Truck\n59.95\n3600\n600\n14.29%", text);
-                Assert.Contains("98.97\n59.95\n3600\n600\n4", text);
+                // 37.25 miles in km, journey and idle times, idle share 600 of 4200; the day's line with 61.5 mph in km/h.
+                Assert.Contains("i25 Gps Truck\n59.95\n01:00:00\n00:10:00\n14.29%", text);
+                Assert.Contains("98.97\n59.95\n01:00:00\n00:10:00\n4", text);
             }
             finally { DeleteVehicle(vehicleId); }
         }
