@@ -5057,8 +5057,8 @@ ALTER TABLE events_x1
 GO
 
 -- CC_Event_Reviews_View(userId, eventId, source 'X1'/'Gps', useLocalTime, useMph): the event (with its row version
--- as bytes, a GPS event's marked 'GPS:'), the reviews by group, the scores, and its reviews and comments in time
--- order.
+-- as bytes, a GPS event's marked 'GPS:'; its speeds in mph as stored, which the review screen converts), the reviews
+-- by group, the scores, and its reviews and comments in time order.
 CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
@@ -5069,7 +5069,7 @@ BEGIN
              x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
              IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
-             x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg,
+             x.max_speed AS speed_max, x.avg_speed AS speed_avg,
              e.event_score AS event_score_id, e.comments, NULL AS player_second,
              CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
@@ -5089,7 +5089,7 @@ BEGIN
              x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
              x.reviews, x.event_session_id,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-             x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg,
+             x.max_speed AS speed_max, x.avg_speed AS speed_avg,
              x.event_score AS event_score_id, e.comments, e.player_second,
              CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,

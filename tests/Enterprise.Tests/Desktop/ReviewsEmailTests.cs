@@ -88,6 +88,26 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
+        public async Task ReviewShowsAnXEventsStoredMphOnceInKmh()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            bool milesPerHour = MainSettings.UseMilesPerHour;
+            MainSettings.UseMilesPerHour = false;
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, max_speed) VALUES ('I40-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 45) RETURNING event_id"));
+            try
+            {
+                ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
+                Assert.Equal("72.42 KM/H", model.EventLine.GetText("speed_max_str"));
+            }
+            finally
+            {
+                MainSettings.UseMilesPerHour = milesPerHour;
+                Execute($"DELETE FROM events_x1 WHERE event_id = {eventId}");
+            }
+        }
+
+        [Fact]
         public async Task GpsReviewIsKeptOnTheGpsEventNotOnTheXEventOfItsNumber()
         {
             Database.SetConnString();
