@@ -3222,7 +3222,7 @@ CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_event_id INT, IN p_glo
 BEGIN
    DECLARE v_types TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_event_types, ''), '//@event_type')), ' ', ',');
    DECLARE v_reviews TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
-   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+   SELECT x.*, x.brivedor_id AS idriveid, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_x1_list x
       WHERE (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -3258,7 +3258,7 @@ CREATE PROCEDURE CC_Event__X1_View_Multiple_Events(IN p_user_id INT, IN p_xml_ev
     IN p_use_mph TINYINT)
 BEGIN
    DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
-   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+   SELECT x.*, x.brivedor_id AS idriveid, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_x1_list x
       WHERE FIND_IN_SET(x.event_id, v_events)
@@ -4320,8 +4320,8 @@ CREATE PROCEDURE CC_Event__D4_View(IN p_user_id INT, IN p_event_id INT, IN p_glo
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_video_d4 TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
-          x.avg_speed AS speed_avg
+   SELECT x.*, x.brivedor_id AS idriveid, x.record_date_local AS record_date, x.end_date_local AS end_date,
+          x.max_speed AS speed_max, x.avg_speed AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 2
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -4351,7 +4351,7 @@ CREATE PROCEDURE CC_Event__Gps_View(IN p_user_id INT, IN p_event_id INT, IN p_gl
     IN p_use_local_time TINYINT, IN p_use_mph TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT,
     IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+   SELECT x.*, x.brivedor_id AS idriveid, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
           x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_other_list x
@@ -4382,8 +4382,8 @@ CREATE PROCEDURE CC_Event__Vedr_View(IN p_user_id INT, IN p_event_id INT, IN p_g
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
-          x.avg_speed AS speed_avg
+   SELECT x.*, x.brivedor_id AS idriveid, x.record_date_local AS record_date, x.end_date_local AS end_date,
+          x.max_speed AS speed_max, x.avg_speed AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 4
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -5069,7 +5069,7 @@ BEGIN
              x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
              IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
-             x.max_speed AS speed_max, x.avg_speed AS speed_avg,
+             x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
              e.event_score AS event_score_id, e.comments, NULL AS player_second,
              CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
@@ -5089,7 +5089,7 @@ BEGIN
              x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
              x.reviews, x.event_session_id,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-             x.max_speed AS speed_max, x.avg_speed AS speed_avg,
+             x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
              x.event_score AS event_score_id, e.comments, e.player_second,
              CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
