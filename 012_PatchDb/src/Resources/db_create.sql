@@ -2909,8 +2909,9 @@ BEGIN
           IFNULL(SUM(e.event_status = 4), 0) AS reviewed
       FROM events_x1 e
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
-      WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
+      WHERE e.deleted = 0 AND (p_device_id IS NULL OR e.device_id = p_device_id)
         AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR CAST(NULLIF(e.driver_id, '') AS SIGNED) = p_driver_id)
         AND (p_only_with_vehicles = 0 OR e.vehicle_id IS NOT NULL)
         AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
         AND (p_from IS NULL OR IF(p_use_local_time, e.record_date_local, e.record_date) >= p_from)

@@ -48,5 +48,30 @@ namespace Enterprise.Tests.Desktop
             Assert.True(first.SaveVehicle(line, 1, "Truck 01", out status));
             Assert.Equal(UpdateStatus.UpdateOk, status);
         }
+
+        [Fact]
+        public void ADriversTotalsCountTheEventsItsListShows()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, driver_id, record_date, event_status, deleted) " +
+                "VALUES ('i40-deleted.evt', 2, 1, 1, '2', NOW(), 1, 1)"));
+            try
+            {
+                var model = new EventsModel();
+                model.searchParams = new SearchEventParams { fleetType = FleetType.Drivers, fleetID = 2,
+                    searchEventTotal = SearchEventTotal.All, searchEventInterval = SearchEventInterval.All };
+                Assert.True(model.LoadDataAsync().Result);
+
+                // John Driver's events; the deleted one and Mary Driver's are left out.
+                Assert.NotEmpty(model.EventsView);
+                Assert.All(model.EventsView.Cast<DataRowView>(), v => Assert.Equal(2, v.Row.GetValue<int>("driver_id")));
+                Assert.Equal(model.EventsView.Count, model.TotalsSource.Rows[0].GetValue<int>("all_events"));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i40-deleted.evt'"));
+            }
+        }
     }
 }
