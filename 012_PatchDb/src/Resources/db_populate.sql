@@ -109,7 +109,8 @@ INSERT INTO events_types (type_id, type_name) VALUES
    (1, 'Door'), (2, 'Shock'), (4, 'Power Off'), (8, 'Panic'), (16, 'Wire'), (32, 'Alarm'),
    (130, 'Periodic'), (131, 'Speed'), (132, 'Super Speed'), (133, 'Continuous Recording'),
    (134, 'Telematics'), (135, 'Safe Distance Warning'), (136, 'Face Unrecognized'), (137, 'Face Recognized'),
-   (138, 'Distractions'), (139, 'Covered Camera'), (140, 'Seatbelt')
+   (138, 'Distractions'), (139, 'Covered Camera'), (140, 'Seatbelt'),
+   (100, 'DVR'), (101, 'DVR Video'), (102, 'VEDR'), (103, 'GPS'), (104, 'Incident')
 GO
 
 INSERT INTO scores (score_value, score_name) VALUES (0, 'None'), (1, 'Low'), (2, 'Medium'), (3, 'High'), (4, 'Critical')
