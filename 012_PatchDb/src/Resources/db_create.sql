@@ -2909,8 +2909,9 @@ BEGIN
           IFNULL(SUM(e.event_status = 4), 0) AS reviewed
       FROM events_x1 e
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
-      WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
+      WHERE e.deleted = 0 AND (p_device_id IS NULL OR e.device_id = p_device_id)
         AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
+        AND (p_driver_id IS NULL OR CAST(NULLIF(e.driver_id, '') AS SIGNED) = p_driver_id)
         AND (p_only_with_vehicles = 0 OR e.vehicle_id IS NOT NULL)
         AND (v.location_id IS NULL OR CC_User_Sees_Location(p_user_id, v.location_id))
         AND (p_from IS NULL OR IF(p_use_local_time, e.record_date_local, e.record_date) >= p_from)
@@ -3222,7 +3223,7 @@ CREATE PROCEDURE CC_Event__X1_View(IN p_user_id INT, IN p_event_id INT, IN p_glo
 BEGIN
    DECLARE v_types TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_event_types, ''), '//@event_type')), ' ', ',');
    DECLARE v_reviews TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
-   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+   SELECT x.*, x.brivedor_id AS idriveid, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_x1_list x
       WHERE (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -3258,7 +3259,7 @@ CREATE PROCEDURE CC_Event__X1_View_Multiple_Events(IN p_user_id INT, IN p_xml_ev
     IN p_use_mph TINYINT)
 BEGIN
    DECLARE v_events TEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_events, ''), '//@event_id')), ' ', ',');
-   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+   SELECT x.*, x.brivedor_id AS idriveid, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_x1_list x
       WHERE FIND_IN_SET(x.event_id, v_events)
@@ -4320,8 +4321,8 @@ CREATE PROCEDURE CC_Event__D4_View(IN p_user_id INT, IN p_event_id INT, IN p_glo
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_video_d4 TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
-          x.avg_speed AS speed_avg
+   SELECT x.*, x.brivedor_id AS idriveid, x.record_date_local AS record_date, x.end_date_local AS end_date,
+          x.max_speed AS speed_max, x.avg_speed AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 2
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -4351,7 +4352,7 @@ CREATE PROCEDURE CC_Event__Gps_View(IN p_user_id INT, IN p_event_id INT, IN p_gl
     IN p_use_local_time TINYINT, IN p_use_mph TINYINT, IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT,
     IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
+   SELECT x.*, x.brivedor_id AS idriveid, IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
           IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
           x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg
       FROM events_other_list x
@@ -4382,8 +4383,8 @@ CREATE PROCEDURE CC_Event__Vedr_View(IN p_user_id INT, IN p_event_id INT, IN p_g
     IN p_from_date DATETIME, IN p_to_date DATETIME, IN p_from_time DATETIME, IN p_to_time DATETIME, IN p_locked TINYINT,
     IN p_only_with_vehicles TINYINT, IN p_xml_reviews TEXT, IN p_all_reviews TINYINT)
 BEGIN
-   SELECT x.*, x.record_date_local AS record_date, x.end_date_local AS end_date, x.max_speed AS speed_max,
-          x.avg_speed AS speed_avg
+   SELECT x.*, x.brivedor_id AS idriveid, x.record_date_local AS record_date, x.end_date_local AS end_date,
+          x.max_speed AS speed_max, x.avg_speed AS speed_avg
       FROM events_other_list x
       WHERE x.event_kind = 4
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -5057,8 +5058,8 @@ ALTER TABLE events_x1
 GO
 
 -- CC_Event_Reviews_View(userId, eventId, source 'X1'/'Gps', useLocalTime, useMph): the event (with its row version
--- as bytes, a GPS event's marked 'GPS:'), the reviews by group, the scores, and its reviews and comments in time
--- order.
+-- as bytes, a GPS event's marked 'GPS:'; its speeds in mph as stored, which the review screen converts), the reviews
+-- by group, the scores, and its reviews and comments in time order.
 CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
@@ -5069,7 +5070,7 @@ BEGIN
              x.gforce_trigger, x.max_speed, x.avg_speed, x.event_status, e.event_score, x.event_new,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
              IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
-             x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg,
+             x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
              e.event_score AS event_score_id, e.comments, NULL AS player_second,
              CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
@@ -5089,7 +5090,7 @@ BEGIN
              x.show_alert_driver_key, x.additional_events, x.additional_events_available, x.event_request_status,
              x.reviews, x.event_session_id,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
-             x.max_speed * IF(p_use_mph, 1, 1.609344) AS speed_max, x.avg_speed * IF(p_use_mph, 1, 1.609344) AS speed_avg,
+             x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
              x.event_score AS event_score_id, e.comments, e.player_second,
              CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
