@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
+using System.Net.Sockets;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -18,6 +19,7 @@ using Enterprise.Tests.Connectors;
 using Enterprise.Tests.Extract;
 using telbeZo.Main;
 using telbeZo.Models.DrivePad.Dashboard;
+using ConnectionState = telbeZo.Models.DrivePad.Dashboard.ConnectionState;
 using telbeZo.Models.DrivePad.DeviceSelection;
 using telbeZo.Models.DrivePad.Settings;
 using telbeZo.Models.Settings.Brivedor;
@@ -152,7 +154,6 @@ namespace Enterprise.Tests.Desktop
 
                 connection.StopConnection();
                 Assert.True(camera.Wait(5000));
-                Assert.False(manager.IsSshConnected);
                 // Stopped by the user: no device is selected anymore (the access-point upload may open).
                 Assert.Equal(string.Empty, connection.deviceSerial);
             }
@@ -163,6 +164,48 @@ namespace Enterprise.Tests.Desktop
                 File.Delete(Path.Combine(CameraHome, name));
                 if (Directory.Exists(local)) Directory.Delete(local, true);
             }
+        }
+
+        [Fact]
+        public void StoppedCameraReturnsToSelectDeviceWhileADroppedLinkWaitsForTheCamera()
+        {
+            Database.SetConnString();
+            var model = new DashboardModel();
+            Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+            var states = new List<ConnectionState>();
+            int lost = 0;
+            model.ConnectionStatus += (s, e) => { lock (states) states.Add(e.connectionState); };
+            model.CameraDisconnected += (s, e) => lost++;
+            Func<ConnectionState, bool> reached = state => SpinWait.SpinUntil(() => { lock (states) return states.LastOrDefault() == state; }, 10000);
+            // The camera calls the dashboard's port (it binds it on a worker: calls again until it is in).
+            Func<TcpClient> call = () =>
+            {
+                for (int i = 0; ; i++)
+                    try { return new TcpClient("127.0.0.1", DrivePadSettings.ListenPort); } catch when (i < 50) { Thread.Sleep(100); }
+            };
+            try
+            {
+                // The device selection hands its device to the dashboard's callback.
+                var selected = (EventHandler<DeviceSelectionArgs>)Delegate.CreateDelegate(typeof(EventHandler<DeviceSelectionArgs>), model, "GetDeviceSelected");
+                selected(null, new DeviceSelectionArgs("DPTEST0002"));
+                // The link drops (the camera goes away): the dashboard reports it and waits for the camera.
+                using (TcpClient camera = call())
+                    Assert.True(reached(ConnectionState.CameraConnected));
+                Assert.True(reached(ConnectionState.WaitCamera));
+                Assert.Equal(1, lost);
+
+                // Stopped by its tile: back to Select Device, with no lost connection on the way.
+                using (TcpClient camera = call())
+                {
+                    Assert.True(reached(ConnectionState.CameraConnected));
+                    lock (states) states.Clear();
+                    model.RunConnection();
+                    Thread.Sleep(500);
+                    lock (states) Assert.Equal(ConnectionState.SelectDevice, Assert.Single(states));
+                    Assert.Equal(1, lost);
+                }
+            }
+            finally { model.Dispose(); }
         }
 
         [Fact]

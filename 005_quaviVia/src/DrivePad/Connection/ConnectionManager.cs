@@ -85,8 +85,8 @@ namespace quaviVia.DrivePad.Connection
         }
 
         /// <summary>
-        /// Closes the link and stops listening; a connected camera is reported disconnected, and no
-        /// device is selected anymore.
+        /// Closes the link and stops listening, and no device is selected anymore; a connected camera
+        /// is not reported disconnected (only a link that drops is).
         /// </summary>
         public void StopConnection()
         {
@@ -104,7 +104,7 @@ namespace quaviVia.DrivePad.Connection
                     listener = null;
                 }
             }
-            SetDisconnected();
+            SetDisconnected(false);
         }
 
         public void Dispose()
@@ -164,7 +164,7 @@ namespace quaviVia.DrivePad.Connection
                     CameraConnected(this, EventArgs.Empty);
                 }
                 WaitDisconnection(client, token);
-                SetDisconnected();
+                SetDisconnected(!token.IsCancellationRequested);
             }
         }
 
@@ -186,7 +186,7 @@ namespace quaviVia.DrivePad.Connection
             }
         }
 
-        private void SetDisconnected()
+        private void SetDisconnected(bool linkLost)
         {
             bool wasConnected;
             lock (sync)
@@ -199,7 +199,7 @@ namespace quaviVia.DrivePad.Connection
                     camera = null;
                 }
             }
-            if (wasConnected && CameraDisconnected != null)
+            if (wasConnected && linkLost && CameraDisconnected != null)
             {
                 CameraDisconnected(this, EventArgs.Empty);
             }
