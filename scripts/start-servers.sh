@@ -16,9 +16,10 @@ mkdir -p /var/run/vsftpd/empty
 printf '%s\n' listen=YES listen_address=127.0.0.1 listen_ipv6=NO anonymous_enable=NO local_enable=YES write_enable=YES \
   local_umask=022 chroot_local_user=YES allow_writeable_chroot=YES secure_chroot_dir=/var/run/vsftpd/empty \
   pam_service_name=vsftpd ssl_enable=NO background=YES > /etc/vsftpd-brivedor.conf
+# The package's own daemon (default settings, no writes) gives way to this one: its service stops it by its pid file
+# (a vsftpd of another settings file, as this one, is left running).
+service vsftpd stop >/dev/null 2>&1
 if ! { (exec 3<>/dev/tcp/127.0.0.1/21) 2>/dev/null && pgrep -a -x vsftpd | grep -q vsftpd-brivedor.conf; }; then
-  # The package's own daemon (default settings, no writes) gives way to this one.
-  service vsftpd stop >/dev/null 2>&1; pkill -x vsftpd; sleep 1
   /usr/sbin/vsftpd /etc/vsftpd-brivedor.conf || { echo "vsftpd did not start" >&2; exit 1; }
 fi
 
