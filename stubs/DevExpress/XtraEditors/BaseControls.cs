@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -47,6 +48,7 @@ namespace DevExpress.XtraEditors
     object editValue;
     bool updating, redocking, writing;
     readonly List<CurrencyManager> watchedManagers = new List<CurrencyManager>();
+    readonly List<DataTable> watchedTables = new List<DataTable>();
     readonly List<Binding> listeningBindings = new List<Binding>();
 
     public BaseEdit()
@@ -80,6 +82,8 @@ namespace DevExpress.XtraEditors
 
     // As on .NET, a bound editor shows its row's values when the list is reset, gets or loses rows, or its current
     // row changes: Mono moves them only when the position moves, so the editor reads its bindings again then.
+    // A value set on its row while the row is in edit (a value typed in another editor) changes no list: the
+    // editor reads it from its table's column change.
     void WatchManagers()
     {
       foreach (Binding binding in DataBindings)
@@ -88,6 +92,25 @@ namespace DevExpress.XtraEditors
         if (manager == null || watchedManagers.Contains(manager)) continue;
         watchedManagers.Add(manager);
         manager.ListChanged += Manager_ListChanged;
+        BindingSource source = manager.List as BindingSource;
+        DataView view = (source != null ? source.List : manager.List) as DataView;
+        if (view == null || view.Table == null || watchedTables.Contains(view.Table)) continue;
+        watchedTables.Add(view.Table);
+        view.Table.ColumnChanged += Table_ColumnChanged;
+      }
+    }
+
+    void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+    {
+      if (writing || IsDisposed) return;
+      foreach (Binding binding in DataBindings)
+      {
+        BindingManagerBase manager = binding.BindingManagerBase;
+        if (manager == null || manager.Position < 0 || manager.Position >= manager.Count
+          || binding.ControlUpdateMode == ControlUpdateMode.Never) continue;
+        DataRowView current = manager.Current as DataRowView;
+        if (current != null && current.Row == e.Row
+          && string.Equals(binding.BindingMemberInfo.BindingField, e.Column.ColumnName, StringComparison.OrdinalIgnoreCase)) binding.ReadValue();
       }
     }
 
@@ -106,6 +129,8 @@ namespace DevExpress.XtraEditors
     {
       foreach (CurrencyManager manager in watchedManagers) manager.ListChanged -= Manager_ListChanged;
       watchedManagers.Clear();
+      foreach (DataTable table in watchedTables) table.ColumnChanged -= Table_ColumnChanged;
+      watchedTables.Clear();
       base.Dispose(disposing);
     }
 
@@ -182,7 +207,7 @@ namespace DevExpress.XtraEditors
     protected virtual void OnEditValueChanged()
     {
       // A value its source already holds (a bound value being shown) is not written back, as on .NET: Mono's binding
-      // writes on every change notification, which leaves the source's row in edit and its later changes unannounced.
+      // writes on every change notification, which leaves the source's row in edit and its later changes out of its list.
       List<Binding> held = new List<Binding>();
       foreach (Binding binding in listeningBindings)
         if (binding.PropertyName == "EditValue" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged && SourceHolds(binding, editValue))

@@ -3,15 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
+using DevExpress.XtraEditors;
 using MySqlConnector;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo.Main;
+using telbeZo.Models;
 using telbeZo.Models.Alerts;
 using telbeZo.Models.Fleet.Devices.Dashboard;
 using telbeZo.Models.Fleet.Devices.Edit;
 using telbeZo.Models.Fleet.Vehicles.MassEdit;
 using telbeZo.Models.Settings.Devices;
+using telbeZo.Modules.Fleet.Devices.Edit;
 using Xunit;
 
 namespace Enterprise.Tests.Desktop
@@ -88,14 +91,18 @@ namespace Enterprise.Tests.Desktop
             {
                 Database.SetConnString();
                 MainSettings.UserID = 1;
-                var model = new DeviceEditModel();
-                model.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I31X10000001");
-                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+                // Fleet Manager › X devices › Edit Device.
+                var screen = new UCMainX1Edit();
+                ModelHelper.EnsureModule(screen, new object(), new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I31X10000001"));
+                screen.OnTransitionCompleted();
+                screen.CreateControl();
+                var model = (DeviceEditModel)((ISupportModel)screen).Model;
 
-                // The general tab: its notes, and the vehicle chosen with Assign.
+                // The general tab: its notes typed first, then the vehicle chosen with Assign, which the Vehicle box shows.
                 SettingsModel settings = model.settingsModel;
-                settings.SettingsSource.Rows[0]["description"] = "Behind the mirror";
+                ((BaseEdit)screen.Controls.Find("memoEdit_bind_description", true).Single()).EditValue = "Behind the mirror";
                 settings.ChangeDeviceAssignation(new telbeZo.Models.Fleet.Devices.Assignation.DeviceAssignationResult { vehicleID = vehicleId, vehicleChanged = true });
+                Assert.Equal(vehicleId, ((BaseEdit)screen.Controls.Find("lookUpEdit_bind_vehicle_id", true).Single()).EditValue);
                 Assert.True(settings.Save(SettingsTypes.GeneralSetting, false), telbeZo.Models.BaseDb.LastError);
 
                 var reopened = new DeviceEditModel();
