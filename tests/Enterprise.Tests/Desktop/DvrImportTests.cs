@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -7,13 +8,16 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using quaviVia.DatabaseSql;
 using quaviVia.PlayerDvr;
 using quaviVia.Settings;
 using SplitStandIn;
 using telbeZo.Main;
+using telbeZo.Models;
 using telbeZo.Models.VideosD4.CreateEvents;
 using telbeZo.Models.VideosD4.Import;
+using telbeZo.Modules.VideosD4.Import;
 using Xunit;
 
 namespace Enterprise.Tests.Desktop
@@ -53,6 +57,36 @@ namespace Enterprise.Tests.Desktop
             string path = Path.Combine(folder, "disk", Serial + "_" + start + ".avi");
             Avi.Write(path, frames, 1000000);
             return path;
+        }
+
+        // The screen's thread: what is posted to it (the end of a check) runs when the test takes it.
+        private sealed class Messages : SynchronizationContext
+        {
+            internal readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+            public override void Post(SendOrPostCallback callback, object state) => Queue.Add(() => callback(state));
+        }
+
+        [Fact]
+        public void CheckDvrPathLetsTheFirstRecordingBePlayed()
+        {
+            Recording("20261210_080000", 5);
+            Recording("20261210_081000", 5);
+            // Dvr › the DVR path chosen › Check DVR Path.
+            var screen = new UCMainD4Import();
+            ModelHelper.EnsureModule(screen, new object());
+            screen.OnTransitionCompleted();
+            screen.CreateControl();
+            Control Find(string name) => screen.Controls.Find(name, true).Single();
+            Find("textEdit_Path").Text = Path.Combine(folder, "disk");
+            var messages = new Messages();
+            SynchronizationContext.SetSynchronizationContext(messages);
+            ((Button)Find("BtnPreview")).PerformClick();
+            Action message;
+            for (int i = 0; i < 300 && !Find("btnBrowse").Enabled; i++)
+                if (messages.Queue.TryTake(out message, 100)) message();
+
+            Assert.True(Find("btnBrowse").Enabled);
+            Assert.True(Find("BtnPlay").Enabled);
         }
 
         [Fact]

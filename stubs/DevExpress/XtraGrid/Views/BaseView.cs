@@ -161,8 +161,8 @@ namespace DevExpress.XtraGrid.Views.Base
       return view == null ? null : view.Row;
     }
 
-    public object GetFocusedRow() { return GetRow(focusedRowHandle); }
-    public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
+    public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+    public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
     /// <summary>Reads the data source again: filters, sorts and keeps the focused row where it can.</summary>
     public override void RefreshData()
@@ -397,6 +397,9 @@ namespace DevExpress.XtraGrid.Views.Base
         selection.Clear();
         if (IsDataRow(value)) selection.Add(rows[value]);
       }
+      // As on DevExpress, and as the table shows it, rows read again with none selected have their focused row selected
+      // (not in check box selection, whose ticks are the user's).
+      else if (force && selection.Count == 0 && IsDataRow(value) && !CheckBoxSelector) selection.Add(rows[value]);
       OnFocusedRowChangedCore();
       if (previous != value)
         FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, value));
@@ -406,6 +409,7 @@ namespace DevExpress.XtraGrid.Views.Base
     internal virtual void OnFocusedRowChangedCore() { }
 
     internal virtual bool MultiSelectEnabled { get { return false; } }
+    internal virtual bool CheckBoxSelector { get { return false; } }
 
     public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
     public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }

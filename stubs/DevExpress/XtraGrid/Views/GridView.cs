@@ -195,7 +195,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     internal override bool MultiSelectEnabled { get { return OptionsSelection.MultiSelect; } }
 
     /// <summary>Check box selection: a check column first, whose ticks are the selected rows.</summary>
-    internal bool CheckBoxSelector { get { return OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect; } }
+    internal override bool CheckBoxSelector { get { return OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect; } }
 
     #region Group rows
 
@@ -601,6 +601,7 @@ namespace DevExpress.XtraGrid.Views.Grid
           ClearSelection();
           Rows[index].Selected = true;
         }
+        else view.OnSelectionChangedCore(); // the current cell selected its row alone: the view's selected rows are shown
       }
       catch (InvalidOperationException) { }
       finally { building = wasBuilding; }
