@@ -457,7 +457,7 @@ namespace DevExpress.XtraReports.UI
     {
       float needed = WordWrap ? renderer.MeasureHeight(Text, Font, bounds.Width) : 0;
       float grow = CanGrow && needed > bounds.Height ? needed - bounds.Height : 0;
-      bounds.Height += grow;
+      // The row adds the grow to each of its cells' heights.
       items.Add(ReportPageItem.Label(this, bounds, Text));
       renderer.RenderChildren(this, items, bounds.X, bounds.Y);
       return grow;
