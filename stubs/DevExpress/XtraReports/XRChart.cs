@@ -27,14 +27,20 @@ namespace DevExpress.XtraReports.UI
     {
       RectangleF bounds = new RectangleF(x + LocationF.X, y + LocationF.Y, SizeF.Width, SizeF.Height);
       Bitmap picture = new Bitmap(Math.Max(1, (int)bounds.Width), Math.Max(1, (int)bounds.Height));
-      // A chart bound to its report's data source draws the report's rows, as the report's filter leaves them.
+      // A chart or series bound to its report's data source draws the report's rows, as the report's filter leaves them.
       object dataSource = model.DataSource;
+      object[] seriesSources = Series.Select(s => s.DataSource).ToArray();
       model.DataSource = renderer.RowsOf(dataSource) ?? dataSource;
+      foreach (Series series in Series) series.DataSource = renderer.RowsOf(series.DataSource) ?? series.DataSource;
       try
       {
         using (Graphics graphics = Graphics.FromImage(picture)) model.Draw(graphics, new Rectangle(Point.Empty, picture.Size));
       }
-      finally { model.DataSource = dataSource; }
+      finally
+      {
+        model.DataSource = dataSource;
+        for (int i = 0; i < seriesSources.Length; i++) Series[i].DataSource = seriesSources[i];
+      }
       ReportPageItem item = ReportPageItem.Box(this, bounds);
       item.Image = picture;
       item.Sizing = XtraPrinting.ImageSizeMode.StretchImage;

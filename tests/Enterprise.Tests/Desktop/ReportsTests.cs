@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Threading;
 using MySqlConnector;
@@ -7,6 +8,7 @@ using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
 using telbeZo.Models.Reports.Base;
+using telbeZo.Modules.Reports.Base;
 using telbeZo.Modules.Reports.Incidents;
 using Xunit;
 
@@ -62,6 +64,57 @@ namespace Enterprise.Tests.Desktop
             finally
             {
                 Execute("DELETE FROM events_x1 WHERE file_name LIKE 'scr1\\_%'");
+            }
+        }
+
+        // Bars of a printed chart: runs of pixel columns holding the bars' green.
+        private static int Bars(Bitmap chart)
+        {
+            int bars = 0;
+            bool inBar = false;
+            for (int x = 0; x < chart.Width; x++)
+            {
+                bool green = Enumerable.Range(0, chart.Height).Any(y => chart.GetPixel(x, y).ToArgb() == Color.Green.ToArgb());
+                if (green && !inBar) bars++;
+                inBar = green;
+            }
+            return bars;
+        }
+
+        [Fact]
+        public void CoachChartsShowOnlyTheirDriversAndReviewsDays()
+        {
+            // A severity 3 incident reviewed as Speeding for John Driver (2) yesterday and for Mary Driver (3) three days ago.
+            Execute("INSERT INTO events_x1 (file_name, vehicle_id, driver_id, record_date, record_date_local, event_status, event_score, event_uid) VALUES " +
+                    "('coach41_a.evt', 1, 2, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 3, 'COACH41-A'), " +
+                    "('coach41_b.evt', 2, 3, NOW() - INTERVAL 3 DAY, NOW() - INTERVAL 3 DAY, 5, 3, 'COACH41-B')");
+            Execute("INSERT INTO events_reviews (event_id, review_id, user_id, review_date) " +
+                    "SELECT event_id, 1, 1, record_date FROM events_x1 WHERE file_name LIKE 'coach41\\_%'");
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var model = new ReportModel();
+                model.fleetType = FleetType.Drivers;
+                var loader = new ReportLoader { reportType = ReportType.Coach, loadDataType = LoadDataType.Local, selectedDate = DateTime.Today, months = 1 };
+                var report = new XRReport();
+                report.Model = model;
+                report.LoadReport(loader);
+
+                var done = new ManualResetEventSlim();
+                model.OnAfterPrint += (s, e) => done.Set();
+                model.LoadReport(loader);
+                Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
+
+                report.CreateDocument();
+                // The charts: John's incidents (with his seeded one), John's Speeding, Mary's incidents, Mary's Speeding.
+                int[] bars = report.Pages.SelectMany(p => p.Items).Select(i => i.Image as Bitmap).Where(b => b != null).Select(Bars).Where(n => n > 0).ToArray();
+                Assert.Equal(new[] { 1, 1, 1 }, bars.Skip(1));
+            }
+            finally
+            {
+                Execute("DELETE FROM events_reviews WHERE event_id IN (SELECT event_id FROM events_x1 WHERE file_name LIKE 'coach41\\_%')");
+                Execute("DELETE FROM events_x1 WHERE file_name LIKE 'coach41\\_%'");
             }
         }
     }
