@@ -150,11 +150,19 @@ namespace DevExpress.XtraLayout
       return false;
     }
 
+    /// <summary>The caption's width: the designed text size (kept as is only in CustomSize), widened to the whole text.</summary>
+    int CaptionWidth(Font font)
+    {
+      int measured = TextRenderer.MeasureText(Text, font).Width;
+      if (TextSize.Width <= 0 || TextAlignMode == TextAlignModeItem.AutoSize) return measured;
+      return TextAlignMode == TextAlignModeItem.CustomSize ? TextSize.Width : Math.Max(TextSize.Width, measured);
+    }
+
     internal override void Arrange(Rectangle bounds)
     {
       LayoutControl owner = Owner;
-      if (control == null || owner == null) return;
-      if (control.Parent != owner) owner.Controls.Add(control);
+      if (owner == null) return;
+      if (control != null && control.Parent != owner) owner.Controls.Add(control);
       bool visible = IsVisible;
       Rectangle area = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top,
         Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
@@ -169,8 +177,18 @@ namespace DevExpress.XtraLayout
         captionLabel.Text = Text;
         AppearanceItemCaption.ApplyTo(captionLabel);
         Size textSize = TextSize.Width > 0 && TextAlignMode != TextAlignModeItem.AutoSize ? TextSize : TextRenderer.MeasureText(Text, captionLabel.Font);
+        textSize.Width = CaptionWidth(captionLabel.Font);
+        // Captions of a group's items that start at the same left edge are aligned, each shown whole.
+        if (TextAlignMode == TextAlignModeItem.UseParentOptions && Parent != null)
+          foreach (BaseLayoutItem item in Parent.Items)
+          {
+            LayoutControlItem other = item as LayoutControlItem;
+            if (other != null && other.control != null && other.TextAlignMode == TextAlignModeItem.UseParentOptions && other.Location.X == Location.X
+                && other.TextLocation == TextLocation && other.TextVisible && other.IsVisible && other.Text.Length > 0)
+              textSize.Width = Math.Max(textSize.Width, other.CaptionWidth(other.AppearanceItemCaption.Options.UseFont ? other.AppearanceItemCaption.Font : owner.Font));
+          }
         int distance = TextToControlDistance;
-        switch (TextLocation)
+        switch (control == null ? Locations.Default : TextLocation)
         {
           case Locations.Top:
             captionLabel.Bounds = new Rectangle(area.X, area.Y, area.Width, textSize.Height);
@@ -185,6 +203,8 @@ namespace DevExpress.XtraLayout
             area = new Rectangle(area.X, area.Y, Math.Max(0, area.Width - textSize.Width - distance), area.Height);
             break;
           default:
+            // An item without a control (empty space) shows its text over all of its area.
+            if (control == null) { captionLabel.Bounds = area; break; }
             captionLabel.Bounds = new Rectangle(area.X, area.Y, textSize.Width, area.Height);
             area = new Rectangle(area.X + textSize.Width + distance, area.Y, Math.Max(0, area.Width - textSize.Width - distance), area.Height);
             break;
@@ -193,6 +213,7 @@ namespace DevExpress.XtraLayout
       }
       else if (captionLabel != null)
         captionLabel.Visible = false;
+      if (control == null) return;
       if (ControlAlignment != 0 && control.Width < area.Width)
       {
         // A control with an alignment keeps its own width and sits in the area.
@@ -205,8 +226,8 @@ namespace DevExpress.XtraLayout
     }
   }
 
-  /// <summary>Blank space that takes up the room left over.</summary>
-  public class EmptySpaceItem : BaseLayoutItem
+  /// <summary>Blank space that takes up the room left over; it shows its text only when TextVisible is set.</summary>
+  public class EmptySpaceItem : LayoutControlItem
   {
     public EmptySpaceItem() { TextVisible = false; }
   }
