@@ -403,8 +403,9 @@ namespace DevExpress.XtraEditors
       Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
       if (frameImage != null)
         g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
-      foreach (TileItemElement element in elements)
+      for (int index = 0; index < elements.Count; index++)
       {
+        TileItemElement element = elements[index];
         if (element.Image != null)
         {
           Size size = element.ImageSize.IsEmpty ? element.Image.Size : element.ImageSize;
@@ -420,7 +421,12 @@ namespace DevExpress.XtraEditors
             : !item.AppearanceItem.Normal.ForeColor.IsEmpty ? item.AppearanceItem.Normal.ForeColor
             : !AppearanceItem.Normal.ForeColor.IsEmpty ? AppearanceItem.Normal.ForeColor : Color.White;
           Size size = Size.Ceiling(g.MeasureString(element.Text, font, content.Width));
-          Rectangle r = Align(content, size, element.TextAlignment == TileItemContentAlignment.Default ? item.TextAlignment : element.TextAlignment, element.TextLocation);
+          TileItemContentAlignment alignment = element.TextAlignment;
+          if (alignment == TileItemContentAlignment.Default && index == 0) alignment = item.TextAlignment;
+          // An element left at Default takes its text block's default corner: the first top left, the second top
+          // right, the third bottom left, the fourth bottom right.
+          if (alignment == TileItemContentAlignment.Default) alignment = DefaultTextAlignments[Math.Min(index, DefaultTextAlignments.Length - 1)];
+          Rectangle r = Align(content, size, alignment, element.TextLocation);
           using (Brush brush = new SolidBrush(fore)) g.DrawString(element.Text, font, brush, r);
         }
       }
@@ -428,6 +434,9 @@ namespace DevExpress.XtraEditors
       if (selected && !SelectionColor.IsEmpty)
         using (Pen pen = new Pen(SelectionColor, 3)) g.DrawRectangle(pen, item.Bounds.X + 1, item.Bounds.Y + 1, item.Bounds.Width - 3, item.Bounds.Height - 3);
     }
+
+    static readonly TileItemContentAlignment[] DefaultTextAlignments = { TileItemContentAlignment.TopLeft, TileItemContentAlignment.TopRight,
+      TileItemContentAlignment.BottomLeft, TileItemContentAlignment.BottomRight };
 
     static Rectangle Align(Rectangle area, Size size, TileItemContentAlignment alignment, Point offset)
     {
