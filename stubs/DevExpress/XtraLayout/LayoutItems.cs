@@ -150,14 +150,6 @@ namespace DevExpress.XtraLayout
       return false;
     }
 
-    /// <summary>The caption's width: the designed text size (kept as is only in CustomSize), widened to the whole text.</summary>
-    int CaptionWidth(Font font)
-    {
-      int measured = TextRenderer.MeasureText(Text, font).Width;
-      if (TextSize.Width <= 0 || TextAlignMode == TextAlignModeItem.AutoSize) return measured;
-      return TextAlignMode == TextAlignModeItem.CustomSize ? TextSize.Width : Math.Max(TextSize.Width, measured);
-    }
-
     internal override void Arrange(Rectangle bounds)
     {
       LayoutControl owner = Owner;
@@ -177,16 +169,6 @@ namespace DevExpress.XtraLayout
         captionLabel.Text = Text;
         AppearanceItemCaption.ApplyTo(captionLabel);
         Size textSize = TextSize.Width > 0 && TextAlignMode != TextAlignModeItem.AutoSize ? TextSize : TextRenderer.MeasureText(Text, captionLabel.Font);
-        textSize.Width = CaptionWidth(captionLabel.Font);
-        // Captions of a group's items that start at the same left edge are aligned, each shown whole.
-        if (TextAlignMode == TextAlignModeItem.UseParentOptions && Parent != null)
-          foreach (BaseLayoutItem item in Parent.Items)
-          {
-            LayoutControlItem other = item as LayoutControlItem;
-            if (other != null && other.control != null && other.TextAlignMode == TextAlignModeItem.UseParentOptions && other.Location.X == Location.X
-                && other.TextLocation == TextLocation && other.TextVisible && other.IsVisible && other.Text.Length > 0)
-              textSize.Width = Math.Max(textSize.Width, other.CaptionWidth(other.AppearanceItemCaption.Options.UseFont ? other.AppearanceItemCaption.Font : owner.Font));
-          }
         int distance = TextToControlDistance;
         switch (control == null ? Locations.Default : TextLocation)
         {
