@@ -102,7 +102,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>The size the item keeps on a fixed axis.</summary>
-    internal int FixedLength(bool horizontal)
+    internal virtual int FixedLength(bool horizontal)
     {
       int current = horizontal ? size.Width : size.Height;
       int max = horizontal ? maxSize.Width : maxSize.Height, min = horizontal ? minSize.Width : minSize.Height;
@@ -208,10 +208,25 @@ namespace DevExpress.XtraLayout
     }
   }
 
-  /// <summary>Blank space that takes up the room left over; it shows its text only when TextVisible is set.</summary>
+  /// <summary>
+  /// Blank space that takes up the room left over; it shows its text only when TextVisible is set, and its text
+  /// region is then sized from its text (TextSize is for control items): the item is never narrower than it.
+  /// </summary>
   public class EmptySpaceItem : LayoutControlItem
   {
     public EmptySpaceItem() { TextVisible = false; }
+
+    int TextWidth
+    {
+      get
+      {
+        if (!TextVisible || Text.Length == 0 || Owner == null) return 0;
+        return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width + Padding.Width;
+      }
+    }
+
+    internal override bool IsFixed(bool horizontal) { return base.IsFixed(horizontal) || horizontal && TextWidth > Size.Width; }
+    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), TextWidth) : base.FixedLength(false); }
   }
 
   /// <summary>
