@@ -45,7 +45,9 @@ namespace DevExpress.XtraLayout
     public string CustomizationFormText { get; set; }
     public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
     public bool TextVisible { get { return textVisible; } set { textVisible = value; Changed(); } }
-    public Size TextSize { get; set; }
+    public Size TextSize { get { return designedTextSize; } set { designedTextSize = value; sizedText = text; } }
+    Size designedTextSize;
+    internal string sizedText;
     public int TextToControlDistance { get; set; }
     public Locations TextLocation { get; set; }
     public TextAlignModeItem TextAlignMode { get; set; }
@@ -169,6 +171,9 @@ namespace DevExpress.XtraLayout
         captionLabel.Text = Text;
         AppearanceItemCaption.ApplyTo(captionLabel);
         Size textSize = TextSize.Width > 0 && TextAlignMode != TextAlignModeItem.AutoSize ? TextSize : TextRenderer.MeasureText(Text, captionLabel.Font);
+        // A caption whose text the code changed after its size was designed is measured again (but in CustomSize).
+        if (Text != sizedText && TextAlignMode != TextAlignModeItem.CustomSize)
+          textSize.Width = Math.Max(textSize.Width, TextRenderer.MeasureText(Text, captionLabel.Font).Width);
         int distance = TextToControlDistance;
         switch (control == null ? Locations.Default : TextLocation)
         {
