@@ -45,7 +45,9 @@ namespace DevExpress.XtraLayout
     public string CustomizationFormText { get; set; }
     public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
     public bool TextVisible { get { return textVisible; } set { textVisible = value; Changed(); } }
-    public Size TextSize { get; set; }
+    public Size TextSize { get { return designedTextSize; } set { designedTextSize = value; sizedText = text; } }
+    Size designedTextSize;
+    internal string sizedText;
     public int TextToControlDistance { get; set; }
     public Locations TextLocation { get; set; }
     public TextAlignModeItem TextAlignMode { get; set; }
@@ -102,7 +104,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>The size the item keeps on a fixed axis.</summary>
-    internal int FixedLength(bool horizontal)
+    internal virtual int FixedLength(bool horizontal)
     {
       int current = horizontal ? size.Width : size.Height;
       int max = horizontal ? maxSize.Width : maxSize.Height, min = horizontal ? minSize.Width : minSize.Height;
@@ -153,8 +155,8 @@ namespace DevExpress.XtraLayout
     internal override void Arrange(Rectangle bounds)
     {
       LayoutControl owner = Owner;
-      if (control == null || owner == null) return;
-      if (control.Parent != owner) owner.Controls.Add(control);
+      if (owner == null) return;
+      if (control != null && control.Parent != owner) owner.Controls.Add(control);
       bool visible = IsVisible;
       Rectangle area = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top,
         Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
@@ -169,8 +171,11 @@ namespace DevExpress.XtraLayout
         captionLabel.Text = Text;
         AppearanceItemCaption.ApplyTo(captionLabel);
         Size textSize = TextSize.Width > 0 && TextAlignMode != TextAlignModeItem.AutoSize ? TextSize : TextRenderer.MeasureText(Text, captionLabel.Font);
+        // A caption whose text the code changed after its size was designed is measured again (but in CustomSize).
+        if (Text != sizedText && TextAlignMode != TextAlignModeItem.CustomSize)
+          textSize.Width = Math.Max(textSize.Width, TextRenderer.MeasureText(Text, captionLabel.Font).Width);
         int distance = TextToControlDistance;
-        switch (TextLocation)
+        switch (control == null ? Locations.Default : TextLocation)
         {
           case Locations.Top:
             captionLabel.Bounds = new Rectangle(area.X, area.Y, area.Width, textSize.Height);
@@ -185,6 +190,8 @@ namespace DevExpress.XtraLayout
             area = new Rectangle(area.X, area.Y, Math.Max(0, area.Width - textSize.Width - distance), area.Height);
             break;
           default:
+            // An item without a control (empty space) shows its text over all of its area.
+            if (control == null) { captionLabel.Bounds = area; break; }
             captionLabel.Bounds = new Rectangle(area.X, area.Y, textSize.Width, area.Height);
             area = new Rectangle(area.X + textSize.Width + distance, area.Y, Math.Max(0, area.Width - textSize.Width - distance), area.Height);
             break;
@@ -193,6 +200,7 @@ namespace DevExpress.XtraLayout
       }
       else if (captionLabel != null)
         captionLabel.Visible = false;
+      if (control == null) return;
       if (ControlAlignment != 0 && control.Width < area.Width)
       {
         // A control with an alignment keeps its own width and sits in the area.
@@ -205,10 +213,25 @@ namespace DevExpress.XtraLayout
     }
   }
 
-  /// <summary>Blank space that takes up the room left over.</summary>
-  public class EmptySpaceItem : BaseLayoutItem
+  /// <summary>
+  /// Blank space that takes up the room left over; it shows its text only when TextVisible is set, and its text
+  /// region is then sized from its text (TextSize is for control items): the item is never narrower than it.
+  /// </summary>
+  public class EmptySpaceItem : LayoutControlItem
   {
     public EmptySpaceItem() { TextVisible = false; }
+
+    int TextWidth
+    {
+      get
+      {
+        if (!TextVisible || Text.Length == 0 || Owner == null) return 0;
+        return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width + Padding.Width;
+      }
+    }
+
+    internal override bool IsFixed(bool horizontal) { return base.IsFixed(horizontal) || horizontal && TextWidth > Size.Width; }
+    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), TextWidth) : base.FixedLength(false); }
   }
 
   /// <summary>
