@@ -4491,7 +4491,8 @@ END
 GO
 
 -- CC_Event__Gps_GetFiles(eventId): the GPS files of a GPS event (<ROOT><files serial_number=".." event_filename=".."/>)
--- with the event's device, vehicle and driver, then the X events it lists (<ROOT><x event_id=".."/></ROOT>).
+-- with the event's device, vehicle and driver, then the X events it lists (<ROOT><x event_id=".."/></ROOT>), with
+-- their type, UTC time, stored speed (mph, as the GPS lines) and position, as the GPS player reads them.
 CREATE PROCEDURE CC_Event__Gps_GetFiles(IN p_event_id INT)
 BEGIN
    DECLARE v_xml TEXT DEFAULT (SELECT IFNULL(xml_gps_files, '<ROOT/>') FROM events_gps WHERE event_id = p_event_id);
@@ -4509,7 +4510,10 @@ BEGIN
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
       LEFT JOIN users u ON u.user_id = e.driver_id
       WHERE f.event_filename <> '';
-   SELECT x.* FROM events_x1_list x WHERE FIND_IN_SET(x.event_id, v_events) ORDER BY x.record_date_utc;
+   SELECT x.*, x.event_type_id AS event_type, x.record_date_utc AS record_date, x.max_speed AS speed_max, e.latitude,
+          e.longitude
+      FROM events_x1_list x JOIN events_x1 e ON e.event_id = x.event_id
+      WHERE FIND_IN_SET(x.event_id, v_events) ORDER BY x.record_date_utc;
 END
 GO
 

@@ -90,14 +90,17 @@ namespace Enterprise.Tests.Desktop
                 PathSettingsExt.DataFolder = folder;
                 MainSettings.UserID = 1;
                 MainSettings.UseLocalTime = false;
-                // The tracker's file of Truck 01: three lines, the event takes the last two.
+                // The tracker's file of Truck 01: three lines, the event takes the last two, and an X event of its time.
                 DateTime start = DateTime.UtcNow.Date.AddHours(DateTime.UtcNow.Hour);
                 Directory.CreateDirectory(Path.Combine(folder, "DataGps", serial));
                 File.WriteAllText(Path.Combine(folder, "DataGps", serial, name), string.Join("\n", new[] { 0, 1, 2 }.Select(i =>
                     start.AddMinutes(i).ToString("MMddyyyy|HH:mm:ss") + "|A|45.50" + i + "|9.200|" + (20 + i))) + "\n");
+                object xEvent = Database.ExecuteScalar(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, " +
+                    "event_status, max_speed, latitude, longitude, valid_gps) VALUES ('" + note + "', 2, 1, 1, '" + start.AddSeconds(90).ToString("yyyy-MM-dd HH:mm:ss") +
+                    "', 2, 22, 45.5015, 9.2, 1) RETURNING event_id"));
                 Assert.True(DbGpsTracker.InsertGpsEvent(new List<object> { 1, 1, 1, DBNull.Value, start.AddMinutes(1), start.AddMinutes(1),
                     start.AddMinutes(2), start.AddMinutes(2), 21m, 21m, note,
-                    "<ROOT><files serial_number=\"" + serial + "\" event_filename=\"" + name + "\" /></ROOT>", DBNull.Value }));
+                    "<ROOT><files serial_number=\"" + serial + "\" event_filename=\"" + name + "\" /></ROOT>", "<ROOT><events event_id=\"" + xEvent + "\" /></ROOT>" }));
 
                 var model = new EventsModel();
                 model.searchParams.searchEventType = SearchEventType.Gps;
@@ -109,12 +112,13 @@ namespace Enterprise.Tests.Desktop
                 string message;
 
                 Assert.True(model.PlayEvent(line, out message), message);
-                Assert.Equal(new[] { "45.501000", "45.502000" }, list.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "45.501000", "45.501500", "45.502000" }, list.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
                     .Select(r => (string)r.Cells["latitude"].Value));
             }
             finally
             {
                 Database.ExecuteNonQuery(new Query($"DELETE FROM events_gps WHERE comments = '{note}'"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_x1 WHERE file_name = '{note}'"));
                 MainSettings.UseLocalTime = localTime;
                 PathSettingsExt.DataFolder = savedFolder;
                 try { Directory.Delete(folder, true); } catch { }
