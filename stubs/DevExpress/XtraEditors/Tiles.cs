@@ -400,6 +400,7 @@ namespace DevExpress.XtraEditors
       List<TileItemElement> elements = item.Animating || item.Elements.Count == 0 && item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
       Region clip = g.Clip;
       g.SetClip(item.Bounds);
+      List<Rectangle> drawn = new List<Rectangle>();
       Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
       if (frameImage != null)
         g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
@@ -424,9 +425,18 @@ namespace DevExpress.XtraEditors
           TileItemContentAlignment alignment = element.TextAlignment;
           if (alignment == TileItemContentAlignment.Default && index == 0) alignment = item.TextAlignment;
           // An element left at Default takes its text block's default corner: the first top left, the second top
-          // right, the third bottom left, the fourth bottom right.
+          // right, the third bottom left, the fourth bottom right; one that would cover or touch a text drawn before it
+          // wraps in the width beside that one, on its wider side.
           if (alignment == TileItemContentAlignment.Default) alignment = DefaultTextAlignments[Math.Min(index, DefaultTextAlignments.Length - 1)];
           Rectangle r = Align(content, size, alignment, element.TextLocation);
+          foreach (Rectangle other in drawn)
+            if (element.TextAlignment == TileItemContentAlignment.Default && r.IntersectsWith(other))
+            {
+              Rectangle beside = content.Right - other.Right >= other.Left - content.Left ? Rectangle.FromLTRB(other.Right, content.Top, content.Right, content.Bottom)
+                : Rectangle.FromLTRB(content.Left, content.Top, other.Left, content.Bottom);
+              r = Align(beside, Size.Ceiling(g.MeasureString(element.Text, font, beside.Width)), alignment, element.TextLocation);
+            }
+          drawn.Add(Rectangle.Inflate(r, font.Height / 4, 0));
           using (Brush brush = new SolidBrush(fore)) g.DrawString(element.Text, font, brush, r);
         }
       }
