@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using quaviVia.DatabaseSql;
 using quaviVia.PlayerGps;
@@ -114,6 +115,14 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.PlayEvent(line, out message), message);
                 Assert.Equal(new[] { "45.501000", "45.501500", "45.502000" }, list.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
                     .Select(r => (string)r.Cells["latitude"].Value));
+
+                // Create Gps Event's list plays it on the single GPS event screen.
+                var single = new EventSingleModel { Parameter = new SingleEventSearchParams(line.GetValue<int>("event_id").Value, SearchEventType.Gps) };
+                single.Player_Gps = new PlayerGpsControl();
+                single.PlayerGps_List = list = new PlayerGpsList();
+                Assert.True(Task.Run(() => single.LoadDataAsync()).Result);
+                Assert.True(single.PlayEvent(single.EventLine, out message), message);
+                Assert.Equal(3, list.Controls.OfType<DataGridView>().Single().Rows.Count);
             }
             finally
             {

@@ -59,6 +59,14 @@ namespace telbeZo.Models.Events
             set { eventsSearch.searchParams = value; }
         }
 
+        /// <summary>
+        /// The kind of the events played and reviewed: a single event's screen gives its own, a list its search's.
+        /// </summary>
+        private SearchEventType eventType
+        {
+            get { SingleEventSearchParams single = Parameter as SingleEventSearchParams; return single != null ? single.searchEventType : searchParams.searchEventType; }
+        }
+
         public EventsModel()
         {
             DataSource = new DataSets.Events();
@@ -290,7 +298,7 @@ namespace telbeZo.Models.Events
         {
             if ((EventLine.GetValue<int>("event_status") ?? (int)EventStatus.NotViewed) != (int)EventStatus.NotViewed)
                 return;
-            if (searchParams.searchEventType != SearchEventType.X1)
+            if (eventType != SearchEventType.X1)
             {
                 EventLine["event_new"] = false;
                 EventLine["event_status"] = (int)EventStatus.Viewed;
@@ -353,7 +361,7 @@ namespace telbeZo.Models.Events
             message = string.Empty;
             bool result;
             DateTime eventDate = EventLine.GetValue<DateTime>("record_date") ?? DateTime.Now;
-            switch (searchParams.searchEventType)
+            switch (eventType)
             {
                 case SearchEventType.D4Event:
                 case SearchEventType.D4Video:
@@ -380,7 +388,7 @@ namespace telbeZo.Models.Events
         {
             message = string.Empty;
             int eventType = EventLine.GetValue<int>("event_type_id") ?? 0;
-            OpenSubModule(searchParams.searchEventType == SearchEventType.Gps ? MainModule.EventsReviewsGps : MainModule.EventsReviews,
+            OpenSubModule(this.eventType == SearchEventType.Gps ? MainModule.EventsReviewsGps : MainModule.EventsReviews,
                 new Reviews.ReviewsParams(EventLine.GetValue<int>("event_id").Value, eventType, null));
             return true;
         }
