@@ -25,6 +25,7 @@ namespace telbeZo.Modules
             float width = PageWidth - Margins.Left - Margins.Right;
             xrTitle.WidthF = width;
 
+            DataTable table = source is DataView ? ((DataView)source).Table : source as DataTable;
             XRTableRow captions = new XRTableRow();
             XRTableRow values = new XRTableRow();
             for (int i = 0; i + 1 < columns.Length; i += 2)
@@ -33,7 +34,9 @@ namespace telbeZo.Modules
                 caption.Text = columns[i];
                 captions.Cells.Add(caption);
                 XRTableCell value = NewCell(FontStyle.Regular, Color.Empty);
-                value.DataBindings.Add(new XRBinding("Text", null, columns[i + 1]));
+                // Decimal numbers (speeds, distances, G-forces) with two decimals, as the lists show them.
+                System.Type type = table != null && table.Columns.Contains(columns[i + 1]) ? table.Columns[columns[i + 1]].DataType : null;
+                value.DataBindings.Add(new XRBinding("Text", null, columns[i + 1], type == typeof(double) || type == typeof(decimal) ? "{0:n2}" : string.Empty));
                 values.Cells.Add(value);
             }
 
