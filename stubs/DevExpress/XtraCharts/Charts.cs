@@ -112,11 +112,13 @@ namespace DevExpress.XtraCharts
   {
     public SeriesPoint() { Values = new double[0]; }
     public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
-    public SeriesPoint(object argument, object[] values) { Argument = argument; Values = values.Select(v => v == null || v == DBNull.Value ? 0 : Convert.ToDouble(v)).ToArray(); }
+    /// <summary>A row's blank value gives an empty point: it has no values, and no bar, marker or label is drawn for it.</summary>
+    public SeriesPoint(object argument, object[] values) { Argument = argument; Values = values.Any(v => v == null || v == DBNull.Value) ? new double[0] : values.Select(v => Convert.ToDouble(v)).ToArray(); }
     public SeriesPoint(DateTime argument, params double[] values) { Argument = argument; Values = values; }
     public object Argument { get; set; }
     public double[] Values { get; set; }
     public object Tag { get; set; }
+    public bool IsEmpty { get { return Values.Length == 0; } }
     internal double Value { get { return Values.Length > 0 ? Values[0] : 0; } }
   }
 
@@ -197,7 +199,10 @@ namespace DevExpress.XtraCharts
       foreach (object row in list)
       {
         object[] rowValues = values.Select(p => p == null ? null : p.GetValue(row)).ToArray();
-        points.Add(new SeriesPoint(argument == null ? null : argument.GetValue(row), rowValues));
+        object argumentValue = argument == null ? null : argument.GetValue(row);
+        // A date-time argument scale reads its arguments as dates, also when the column holds them as text.
+        if (ArgumentScaleType == ScaleType.DateTime && argumentValue is string) argumentValue = Convert.ToDateTime(argumentValue);
+        points.Add(new SeriesPoint(argumentValue, rowValues));
       }
       return points;
     }
@@ -420,16 +425,33 @@ namespace DevExpress.XtraCharts
       for (int t = 0; t <= 4; t++)
       {
         double value = minY + (maxY - minY) * t / 4;
-        graphics.DrawString(value.ToString("0.##"), font, Brushes.Black, bounds.Left + 2, py(value) - 6);
+        if (xy == null || xy.AxisY.Shown) graphics.DrawString(value.ToString("0.##"), font, Brushes.Black, bounds.Left + 2, py(value) - 6);
         if (xy == null || xy.AxisY.GridLines.Visible) graphics.DrawLine(Pens.Gainsboro, plot.Left, py(value), plot.Right, py(value));
       }
+      // Argument labels centred under their places within the chart; staggered ones alternate between two rows, and one
+      // that would still overlap the label before it in its row is hidden (the axis' resolving of overlapping labels).
+      float[] rowEnds = { float.MinValue, float.MinValue };
+      int labelIndex = 0;
+      Action<string, float> drawLabel = (text, at) =>
+      {
+        int row = xy != null && xy.AxisX.Label.Staggered ? labelIndex++ % 2 : 0;
+        SizeF size = graphics.MeasureString(text, font);
+        float left = Math.Max(bounds.Left, Math.Min(at - size.Width / 2, bounds.Right - size.Width));
+        if (left < rowEnds[row]) return;
+        graphics.DrawString(text, font, Brushes.Black, left, plot.Bottom + 2 + row * size.Height);
+        rowEnds[row] = left + size.Width + 2;
+      };
       if (categories)
         for (int c = 0; c < categoryNames.Count; c++)
-          graphics.DrawString(categoryNames[c], font, Brushes.Black, px(c) - 10, plot.Bottom + 2);
+          drawLabel(categoryNames[c], px(c));
       else if (xy == null || xy.AxisX.Label.Visible)
       {
-        foreach (double value in new[] { minX, (minX + maxX) / 2, maxX })
-          graphics.DrawString(diagram.DateArguments ? (maxX - minX > 2 ? DateTime.FromOADate(value).ToShortDateString() : DateTime.FromOADate(value).ToShortTimeString()) : value.ToString("0.##"), font, Brushes.Black, px(value) - 10, plot.Bottom + 2);
+        // Without the automatic grid a date axis has a label at each grid step of its measure unit (days or weeks) from
+        // the first argument on; otherwise at its ends and middle.
+        DateTimeScaleOptions scale = xy?.AxisX.DateTimeScaleOptions;
+        double step = diagram.DateArguments && scale != null && !scale.AutoGrid ? scale.GridSpacing * (scale.MeasureUnit == DateTimeMeasureUnit.Day ? 1 : scale.MeasureUnit == DateTimeMeasureUnit.Week ? 7 : 0) : 0;
+        foreach (double value in step > 0 ? Enumerable.Range(0, (int)((maxX - xs.Min()) / step) + 1).Select(k => xs.Min() + k * step) : new[] { minX, (minX + maxX) / 2, maxX })
+          drawLabel(diagram.DateArguments ? (maxX - minX > 2 ? DateTime.FromOADate(value).ToShortDateString() : DateTime.FromOADate(value).ToShortTimeString()) : value.ToString("0.##"), px(value));
       }
 
       Dictionary<double, double> stacks = new Dictionary<double, double>();
@@ -451,6 +473,7 @@ namespace DevExpress.XtraCharts
             float width = (float)(unit * bar.BarWidth / (stacked ? 1 : barSeries));
             for (int i = 0; i < points.Count; i++)
             {
+              if (data[s].Item2[i].IsEmpty) continue;
               double at = x(data[s].Item2[i], i), value = data[s].Item2[i].Value, baseValue = 0;
               if (stacked) { stacks.TryGetValue(at, out baseValue); stacks[at] = baseValue + value; }
               float left = px(at) - (stacked ? width / 2 : unit * (float)bar.BarWidth / 2 - barIndex * width);
@@ -466,6 +489,7 @@ namespace DevExpress.XtraCharts
             for (int i = 0; i < points.Count; i++)
             {
               MarkerOptions marker = (series.View as PointSeriesView)?.PointMarkerOptions ?? (series.View as LineSeriesView)?.LineMarkerOptions;
+              if (data[s].Item2[i].IsEmpty) continue;
               float size = marker == null ? 6 : marker.Size;
               RectangleF rect = new RectangleF(points[i].X - size / 2, points[i].Y - size / 2, size, size);
               if (marker == null || marker.Visible) graphics.FillEllipse(brush, rect);
@@ -475,6 +499,7 @@ namespace DevExpress.XtraCharts
           if (series.Label != null && series.Label.Visible && series.LabelsVisibility != DefaultBoolean.False)
             for (int i = 0; i < points.Count; i++)
             {
+              if (data[s].Item2[i].IsEmpty) continue;
               CustomDrawSeriesPointEventArgs args = new CustomDrawSeriesPointEventArgs(series, data[s].Item2[i], data[s].Item2[i].Value.ToString("0.##"));
               CustomDrawSeriesPoint?.Invoke(this, args);
               if (!string.IsNullOrEmpty(args.LabelText)) graphics.DrawString(args.LabelText, series.Label.Font, Brushes.Black, points[i].X + 3, points[i].Y - 14);
