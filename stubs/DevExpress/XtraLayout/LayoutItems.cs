@@ -139,9 +139,13 @@ namespace DevExpress.XtraLayout
       if (captionLabel != null) captionLabel.Visible = visible && TextVisible;
     }
 
+    // A label sizing itself horizontally (AutoSizeMode Default/Horizontal) makes its item at least as wide as its text.
+    int LabelWidth { get { return control is DevExpress.XtraEditors.LabelControl && ((Label)control).AutoSize ? control.PreferredSize.Width + Padding.Width : 0; } }
+    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), LabelWidth) : base.FixedLength(false); }
+
     internal override bool IsFixed(bool horizontal)
     {
-      if (base.IsFixed(horizontal)) return true;
+      if (base.IsFixed(horizontal) || horizontal && LabelWidth > Size.Width) return true;
       // One-line editors, buttons and labels keep their height unless constraints say otherwise.
       if (!horizontal && SizeConstraintsType != SizeConstraintsType.Custom && control != null)
         return control is DevExpress.XtraEditors.TextEdit && !(control is DevExpress.XtraEditors.MemoEdit)
