@@ -404,12 +404,13 @@ namespace DevExpress.XtraGrid.Views.Tile
           graphics.DrawImage(element.Image, new Rectangle(at, size));
           area = new Rectangle(at, size);
         }
-        if (!string.IsNullOrEmpty(element.Text))
+        // An element without text or image still takes its own place (of no size), which the elements anchored to it follow.
+        if (!string.IsNullOrEmpty(element.Text) || element.Image == null)
         {
           string text = element.Text.Replace("<b>", "").Replace("</b>", "");
           Font font = element.Appearance.Normal.Font;
           if (element.Text.Contains("<b>")) font = new Font(font, FontStyle.Bold);
-          Size size = Size.Ceiling(graphics.MeasureString(text, font, content.Width));
+          Size size = text.Length == 0 ? Size.Empty : Size.Ceiling(graphics.MeasureString(text, font, content.Width));
           Point at;
           if (element.AnchorElementIndex >= 0 && element.AnchorElementIndex < placed.Count)
           {
