@@ -1,6 +1,6 @@
 // Stand-in for the commercial DevExpress suite, written from this project's callers (005_quaviVia, 010_telbeZo):
 // a chart of series (points set in code or read from a data source) over an XY diagram, drawn plainly
-// with GDI+ as lines, points or bars. Only the members the callers use; no vendor source was recalled.
+// with GDI+ as lines, points or bars, or as pies. Only the members the callers use; no vendor source was recalled.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -397,6 +397,7 @@ namespace DevExpress.XtraCharts
         TextRenderer.DrawText(graphics, EmptyChartText.Text, SystemFonts.DefaultFont, bounds, Color.Gray);
         return;
       }
+      if (data.All(d => d.Item1.View is PieSeriesView)) { DrawPies(graphics, bounds, data); return; }
       XYDiagram2D diagram = Diagram as XYDiagram2D ?? new XYDiagram();
       XYDiagram xy = diagram as XYDiagram;
       bool categories = data.SelectMany(d => d.Item2).Any(p => p.Argument is string);
@@ -518,6 +519,50 @@ namespace DevExpress.XtraCharts
           graphics.DrawString(series.LegendText ?? series.Name, Legend.Font, Brushes.Black, plot.Right - 80, ly);
           ly += 14;
         }
+      }
+    }
+
+    /// <summary>Pie series with no axes, each in its own pie side by side: a slice per point in proportion to its value, in the
+    /// point's colour, its label outside (with a line to it if the label's line is shown), and a legend of the points' arguments
+    /// under the pies or at their right.</summary>
+    void DrawPies(Graphics graphics, Rectangle bounds, List<Tuple<Series, List<SeriesPoint>>> data)
+    {
+      List<string> arguments = data.SelectMany(d => d.Item2).Select(p => Convert.ToString(p.Argument)).Distinct().ToList();
+      bool legend = Legend.Visible && Legend.Visibility != DefaultBoolean.False, below = Legend.AlignmentVertical == LegendAlignmentVertical.BottomOutside;
+      float legendWidth = legend ? arguments.Max(a => graphics.MeasureString(a, Legend.Font).Width) + 14 : 0, legendHeight = legend ? arguments.Count * 14 : 0;
+      RectangleF area = RectangleF.FromLTRB(bounds.Left, bounds.Top, bounds.Right - (below ? 0 : legendWidth), bounds.Bottom - (below ? legendHeight + 4 : 0));
+      float width = area.Width / data.Count, size = Math.Max(1, Math.Min(width, area.Height) - 50);
+      for (int s = 0; s < data.Count; s++)
+      {
+        Series series = data[s].Item1;
+        List<SeriesPoint> points = data[s].Item2;
+        double total = points.Sum(p => Math.Abs(p.Value)), start = -90;
+        PointF centre = new PointF(area.Left + width * (s + 0.5f), area.Top + area.Height / 2);
+        for (int i = 0; i < points.Count; i++)
+        {
+          if (points[i].IsEmpty || total == 0) continue;
+          double sweep = Math.Abs(points[i].Value) / total * 360, middle = (start + sweep / 2) * Math.PI / 180;
+          int index = arguments.IndexOf(Convert.ToString(points[i].Argument));
+          using (Brush brush = new SolidBrush(palette[index % palette.Length]))
+            graphics.FillPie(brush, centre.X - size / 2, centre.Y - size / 2, size, size, (float)start, (float)sweep);
+          start += sweep;
+          if (series.Label == null || !series.Label.Visible || series.LabelsVisibility == DefaultBoolean.False) continue;
+          CustomDrawSeriesPointEventArgs args = new CustomDrawSeriesPointEventArgs(series, points[i], points[i].Value.ToString("0.##"));
+          CustomDrawSeriesPoint?.Invoke(this, args);
+          if (string.IsNullOrEmpty(args.LabelText)) continue;
+          Func<float, PointF> at = r => new PointF(centre.X + r * (float)Math.Cos(middle), centre.Y + r * (float)Math.Sin(middle));
+          if (series.Label.LineVisible || series.Label.LineVisibility == DefaultBoolean.True) graphics.DrawLine(Pens.Gray, at(size / 2), at(size / 2 + 10));
+          SizeF text = graphics.MeasureString(args.LabelText, series.Label.Font);
+          PointF place = at(size / 2 + 12 + text.Width / 2);
+          graphics.DrawString(args.LabelText, series.Label.Font, Brushes.Black, place.X - text.Width / 2, place.Y - text.Height / 2);
+        }
+      }
+      if (!legend) return;
+      float lx = below ? bounds.Left + (bounds.Width - legendWidth) / 2 : area.Right, ly = below ? area.Bottom + 2 : area.Top + 2;
+      for (int i = 0; i < arguments.Count; i++, ly += 14)
+      {
+        using (Brush brush = new SolidBrush(palette[i % palette.Length])) graphics.FillRectangle(brush, lx, ly + 3, 8, 8);
+        graphics.DrawString(arguments[i], Legend.Font, Brushes.Black, lx + 10, ly);
       }
     }
 
