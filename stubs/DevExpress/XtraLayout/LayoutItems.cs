@@ -139,13 +139,14 @@ namespace DevExpress.XtraLayout
       if (captionLabel != null) captionLabel.Visible = visible && TextVisible;
     }
 
-    // A label sizing itself horizontally (AutoSizeMode Default/Horizontal) makes its item at least as wide as its text.
-    int LabelWidth { get { return control is DevExpress.XtraEditors.LabelControl && ((Label)control).AutoSize ? control.PreferredSize.Width + Padding.Width : 0; } }
-    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), LabelWidth) : base.FixedLength(false); }
+    // The width the item's text needs, which it is never narrower than: a label sizing itself horizontally (AutoSizeMode
+    // Default/Horizontal) makes its item at least as wide as its text.
+    internal virtual int TextWidth { get { return control is DevExpress.XtraEditors.LabelControl && ((Label)control).AutoSize ? control.PreferredSize.Width + Padding.Width : 0; } }
+    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), TextWidth) : base.FixedLength(false); }
 
     internal override bool IsFixed(bool horizontal)
     {
-      if (base.IsFixed(horizontal) || horizontal && LabelWidth > Size.Width) return true;
+      if (base.IsFixed(horizontal) || horizontal && TextWidth > Size.Width) return true;
       // One-line editors, buttons and labels keep their height unless constraints say otherwise.
       if (!horizontal && SizeConstraintsType != SizeConstraintsType.Custom && control != null)
         return control is DevExpress.XtraEditors.TextEdit && !(control is DevExpress.XtraEditors.MemoEdit)
@@ -225,7 +226,7 @@ namespace DevExpress.XtraLayout
   {
     public EmptySpaceItem() { TextVisible = false; }
 
-    int TextWidth
+    internal override int TextWidth
     {
       get
       {
@@ -233,9 +234,6 @@ namespace DevExpress.XtraLayout
         return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width + Padding.Width;
       }
     }
-
-    internal override bool IsFixed(bool horizontal) { return base.IsFixed(horizontal) || horizontal && TextWidth > Size.Width; }
-    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), TextWidth) : base.FixedLength(false); }
   }
 
   /// <summary>
