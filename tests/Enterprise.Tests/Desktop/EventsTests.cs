@@ -1,10 +1,15 @@
+using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
 using telbeZo.Models.Events;
+using telbeZo.Modules.Events.Base;
 using Xunit;
 using UpdateStatus = telbeZo.UpdateStatus;
 
@@ -47,6 +52,55 @@ namespace Enterprise.Tests.Desktop
 
             Assert.True(first.SaveVehicle(line, 1, "Truck 01", out status));
             Assert.Equal(UpdateStatus.UpdateOk, status);
+        }
+
+        [Fact]
+        public void ALockWithoutACodePlaysWithoutAPasswordAndOneWithACodeAsksOnce()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            MainSettings.UserAccountType = UserAccountType.AdminUser;
+            var model = new EventsModel();
+            DataRow line = Load(model, null);
+            UpdateStatus status;
+            string message;
+            int asked = 0;
+            bool done = false;
+            // Answers each password dialog with the event's code.
+            var typer = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        var unlock = form.Controls.OfType<UCEventUnlock>().FirstOrDefault();
+                        if (unlock == null || !form.Visible || unlock.Tag != null) continue;
+                        unlock.Tag = ++asked;
+                        Func<string, object> field = name => typeof(UCEventUnlock).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unlock);
+                        form.BeginInvoke(new Action(() => { ((Control)field("textEdit_Password")).Text = "1234"; ((Button)field("btnUnlock")).PerformClick(); }));
+                    }
+                    Thread.Sleep(200);
+                }
+            });
+            typer.Start();
+            Assert.True(model.LockEvent(line, out status, out message), message);
+            try
+            {
+                Assert.True(model.UnlockEvent(line));
+                Assert.Equal(0, asked);
+
+                line["event_locked_code"] = "1234";
+                Assert.True(model.UnlockEvent(line));
+                Assert.True(model.UnlockEvent(line));
+                Assert.Equal(1, asked);
+                Assert.True(model.CanEventBeUnlocked(line));
+            }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                typer.Join();
+                model.LockEvent(line, out status, out message);
+            }
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using quaviVia.Player;
 using quaviVia.PlayerDvr;
 using quaviVia.Settings;
+using telbeZo.Models.Gps.Tracker;
 using telbeZo.Modules.Events.Base;
 
 namespace telbeZo.Models.Events
@@ -187,7 +188,7 @@ namespace telbeZo.Models.Events
         }
 
         /// <summary>
-        /// A locked event opens with its event password, or its vehicle's when the vehicle locks it.
+        /// The event or its vehicle is locked, so the lock button unlocks it.
         /// </summary>
         internal bool CanEventBeUnlocked(DataRow EventLine)
         {
@@ -195,34 +196,15 @@ namespace telbeZo.Models.Events
         }
 
         /// <summary>
-        /// True when the event is not locked; else the password flyout is shown and the event opens (and the
-        /// list is redrawn) once the password is entered, and false is returned.
+        /// The GPS tracker list's rule: a lock asks for its password only when its code is set (the event's before
+        /// the vehicle's) and the support account passes; the password clears the code, not the lock flag, and the
+        /// list is redrawn. True when the event may be used.
         /// </summary>
         internal bool UnlockEvent(DataRow EventLine)
         {
-            if (!IsLocked(EventLine))
-                return true;
-            bool byVehicle = EventLine.GetValue<bool>(thumbnail.EventColumns.eventLockedVehicle) ?? false;
-            UCEventUnlock unlock = new UCEventUnlock();
-            unlock.EventPassword = EventLine.GetText(byVehicle ? thumbnail.EventColumns.eventLockedVehicleCode : thumbnail.EventColumns.eventLockedCode);
-            unlock.OnUnlockEvent += () =>
-            {
-                // Every listed event locked the same way opens with the same password.
-                int count = 0;
-                foreach (DataRow Line in EventsSource.Rows)
-                {
-                    if (byVehicle ? Line.GetText(thumbnail.EventColumns.eventLockedVehicleCode) == EventLine.GetText(thumbnail.EventColumns.eventLockedVehicleCode) && (Line.GetValue<bool>(thumbnail.EventColumns.eventLockedVehicle) ?? false)
-                                  : Line == EventLine)
-                    {
-                        Line[byVehicle ? thumbnail.EventColumns.eventLockedVehicle : thumbnail.EventColumns.eventLocked] = false;
-                        count++;
-                    }
-                }
-                if (OnUnlockEvents != null)
-                    OnUnlockEvents(this, new UnlockEventsArgs(count <= 1));
-            };
-            unlock.ShowFlyout(DevExpress.Utils.Win.PopupToolWindowAnchor.Center, DevExpress.Utils.Win.PopupToolWindowAnimation.Fade);
-            return false;
+            GpsTrackerCreateEventModel rule = new GpsTrackerCreateEventModel();
+            rule.OnUnlockGpsEvents += singleEvent => { if (OnUnlockEvents != null) OnUnlockEvents(this, new UnlockEventsArgs(singleEvent)); };
+            return rule.UnlockEvent(EventLine);
         }
 
         /// <summary>
