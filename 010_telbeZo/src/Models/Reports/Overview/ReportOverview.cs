@@ -11,7 +11,7 @@ using telbeZo.Models.Reports.Base;
 namespace telbeZo.Models.Reports.Overview
 {
 	/// <summary>
-	/// One line per entity: its events of the primary interval by score (total_events_score_4..1)
+	/// One line per entity with events: its events of the primary interval by score (total_events_score_4..1)
 	/// and one column per event type, captioned with the type's name.
 	/// </summary>
 	class ReportOverview : ReportOutput
@@ -55,6 +55,8 @@ namespace telbeZo.Models.Reports.Overview
 				this.CurrentProgress += 1;
 
 				var entityEvents = events.Where(Line => Line.GetValue<int>(ReportEntityInfo.EntityFieldID) == Entity.EntityID).ToList();
+				if (entityEvents.Count == 0)
+					continue;
 				DataRow Row = Table.NewRow();
 				Row["entity_id"] = Entity.EntityID;
 				Row["entity_name"] = Entity.EntityName;
