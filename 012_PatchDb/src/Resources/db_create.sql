@@ -4137,8 +4137,8 @@ GO
 CREATE PROCEDURE CC_Vehicle_Delete(IN p_user_id INT, IN p_vehicle_id INT)
 BEGIN
    UPDATE vehicles SET deleted = 1, last_update = UNHEX(REPLACE(UUID(), '-', '')) WHERE vehicle_id = p_vehicle_id;
-   UPDATE devices SET vehicle_id = NULL WHERE vehicle_id = p_vehicle_id;
-   UPDATE devices_d4 SET vehicle_id = NULL WHERE vehicle_id = p_vehicle_id;
+   UPDATE devices SET vehicle_id = NULL, device_status = 3 WHERE vehicle_id = p_vehicle_id;
+   UPDATE devices_d4 SET vehicle_id = NULL, device_status = 3 WHERE vehicle_id = p_vehicle_id;
    DELETE FROM vehicles_drivers WHERE vehicle_id = p_vehicle_id;
 END
 GO
@@ -6100,7 +6100,7 @@ GO
 
 -- CC_Device_D4_Update(userId, deviceId, description, vehicleChanged, vehicleId, status, lastUpdate):
 -- a device put on a vehicle is in use (and takes the place of the vehicle's D4); one taken off keeps
--- the status chosen (unassigned by default).
+-- the status chosen, unassigned when none or the loaded "in use" is passed.
 CREATE PROCEDURE CC_Device_D4_Update(IN p_user_id INT, IN p_device_id INT, IN p_description VARCHAR(255),
    IN p_vehicle_changed TINYINT, IN p_vehicle_id INT, IN p_device_status INT, IN p_last_update VARBINARY(16))
 BEGIN
@@ -6115,7 +6115,7 @@ BEGIN
       UPDATE devices_d4
          SET description = p_description,
              vehicle_id = IF(p_vehicle_changed, p_vehicle_id, vehicle_id),
-             device_status = IF(p_vehicle_changed, IF(p_vehicle_id IS NOT NULL, 1, IFNULL(p_device_status, 3)), device_status),
+             device_status = IF(p_vehicle_changed, IF(p_vehicle_id IS NOT NULL, 1, IFNULL(NULLIF(p_device_status, 1), 3)), device_status),
              history_log = CC_History_Log(p_user_id), history_date = NOW(),
              last_update = UNHEX(REPLACE(UUID(), '-', ''))
          WHERE device_id = p_device_id;

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using MySqlConnector;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
+using telbeZo.Models.Alerts;
 using telbeZo.Models.Fleet.Vehicles.Edit;
 using Xunit;
 
@@ -61,6 +63,30 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+
+        [Fact]
+        public void ADeletedVehiclesDevicesAreUnassignedAgain()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('i47 Delete', 1) RETURNING vehicle_id"));
+            Execute($"INSERT INTO devices (serial_number, vehicle_id, location_id, device_status) VALUES ('X1-I47', {vehicleId}, 1, 1)");
+            Execute($"INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status) VALUES ('D4-I47', {vehicleId}, 1, 1)");
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                int alerted = DbAlerts.LoadDevicesUnassignedTotals(new List<object> { 1 });
+
+                Assert.True(Open(vehicleId).DeleteVehicle());
+                Assert.Equal(alerted + 1, DbAlerts.LoadDevicesUnassignedTotals(new List<object> { 1 }));
+                Assert.Equal(3, Convert.ToInt32(Execute("SELECT device_status FROM devices_d4 WHERE serial_number = 'D4-I47' AND vehicle_id IS NULL")));
+            }
+            finally
+            {
+                Execute("DELETE FROM devices WHERE serial_number = 'X1-I47'");
+                Execute("DELETE FROM devices_d4 WHERE serial_number = 'D4-I47'");
                 Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
             }
         }
