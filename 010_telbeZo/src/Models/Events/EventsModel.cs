@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using quaviVia.Player;
 using quaviVia.PlayerDvr;
 using quaviVia.Settings;
-using telbeZo.Models.Gps.Tracker;
 using telbeZo.Modules.Events.Base;
 
 namespace telbeZo.Models.Events
@@ -202,7 +201,7 @@ namespace telbeZo.Models.Events
         /// </summary>
         internal bool UnlockEvent(DataRow EventLine)
         {
-            GpsTrackerCreateEventModel rule = new GpsTrackerCreateEventModel();
+            Gps.Tracker.GpsTrackerCreateEventModel rule = new Gps.Tracker.GpsTrackerCreateEventModel();
             rule.OnUnlockGpsEvents += singleEvent => { if (OnUnlockEvents != null) OnUnlockEvents(this, new UnlockEventsArgs(singleEvent)); };
             return rule.UnlockEvent(EventLine);
         }
