@@ -250,7 +250,7 @@ namespace quaviVia.PlayerDvr
 
             labelTime = new Label();
             labelTime.Dock = DockStyle.Right;
-            labelTime.Width = 140;
+            labelTime.AutoSize = true;
             labelTime.TextAlign = ContentAlignment.MiddleCenter;
 
             trackPosition = new TrackBar();
