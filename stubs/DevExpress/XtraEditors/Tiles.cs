@@ -288,7 +288,7 @@ namespace DevExpress.XtraEditors
 
     void ArrangeTiles()
     {
-      Rectangle area = new Rectangle(Padding.Left + 4, Padding.Top + 4, Math.Max(0, ClientSize.Width - Padding.Horizontal - 8), Math.Max(0, ClientSize.Height - Padding.Vertical - 8));
+      Rectangle area = new Rectangle(Padding.Left, Padding.Top, Math.Max(0, ClientSize.Width - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical));
       int x = area.X, y = area.Y, lineSize = 0, count = 0, indent = IndentBetweenItems;
       bool horizontal = Orientation == Orientation.Horizontal;
       foreach (TileGroup group in Groups)
@@ -319,8 +319,8 @@ namespace DevExpress.XtraEditors
           }
           count++;
         }
-        if (horizontal) { x += lineSize + indent + IndentBetweenGroups; y = area.Y; }
-        else { y += lineSize + indent + IndentBetweenGroups; x = area.X; }
+        if (horizontal) { x += lineSize + IndentBetweenGroups; y = area.Y; }
+        else { y += lineSize + IndentBetweenGroups; x = area.X; }
         lineSize = 0; count = 0;
       }
     }
