@@ -264,7 +264,7 @@ namespace DevExpress.XtraReports.UI
       float grow = 0;
       if (CanGrow && Multiline || CanGrow && WordWrap)
       {
-        float needed = renderer.MeasureHeight(Text, Font, bounds.Width);
+        float needed = renderer.MeasureHeight(Text, Font, bounds.Width - Padding.Left - Padding.Right);
         if (needed > bounds.Height && Multiline) { grow = needed - bounds.Height; bounds.Height = needed; }
       }
       items.Add(ReportPageItem.Label(this, bounds, Text));
@@ -455,7 +455,7 @@ namespace DevExpress.XtraReports.UI
 
     internal float RenderCell(ReportRenderer renderer, List<ReportPageItem> items, RectangleF bounds)
     {
-      float needed = WordWrap ? renderer.MeasureHeight(Text, Font, bounds.Width) : 0;
+      float needed = WordWrap ? renderer.MeasureHeight(Text, Font, bounds.Width - Padding.Left - Padding.Right) : 0;
       float grow = CanGrow && needed > bounds.Height ? needed - bounds.Height : 0;
       // The row adds the grow to each of its cells' heights.
       items.Add(ReportPageItem.Label(this, bounds, Text));

@@ -303,14 +303,15 @@ namespace DevExpress.XtraReports.UI
 
     void EnsureDocument() { if (Pages.Count == 0) CreateDocument(); }
 
-    /// <summary>Writes the pages' texts, at their places, into a PDF.</summary>
+    /// <summary>Writes the pages' texts, at their places and in the lines the page draws, into a PDF.</summary>
     public void ExportToPdf(string path)
     {
       EnsureDocument();
-      List<List<PlainTextItem>> pages = Pages.Select(p => p.Items.Where(i => !string.IsNullOrEmpty(i.Text)).Select(i => new PlainTextItem
-      {
-        X = (i.Bounds.X + i.Padding.Left) * 0.72F, Y = (i.Bounds.Y + i.Padding.Top) * 0.72F, Size = i.Font.SizeInPoints, Text = i.Text
-      }).ToList()).ToList();
+      List<List<PlainTextItem>> pages = Pages.Select(p => p.Items.Where(i => !string.IsNullOrEmpty(i.Text)).SelectMany(i =>
+        ReportRenderer.WrapLines(i.Text, i.Font, i.Bounds.Width - i.Padding.Left - i.Padding.Right).Select((line, n) => new PlainTextItem
+        {
+          X = (i.Bounds.X + i.Padding.Left) * 0.72F, Y = (i.Bounds.Y + i.Padding.Top + n * i.Font.GetHeight(100)) * 0.72F, Size = i.Font.SizeInPoints, Text = line
+        })).ToList()).ToList();
       PlainDocumentWriter.WritePdf(pages, PageWidth * 0.72F, PageHeight * 0.72F, path);
     }
 
@@ -460,6 +461,19 @@ namespace DevExpress.XtraReports.UI
     {
       if (string.IsNullOrEmpty(text)) return 0;
       lock (measure) return measure.MeasureString(text, font, (int)Math.Max(1, width)).Height + 4;
+    }
+
+    /// <summary>The lines DrawString breaks the text into at this width.</summary>
+    public static List<string> WrapLines(string text, Font font, float width)
+    {
+      List<string> lines = new List<string>();
+      lock (measure)
+        for (int fitted, filled; text.Length > 0; text = text.Substring(Math.Max(1, fitted)))
+        {
+          measure.MeasureString(text, font, new SizeF(Math.Max(1, width), font.GetHeight(measure)), StringFormat.GenericDefault, out fitted, out filled);
+          lines.Add(text.Substring(0, Math.Max(1, fitted)).TrimEnd());
+        }
+      return lines;
     }
 
     /// <summary>Lays out a control's children (top to bottom); a child that grows pushes down those below it.</summary>
