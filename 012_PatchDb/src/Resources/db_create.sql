@@ -2898,14 +2898,14 @@ END
 GO
 
 -- CC_Event__X1_View_Totals(userId, deviceId, vehicleId, driverId, from, to, useLocalTime,
--- onlyWithVehicles): event counts for the search; a high score is the lowest or highest score.
+-- onlyWithVehicles): event counts for the search; a high score is one of the two highest scores.
 CREATE PROCEDURE CC_Event__X1_View_Totals(IN p_user_id INT, IN p_device_id INT, IN p_vehicle_id INT, IN p_driver_id INT,
    IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
 BEGIN
    SELECT COUNT(*) AS all_events,
           IFNULL(SUM(e.event_status = 1), 0) AS new_events,
           IFNULL(SUM(e.event_status = 5), 0) AS incidents,
-          IFNULL(SUM(e.event_score IN ((SELECT MIN(score_value) FROM scores), (SELECT MAX(score_value) FROM scores))), 0) AS high_scores,
+          IFNULL(SUM(e.event_score IN (SELECT score_value FROM (SELECT score_value FROM scores ORDER BY score_value DESC LIMIT 2) s)), 0) AS high_scores,
           IFNULL(SUM(e.event_status = 4), 0) AS reviewed
       FROM events_x1 e
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id

@@ -73,5 +73,29 @@ namespace Enterprise.Tests.Desktop
                 Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i40-deleted.evt'"));
             }
         }
+
+        [Fact]
+        public void HighScoresTotalCountsTheTwoHighestScoresAsItsListShows()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) " +
+                "VALUES ('i45-score.evt', 2, 1, 3, NOW(), 1, 0), ('i45-score.evt', 2, 1, 3, NOW(), 1, 3), ('i45-score.evt', 2, 1, 3, NOW(), 1, 3)"));
+            try
+            {
+                var model = new EventsModel();
+                model.searchParams = new SearchEventParams { fleetType = FleetType.Vehicles, fleetID = 3,
+                    searchEventTotal = SearchEventTotal.HighScores, searchEventInterval = SearchEventInterval.All };
+                Assert.True(model.LoadDataAsync().Result);
+
+                // Van 01's two events scored 3 (of scores 0 to 4) are high scores; the one scored 0 is not.
+                Assert.Equal(2, model.EventsView.Count);
+                Assert.Equal(2, model.TotalsSource.Rows[0].GetValue<int>("high_scores"));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i45-score.evt'"));
+            }
+        }
     }
 }
