@@ -6045,7 +6045,7 @@ CREATE PROCEDURE CC_Fleet_Details_Totals(IN p_device_id INT, IN p_vehicle_id INT
    IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT)
 BEGIN
    SELECT (SELECT COUNT(*) FROM events_x1 e
-              WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
+              WHERE e.deleted = 0 AND (p_device_id IS NULL OR e.device_id = p_device_id)
                 AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
                 AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
                 AND IF(p_use_local_time, e.record_date_local, e.record_date) BETWEEN p_from AND p_to) AS total_events,
@@ -6057,7 +6057,7 @@ BEGIN
                  WHERE (p_gps_vehicle_id IS NULL OR g.vehicle_id = p_gps_vehicle_id) AND (p_driver_id IS NULL OR g.driver_id = p_driver_id)
                    AND g.gps_date BETWEEN DATE(p_from) AND DATE(p_to)),
              (SELECT IFNULL(MAX(e.max_speed), 0) FROM events_x1 e
-                 WHERE (p_device_id IS NULL OR e.device_id = p_device_id)
+                 WHERE e.deleted = 0 AND (p_device_id IS NULL OR e.device_id = p_device_id)
                    AND (p_vehicle_id IS NULL OR e.vehicle_id = p_vehicle_id)
                    AND (p_driver_id IS NULL OR e.driver_id = CAST(p_driver_id AS CHAR))
                    AND IF(p_use_local_time, e.record_date_local, e.record_date) BETWEEN p_from AND p_to)) AS max_speed;
