@@ -5061,13 +5061,14 @@ ALTER TABLE events_x1
    ADD COLUMN IF NOT EXISTS player_second INT NULL
 GO
 
--- CC_Event_Reviews_View(userId, eventId, source 'X1'/'Gps', useLocalTime, useMph): the event (with its row version
--- as bytes, a GPS event's marked 'GPS:'; its speeds in mph as stored, which the review screen converts), the reviews
--- by group, the scores, and its reviews and comments in time order.
+-- CC_Event_Reviews_View(userId, eventId, source 'X1'/'D4'/'Vedr'/'Gps', useLocalTime, useMph): the event (with its row
+-- version as bytes, a GPS, D4 or external video event's marked 'GPS:', 'D4:', 'VEDR:'; its speeds in mph as stored,
+-- which the review screen converts), the reviews by group, the scores, and its reviews and comments in time order.
 CREATE PROCEDURE CC_Event_Reviews_View(IN p_user_id INT, IN p_event_id INT, IN p_source VARCHAR(10),
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
-   IF p_source = 'Gps' THEN
+   DECLARE v_kind INT DEFAULT CASE p_source WHEN 'D4' THEN 2 WHEN 'Gps' THEN 3 WHEN 'Vedr' THEN 4 END;
+   IF v_kind IS NOT NULL THEN
       SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.serial_number, x.device_id,
              x.vehicle_id, x.vehicle_name, x.driver_id, x.driver_name, x.location_id, x.location_name,
              x.department_name, x.record_date_utc, x.record_date_local, x.download_date, x.duration, x.gforce_max,
@@ -5076,13 +5077,13 @@ BEGIN
              IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
              x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
              e.event_score AS event_score_id, e.comments, NULL AS player_second,
-             CAST(CONCAT('GPS:', DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
+             CAST(CONCAT(e.mark, DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
              CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
              CAST(NULL AS CHAR(30)) AS speed_avg_str, FALSE AS show_in_player
          FROM events_other_list x
-         JOIN events_gps e ON e.event_id = x.event_id
-         WHERE x.event_kind = 3 AND x.event_id = p_event_id
+         JOIN events_other_reviewed e ON e.event_kind = x.event_kind AND e.event_id = x.event_id
+         WHERE x.event_kind = v_kind AND x.event_id = p_event_id
            AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
    ELSE
       SELECT x.event_id, x.event_type_id, x.event_type_custom_name, x.brivedor_id, x.event_filename,
@@ -5119,6 +5120,13 @@ BEGIN
          LEFT JOIN users u ON u.user_id = er.user_id
          WHERE er.event_id = p_event_id
          ORDER BY er.review_date;
+   ELSEIF v_kind IS NOT NULL THEN
+      SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
+         FROM events_other_reviews er
+         JOIN reviews r ON r.review_id = er.review_id
+         LEFT JOIN users u ON u.user_id = er.user_id
+         WHERE er.event_kind = v_kind AND er.event_id = p_event_id
+         ORDER BY er.review_date;
    ELSE
       SELECT * FROM (
          SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
@@ -5137,14 +5145,15 @@ END
 GO
 
 -- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
--- rowVersion): stores the review of the event (a GPS event when the row version says 'GPS:'): 1 done, -1 changed
--- by someone else since it was read, -2 deleted. The reviews ticked are added to those given before, by the user,
--- at the player second.
+-- rowVersion): stores the review of the event (a GPS, D4 or external video event when the row version says 'GPS:',
+-- 'D4:' or 'VEDR:'): 1 done, -1 changed by someone else since it was read, -2 deleted. The reviews ticked are added to
+-- those given before, by the user, at the player second.
 CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
    IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
    IN p_version VARBINARY(40))
 BEGIN
    DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
+   DECLARE v_kind INT DEFAULT CASE WHEN LEFT(p_version, 3) = 'D4:' THEN 2 WHEN LEFT(p_version, 5) = 'VEDR:' THEN 4 END;
    IF LEFT(p_version, 4) = 'GPS:' THEN
       IF NOT EXISTS (SELECT 1 FROM events_gps WHERE event_id = p_event_id AND deleted = 0) THEN
          SELECT -2;
@@ -5157,6 +5166,23 @@ BEGIN
             WHERE event_id = p_event_id;
          INSERT IGNORE INTO events_gps_reviews (event_id, review_id, user_id, review_date, event_second)
             SELECT p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
+         SELECT 1;
+      END IF;
+   ELSEIF v_kind IS NOT NULL THEN
+      IF NOT EXISTS (SELECT 1 FROM events_other_reviewed WHERE event_kind = v_kind AND event_id = p_event_id) THEN
+         SELECT -2;
+      ELSEIF (SELECT CAST(CONCAT(mark, DATE_FORMAT(IFNULL(last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY)
+                FROM events_other_reviewed WHERE event_kind = v_kind AND event_id = p_event_id) <> p_version THEN
+         SELECT -1;
+      ELSE
+         UPDATE events_d4 SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                              event_score = p_score, last_update = NOW(6)
+            WHERE v_kind = 2 AND event_id = p_event_id;
+         UPDATE events_vedr SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
+                                event_score = p_score, last_update = NOW(6)
+            WHERE v_kind = 4 AND event_id = p_event_id;
+         INSERT IGNORE INTO events_other_reviews (event_kind, event_id, review_id, user_id, review_date, event_second)
+            SELECT v_kind, p_event_id, r.review_id, p_user_id, NOW(), p_player_second FROM reviews r WHERE FIND_IN_SET(r.review_id, v_reviews);
          SELECT 1;
       END IF;
    ELSEIF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
@@ -7112,6 +7138,42 @@ END
 GO
 
 -- ==== end i20 ====
+
+-- ==== i45: issue 45 ====
+-- The review of a D4 event (event_kind 2) and of an external video (4), kept as a GPS event's: its score, comments and
+-- row version (marked 'D4:' / 'VEDR:'), and the reviews given to it. events_other_reviewed gives the three kinds' review
+-- columns, with the row version as the review screen reads it.
+ALTER TABLE events_d4
+   ADD COLUMN IF NOT EXISTS event_score INT NULL,
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
+GO
+
+ALTER TABLE events_vedr
+   ADD COLUMN IF NOT EXISTS event_score INT NULL,
+   ADD COLUMN IF NOT EXISTS comments TEXT NULL,
+   ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
+GO
+
+CREATE OR REPLACE VIEW events_other_reviewed AS
+   SELECT 2 AS event_kind, event_id, event_score, comments, 'D4:' AS mark, last_update FROM events_d4 WHERE deleted = 0
+   UNION ALL SELECT 3, event_id, event_score, comments, 'GPS:', last_update FROM events_gps WHERE deleted = 0
+   UNION ALL SELECT 4, event_id, event_score, comments, 'VEDR:', last_update FROM events_vedr WHERE deleted = 0
+GO
+
+CREATE TABLE IF NOT EXISTS events_other_reviews (
+   event_review_id INT AUTO_INCREMENT PRIMARY KEY,
+   event_kind INT NOT NULL,
+   event_id INT NOT NULL,
+   review_id INT NOT NULL,
+   user_id INT NULL,
+   review_date DATETIME NULL,
+   event_second INT NULL,
+   UNIQUE (event_kind, event_id, review_id)
+)
+GO
+
+-- ==== end i45 ====
 
 -- ==== i21: issue 21 ====
 -- (only the helper of issue 21 edits between this line and its end marker)
