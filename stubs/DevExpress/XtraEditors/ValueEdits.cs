@@ -45,14 +45,15 @@ namespace DevExpress.XtraEditors
 
     protected override void OnEditValueChanged()
     {
-      // A checked radio-style edit unchecks the others of its RadioGroupIndex.
+      base.OnEditValueChanged();
+      // A checked radio-style edit unchecks the others of its RadioGroupIndex once its own value is written (a bound
+      // edit reads its row again when another edit writes to it).
       if (Checked && Properties.RadioGroupIndex >= 0)
       {
         Control root = this;
         while (root.Parent != null) root = root.Parent;
         UncheckGroup(root);
       }
-      base.OnEditValueChanged();
       CheckedChanged?.Invoke(this, EventArgs.Empty);
     }
 
