@@ -40,8 +40,6 @@ namespace quaviVia.DevExpressEx
             {
                 selectionActivated = value;
                 OptionsSelection.MultiSelect = value;
-                // the selection shows as a check column, whose ticks are the selected rows
-                OptionsSelection.MultiSelectMode = value ? GridMultiSelectMode.CheckBoxRowSelect : GridMultiSelectMode.RowSelect;
                 if (!value) ClearSelection();
                 if (OnSelectionActivated != null) OnSelectionActivated();
             }
