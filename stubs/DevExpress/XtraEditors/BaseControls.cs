@@ -65,6 +65,9 @@ namespace DevExpress.XtraEditors
     void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
     {
       Binding binding = e.Element as Binding;
+      // Mono's Binding drops the formattingEnabled its constructor is given (the callers' editor bindings ask for it):
+      // as on .NET, text its column can't take (a letter in a number) then leaves the row as it was instead of throwing.
+      if (e.Action == CollectionChangeAction.Add && binding != null) binding.FormattingEnabled = true;
       if (e.Action != CollectionChangeAction.Add || binding == null || binding.DataSource == null || BindingContext == null) return;
       string field = binding.BindingMemberInfo.BindingField;
       PropertyDescriptorCollection members = BindingContext[binding.DataSource, binding.BindingMemberInfo.BindingPath].GetItemProperties();
