@@ -411,7 +411,7 @@ namespace DevExpress.XtraCharts
       if (data.Any(d => d.Item1.View.Kind == ViewType.StackedBar))
         maxY = Math.Max(maxY, data.Where(d => d.Item1.View.Kind == ViewType.StackedBar).SelectMany(d => d.Item2.Select((p, i) => new { X = x(p, i), p.Value })).GroupBy(v => v.X).Max(g => g.Sum(v => v.Value)));
       if (maxX - minX < 1e-9) { minX -= 1; maxX += 1; }
-      if (categories || data.Any(d => d.Item1.View is SideBySideBarSeriesView)) { minX -= 0.5; maxX += 0.5; }
+      if ((categories || data.Any(d => d.Item1.View is SideBySideBarSeriesView)) && (xy == null || xy.AxisX.WholeRange.AutoSideMargins)) { minX -= 0.5; maxX += 0.5; }
       if (maxY - minY < 1e-9) maxY = minY + 1;
 
       Font font = SystemFonts.DefaultFont;
@@ -448,11 +448,13 @@ namespace DevExpress.XtraCharts
       else if (xy == null || xy.AxisX.Label.Visible)
       {
         // Without the automatic grid a date axis has a label at each grid step of its measure unit (days or weeks) from
-        // the first argument on; otherwise at its ends and middle.
+        // the first argument on; otherwise at its ends and middle. They are dates over more than two days or on an axis
+        // measured in days or more, else times.
         DateTimeScaleOptions scale = xy?.AxisX.DateTimeScaleOptions;
+        bool dates = maxX - minX > 2 || scale != null && scale.MeasureUnit >= DateTimeMeasureUnit.Day && xy.AxisX.DateTimeMeasureUnit >= DateTimeMeasurementUnit.Day;
         double step = diagram.DateArguments && scale != null && !scale.AutoGrid ? scale.GridSpacing * (scale.MeasureUnit == DateTimeMeasureUnit.Day ? 1 : scale.MeasureUnit == DateTimeMeasureUnit.Week ? 7 : 0) : 0;
         foreach (double value in step > 0 ? Enumerable.Range(0, (int)((maxX - xs.Min()) / step) + 1).Select(k => xs.Min() + k * step) : new[] { minX, (minX + maxX) / 2, maxX })
-          drawLabel(diagram.DateArguments ? (maxX - minX > 2 ? DateTime.FromOADate(value).ToShortDateString() : DateTime.FromOADate(value).ToShortTimeString()) : value.ToString("0.##"), px(value));
+          drawLabel(diagram.DateArguments ? (dates ? DateTime.FromOADate(value).ToShortDateString() : DateTime.FromOADate(value).ToShortTimeString()) : value.ToString("0.##"), px(value));
       }
 
       Dictionary<double, double> stacks = new Dictionary<double, double>();
@@ -478,7 +480,7 @@ namespace DevExpress.XtraCharts
               double at = x(data[s].Item2[i], i), value = data[s].Item2[i].Value, baseValue = 0;
               if (stacked) { stacks.TryGetValue(at, out baseValue); stacks[at] = baseValue + value; }
               float left = px(at) - (stacked ? width / 2 : unit * (float)bar.BarWidth / 2 - barIndex * width);
-              RectangleF rect = RectangleF.FromLTRB(left, py(baseValue + value), left + width, py(baseValue));
+              RectangleF rect = RectangleF.Intersect(RectangleF.FromLTRB(left, py(baseValue + value), left + width, py(baseValue)), plot); // cut at the diagram's edge
               graphics.FillRectangle(brush, rect);
               drawn.Add(Tuple.Create(rect, series, data[s].Item2[i]));
             }
@@ -500,10 +502,18 @@ namespace DevExpress.XtraCharts
           if (series.Label != null && series.Label.Visible && series.LabelsVisibility != DefaultBoolean.False)
             for (int i = 0; i < points.Count; i++)
             {
-              if (data[s].Item2[i].IsEmpty) continue;
+              // A bar of no height has no label (ShowForZeroValues is off); a stacked bar's label sits in the middle of its segment.
+              if (data[s].Item2[i].IsEmpty || series.View is SideBySideBarSeriesView && data[s].Item2[i].Value == 0) continue;
               CustomDrawSeriesPointEventArgs args = new CustomDrawSeriesPointEventArgs(series, data[s].Item2[i], data[s].Item2[i].Value.ToString("0.##"));
               CustomDrawSeriesPoint?.Invoke(this, args);
-              if (!string.IsNullOrEmpty(args.LabelText)) graphics.DrawString(args.LabelText, series.Label.Font, Brushes.Black, points[i].X + 3, points[i].Y - 14);
+              if (string.IsNullOrEmpty(args.LabelText)) continue;
+              if (series.View is StackedBarSeriesView)
+              {
+                SizeF size = graphics.MeasureString(args.LabelText, series.Label.Font);
+                RectangleF segment = drawn.Last(t => t.Item3 == data[s].Item2[i]).Item1;
+                graphics.DrawString(args.LabelText, series.Label.Font, Brushes.Black, segment.X + (segment.Width - size.Width) / 2, segment.Y + (segment.Height - size.Height) / 2);
+              }
+              else graphics.DrawString(args.LabelText, series.Label.Font, Brushes.Black, points[i].X + 3, points[i].Y - 14);
             }
         }
       }
