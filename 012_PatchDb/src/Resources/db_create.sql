@@ -6354,12 +6354,16 @@ END
 GO
 
 -- CC_User_Permissions_View(userId): the account, its permissions per section and location, per section
--- and department (department 0: the people of no department), then the locations and departments.
+-- of those and every department (department 0: the people of no department; no row stored: visible),
+-- then the locations and departments.
 CREATE PROCEDURE CC_User_Permissions_View(IN p_user_id INT)
 BEGIN
    SELECT u.user_id, u.full_name, u.user_account_type AS user_accout_type, u.last_update FROM users u WHERE u.user_id = p_user_id AND u.deleted = 0;
    SELECT section_key, location_id, permission_type FROM users_permissions_locations WHERE user_id = p_user_id;
-   SELECT section_key, department_id, visible FROM users_permissions_departments WHERE user_id = p_user_id;
+   SELECT s.section_key, d.department_id, IFNULL(p.visible, 1) AS visible
+      FROM (SELECT DISTINCT section_key FROM users_permissions_locations WHERE user_id = p_user_id) s
+      CROSS JOIN (SELECT ID AS department_id FROM sync_departments UNION SELECT 0) d
+      LEFT JOIN users_permissions_departments p ON p.user_id = p_user_id AND p.section_key = s.section_key AND p.department_id = d.department_id;
    SELECT location_id, location_name FROM locations ORDER BY location_name;
    SELECT ID AS department_id, name AS department_name FROM sync_departments ORDER BY name;
 END

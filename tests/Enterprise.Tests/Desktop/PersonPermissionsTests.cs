@@ -55,5 +55,33 @@ namespace Enterprise.Tests.Desktop
                 Database.ExecuteNonQuery(new Query($"DELETE FROM users WHERE user_id = {userId}"));
             }
         }
+
+        [Fact]
+        public void ASaveWithNoChangeLeavesEveryDepartmentVisible()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int userId = Convert.ToInt32(Database.ExecuteScalar(new Query(
+                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'I45 Person', 6, 1, 1) RETURNING user_id")));
+            Database.ExecuteNonQuery(new Query("INSERT INTO sync_departments (ID, uid, name) VALUES (9045, 'i45-department', 'I45 Department')"));
+            try
+            {
+                Database.ExecuteNonQuery(new Query($"INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES ({userId}, 'EventsPlayer', 1, 1)"));
+                telbeZo.UpdateStatus status;
+                Assert.True(OpenScreen(userId).SavePermissions(out status), BaseDb.LastError);
+
+                // The events list's department filter still lists the department, and no department (0) is hidden either.
+                DataTable lookup = Database.ExecuteDataSet("CC_Department_Lookup", userId, 1, "EventsPlayer").Tables[0];
+                Assert.Contains(lookup.Rows.Cast<DataRow>(), r => r.GetText("department_name") == "I45 Department");
+                Assert.Equal(0, Convert.ToInt32(Database.ExecuteScalar(new Query($"SELECT COUNT(*) FROM users_permissions_departments WHERE user_id = {userId} AND visible = 0"))));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users_permissions_locations WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users_permissions_departments WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query("DELETE FROM sync_departments WHERE ID = 9045"));
+            }
+        }
     }
 }
