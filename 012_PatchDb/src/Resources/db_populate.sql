@@ -176,7 +176,13 @@ GO
 
 -- The drivers assigned to the vehicles, as the seeded events and day totals name them (John Driver drives Truck 01, Mary
 -- Driver Truck 02): the GPS tracker gives a track's lines the drivers of its vehicle.
-INSERT INTO vehicles_drivers (vehicle_id, driver_id) VALUES (1, 2), (2, 3)
+-- Each vehicle has one driver: assigned as "One driver" (2), with the start and end hours the vehicle editor asks of
+-- that driver (00:00:00 to 23:59:59, over a span that holds every seeded track), so it saves the vehicle with its driver.
+INSERT INTO vehicles_drivers (vehicle_id, driver_id, assigned_date_start, assigned_date_end)
+   VALUES (1, 2, '2000-01-01 00:00:00', '2099-12-31 23:59:59'), (2, 3, '2000-01-01 00:00:00', '2099-12-31 23:59:59')
+GO
+
+UPDATE vehicles SET vehicle_assignation_type = 2 WHERE vehicle_id IN (1, 2)
 GO
 
 -- The seeded people's first and last names, as their full names give them (the person editor shows and asks for them).

@@ -64,5 +64,25 @@ namespace Enterprise.Tests.Desktop
                 Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
             }
         }
+
+        [Fact]
+        public void RenamingASeededVehicleKeepsItsDriver()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            // db_populate.sql: Mary Driver (3) is the one driver of Truck 02 (2).
+            var editor = Open(2);
+            editor.VehicleLine["vehicle_name"] = "Truck 02 I45";
+            try
+            {
+                UpdateStatus status;
+                Assert.True(editor.SaveVehicle(out status), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(3, Convert.ToInt32(Execute("SELECT driver_id FROM vehicles_drivers WHERE vehicle_id = 2")));
+            }
+            finally
+            {
+                Execute("UPDATE vehicles SET vehicle_name = 'Truck 02' WHERE vehicle_id = 2");
+            }
+        }
     }
 }

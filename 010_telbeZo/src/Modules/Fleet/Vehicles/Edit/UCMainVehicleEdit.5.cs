@@ -40,6 +40,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Edit
                 CommonEditors.Set_Insurers(new LookUpEdit[] { lookUpEdit_bind_insurer_first_id, lookUpEdit_bind_insurer_second_id }, true);
                 CommonEditors.Set_Insurers_Agents(new LookUpEdit[] { lookUpEdit_bind_insurer_first_agent_id }, true);
                 CommonEditors.Set_Insurers_Agents(new LookUpEdit[] { lookUpEdit_bind_insurer_second_agent_id }, true);
+                CommonEditors.Set_Drivers(SoftwareModules.FleetManager, new RepositoryItemLookUpEdit[] { repositoryItemLookUpEdit_Drivers }, true);
             }
             CommonEditors.Set_Devices(SoftwareModules.FleetManager, DeviceType.X1, new LookUpEdit[] { lookUpEdit_bind_device_id }, true);
             CommonEditors.Set_Devices(SoftwareModules.FleetManager, DeviceType.D4, new LookUpEdit[] { lookUpEdit_bind_device_id_d4 }, true);
