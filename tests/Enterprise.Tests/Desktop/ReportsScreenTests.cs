@@ -22,6 +22,7 @@ namespace Enterprise.Tests.Desktop
     public class ReportsScreenTests
     {
         readonly ITestOutputHelper output;
+        readonly System.Collections.Generic.List<object> launchedSources = new System.Collections.Generic.List<object>();
         public ReportsScreenTests(ITestOutputHelper output) { this.output = output; }
 
         private static object Scalar(string sql)
@@ -72,6 +73,7 @@ namespace Enterprise.Tests.Desktop
             var report = new XRReport();
             report.Model = model;
             report.LoadReport(loader);
+            model.OnLaunchReport += (s, e) => launchedSources.AddRange(e.ReportSourceList);
 
             var done = new ManualResetEventSlim();
             string error = null;
@@ -155,6 +157,10 @@ namespace Enterprise.Tests.Desktop
                 // 37.25 miles in km, journey and idle times, idle share 600 of 4200; the day's line with 61.5 mph in km/h.
                 Assert.Contains("i25 Gps Truck\n59.95\n01:00:00\n00:10:00\n14.29%", text);
                 Assert.Contains("98.97\n59.95\n01:00:00\n00:10:00\n4", text);
+                // The pie's "> 80" slice is the time above the high speed, 900 of 4200 seconds.
+                DataTable times = launchedSources.OfType<DataTable>().Single(t => t.TableName == "ReportEntitiesGpsTimes");
+                Assert.Contains(times.Rows.Cast<DataRow>(), r => r.GetText("time_name").EndsWith("> 80 KM/H)") &&
+                    Math.Abs(r.GetValue<float>("time_percent").Value - 900f / 4200 * 100) < 0.01);
             }
             finally { DeleteVehicle(vehicleId); }
         }

@@ -193,7 +193,7 @@ namespace telbeZo.Models.Reports.Entities.Gps {
             GetTimePercentage(true, journeyTime, idleTime, journeyTimeHigherSpeed, journeyTimeLowerSpeed,
                 out journeyTimePercent, out idleTimePercent, out journeyTimeHigherSpeedPercent, out journeyTimeLowerSpeedPercent);
 
-            // The order of these four rows (idle, optimal, slow, fast) sets the order of the time
+            // The order of these four rows (idle, optimal, fast, slow) sets the order of the time
             // rows for each entity and week group.
             string timeName = languageDictionary.GetTranslation("Percentage_Of_Idle_Time", "% of Idle Time");
             BuildReportGpsTime(entityID, isCurrentWeek, timeName, idleTimePercent);
@@ -203,10 +203,10 @@ namespace telbeZo.Models.Reports.Entities.Gps {
             BuildReportGpsTime(entityID, isCurrentWeek, timeName, journeyTimePercent);
 
             timeName = languageDictionary.GetTranslation("Percentage_Of_Journey_Time", "% of Journey Time") + " " + GetJourneyTimeSpeed(this.languageDictionary, true);
-            BuildReportGpsTime(entityID, isCurrentWeek, timeName, journeyTimeLowerSpeedPercent);
+            BuildReportGpsTime(entityID, isCurrentWeek, timeName, journeyTimeHigherSpeedPercent);
 
             timeName = languageDictionary.GetTranslation("Percentage_Of_Journey_Time", "% of Journey Time") + " " + GetJourneyTimeSpeed(this.languageDictionary, false);
-            BuildReportGpsTime(entityID, isCurrentWeek, timeName, journeyTimeHigherSpeedPercent);
+            BuildReportGpsTime(entityID, isCurrentWeek, timeName, journeyTimeLowerSpeedPercent);
         }
 
         private void BuildReportGpsTime(int entityID, bool isCurrentWeek, string timeName, float timePercent) {
