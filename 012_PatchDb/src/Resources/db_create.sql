@@ -4119,7 +4119,7 @@ BEGIN
          UPDATE devices SET vehicle_id = p_vehicle_id WHERE device_id = p_device_id;
       END IF;
       IF p_device_id_d4_changed THEN
-         UPDATE devices_d4 SET vehicle_id = NULL WHERE device_id = p_device_id_d4_previous;
+         UPDATE devices_d4 SET vehicle_id = NULL, device_status = IFNULL(p_device_id_d4_previous_status, device_status) WHERE device_id = p_device_id_d4_previous;
          UPDATE devices_d4 SET vehicle_id = p_vehicle_id WHERE device_id = p_device_id_d4;
       END IF;
       SELECT 1;
