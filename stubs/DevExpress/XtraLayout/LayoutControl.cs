@@ -74,6 +74,7 @@ namespace DevExpress.XtraLayout
       {
         SuspendLayout();
         root.UpdateVisibility();
+        root.AlignTexts();
         // Items that cannot shrink further run past the edge; the control scrolls to them.
         root.Arrange(new Rectangle(AutoScrollPosition, ClientSize));
       }

@@ -45,9 +45,7 @@ namespace DevExpress.XtraLayout
     public string CustomizationFormText { get; set; }
     public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
     public bool TextVisible { get { return textVisible; } set { textVisible = value; Changed(); } }
-    public Size TextSize { get { return designedTextSize; } set { designedTextSize = value; sizedText = text; } }
-    Size designedTextSize;
-    internal string sizedText;
+    public Size TextSize { get; set; }
     public int TextToControlDistance { get; set; }
     public Locations TextLocation { get; set; }
     public TextAlignModeItem TextAlignMode { get; set; }
@@ -121,7 +119,7 @@ namespace DevExpress.XtraLayout
   {
     Control control;
     Label captionLabel;
-
+    internal int alignedTextWidth;
 
     public Control Control
     {
@@ -131,6 +129,19 @@ namespace DevExpress.XtraLayout
 
     public ContentAlignment ControlAlignment { get; set; }
     public bool TrimClientAreaToControl { get; set; }
+
+    // The width of the caption's text in the font it is shown in.
+    internal int CaptionWidth { get { return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width; } }
+
+    // Whether the caption is shown beside the control, its text region sized by the layout (TextAlignMode UseParentOptions).
+    internal bool AlignsText
+    {
+      get
+      {
+        return control != null && TextVisible && IsVisible && Text.Length > 0 && TextAlignMode == TextAlignModeItem.UseParentOptions
+          && (TextLocation == Locations.Default || TextLocation == Locations.Left);
+      }
+    }
 
     internal override void UpdateVisibility()
     {
@@ -175,10 +186,11 @@ namespace DevExpress.XtraLayout
         }
         captionLabel.Text = Text;
         AppearanceItemCaption.ApplyTo(captionLabel);
-        Size textSize = TextSize.Width > 0 && TextAlignMode != TextAlignModeItem.AutoSize ? TextSize : TextRenderer.MeasureText(Text, captionLabel.Font);
-        // A caption whose text the code changed after its size was designed is measured again (but in CustomSize).
-        if (Text != sizedText && TextAlignMode != TextAlignModeItem.CustomSize)
-          textSize.Width = Math.Max(textSize.Width, TextRenderer.MeasureText(Text, captionLabel.Font).Width);
+        // The text region is sized to the text, as wide as the aligned captions' widest (DevExpress sets it from TextSize
+        // only in CustomSize, here never narrower than the text: TextSize was measured for a narrower font).
+        Size textSize = TextRenderer.MeasureText(Text, captionLabel.Font);
+        if (TextAlignMode == TextAlignModeItem.CustomSize) textSize = new Size(Math.Max(TextSize.Width, textSize.Width), Math.Max(TextSize.Height, textSize.Height));
+        textSize.Width = Math.Max(textSize.Width, alignedTextWidth);
         int distance = TextToControlDistance;
         switch (control == null ? Locations.Default : TextLocation)
         {
@@ -231,7 +243,7 @@ namespace DevExpress.XtraLayout
       get
       {
         if (!TextVisible || Text.Length == 0 || Owner == null) return 0;
-        return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width + Padding.Width;
+        return CaptionWidth + Padding.Width;
       }
     }
   }
@@ -489,6 +501,38 @@ namespace DevExpress.XtraLayout
         int y0 = yEdges.IndexOf(item.Location.Y), y1 = yEdges.IndexOf(item.Location.Y + item.Size.Height);
         item.Arrange(new Rectangle(xs[x0], ys[y0], xs[x1] - xs[x0], ys[y1] - ys[y0]));
       }
+    }
+
+    // The items whose captions are aligned, each with its left edge in the layout control's design.
+    void CollectAligned(List<KeyValuePair<int, LayoutControlItem>> aligned, int left)
+    {
+      left += Location.X + ClientOf(Rectangle.Empty).X;
+      foreach (BaseLayoutItem item in Items)
+      {
+        LayoutControlItem controlItem = item as LayoutControlItem;
+        if (item is LayoutControlGroup) ((LayoutControlGroup)item).CollectAligned(aligned, left);
+        if (controlItem == null) continue;
+        controlItem.alignedTextWidth = 0;
+        if (controlItem.AlignsText) aligned.Add(new KeyValuePair<int, LayoutControlItem>(left + item.Location.X, controlItem));
+      }
+    }
+
+    /// <summary>
+    /// Aligns the captions throughout the layout control (DevExpress's default, AlignInLayoutControl): the items
+    /// starting at one left edge get the text region of the widest of their texts.
+    /// </summary>
+    internal void AlignTexts()
+    {
+      List<KeyValuePair<int, LayoutControlItem>> aligned = new List<KeyValuePair<int, LayoutControlItem>>();
+      CollectAligned(aligned, 0);
+      Dictionary<int, int> widths = new Dictionary<int, int>();
+      foreach (KeyValuePair<int, LayoutControlItem> pair in aligned)
+      {
+        int width;
+        widths.TryGetValue(pair.Key, out width);
+        widths[pair.Key] = Math.Max(width, pair.Value.CaptionWidth);
+      }
+      foreach (KeyValuePair<int, LayoutControlItem> pair in aligned) pair.Value.alignedTextWidth = widths[pair.Key];
     }
 
     static int[] Positions(int start, int[] lengths)
