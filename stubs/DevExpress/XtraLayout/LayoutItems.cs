@@ -119,16 +119,28 @@ namespace DevExpress.XtraLayout
   {
     Control control;
     Label captionLabel;
+    int controlHeight;
     internal int alignedTextWidth;
 
     public Control Control
     {
       get { return control; }
-      set { control = value; Changed(); }
+      set { control = value; controlHeight = 0; Changed(); }
     }
 
     public ContentAlignment ControlAlignment { get; set; }
-    public bool TrimClientAreaToControl { get; set; }
+    public bool TrimClientAreaToControl { get; set; } = true;
+
+    // An editor of one line, whose height is its own (DevExpress sizes it to its font).
+    bool OneLineEditor
+    {
+      get
+      {
+        return control is DevExpress.XtraEditors.TextEdit && !(control is DevExpress.XtraEditors.MemoEdit)
+          || control is DevExpress.XtraEditors.LookUpEditBase || control is DevExpress.XtraEditors.ComboBoxEdit
+          || control is DevExpress.XtraEditors.DateEdit || control is DevExpress.XtraEditors.TimeEdit || control is DevExpress.XtraEditors.CheckEdit;
+      }
+    }
 
     // The width of the caption's text in the font it is shown in.
     internal int CaptionWidth { get { return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width; } }
@@ -160,10 +172,7 @@ namespace DevExpress.XtraLayout
       if (base.IsFixed(horizontal) || horizontal && TextWidth > Size.Width) return true;
       // One-line editors, buttons and labels keep their height unless constraints say otherwise.
       if (!horizontal && SizeConstraintsType != SizeConstraintsType.Custom && control != null)
-        return control is DevExpress.XtraEditors.TextEdit && !(control is DevExpress.XtraEditors.MemoEdit)
-          || control is DevExpress.XtraEditors.LookUpEditBase || control is DevExpress.XtraEditors.ComboBoxEdit
-          || control is DevExpress.XtraEditors.DateEdit || control is DevExpress.XtraEditors.TimeEdit
-          || control is DevExpress.XtraEditors.CheckEdit || control is DevExpress.XtraEditors.SimpleButton
+        return OneLineEditor || control is DevExpress.XtraEditors.SimpleButton
           || control is DevExpress.XtraEditors.LabelControl || control is DevExpress.XtraEditors.ProgressBarControl;
       return false;
     }
@@ -176,6 +185,10 @@ namespace DevExpress.XtraLayout
       bool visible = IsVisible;
       Rectangle area = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top,
         Math.Max(0, bounds.Width - Padding.Width), Math.Max(0, bounds.Height - Padding.Height));
+      // A one-line editor keeps its own height at the top of a taller item, its caption beside it (TrimClientAreaToControl).
+      bool trim = TrimClientAreaToControl && OneLineEditor;
+      if (trim && controlHeight == 0) controlHeight = control.Height;
+      if (trim && TextLocation != Locations.Top && TextLocation != Locations.Bottom) area.Height = Math.Min(area.Height, controlHeight);
       bool showText = TextVisible && visible && Text.Length > 0;
       if (showText)
       {
@@ -218,6 +231,7 @@ namespace DevExpress.XtraLayout
       else if (captionLabel != null)
         captionLabel.Visible = false;
       if (control == null) return;
+      if (trim) area.Height = Math.Min(area.Height, controlHeight);
       if (ControlAlignment != 0 && control.Width < area.Width)
       {
         // A control with an alignment keeps its own width and sits in the area.
