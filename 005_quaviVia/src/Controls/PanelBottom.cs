@@ -18,6 +18,7 @@ namespace quaviVia.Controls
 
         readonly Dictionary<string, SimpleButton> buttons = new Dictionary<string, SimpleButton>();
         readonly HashSet<string> permissionDisabled = new HashSet<string>();
+        int buttonWidth;
 
         public void InitializePanel(List<ButtonInfo> buttonInfos)
         {
@@ -47,14 +48,12 @@ namespace quaviVia.Controls
             buttons.Clear();
             permissionDisabled.Clear();
 
-            int x = buttonSpacing;
+            this.buttonWidth = buttonWidth;
             foreach (var info in buttonInfos)
             {
                 var button = new SimpleButton();
                 button.Text = info.Text;
                 button.Name = info.Name;
-                button.Size = new Size(buttonWidth, buttonHeight);
-                button.Location = new Point(x, (Height - buttonHeight) / 2);
                 button.Anchor = AnchorStyles.Left;
                 button.Visible = info.Visible;
                 button.Enabled = enabled;
@@ -65,9 +64,24 @@ namespace quaviVia.Controls
                 }
                 Controls.Add(button);
                 if (info.Name != null) buttons[info.Name] = button;
-                x += buttonWidth + buttonSpacing;
             }
+            PlaceButtons();
             Visible = true;
+        }
+
+        /// <summary>
+        /// Puts the buttons side by side, each as wide as asked or, when its text needs more, as its text and a margin.
+        /// </summary>
+        void PlaceButtons()
+        {
+            int x = buttonSpacing;
+            foreach (var button in Controls.OfType<SimpleButton>())
+            {
+                int textWidth = TextRenderer.MeasureText(button.Text, button.Font).Width + 2 * buttonSpacing;
+                button.Size = new Size(System.Math.Max(buttonWidth, textWidth), buttonHeight);
+                button.Location = new Point(x, (Height - buttonHeight) / 2);
+                x += button.Width + buttonSpacing;
+            }
         }
 
         public void EnableButton(string name)
@@ -111,7 +125,9 @@ namespace quaviVia.Controls
         public void ChangeText(string name, string text)
         {
             SimpleButton button;
-            if (buttons.TryGetValue(name, out button)) button.Text = text;
+            if (!buttons.TryGetValue(name, out button)) return;
+            button.Text = text;
+            PlaceButtons();
         }
 
         public void EnableAll()
