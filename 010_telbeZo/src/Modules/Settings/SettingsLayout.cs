@@ -70,6 +70,8 @@ namespace telbeZo.Modules.Settings
             edit.Properties.Caption = caption;
             edit.Properties.RadioGroupIndex = radioGroup;
             parent.Controls.Add(edit);
+            int height = edit.Height;
+            edit.FontChanged += (s, e) => Wrap(edit, height);
             y += 24;
             return edit;
         }
@@ -106,6 +108,14 @@ namespace telbeZo.Modules.Settings
         {
             var button = new SimpleButton() { Text = text, Location = new Point(buttonX, y), Size = new Size(width, 24) };
             button.Click += click;
+            // A text wider than the button (in the font it ends up with) widens it, moving the buttons after it.
+            button.FontChanged += (s, e) =>
+            {
+                int grow = Math.Max(width, TextRenderer.MeasureText(text, button.Font).Width + 20) - button.Width;
+                foreach (Control control in parent.Controls)
+                    if (control is SimpleButton && control.Top == button.Top && control.Left > button.Left) control.Left += grow;
+                button.Width += grow;
+            };
             parent.Controls.Add(button);
             buttonX += width + 6;
             return button;
@@ -122,6 +132,23 @@ namespace telbeZo.Modules.Settings
                 MessageBox.Show("Unable to save the settings ! Error message: " + telbeZo.Models.BaseDb.LastError, "Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>
+        /// A check whose caption is longer than its line (in the font it ends up with) takes a second line: the
+        /// lines under it move down and the group holding them grows, moving down the groups under it.
+        /// </summary>
+        void Wrap(CheckEdit edit, int height)
+        {
+            int extra = height + (TextRenderer.MeasureText(edit.Text, edit.Font).Width + 20 > edit.Width ? edit.Font.Height : 0) - edit.Height;
+            if (extra == 0) return;
+            foreach (Control control in parent.Controls)
+                if (control.Top > edit.Top) control.Top += extra;
+            edit.Height += extra;
+            if (!(parent is GroupControl)) return;
+            foreach (Control control in parent.Parent.Controls)
+                if (control.Left == parent.Left && control.Top >= parent.Bottom) control.Top += extra;
+            parent.Height += extra;
+        }
+
         void EndButtons()
         {
             if (buttonX == x) return;
@@ -132,9 +159,17 @@ namespace telbeZo.Modules.Settings
         T Add<T>(string caption, T edit) where T : Control
         {
             EndButtons();
-            parent.Controls.Add(new LabelControl() { Text = caption, AutoSize = false, Location = new Point(x, y + 3), Size = new Size(captionWidth - 5, 18) });
             edit.Location = new Point(x + captionWidth, y);
             edit.Width = editWidth;
+            var label = new LabelControl() { Text = caption, Location = new Point(x, y + 3) };
+            // A caption wider than its column (in the font it ends up with) pushes its editor right, the line keeping its length.
+            int left = x + captionWidth;
+            label.SizeChanged += (s, e) =>
+            {
+                int overflow = Math.Max(0, label.Width + 5 - captionWidth);
+                edit.SetBounds(left + overflow, edit.Top, editWidth - overflow, edit.Height);
+            };
+            parent.Controls.Add(label);
             parent.Controls.Add(edit);
             y += 27;
             return edit;
