@@ -4,7 +4,10 @@ using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
+using telbeZo.Models;
 using telbeZo.Models.Events;
+using telbeZo.Models.Gps.Tracker;
+using telbeZo.Services;
 using Xunit;
 using UpdateStatus = telbeZo.UpdateStatus;
 
@@ -72,6 +75,25 @@ namespace Enterprise.Tests.Desktop
             {
                 Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i40-deleted.evt'"));
             }
+        }
+
+        [Fact]
+        public void OpenInGpsGivesTheTrackerTheEventsVehicleAndDay()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            var main = new MainModel(null);
+            var locator = main.GetService<IModuleLocator>();
+            var model = (EventsModel)((ISupportModel)locator.GetModule(MainModule.EventsX1, main)).Model;
+            Assert.True(System.Threading.Tasks.Task.Run(() => model.LoadDataAsync()).Result);
+            DataRow line = model.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetText("vehicle_name") == "Truck 01");
+            string message;
+
+            Assert.True(model.LaunchGpsTracker(line, out message));
+            var tracker = ((GpsTrackerModel)((ISupportModel)locator.GetModule(MainModule.GpsTracker)).Model).loadParams;
+            System.DateTime day = line.GetValue<System.DateTime>("record_date").Value.Date;
+            Assert.Equal((1, FleetType.Vehicles, "Truck 01", day, day, line.GetValue<int>("event_id")),
+                (tracker.fleetID, tracker.fleetType, tracker.fleetName, tracker.startDateTime.Date, tracker.endDateTime.Date, tracker.selectedEventID));
         }
     }
 }

@@ -462,7 +462,11 @@ namespace telbeZo.Models.Events
         internal bool LaunchGpsTracker(DataRow EventLine, out string message)
         {
             message = string.Empty;
-            OpenSubModule(MainModule.GpsTracker, EventLine);
+            int? vehicleID = EventLine.GetValue<int>("vehicle_id");
+            DateTime eventDate = EventLine.GetValue<DateTime>("record_date").Value;
+            OpenSubModule(MainModule.GpsTracker, new Gps.Tracker.TrackerLoadParams(vehicleID ?? EventLine.GetValue<int>("device_id").Value,
+                vehicleID.HasValue ? FleetType.Vehicles : FleetType.Devices, EventLine.GetText(vehicleID.HasValue ? "vehicle_name" : "serial_number"),
+                eventDate, eventDate, Permission(SoftwareModules.GpsTracker, EventLine), EventLine.GetValue<int>("event_id").Value, eventDate, EventLine.GetText("brivedor_id")));
             return true;
         }
 
