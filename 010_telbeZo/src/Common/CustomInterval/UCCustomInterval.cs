@@ -48,7 +48,7 @@ namespace telbeZo.Common.CustomInterval
                 GoBack();
             };
             this.Controls.AddRange(new System.Windows.Forms.Control[] { dateEdit_Start, dateEdit_End, btnApply });
-            this.Size = new Size(400, 120);
+            this.Size = new Size(520, 120);
         }
 
         protected internal void ShowFlyout(PopupToolWindowAnchor anchorType)
