@@ -669,10 +669,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     /// <summary>A Click handler that has just written the row (the click came first) leaves the rows to be read
     /// again: they are read now, with the value it wrote, instead of toggling a cell the re-read replaces; the
-    /// check box's edit, opened by the press, is dropped first, or the re-read would write its old value back.</summary>
+    /// check box's edit, opened by the press, is dropped first, or the re-read would write its old value back.
+    /// A check box whose editor ShowingEditor cancels stays as it is (the table would tick it all the same).</summary>
     protected override void OnCellContentClick(DataGridViewCellEventArgs e)
     {
       if (view.DataDirty) { CancelEdit(); view.EnsureData(); return; }
+      if (CurrentCell is DataGridViewCheckBoxCell && !IsCurrentCellInEditMode && !BeginEdit(false)) return;
       base.OnCellContentClick(e);
     }
 
