@@ -2635,6 +2635,8 @@ GO
 
 ALTER TABLE vehicles
    ADD COLUMN IF NOT EXISTS location_id INT NULL,
+   ADD COLUMN IF NOT EXISTS events_locked TINYINT NULL,
+   ADD COLUMN IF NOT EXISTS events_locked_code VARCHAR(255) NULL,
    ADD COLUMN IF NOT EXISTS out_of_service TINYINT NOT NULL DEFAULT 0,
    ADD COLUMN IF NOT EXISTS show_alert_overdue_days TINYINT NOT NULL DEFAULT 0,
    ADD COLUMN IF NOT EXISTS overdue_days INT NOT NULL DEFAULT 0,
@@ -3189,8 +3191,8 @@ CREATE OR REPLACE VIEW events_x1_list AS
           e.transfer_date AS download_date, e.total_seconds AS duration, e.file_size_mb AS event_size,
           e.max_gforce AS gforce_max, e.trigger_gforce AS gforce_trigger, e.max_speed, e.avg_speed,
           e.event_status, e.event_score, e.event_status = 1 AS event_new,
-          e.event_locked, e.event_locked_code, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code,
-          IFNULL(e.valid_gps, 0) AS valid_gps_line, e.face_driver_uid IS NOT NULL AS event_face_recognized,
+          e.event_locked, e.event_locked_code, IFNULL(v.events_locked, 0) AS event_locked_vehicle,
+          v.events_locked_code AS event_locked_vehicle_code, IFNULL(e.valid_gps, 0) AS valid_gps_line, e.face_driver_uid IS NOT NULL AS event_face_recognized,
           0 AS event_edited, 0 AS show_alert_driver_key,
           (SELECT COUNT(*) FROM events_x1 a WHERE a.event_session_id = e.event_session_id AND a.event_id <> e.event_id AND a.deleted = 0) AS additional_events,
           0 AS additional_events_available, 0 AS event_request_status,
@@ -3746,8 +3748,6 @@ ALTER TABLE vehicles
    ADD COLUMN IF NOT EXISTS cilinders INT NULL,
    ADD COLUMN IF NOT EXISTS engine_measure_type_id INT NULL,
    ADD COLUMN IF NOT EXISTS engine_capacity DECIMAL(18,4) NULL,
-   ADD COLUMN IF NOT EXISTS events_locked TINYINT NULL,
-   ADD COLUMN IF NOT EXISTS events_locked_code VARCHAR(255) NULL,
    ADD COLUMN IF NOT EXISTS vehicle_assignation_type INT NULL,
    ADD COLUMN IF NOT EXISTS vehicle_make VARCHAR(255) NULL,
    ADD COLUMN IF NOT EXISTS vehicle_model VARCHAR(255) NULL,

@@ -182,12 +182,12 @@ namespace telbeZo.Models.Events
 
         private bool IsLocked(DataRow EventLine)
         {
-            return (EventLine.GetValue<bool>(thumbnail.EventColumns.eventLocked) ?? false)
-                || (EventLine.GetValue<bool>(thumbnail.EventColumns.eventLockedVehicle) ?? false);
+            return EventLine.GetValue<bool>(thumbnail.EventColumns.eventLocked) ?? false;
         }
 
         /// <summary>
-        /// The event or its vehicle is locked, so the lock button unlocks it.
+        /// The event itself is locked, so the lock button (which toggles the event's own flag) unlocks it; a vehicle's
+        /// lock is set in the vehicle editor.
         /// </summary>
         internal bool CanEventBeUnlocked(DataRow EventLine)
         {
