@@ -4234,6 +4234,7 @@ CREATE TABLE IF NOT EXISTS events_d4 (
    formatted_duration VARCHAR(20) NULL,
    created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
    event_status INT NOT NULL DEFAULT 1,
+   event_score INT NULL,
    deleted TINYINT NOT NULL DEFAULT 0
 )
 GO
@@ -4255,6 +4256,7 @@ CREATE TABLE IF NOT EXISTS events_gps (
    xml_events TEXT NULL,
    created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
    event_status INT NOT NULL DEFAULT 1,
+   event_score INT NULL,
    deleted TINYINT NOT NULL DEFAULT 0
 )
 GO
@@ -4267,6 +4269,7 @@ CREATE TABLE IF NOT EXISTS events_vedr (
    session_name VARCHAR(300) NOT NULL,
    created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
    event_status INT NOT NULL DEFAULT 1,
+   event_score INT NULL,
    deleted TINYINT NOT NULL DEFAULT 0
 )
 GO
@@ -4279,7 +4282,7 @@ CREATE OR REPLACE VIEW events_other_list AS
           d.serial_number, e.device_id, e.vehicle_id, v.vehicle_name, NULL AS driver_id, NULL AS driver_name,
           v.location_id, l.location_name, e.start_date AS record_date_utc, e.start_date AS record_date_local,
           e.created_at AS download_date, e.duration, e.formatted_duration, e.file_size_mb AS event_size,
-          NULL AS max_speed, NULL AS avg_speed, e.event_status, NULL AS event_score, e.event_status = 1 AS event_new,
+          NULL AS max_speed, NULL AS avg_speed, e.event_status, e.event_score, e.event_status = 1 AS event_new,
           0 AS event_locked, NULL AS event_locked_code, e.end_date AS end_date_utc, e.end_date AS end_date_local,
           NULL AS comments, e.user_id, NULL AS event_backup_filename, 0 AS event_edited, 0 AS event_face_recognized,
           0 AS additional_events, 0 AS show_alert_driver_key, NULL AS gforce_max, NULL AS gforce_trigger, 0 AS valid_gps_line,
@@ -4293,7 +4296,7 @@ CREATE OR REPLACE VIEW events_other_list AS
    SELECT 3, e.event_id, 103, 'GPS', CAST(e.event_id AS CHAR), NULL, NULL, d.serial_number, e.device_id, e.vehicle_id,
           v.vehicle_name, e.driver_id, u.full_name, v.location_id, l.location_name, e.start_date, e.start_date_local,
           e.created_at, TIMESTAMPDIFF(SECOND, e.start_date, e.end_date), NULL, NULL, e.max_speed, e.avg_speed,
-          e.event_status, NULL, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id, NULL, 0, 0,
+          e.event_status, e.event_score, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id, NULL, 0, 0,
           0, 0, NULL, NULL, 1, NULL, NULL, 0, NULL
       FROM events_gps e
       LEFT JOIN devices d ON d.device_id = e.device_id
@@ -4304,7 +4307,7 @@ CREATE OR REPLACE VIEW events_other_list AS
    UNION ALL
    SELECT 4, e.event_id, 102, 'VEDR', CAST(e.event_id AS CHAR), e.session_name, NULL, NULL, NULL, e.vehicle_id,
           v.vehicle_name, NULL, NULL, v.location_id, l.location_name, e.created_at, e.created_at, e.created_at, NULL,
-          NULL, e.file_size_mb, NULL, NULL, e.event_status, NULL, e.event_status = 1, 0, NULL, NULL, NULL, NULL, e.user_id,
+          NULL, e.file_size_mb, NULL, NULL, e.event_status, e.event_score, e.event_status = 1, 0, NULL, NULL, NULL, NULL, e.user_id,
           NULL, 0, 0, 0, 0, NULL, NULL, 0, NULL, NULL, 0, NULL
       FROM events_vedr e
       LEFT JOIN vehicles v ON v.vehicle_id = e.vehicle_id
@@ -4331,6 +4334,8 @@ BEGIN
         AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
         AND (p_from_date IS NULL OR DATE(x.record_date_local) >= DATE(p_from_date))
@@ -4364,6 +4369,8 @@ BEGIN
         AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
         AND (p_from_date IS NULL OR DATE(IF(p_use_local_time, x.record_date_local, x.record_date_utc)) >= DATE(p_from_date))
@@ -4392,6 +4399,8 @@ BEGIN
         AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
+        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
         AND (p_from_date IS NULL OR DATE(x.record_date_local) >= DATE(p_from_date))
@@ -4407,7 +4416,8 @@ CREATE PROCEDURE CC_Event__D4_View_Totals(IN p_user_id INT, IN p_device_id INT, 
    IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
 BEGIN
    SELECT COUNT(*) AS all_events, IFNULL(SUM(x.event_status = 1), 0) AS new_events,
-          IFNULL(SUM(x.event_status = 5), 0) AS incidents, 0 AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
+          IFNULL(SUM(x.event_status = 5), 0) AS incidents,
+          IFNULL(SUM(x.event_score IN (SELECT score_value FROM (SELECT score_value FROM scores ORDER BY score_value DESC LIMIT 2) s)), 0) AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
       FROM events_other_list x
       WHERE x.event_kind = 2
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -4423,7 +4433,8 @@ CREATE PROCEDURE CC_Event__Gps_View_Totals(IN p_user_id INT, IN p_device_id INT,
    IN p_from DATETIME, IN p_to DATETIME, IN p_use_local_time TINYINT, IN p_only_with_vehicles TINYINT)
 BEGIN
    SELECT COUNT(*) AS all_events, IFNULL(SUM(x.event_status = 1), 0) AS new_events,
-          IFNULL(SUM(x.event_status = 5), 0) AS incidents, 0 AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
+          IFNULL(SUM(x.event_status = 5), 0) AS incidents,
+          IFNULL(SUM(x.event_score IN (SELECT score_value FROM (SELECT score_value FROM scores ORDER BY score_value DESC LIMIT 2) s)), 0) AS high_scores, IFNULL(SUM(x.event_status = 4), 0) AS reviewed
       FROM events_other_list x
       WHERE x.event_kind = 3
         AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id))
@@ -7106,9 +7117,8 @@ GO
 -- ==== i20: issue 20 ====
 -- (only the helper of issue 20 edits between this line and its end marker)
 
--- A GPS event's review: its score, its row version, and the reviews given to it (GPS and X events number apart).
+-- A GPS event's review: its row version (its score is a column of events_gps), and the reviews given to it (GPS and X events number apart).
 ALTER TABLE events_gps
-   ADD COLUMN IF NOT EXISTS event_score INT NULL,
    ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
 GO
 
@@ -7144,17 +7154,15 @@ GO
 -- ==== end i20 ====
 
 -- ==== i45: issue 45 ====
--- The review of a D4 event (event_kind 2) and of an external video (4), kept as a GPS event's: its score, comments and
--- row version (marked 'D4:' / 'VEDR:'), and the reviews given to it. events_other_reviewed gives the three kinds' review
+-- The review of a D4 event (event_kind 2) and of an external video (4), kept as a GPS event's: its score (a column of the
+-- table), comments and row version (marked 'D4:' / 'VEDR:'), and the reviews given to it. events_other_reviewed gives the three kinds' review
 -- columns, with the row version as the review screen reads it.
 ALTER TABLE events_d4
-   ADD COLUMN IF NOT EXISTS event_score INT NULL,
    ADD COLUMN IF NOT EXISTS comments TEXT NULL,
    ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
 GO
 
 ALTER TABLE events_vedr
-   ADD COLUMN IF NOT EXISTS event_score INT NULL,
    ADD COLUMN IF NOT EXISTS comments TEXT NULL,
    ADD COLUMN IF NOT EXISTS last_update DATETIME(6) NULL
 GO
