@@ -43,7 +43,7 @@ namespace telbeZo.Models.Settings.Brivedor.MapSettings
             Source.Rows.Add(Source.NewRow());
 
             // Load values
-            Line["map_provider"] = MainSettings.MapProvider - MapProviders.MapQuest; // the radio's 0 MapQuest, 1 Here
+            Line["map_provider"] = Conversion.ToInteger(DbSettings.GetSettings(SettingsType.MapProvider), (int)MainSettings.MapProvider) - (int)MapProviders.MapQuest; // the stored provider (the login keeps only Google and OpenStreetMaps) as the radio's 0 MapQuest, 1 Here
             Line["enable_snap_to_road"] = MainSettings.EnableSnapToRoad;
             return true;
         }
