@@ -332,7 +332,7 @@ namespace quaviVia.PlayerGps
                 DateTime date = selected.GetDate(UseLocalTime);
                 current = Math.Max(0, lines.FindLastIndex(source => source.GetDate(UseLocalTime) <= date));
             }
-            string caption = shown.Count == 0 ? "No GPS data" : MapProvider.ToString();
+            string caption = track.Count == 0 ? "No GPS data" : MapProvider.ToString();
             PlayerDrawing.DrawTrack(e.Graphics, panelMap.ClientRectangle, track, current, events, null, caption);
         }
         #endregion
