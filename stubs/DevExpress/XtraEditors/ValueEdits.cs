@@ -74,7 +74,7 @@ namespace DevExpress.XtraEditors
       if (checkBox != null) { Controls.Remove(checkBox); checkBox.Dispose(); }
       checkBox = box;
       HostInner(box);
-      box.Click += (s, e) => { if (!Properties.ReadOnly) Checked = Properties.CheckStyle == CheckStyles.Radio ? true : !Checked; };
+      box.Click += (s, e) => { if (!Properties.ReadOnly) Checked = Properties.CheckStyle == CheckStyles.Radio || Properties.RadioGroupIndex >= 0 ? true : !Checked; };
     }
 
     protected override void UpdateInner()
