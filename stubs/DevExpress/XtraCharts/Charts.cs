@@ -448,11 +448,12 @@ namespace DevExpress.XtraCharts
       else if (xy == null || xy.AxisX.Label.Visible)
       {
         // Without the automatic grid a date axis has a label at each grid step of its measure unit (days or weeks) from
-        // the first argument on; otherwise at its ends and middle. They are dates over more than two days or on an axis
-        // measured in days or more, else times.
+        // the first argument on, with it a date axis one at each unit (those that would overlap hidden); otherwise at its
+        // ends and middle. They are dates over more than two days or on an axis measured in days or more, else times.
         DateTimeScaleOptions scale = xy?.AxisX.DateTimeScaleOptions;
         bool dates = maxX - minX > 2 || scale != null && scale.MeasureUnit >= DateTimeMeasureUnit.Day && xy.AxisX.DateTimeMeasureUnit >= DateTimeMeasurementUnit.Day;
-        double step = diagram.DateArguments && scale != null && !scale.AutoGrid ? scale.GridSpacing * (scale.MeasureUnit == DateTimeMeasureUnit.Day ? 1 : scale.MeasureUnit == DateTimeMeasureUnit.Week ? 7 : 0) : 0;
+        double unit = scale == null || !diagram.DateArguments ? 0 : scale.MeasureUnit == DateTimeMeasureUnit.Day ? 1 : scale.MeasureUnit == DateTimeMeasureUnit.Week ? 7 : 0;
+        double step = scale != null && !scale.AutoGrid ? scale.GridSpacing * unit : dates ? unit : 0;
         foreach (double value in step > 0 ? Enumerable.Range(0, (int)((maxX - xs.Min()) / step) + 1).Select(k => xs.Min() + k * step) : new[] { minX, (minX + maxX) / 2, maxX })
           drawLabel(diagram.DateArguments ? (dates ? DateTime.FromOADate(value).ToShortDateString() : DateTime.FromOADate(value).ToShortTimeString()) : value.ToString("0.##"), px(value));
       }
