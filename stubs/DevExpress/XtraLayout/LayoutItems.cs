@@ -142,8 +142,8 @@ namespace DevExpress.XtraLayout
       }
     }
 
-    // The width of the caption's text in the font it is shown in.
-    internal int CaptionWidth { get { return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font).Width; } }
+    // The width of the caption's text in the font it is shown in, without GDI's padding (as TextSize holds it: 'To:' 16).
+    internal int CaptionWidth { get { return TextRenderer.MeasureText(Text, AppearanceItemCaption.Options.UseFont ? AppearanceItemCaption.Font : Owner.Font, Size.Empty, TextFormatFlags.NoPadding).Width; } }
 
     // Whether the caption is shown beside the control, its text region sized by the layout (TextAlignMode UseParentOptions).
     internal bool AlignsText
@@ -201,7 +201,7 @@ namespace DevExpress.XtraLayout
         AppearanceItemCaption.ApplyTo(captionLabel);
         // The text region is sized to the text, as wide as the aligned captions' widest (DevExpress sets it from TextSize
         // only in CustomSize, here never narrower than the text: TextSize was measured for a narrower font).
-        Size textSize = TextRenderer.MeasureText(Text, captionLabel.Font);
+        Size textSize = TextRenderer.MeasureText(Text, captionLabel.Font, Size.Empty, TextFormatFlags.NoPadding);
         if (TextAlignMode == TextAlignModeItem.CustomSize) textSize = new Size(Math.Max(TextSize.Width, textSize.Width), Math.Max(TextSize.Height, textSize.Height));
         textSize.Width = Math.Max(textSize.Width, alignedTextWidth);
         int distance = TextToControlDistance;
