@@ -173,5 +173,44 @@ namespace Enterprise.Tests.Desktop
             Assert.Equal((1, FleetType.Vehicles, "Truck 01", day, day, line.GetValue<int>("event_id")),
                 (tracker.fleetID, tracker.fleetType, tracker.fleetName, tracker.startDateTime.Date, tracker.endDateTime.Date, tracker.selectedEventID));
         }
+
+        [Fact]
+        public void ASavedReviewMovesTheListsTotalsAsAReloadCountsThem()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('h3-review.evt', 2, 1, 1, NOW(), 1, 1) RETURNING event_id")));
+            try
+            {
+                var main = new MainModel(null);
+                var locator = main.GetService<IModuleLocator>();
+                var model = (EventsModel)((ISupportModel)locator.GetModule(MainModule.EventsX1, main)).Model;
+                Assert.True(System.Threading.Tasks.Task.Run(() => model.LoadDataAsync()).Result);
+                DataRow line = model.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetValue<int>("event_id") == id);
+                TotalEventArgs before = new TotalEventArgs(model.TotalsSource), shown = null;
+                model.OnGetTotalEvents += (sender, e) => shown = e;
+                string message;
+
+                // The new event, scored low, is saved as an incident with the highest score.
+                Assert.True(model.ReviewEvent(line, out message));
+                var review = (telbeZo.Models.Events.Reviews.ReviewsEventModel)((ISupportModel)locator.GetModule(MainModule.EventsReviews)).Model;
+                Assert.True(System.Threading.Tasks.Task.Run(() => review.LoadDataAsync(false)).Result);
+                review.EventLine["event_status"] = (int)EventStatus.Incident;
+                review.ChangeEventScore(4);
+                UpdateStatus status;
+                Assert.True(review.SaveReviews(string.Empty, out status));
+
+                Assert.Equal((before.newEvents - 1, before.incidents + 1, before.highScores + 1, before.reviewed), (shown.newEvents, shown.incidents, shown.highScores, shown.reviewed));
+                TotalEventArgs reloaded = null;
+                var again = new EventsModel();
+                again.OnGetTotalEvents += (sender, e) => reloaded = e;
+                Assert.True(System.Threading.Tasks.Task.Run(() => again.LoadDataAsync()).Result);
+                Assert.Equal((reloaded.newEvents, reloaded.incidents, reloaded.highScores, reloaded.reviewed), (shown.newEvents, shown.incidents, shown.highScores, shown.reviewed));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_x1 WHERE event_id = {id}"));
+            }
+        }
     }
 }

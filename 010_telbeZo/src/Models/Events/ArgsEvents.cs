@@ -96,7 +96,7 @@ namespace telbeZo.Models.Events {
                     diffReviewed = -1;
                 }
             }
-            // A score equal to the minimum or maximum of the score table counts as a high score;
+            // A score equal to one of the two highest scores of the score table counts as a high score;
             // only crossing into or out of that set changes the count.
             if (!oCurrentEventScore.Equals(oNewEventScore)) {
                 int iCurrentEventScore = oCurrentEventScore.ToInteger(0);

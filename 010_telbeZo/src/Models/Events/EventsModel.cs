@@ -369,9 +369,29 @@ namespace telbeZo.Models.Events
         {
             message = string.Empty;
             int eventType = EventLine.GetValue<int>("event_type_id") ?? 0;
-            OpenSubModule(this.eventType == SearchEventType.Gps ? MainModule.EventsReviewsGps : MainModule.EventsReviews,
-                new Reviews.ReviewsParams(EventLine.GetValue<int>("event_id").Value, eventType, null));
+            Reviews.ReviewsParams reviewsParams = new Reviews.ReviewsParams(EventLine.GetValue<int>("event_id").Value, eventType, null);
+            reviewsParams.OnRefreshParentSource += ReviewLine => ReviewSaved(EventLine, ReviewLine);
+            OpenSubModule(this.eventType == SearchEventType.Gps ? MainModule.EventsReviewsGps : MainModule.EventsReviews, reviewsParams);
             return true;
+        }
+
+        /// <summary>
+        /// A saved review hands back its line: the totals move by its change of status and score (a new event, which the
+        /// review marks viewed, leaves the New total) and the list's line takes them.
+        /// </summary>
+        private void ReviewSaved(DataRow EventLine, DataRow ReviewLine)
+        {
+            if (EventLine.GetValue<bool>("event_new") ?? false)
+                TotalEventArgs.UpdateTotals(TotalsSource, -1, 0, 0, 0);
+            TotalEventArgs totals = TotalEventArgs.UpdateTotals(TotalsSource, ScoresSource, EventLine["event_status"], ReviewLine["event_status"], EventLine["event_score"], ReviewLine["event_score_id"]);
+            EventLine["event_new"] = false;
+            EventLine["event_status"] = ReviewLine["event_status"];
+            EventLine["event_score"] = ReviewLine["event_score_id"];
+            DataChanged = true;
+            if (OnGetTotalEvents != null)
+                OnGetTotalEvents(this, totals);
+            if (OnRefreshFocusedLine != null)
+                OnRefreshFocusedLine(this, EventArgs.Empty);
         }
 
         internal bool ExportEvent(DataRow EventLine, out string message)
