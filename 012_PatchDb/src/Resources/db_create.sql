@@ -3166,16 +3166,12 @@ BEGIN
 END
 GO
 
--- CC_Reviews_Events_Lookup(userId): the reviews given to events the user sees.
+-- CC_Reviews_Events_Lookup(userId): the reviews by group the events search filters on (all that may be given).
 CREATE PROCEDURE CC_Reviews_Events_Lookup(IN p_user_id INT)
 BEGIN
-   SELECT DISTINCT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value
-      FROM events_reviews er
-      JOIN reviews r ON r.review_id = er.review_id
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value
+      FROM reviews r
       LEFT JOIN reviews_groups g ON g.group_id = r.group_id
-      JOIN events_x1 e ON e.event_id = er.event_id
-      JOIN vehicles v ON v.vehicle_id = e.vehicle_id
-      WHERE CC_User_Sees_Location(p_user_id, v.location_id)
       ORDER BY g.group_name, r.review_name;
 END
 GO

@@ -312,7 +312,7 @@ namespace telbeZo.Modules.Events.Base
 
         private async void LoadReviews()
         {
-            // The reviews tree is filled from the reviews the user may give, then from those of the events.
+            // The reviews tree is filled from the reviews the user may give, then from those the events search filters on.
             model.LoadReviews();
             uReviewsTree.FeelTreeList(model.ReviewsSource);
             await model.LoadReviewsEvents();
