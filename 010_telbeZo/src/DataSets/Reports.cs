@@ -1,7 +1,8 @@
 namespace telbeZo.DataSets {
     /// <summary>
     /// Sources of the reports ("*Source", filled by CC_Report_Main_View or the central CC_Reports_Get) and the
-    /// tables each report lays out ("Report*"): the columns the report models fill; the others take theirs from
+    /// tables each report lays out ("Report*"): the columns the report models fill (the events' and GPS days'
+    /// sources those the random data writes, as the procedure gives them); the others take theirs from
     /// the rows or tables copied into them. The overview's templates ("Overview*") are read by the reports screen.
     /// </summary>
     public class Reports : global::System.Data.DataSet {
@@ -10,11 +11,20 @@ namespace telbeZo.DataSets {
             this.Tables.Add("DriversSource");
             this.Tables.Add("VehiclesSource");
             this.Tables.Add("ReviewsSource");
-            this.Tables.Add("EventsSource");
-            this.Tables.Add("EventsReviewsSource");
+            AddTable("EventsSource",
+                "event_id", typeof(int), "event_type_id", typeof(int), "event_type_custom_name", typeof(string),
+                "event_status", typeof(int), "driver_id", typeof(long), "vehicle_id", typeof(int),
+                "driver_name", typeof(string), "vehicle_name", typeof(string), "event_date", typeof(global::System.DateTime),
+                "event_score", typeof(int), "brivedor_id", typeof(string), "max_speed", typeof(double),
+                "max_gforce", typeof(double), "deleted", typeof(sbyte));
+            AddTable("EventsReviewsSource", "event_id", typeof(int), "review_id", typeof(int));
             this.Tables.Add("EventsCommentsSource");
-            this.Tables.Add("GpsDriversSource");
-            this.Tables.Add("GpsVehiclesSource");
+            object[] gpsColumns = { "gps_id", typeof(int), "vehicle_id", typeof(int), "driver_id", typeof(int),
+                "gps_date", typeof(global::System.DateTime), "max_speed", typeof(decimal), "distance", typeof(decimal),
+                "journey_time", typeof(int), "idle_time", typeof(int), "journey_time_higher_speed", typeof(int),
+                "journey_time_lower_speed", typeof(int), "stops", typeof(int) };
+            AddTable("GpsDriversSource", gpsColumns);
+            AddTable("GpsVehiclesSource", gpsColumns);
             AddTable("ReportCoachDays",
                 "day1", typeof(global::System.DateTime), "day2", typeof(global::System.DateTime),
                 "day3", typeof(global::System.DateTime), "day4", typeof(global::System.DateTime),

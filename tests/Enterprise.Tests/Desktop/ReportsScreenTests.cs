@@ -62,13 +62,13 @@ namespace Enterprise.Tests.Desktop
             return RunReport(reportType, new LoadParams(vehicleId, vehicleName, FleetType.Vehicles), DateTime.Today, extraData);
         }
 
-        private string RunReport(ReportType reportType, LoadParams loadParams, DateTime selectedDate, object extraData)
+        private string RunReport(ReportType reportType, LoadParams loadParams, DateTime selectedDate, object extraData, LoadDataType loadDataType = LoadDataType.Local)
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
             var model = new ReportModel();
             model.loadParams = loadParams;
-            var loader = new ReportLoader { reportType = reportType, loadDataType = LoadDataType.Local, selectedDate = selectedDate,
+            var loader = new ReportLoader { reportType = reportType, loadDataType = loadDataType, selectedDate = selectedDate,
                                             reportStartDate = selectedDate.AddDays(-6), reportEndDate = selectedDate, months = 1, extraData = extraData };
             var report = new XRReport();
             report.Model = model;
@@ -184,6 +184,14 @@ namespace Enterprise.Tests.Desktop
             Assert.Contains("Mary Driver", text);
             Assert.Contains("Truck 01", text);
             Assert.Contains("Truck 02", text);
+        }
+
+        [Fact]
+        public void RandomEntitiesReportBuildsOnAFreshModel()
+        {
+            // Random data goes into source tables no real-data report has loaded yet.
+            string text = RunReport(ReportType.Entities, new LoadParams(FleetType.Vehicles, LoadParams.InputType.Regular_Report), DateTime.Today, null, LoadDataType.Random);
+            Assert.Contains("Truck 01", text);
         }
 
         [Fact]
