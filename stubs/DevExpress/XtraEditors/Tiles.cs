@@ -93,7 +93,7 @@ namespace DevExpress.XtraEditors
     }
   }
 
-  /// <summary>A clickable tile; once its animation starts it shows its frames in turn.</summary>
+  /// <summary>A clickable tile; one with frames shows its first frame, and once its animation starts its frames in turn.</summary>
   public class TileItem : Component, ITileItem
   {
     bool enabled = true, visible = true;
@@ -397,11 +397,11 @@ namespace DevExpress.XtraEditors
       using (Brush brush = new SolidBrush(back)) g.FillRectangle(brush, item.Bounds);
       Rectangle content = new Rectangle(item.Bounds.X + ItemPadding.Left, item.Bounds.Y + ItemPadding.Top,
         item.Bounds.Width - ItemPadding.Horizontal, item.Bounds.Height - ItemPadding.Vertical);
-      List<TileItemElement> elements = item.Animating || item.Elements.Count == 0 && item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
+      List<TileItemElement> elements = item.Frames.Count > 0 ? item.CurrentFrame.Elements : item.Elements;
       Region clip = g.Clip;
       g.SetClip(item.Bounds);
       List<Rectangle> drawn = new List<Rectangle>();
-      Image frameImage = item.Animating ? item.CurrentFrame.Image : null;
+      Image frameImage = item.Frames.Count > 0 ? item.CurrentFrame.Image : null;
       if (frameImage != null)
         g.DrawImage(frameImage, Align(content, new Size(Math.Min(frameImage.Width, content.Width), Math.Min(frameImage.Height, content.Height)), TileItemContentAlignment.TopLeft, Point.Empty));
       for (int index = 0; index < elements.Count; index++)
