@@ -3981,8 +3981,8 @@ BEGIN
       VALUES (IFNULL(p_vehicle_name, DEFAULT(vehicle_name)), IFNULL(p_location_id, DEFAULT(location_id)), IFNULL(p_department_id, DEFAULT(department_id)), IFNULL(p_vehicle_type_id, DEFAULT(vehicle_type_id)), IFNULL(p_odometer_type_id, DEFAULT(odometer_type_id)), IFNULL(p_fuel_type_id, DEFAULT(fuel_type_id)), IFNULL(p_weight_id, DEFAULT(weight_id)), IFNULL(p_gforce_value, DEFAULT(gforce_value)), IFNULL(p_gforce_window_x, DEFAULT(gforce_window_x)), IFNULL(p_gforce_window_y, DEFAULT(gforce_window_y)), IFNULL(p_gforce_threshold_x, DEFAULT(gforce_threshold_x)), IFNULL(p_gforce_threshold_y, DEFAULT(gforce_threshold_y)), IFNULL(p_power_up, DEFAULT(power_up)), IFNULL(p_driving_side, DEFAULT(driving_side)), IFNULL(p_cilinders, DEFAULT(cilinders)), IFNULL(p_engine_measure_type_id, DEFAULT(engine_measure_type_id)), IFNULL(p_engine_capacity, DEFAULT(engine_capacity)), IFNULL(p_events_locked, DEFAULT(events_locked)), IFNULL(p_events_locked_code, DEFAULT(events_locked_code)), IFNULL(p_vehicle_assignation_type, DEFAULT(vehicle_assignation_type)), IFNULL(p_vehicle_make, DEFAULT(vehicle_make)), IFNULL(p_vehicle_model, DEFAULT(vehicle_model)), IFNULL(p_vehicle_year, DEFAULT(vehicle_year)), IFNULL(p_vehicle_color, DEFAULT(vehicle_color)), IFNULL(p_vehicle_vin, DEFAULT(vehicle_vin)), IFNULL(p_plate_tag, DEFAULT(plate_tag)), IFNULL(p_plate_tag_renewal, DEFAULT(plate_tag_renewal)), IFNULL(p_insurer_first_id, DEFAULT(insurer_first_id)), IFNULL(p_insurer_second_id, DEFAULT(insurer_second_id)), IFNULL(p_insurer_first_agent_id, DEFAULT(insurer_first_agent_id)), IFNULL(p_insurer_second_agent_id, DEFAULT(insurer_second_agent_id)), IFNULL(p_overdue_days, DEFAULT(overdue_days)), IFNULL(p_show_alert_overdue_days, DEFAULT(show_alert_overdue_days)), IFNULL(p_license_reference, DEFAULT(license_reference)), IFNULL(p_license_comments, DEFAULT(license_comments)), IFNULL(p_license_start_date, DEFAULT(license_start_date)), IFNULL(p_license_end_date, DEFAULT(license_end_date)), IFNULL(p_license_remainder_days, DEFAULT(license_remainder_days)), IFNULL(p_inspection_reference, DEFAULT(inspection_reference)), IFNULL(p_inspection_comments, DEFAULT(inspection_comments)), IFNULL(p_inspection_start_date, DEFAULT(inspection_start_date)), IFNULL(p_inspection_end_date, DEFAULT(inspection_end_date)), IFNULL(p_inspection_remainder_days, DEFAULT(inspection_remainder_days)), IFNULL(p_first_insurance_reference, DEFAULT(first_insurance_reference)), IFNULL(p_first_insurance_comments, DEFAULT(first_insurance_comments)), IFNULL(p_first_insurance_start_date, DEFAULT(first_insurance_start_date)), IFNULL(p_first_insurance_end_date, DEFAULT(first_insurance_end_date)), IFNULL(p_first_insurance_remainder_days, DEFAULT(first_insurance_remainder_days)), IFNULL(p_second_insurance_reference, DEFAULT(second_insurance_reference)), IFNULL(p_second_insurance_comments, DEFAULT(second_insurance_comments)), IFNULL(p_second_insurance_start_date, DEFAULT(second_insurance_start_date)), IFNULL(p_second_insurance_end_date, DEFAULT(second_insurance_end_date)), IFNULL(p_second_insurance_remainder_days, DEFAULT(second_insurance_remainder_days)), IFNULL(p_comments, DEFAULT(comments)), IFNULL(p_unused, DEFAULT(unused)), IFNULL(p_unused_reasons, DEFAULT(unused_reasons)), UNHEX(REPLACE(UUID(), '-', '')));
    SET v_id = LAST_INSERT_ID();
    CALL CC_Vehicle_Drivers_Save(v_id, p_driver_list, p_start_list, p_end_list);
-   UPDATE devices SET vehicle_id = v_id WHERE device_id = p_device_id;
-   UPDATE devices_d4 SET vehicle_id = v_id WHERE device_id = p_device_id_d4;
+   UPDATE devices SET vehicle_id = v_id, device_status = 1 WHERE device_id = p_device_id;
+   UPDATE devices_d4 SET vehicle_id = v_id, device_status = 1 WHERE device_id = p_device_id_d4;
    SELECT v_id;
 END
 GO
@@ -4116,11 +4116,11 @@ BEGIN
       CALL CC_Vehicle_Drivers_Save(p_vehicle_id, p_driver_list, p_start_list, p_end_list);
       IF p_device_id_changed THEN
          UPDATE devices SET vehicle_id = NULL, device_status = IFNULL(p_device_id_previous_status, device_status) WHERE device_id = p_device_id_previous;
-         UPDATE devices SET vehicle_id = p_vehicle_id WHERE device_id = p_device_id;
+         UPDATE devices SET vehicle_id = p_vehicle_id, device_status = 1 WHERE device_id = p_device_id;
       END IF;
       IF p_device_id_d4_changed THEN
          UPDATE devices_d4 SET vehicle_id = NULL, device_status = IFNULL(p_device_id_d4_previous_status, device_status) WHERE device_id = p_device_id_d4_previous;
-         UPDATE devices_d4 SET vehicle_id = p_vehicle_id WHERE device_id = p_device_id_d4;
+         UPDATE devices_d4 SET vehicle_id = p_vehicle_id, device_status = 1 WHERE device_id = p_device_id_d4;
       END IF;
       SELECT 1;
    END IF;

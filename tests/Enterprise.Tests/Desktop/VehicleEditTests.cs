@@ -92,6 +92,28 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
+        public void ADevicePutOnAVehicleInTheEditorIsInUse()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('h2 Assign', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, location_id, device_status) VALUES ('X1-H2', 1, 3) RETURNING device_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var editor = Open(vehicleId);
+                editor.ChangeVehicleDevicesAssignation(new telbeZo.Models.Fleet.Vehicles.Assignation.VehicleAssignationResult { X1_Changed = true, X1_ID = deviceId, X1_Type = 1 });
+                UpdateStatus status;
+                Assert.True(editor.SaveVehicle(out status), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(1, Convert.ToInt32(Execute($"SELECT device_status FROM devices WHERE device_id = {deviceId} AND vehicle_id = {vehicleId}")));
+            }
+            finally
+            {
+                Execute($"DELETE FROM devices WHERE device_id = {deviceId}");
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+
+        [Fact]
         public void RenamingASeededVehicleKeepsItsDriver()
         {
             Database.SetConnString();
