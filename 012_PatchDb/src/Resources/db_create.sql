@@ -6195,11 +6195,11 @@ BEGIN
 END
 GO
 
--- CC_Vehicle_Assignation_Devices_View(userId, vehicleId or NULL): the vehicle (its X and D4 devices now
+-- CC_Vehicle_Assignation_Devices_View(userId, vehicleId or NULL): the vehicle (its name, its X and D4 devices now
 -- and the ones chosen), then the X devices and the D4 devices (selection_possible: on no other vehicle).
 CREATE PROCEDURE CC_Vehicle_Assignation_Devices_View(IN p_user_id INT, IN p_vehicle_id INT)
 BEGIN
-   SELECT p_vehicle_id AS vehicle_id,
+   SELECT p_vehicle_id AS vehicle_id, (SELECT vehicle_name FROM vehicles WHERE vehicle_id = p_vehicle_id) AS vehicle_name,
           x.device_id AS x1_current_id, x.device_status AS x1_current_status, x.serial_number AS x1_current_serial,
           x.device_id AS x1_new_id, x.serial_number AS x1_new_serial, x.device_type AS x1_new_type,
           d4.device_id AS d4_current_id, d4.device_status AS d4_current_status, d4.serial_number AS d4_current_serial,
