@@ -23,9 +23,10 @@ namespace telbeZo.Modules.Fleet.Vehicles.Details
             model = (VehicleDetailsModel)this.baseModel;
 
             // The binding sources keep their designer members (Vehicle_Info, Device_Info_Report)
-            // over the model's data set.
+            // over the model's data set; the drivers grid lists the drivers the model loads.
             this.bindingSource.DataSource = model.VehicleInfoSource.DataSet;
             this.bindingSource_Drivers.DataSource = model.VehicleInfoSource.DataSet;
+            this.bindingSource_Drivers.DataMember = model.VehicleDriversSource.TableName;
             this.bindingSource_DeviceReport.DataSource = model.VehicleInfoSource.DataSet;
         }
 
