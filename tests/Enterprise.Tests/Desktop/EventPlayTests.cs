@@ -43,6 +43,9 @@ namespace Enterprise.Tests.Desktop
                 var model = new EventsModel();
                 Assert.True(model.LoadDataAsync().Result);
                 DataRow line = model.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetText("event_filename") == "i17b-play.evt");
+                int newEvents = model.TotalsSource.Rows[0].GetValue<int>("new_events").Value;
+                int? shownNew = null;
+                model.OnGetTotalEvents += (sender, e) => shownNew = e.newEvents;
                 // made after the load: a control gives the thread a WinForms synchronisation context
                 var player = new PlayerControl();
                 model.Player_X1 = player;
@@ -53,8 +56,9 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.PlayEvent(line, out message), message);
                 Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1A000000001\\i17b-play.evt", player.eventPath);
                 Assert.Equal(2, Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT event_status FROM events_x1 WHERE file_name = 'i17b-play.evt'"))));
-                // the list no longer shows it as new
+                // the list and its New total no longer count it as new
                 Assert.False(line.GetValue<bool>("event_new").Value);
+                Assert.Equal(newEvents - 1, shownNew);
                 // four frames at two a second: the second second is there to show
                 player.Seek(1);
                 Assert.Equal(1, player.currentSecond);

@@ -271,36 +271,32 @@ namespace telbeZo.Models.Events
         }
 
         /// <summary>
-        /// A not viewed event becomes viewed (no longer new) once played. CC_Event_Status_Update holds the X events'
-        /// table only: a D4 or GPS event, whose id may be an X event's too, is marked seen in its line, as the GPS
-        /// create-event list marks a played event, and the New total counts it no more.
+        /// A not viewed event becomes viewed (no longer new) once played, and the New total counts it no more.
+        /// CC_Event_Status_Update holds the X events' table only: a D4 or GPS event, whose id may be an X event's too,
+        /// is marked seen in its line, as the GPS create-event list marks a played event.
         /// </summary>
         private void SetViewed(DataRow EventLine)
         {
             if ((EventLine.GetValue<int>("event_status") ?? (int)EventStatus.NotViewed) != (int)EventStatus.NotViewed)
                 return;
-            if (eventType != SearchEventType.X1)
-            {
-                EventLine["event_new"] = false;
-                EventLine["event_status"] = (int)EventStatus.Viewed;
-                foreach (DataRow total in TotalsSource.Rows)
-                    total["new_events"] = total.GetValue<int>("new_events").Value - 1;
-                if (OnGetTotalEvents != null)
-                    OnGetTotalEvents(this, new TotalEventArgs(TotalsSource));
-                return;
-            }
             int eventStatus = (int)EventStatus.Viewed;
-            object lastUpdate = EventLine["last_update"];
-            List<object> DbList = new List<object>() { EventLine.GetValue<int>("event_id").Value, eventStatus, lastUpdate };
-            if (DbEvents.UpdateEvent_Status(DbList, ref eventStatus, ref lastUpdate))
+            if (eventType == SearchEventType.X1)
             {
-                EventLine["event_status"] = eventStatus;
-                EventLine["event_new"] = false;
+                object lastUpdate = EventLine["last_update"];
+                List<object> DbList = new List<object>() { EventLine.GetValue<int>("event_id").Value, eventStatus, lastUpdate };
+                if (!DbEvents.UpdateEvent_Status(DbList, ref eventStatus, ref lastUpdate))
+                    return;
                 EventLine["last_update"] = lastUpdate;
                 DataChanged = true;
-                if (OnRefreshFocusedLine != null)
-                    OnRefreshFocusedLine(this, EventArgs.Empty);
             }
+            EventLine["event_status"] = eventStatus;
+            EventLine["event_new"] = false;
+            foreach (DataRow total in TotalsSource.Rows)
+                total["new_events"] = total.GetValue<int>("new_events").Value - 1;
+            if (OnGetTotalEvents != null)
+                OnGetTotalEvents(this, new TotalEventArgs(TotalsSource));
+            if (OnRefreshFocusedLine != null)
+                OnRefreshFocusedLine(this, EventArgs.Empty);
         }
 
         /// <summary>
