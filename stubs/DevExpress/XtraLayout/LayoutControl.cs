@@ -85,6 +85,15 @@ namespace DevExpress.XtraLayout
       }
     }
 
+    // The items' places, sizes and constraints are in the units of the screen's design: when the container scales its controls
+    // to another font or DPI (AutoScaleMode), the layout scales its items by the same factor, once (Mono scales a layout
+    // control inside a scaling container by its location, then by its size).
+    protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+    {
+      base.ScaleControl(factor, specified);
+      if (root != null && (specified & BoundsSpecified.Location) != 0) root.Scale(factor);
+    }
+
     protected override void OnResize(EventArgs e)
     {
       base.OnResize(e);

@@ -112,6 +112,19 @@ namespace DevExpress.XtraLayout
 
     /// <summary>Puts what the item holds into a rectangle of the layout control.</summary>
     internal virtual void Arrange(Rectangle bounds) { }
+
+    /// <summary>Scales the item's place, size, constraints and text size, its edges staying on its neighbours'.</summary>
+    internal virtual void Scale(SizeF factor)
+    {
+      Point end = Scaled(new Point(location.X + size.Width, location.Y + size.Height), factor);
+      location = Scaled(location, factor);
+      size = new Size(end.X - location.X, end.Y - location.Y);
+      minSize = (Size)Scaled((Point)minSize, factor);
+      maxSize = (Size)Scaled((Point)maxSize, factor);
+      TextSize = (Size)Scaled((Point)TextSize, factor);
+    }
+
+    static Point Scaled(Point point, SizeF factor) { return new Point((int)Math.Round(point.X * factor.Width), (int)Math.Round(point.Y * factor.Height)); }
   }
 
   /// <summary>An item holding one control, with an optional caption beside or above it.</summary>
@@ -356,6 +369,12 @@ namespace DevExpress.XtraLayout
       Items.RemoveCore(item);
       if (item.Parent == this) item.Parent = null;
       Changed();
+    }
+
+    internal override void Scale(SizeF factor)
+    {
+      base.Scale(factor);
+      foreach (BaseLayoutItem item in Items) item.Scale(factor);
     }
 
     internal override void UpdateVisibility()
