@@ -475,18 +475,25 @@ namespace DevExpress.XtraLayout
         lengths[i] = used[i] ? edges[i + 1] - edges[i] : 0;
         if (flexible[i] && used[i]) flexibleTotal += lengths[i]; else fixedTotal += lengths[i];
       }
-      // A fixed item that alone covers its band keeps the length its constraints give.
+      // A fixed item that alone covers its band keeps the length its constraints give; a band designed wider (past the
+      // item's MaxSize) gives up the excess when the group lacks room across for its bands.
+      int[] wanted = new int[count];
       foreach (BaseLayoutItem item in Items)
       {
         if (!item.IsVisible || !item.IsFixed(horizontal)) continue;
         int start = edges.IndexOf(horizontal ? item.Location.X : item.Location.Y);
         int end = edges.IndexOf(horizontal ? item.Location.X + item.Size.Width : item.Location.Y + item.Size.Height);
-        if (end == start + 1)
-        {
-          int wanted = item.FixedLength(horizontal);
-          if (wanted > lengths[start]) { fixedTotal += wanted - lengths[start]; lengths[start] = wanted; }
-        }
+        if (end == start + 1) wanted[start] = Math.Max(wanted[start], item.FixedLength(horizontal));
       }
+      for (int i = 0; i < count; i++)
+        if (wanted[i] > lengths[i]) { fixedTotal += wanted[i] - lengths[i]; lengths[i] = wanted[i]; }
+      for (int i = 0; horizontal && i < count && fixedTotal + flexibleTotal > available; i++)
+        if (wanted[i] > 0 && lengths[i] > wanted[i])
+        {
+          int excess = Math.Min(lengths[i] - wanted[i], fixedTotal + flexibleTotal - available);
+          lengths[i] -= excess;
+          fixedTotal -= excess;
+        }
       int spare = available - fixedTotal;
       if (flexibleTotal > 0 && spare > 0)
       {
