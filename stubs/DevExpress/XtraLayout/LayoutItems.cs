@@ -112,6 +112,19 @@ namespace DevExpress.XtraLayout
 
     /// <summary>Puts what the item holds into a rectangle of the layout control.</summary>
     internal virtual void Arrange(Rectangle bounds) { }
+
+    /// <summary>Scales the item's place, size, constraints and text size, its edges staying on its neighbours'.</summary>
+    internal virtual void Scale(SizeF factor)
+    {
+      Point end = Scaled(new Point(location.X + size.Width, location.Y + size.Height), factor);
+      location = Scaled(location, factor);
+      size = new Size(end.X - location.X, end.Y - location.Y);
+      minSize = (Size)Scaled((Point)minSize, factor);
+      maxSize = (Size)Scaled((Point)maxSize, factor);
+      TextSize = (Size)Scaled((Point)TextSize, factor);
+    }
+
+    static Point Scaled(Point point, SizeF factor) { return new Point((int)Math.Round(point.X * factor.Width), (int)Math.Round(point.Y * factor.Height)); }
   }
 
   /// <summary>An item holding one control, with an optional caption beside or above it.</summary>
@@ -358,6 +371,12 @@ namespace DevExpress.XtraLayout
       Changed();
     }
 
+    internal override void Scale(SizeF factor)
+    {
+      base.Scale(factor);
+      foreach (BaseLayoutItem item in Items) item.Scale(factor);
+    }
+
     internal override void UpdateVisibility()
     {
       foreach (BaseLayoutItem item in Items) item.UpdateVisibility();
@@ -456,18 +475,25 @@ namespace DevExpress.XtraLayout
         lengths[i] = used[i] ? edges[i + 1] - edges[i] : 0;
         if (flexible[i] && used[i]) flexibleTotal += lengths[i]; else fixedTotal += lengths[i];
       }
-      // A fixed item that alone covers its band keeps the length its constraints give.
+      // A fixed item that alone covers its band keeps the length its constraints give; a band designed wider (past the
+      // item's MaxSize) gives up the excess when the group lacks room across for its bands.
+      int[] wanted = new int[count];
       foreach (BaseLayoutItem item in Items)
       {
         if (!item.IsVisible || !item.IsFixed(horizontal)) continue;
         int start = edges.IndexOf(horizontal ? item.Location.X : item.Location.Y);
         int end = edges.IndexOf(horizontal ? item.Location.X + item.Size.Width : item.Location.Y + item.Size.Height);
-        if (end == start + 1)
-        {
-          int wanted = item.FixedLength(horizontal);
-          if (wanted > lengths[start]) { fixedTotal += wanted - lengths[start]; lengths[start] = wanted; }
-        }
+        if (end == start + 1) wanted[start] = Math.Max(wanted[start], item.FixedLength(horizontal));
       }
+      for (int i = 0; i < count; i++)
+        if (wanted[i] > lengths[i]) { fixedTotal += wanted[i] - lengths[i]; lengths[i] = wanted[i]; }
+      for (int i = 0; horizontal && i < count && fixedTotal + flexibleTotal > available; i++)
+        if (wanted[i] > 0 && lengths[i] > wanted[i])
+        {
+          int excess = Math.Min(lengths[i] - wanted[i], fixedTotal + flexibleTotal - available);
+          lengths[i] -= excess;
+          fixedTotal -= excess;
+        }
       int spare = available - fixedTotal;
       if (flexibleTotal > 0 && spare > 0)
       {
