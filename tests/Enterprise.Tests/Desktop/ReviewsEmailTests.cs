@@ -44,6 +44,26 @@ namespace Enterprise.Tests.Desktop
             return "<ROOT><reviews review_id=\"" + reviewId + "\" /></ROOT>";
         }
 
+        // Saves the event's review as an incident scored 3 with the comment and the review, then reopens it: the reopened
+        // review shows all four.
+        private static async Task<ReviewsEventModel> SaveIncidentAndReopen(ReviewsEventModel model, int eventId, int eventType,
+            string comment, int reviewId, string reviewName)
+        {
+            model.EventLine["event_status"] = (int)EventStatus.Incident;
+            model.EventLine["comments"] = comment;
+            model.ChangeEventScore(3);
+            UpdateStatus status;
+            Assert.True(model.SaveReviews(Xml(reviewId), out status), telbeZo.Models.BaseDb.LastError);
+            Assert.Equal(UpdateStatus.UpdateOk, status);
+
+            ReviewsEventModel reopened = await Open<ReviewsEventModel>(eventId, eventType);
+            Assert.Equal((int)EventStatus.Incident, reopened.EventLine.GetValue<int>("event_status").Value);
+            Assert.Equal(3, reopened.EventLine.GetValue<int>("event_score_id").Value);
+            Assert.Equal(comment, reopened.EventLine.GetText("comments"));
+            Assert.Contains(reviewName, reopened.ReviewsComentsPrintable);
+            return reopened;
+        }
+
         [Fact]
         public async Task ReviewSavedShowsAgainAfterReopening()
         {
@@ -55,21 +75,11 @@ namespace Enterprise.Tests.Desktop
             {
                 ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
                 Assert.Equal((int)EventStatus.Viewed, model.EventLine.GetValue<int>("event_status").Value);
-                model.EventLine["event_status"] = (int)EventStatus.Incident;
-                model.EventLine["comments"] = "I20 braked late";
-                model.ChangeEventScore(3);
-                UpdateStatus status;
-                Assert.True(model.SaveReviews(Xml(reviewId), out status), telbeZo.Models.BaseDb.LastError);
-                Assert.Equal(UpdateStatus.UpdateOk, status);
-
-                ReviewsEventModel reopened = await Open<ReviewsEventModel>(eventId, 2);
-                Assert.Equal((int)EventStatus.Incident, reopened.EventLine.GetValue<int>("event_status").Value);
-                Assert.Equal(3, reopened.EventLine.GetValue<int>("event_score_id").Value);
-                Assert.Equal("I20 braked late", reopened.EventLine.GetText("comments"));
-                Assert.Contains("I20 Tailgating", reopened.ReviewsComentsPrintable);
+                ReviewsEventModel reopened = await SaveIncidentAndReopen(model, eventId, 2, "I20 braked late", reviewId, "I20 Tailgating");
 
                 // A second review that ticks nothing keeps the reviews given before.
                 reopened.EventLine["comments"] = "I20 second look";
+                UpdateStatus status;
                 Assert.True(reopened.SaveReviews(string.Empty, out status));
                 Assert.Equal(UpdateStatus.UpdateOk, status);
                 Assert.Contains("I20 Tailgating", (await Open<ReviewsEventModel>(eventId, 2)).ReviewsComentsPrintable);
@@ -155,18 +165,7 @@ namespace Enterprise.Tests.Desktop
                 ReviewsEventModel model = await Open<ReviewsEventModel>(id, 100);
                 Assert.Equal("Van 01", model.EventLine.GetText("vehicle_name"));
                 Assert.Equal(new DateTime(2026, 12, 11, 9, 0, 0), model.EventLine.GetValue<DateTime>("record_date"));
-                model.EventLine["event_status"] = (int)EventStatus.Incident;
-                model.EventLine["comments"] = "I45 D4 reviewed";
-                model.ChangeEventScore(3);
-                UpdateStatus status;
-                Assert.True(model.SaveReviews(Xml(reviewId), out status), telbeZo.Models.BaseDb.LastError);
-                Assert.Equal(UpdateStatus.UpdateOk, status);
-
-                ReviewsEventModel reopened = await Open<ReviewsEventModel>(id, 100);
-                Assert.Equal((int)EventStatus.Incident, reopened.EventLine.GetValue<int>("event_status").Value);
-                Assert.Equal(3, reopened.EventLine.GetValue<int>("event_score_id").Value);
-                Assert.Equal("I45 D4 reviewed", reopened.EventLine.GetText("comments"));
-                Assert.Contains("I45 Mirror check", reopened.ReviewsComentsPrintable);
+                await SaveIncidentAndReopen(model, id, 100, "I45 D4 reviewed", reviewId, "I45 Mirror check");
                 Assert.Equal(xBefore, Execute(xEvent));
                 Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM events_reviews WHERE review_id = {reviewId}")));
             }
