@@ -225,7 +225,8 @@ namespace quaviVia.Extract
         /// <summary>
         /// Between two valid lines the time counts as journey when the later one moves, as idle
         /// when it stands with the ignition not off. A stop is a moving line followed by a
-        /// standing one.
+        /// standing one. The journey above 80 km/h and below 20 km/h (the GPS dashboard's speed
+        /// bands) is also counted apart.
         /// </summary>
         private static string GetXmlReport(GpsFileData data)
         {
@@ -238,11 +239,11 @@ namespace quaviVia.Extract
                     continue;
                 }
 
-                // distance, max speed, journey seconds, idle seconds, stops
+                // distance, max speed, journey seconds, idle seconds, stops, seconds above 80 km/h, below 20 km/h
                 double[] day;
                 if (!days.TryGetValue(line.gpsDate.Date, out day))
                 {
-                    day = new double[5];
+                    day = new double[7];
                     days.Add(line.gpsDate.Date, day);
                 }
                 day[1] = Math.Max(day[1], line.speed);
@@ -254,6 +255,14 @@ namespace quaviVia.Extract
                     if (line.speed > 0)
                     {
                         day[2] += seconds;
+                        if (line.speedKm > 80)
+                        {
+                            day[5] += seconds;
+                        }
+                        else if (line.speedKm < 20)
+                        {
+                            day[6] += seconds;
+                        }
                     }
                     else
                     {
@@ -281,7 +290,9 @@ namespace quaviVia.Extract
                 "max_speed", day.Value[1].ToString(CultureInfo.InvariantCulture),
                 "journey_time", ((int)day.Value[2]).ToString(),
                 "idle_time", ((int)day.Value[3]).ToString(),
-                "stops", ((int)day.Value[4]).ToString() });
+                "stops", ((int)day.Value[4]).ToString(),
+                "journey_time_higher_speed", ((int)day.Value[5]).ToString(),
+                "journey_time_lower_speed", ((int)day.Value[6]).ToString() });
         }
 
         /// <summary>

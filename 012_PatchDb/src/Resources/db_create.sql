@@ -1947,8 +1947,8 @@ BEGIN
         DATE_FORMAT(p_start_date, '%Y%m%d_%H%i%s'), '.gps')
     WHERE gps_tracker_id = LAST_INSERT_ID();
     SELECT file_name FROM gps_tracker WHERE gps_tracker_id = LAST_INSERT_ID();
-    -- The track's day totals (<ROOT><report gps_date distance max_speed journey_time idle_time stops/>) add to the
-    -- vehicle's GPS days, which the GPS dashboard lists.
+    -- The track's day totals (<ROOT><report gps_date distance max_speed journey_time idle_time stops
+    -- journey_time_higher_speed journey_time_lower_speed/>) add to the vehicle's GPS days, which the GPS dashboard lists.
     WHILE p_vehicle_id IS NOT NULL AND i <= v_days DO
         SET v_day = CONCAT('/ROOT/report[', i, ']/@');
         UPDATE gps_tracker_days
@@ -1956,14 +1956,18 @@ BEGIN
                 max_speed = GREATEST(IFNULL(max_speed, 0), ExtractValue(p_xml_report, CONCAT(v_day, 'max_speed'))),
                 journey_time = IFNULL(journey_time, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time')),
                 idle_time = IFNULL(idle_time, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'idle_time')),
-                stops = IFNULL(stops, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'stops'))
+                stops = IFNULL(stops, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'stops')),
+                journey_time_higher_speed = IFNULL(journey_time_higher_speed, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time_higher_speed')),
+                journey_time_lower_speed = IFNULL(journey_time_lower_speed, 0) + ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time_lower_speed'))
             WHERE vehicle_id = p_vehicle_id AND gps_date = ExtractValue(p_xml_report, CONCAT(v_day, 'gps_date'));
         IF ROW_COUNT() = 0 THEN
-            INSERT INTO gps_tracker_days (vehicle_id, gps_date, distance, max_speed, journey_time, idle_time, stops)
+            INSERT INTO gps_tracker_days (vehicle_id, gps_date, distance, max_speed, journey_time, idle_time, stops,
+                journey_time_higher_speed, journey_time_lower_speed)
             VALUES (p_vehicle_id, ExtractValue(p_xml_report, CONCAT(v_day, 'gps_date')),
                 ExtractValue(p_xml_report, CONCAT(v_day, 'distance')), ExtractValue(p_xml_report, CONCAT(v_day, 'max_speed')),
                 ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time')), ExtractValue(p_xml_report, CONCAT(v_day, 'idle_time')),
-                ExtractValue(p_xml_report, CONCAT(v_day, 'stops')));
+                ExtractValue(p_xml_report, CONCAT(v_day, 'stops')), ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time_higher_speed')),
+                ExtractValue(p_xml_report, CONCAT(v_day, 'journey_time_lower_speed')));
         END IF;
         SET i = i + 1;
     END WHILE;

@@ -182,18 +182,21 @@ namespace Enterprise.Tests.Connectors
             {
                 using (var files = new DeviceFiles())
                 {
-                    string gps = files.Text(serial + ".GPS", "01032024|03:04:05|A|45.50|9.20|30", "01032024|03:05:05|A|45.51|9.20|40");
+                    string gps = files.Text(serial + ".GPS", "01032024|03:04:05|A|45.50|9.20|30", "01032024|03:05:05|A|45.51|9.20|40",
+                        "01032024|03:06:05|A|45.52|9.20|55", "01032024|03:06:35|A|45.52|9.21|10");
                     var client = Connect();
                     Assert.True(client.SendGpsFile(gps, "upload\\" + serial + ".GPS"), client.LastError);
                     Assert.True(client.ImportGpsFile("upload\\" + serial + ".GPS"), client.LastError);
                     client.Disconnect();
                 }
 
-                // The day as the GPS dashboard lists it: one minute driven at 40 mph at most.
+                // The day as the GPS dashboard lists it: 150 s driven at 55 mph at most, of which 60 s above 80 km/h
+                // (55 mph) and 30 s below 20 km/h (10 mph).
                 DataRow day = Database.ExecuteDataSet("CC_GpsDashboard_Vehicles_View", 1, new DateTime(2024, 1, 3), new DateTime(2024, 1, 3))
                     .Tables[0].Select("vehicle_id = " + vehicle).Single();
-                Assert.Equal(60, Convert.ToInt32(day["journey_time"]));
-                Assert.Equal(40m, Convert.ToDecimal(day["max_speed"]));
+                Assert.Equal((150, 60, 30), (Convert.ToInt32(day["journey_time"]), Convert.ToInt32(day["journey_time_higher_speed"]),
+                    Convert.ToInt32(day["journey_time_lower_speed"])));
+                Assert.Equal(55m, Convert.ToDecimal(day["max_speed"]));
             }
             finally
             {

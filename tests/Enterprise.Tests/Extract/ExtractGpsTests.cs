@@ -48,9 +48,11 @@ namespace Enterprise.Tests.Extract
                 Assert.Equal(new DateTime(2020, 3, 16, 9, 0, 0), header.GpsEndDate);
                 Assert.Equal("<ROOT><drivers driver_id=\"KEY42\" id_type=\"0\" record_date=\"2020-03-15T08:00:00\" />" +
                     "<drivers driver_id=\"9001\" id_type=\"1\" record_date=\"2020-03-16T09:00:00\" /></ROOT>", header.XmlDrivers);
-                // Moving 08:00-08:01, stopped at 08:02 (one stop, idle 60 s), ignition off at 08:03.
-                Assert.Equal("<ROOT><report gps_date=\"2020-03-15\" distance=\"1.382\" max_speed=\"30\" journey_time=\"60\" idle_time=\"60\" stops=\"1\" />" +
-                    "<report gps_date=\"2020-03-16\" distance=\"0\" max_speed=\"50\" journey_time=\"0\" idle_time=\"0\" stops=\"0\" /></ROOT>", header.XmlReport);
+                // Moving 08:00-08:01 (at 48 km/h, in neither speed band), stopped at 08:02 (one stop, idle 60 s), ignition off at 08:03.
+                Assert.Equal("<ROOT><report gps_date=\"2020-03-15\" distance=\"1.382\" max_speed=\"30\" journey_time=\"60\" idle_time=\"60\" stops=\"1\" " +
+                    "journey_time_higher_speed=\"0\" journey_time_lower_speed=\"0\" />" +
+                    "<report gps_date=\"2020-03-16\" distance=\"0\" max_speed=\"50\" journey_time=\"0\" idle_time=\"0\" stops=\"0\" " +
+                    "journey_time_higher_speed=\"0\" journey_time_lower_speed=\"0\" /></ROOT>", header.XmlReport);
             }
         }
 
