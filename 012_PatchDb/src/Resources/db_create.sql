@@ -2808,14 +2808,16 @@ GO
 
 -- The fleet lists read more than the dashboard counts: the procedures return every column their screens
 -- and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model). The X devices'
--- one is issue 18's.
+-- one is issue 18's. A vehicle's days (total_days) count from its newest downloaded event (Wi-Fi, terminals or
+-- DrivePad transfer), or, before any, from its last_event_date.
 CREATE PROCEDURE CC_Vehicles_Dashboard_View(IN p_user_id INT)
 BEGIN
    SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
           x.serial_number, x.device_type, x.last_connection, IF(x.device_id IS NULL, NULL, IF(x.gsm_enabled, 'Enabled', 'Disabled')) AS gsm_module,
           d4.serial_number AS serial_number_d4, IFNULL(v.out_of_service, 0) AS out_of_service,
           IFNULL(v.show_alert_overdue_days, 0) AS show_alert_overdue_days, IFNULL(v.overdue_days, 0) AS overdue_days,
-          IFNULL(DATEDIFF(CURDATE(), v.last_event_date), 0) AS total_days,
+          IFNULL(DATEDIFF(CURDATE(), IFNULL((SELECT MAX(e.transfer_date) FROM events_x1 e WHERE e.vehicle_id = v.vehicle_id),
+             v.last_event_date)), 0) AS total_days,
           v.license_end_date, IFNULL(v.license_remainder_days, 0) AS license_remainder_days,
           v.inspection_end_date, IFNULL(v.inspection_remainder_days, 0) AS inspection_remainder_days,
           v.first_insurance_end_date, IFNULL(v.first_insurance_remainder_days, 0) AS first_insurance_remainder_days,

@@ -172,6 +172,38 @@ namespace Enterprise.Tests.Connectors
         }
 
         [Fact]
+        public void ImportedEventStartsItsVehiclesOverdueDaysAgain()
+        {
+            const string serial = "X1A000000779";
+            string name = serial + "_" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmss") + ".2";
+            Database.ExecuteNonQuery(new Query("INSERT INTO vehicles (vehicle_name, location_id, show_alert_overdue_days, overdue_days, last_event_date) " +
+                "VALUES ('overdue van', 1, 1, 30, NOW() - INTERVAL 45 DAY)"));
+            int vehicle = Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT MAX(vehicle_id) FROM vehicles")));
+            LocalDevices.Add(serial, "INSERT INTO devices (serial_number, vehicle_id) VALUES (@serial, " + vehicle + ") ON DUPLICATE KEY UPDATE vehicle_id = " + vehicle);
+            // The vehicles list's Days, which the Overdue tile counts against the vehicle's overdue days.
+            Func<int> days = () => Convert.ToInt32(Database.ExecuteDataSet("CC_Vehicles_Dashboard_View", 1).Tables[0]
+                .Select("vehicle_id = " + vehicle).Single()["total_days"]);
+            try
+            {
+                Assert.Equal(45, days());
+                using (var files = new DeviceFiles())
+                {
+                    string local = files.Event(name, 0, "Fps=1\nGps=0|A|45.5|9.2|30\n", new Color?[] { Color.Red, Color.Blue });
+                    var client = Connect();
+                    Assert.True(client.SendEventFile(local, serial + "\\" + name), client.LastError);
+                    Assert.True(client.ImportEventFile(serial + "\\" + name), client.LastError);
+                    client.Disconnect();
+                }
+
+                Assert.Equal(0, days());
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query("UPDATE devices SET vehicle_id = NULL WHERE serial_number = '" + serial + "'"));
+            }
+        }
+
+        [Fact]
         public void ImportedGpsFileAddsItsDayToTheVehicleOnTheGpsDashboard()
         {
             const string serial = "X1A000000778";
