@@ -3270,10 +3270,14 @@ GO
 -- vehicle, driver and status changes check and give the row version (the lock leaves it as it is).
 CREATE PROCEDURE CC_Event_Lock_Update(IN p_event_id INT, IN p_lock TINYINT, IN p_user_id INT)
 BEGIN
-   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0) THEN
+   IF NOT EXISTS (SELECT 1 FROM events_x1 WHERE event_id = p_event_id AND deleted = 0)
+      AND NOT EXISTS (SELECT 1 FROM events_d4 WHERE event_id = p_event_id AND deleted = 0)
+      AND NOT EXISTS (SELECT 1 FROM events_gps WHERE event_id = p_event_id AND deleted = 0) THEN
       SELECT 2;
    ELSE
       UPDATE events_x1 SET event_locked = p_lock WHERE event_id = p_event_id;
+      UPDATE events_d4 SET event_locked = p_lock WHERE event_id = p_event_id;
+      UPDATE events_gps SET event_locked = p_lock WHERE event_id = p_event_id;
       SELECT 0;
    END IF;
 END
@@ -3325,6 +3329,8 @@ BEGIN
       WHERE FIND_IN_SET(e.event_id, v_events)
          OR (p_with_additional AND e.event_session_id IS NOT NULL AND e.event_session_id IN
              (SELECT s.event_session_id FROM (SELECT event_session_id FROM events_x1 WHERE FIND_IN_SET(event_id, v_events)) s));
+   UPDATE events_d4 SET deleted = 1 WHERE FIND_IN_SET(event_id, v_events);
+   UPDATE events_gps SET deleted = 1 WHERE FIND_IN_SET(event_id, v_events);
 END
 GO
 
@@ -4215,7 +4221,8 @@ GO
 -- (only helper 'procs2' edits between this line and its end marker)
 
 -- The events of a D4 recorder cut from its videos, the GPS events cut from a track and the external videos
--- imported; their lists have the columns of the X events list.
+-- imported; their lists have the columns of the X events list. D4 and GPS events are numbered apart from the X events
+-- and from each other, as the desktop's actions that take an event id alone (lock, attachments, delete) need.
 CREATE TABLE IF NOT EXISTS events_d4 (
    event_id INT AUTO_INCREMENT PRIMARY KEY,
    user_id INT NULL,
@@ -4231,8 +4238,9 @@ CREATE TABLE IF NOT EXISTS events_d4 (
    created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
    event_status INT NOT NULL DEFAULT 1,
    event_score INT NULL,
+   event_locked TINYINT NOT NULL DEFAULT 0,
    deleted TINYINT NOT NULL DEFAULT 0
-)
+) AUTO_INCREMENT = 1000000001
 GO
 
 CREATE TABLE IF NOT EXISTS events_gps (
@@ -4253,8 +4261,9 @@ CREATE TABLE IF NOT EXISTS events_gps (
    created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
    event_status INT NOT NULL DEFAULT 1,
    event_score INT NULL,
+   event_locked TINYINT NOT NULL DEFAULT 0,
    deleted TINYINT NOT NULL DEFAULT 0
-)
+) AUTO_INCREMENT = 2000000001
 GO
 
 CREATE TABLE IF NOT EXISTS events_vedr (
@@ -4279,7 +4288,7 @@ CREATE OR REPLACE VIEW events_other_list AS
           v.location_id, l.location_name, e.start_date AS record_date_utc, e.start_date AS record_date_local,
           e.created_at AS download_date, e.duration, e.formatted_duration, e.file_size_mb AS event_size,
           NULL AS max_speed, NULL AS avg_speed, e.event_status, e.event_score, e.event_status = 1 AS event_new,
-          0 AS event_locked, NULL AS event_locked_code, e.end_date AS end_date_utc, e.end_date AS end_date_local,
+          e.event_locked, NULL AS event_locked_code, e.end_date AS end_date_utc, e.end_date AS end_date_local,
           NULL AS comments, e.user_id, NULL AS event_backup_filename, 0 AS event_edited, 0 AS event_face_recognized,
           0 AS additional_events, 0 AS show_alert_driver_key, NULL AS gforce_max, NULL AS gforce_trigger, 0 AS valid_gps_line,
           NULL AS department_name, NULL AS last_update, 0 AS event_locked_vehicle, NULL AS event_locked_vehicle_code
@@ -4292,7 +4301,7 @@ CREATE OR REPLACE VIEW events_other_list AS
    SELECT 3, e.event_id, 103, 'GPS', CAST(e.event_id AS CHAR), NULL, NULL, d.serial_number, e.device_id, e.vehicle_id,
           v.vehicle_name, e.driver_id, u.full_name, v.location_id, l.location_name, e.start_date, e.start_date_local,
           e.created_at, TIMESTAMPDIFF(SECOND, e.start_date, e.end_date), NULL, NULL, e.max_speed, e.avg_speed,
-          e.event_status, e.event_score, e.event_status = 1, 0, NULL, e.end_date, e.end_date_local, e.comments, e.user_id, NULL, 0, 0,
+          e.event_status, e.event_score, e.event_status = 1, e.event_locked, NULL, e.end_date, e.end_date_local, e.comments, e.user_id, NULL, 0, 0,
           0, 0, NULL, NULL, 1, NULL, NULL, 0, NULL
       FROM events_gps e
       LEFT JOIN devices d ON d.device_id = e.device_id
