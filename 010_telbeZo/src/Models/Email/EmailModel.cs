@@ -77,8 +77,8 @@ namespace telbeZo.Models.Email
         }
 
         /// <summary>
-        /// What the e-mail screen sends: the event's file (the screen is opened with the event's row) or the
-        /// given attachment (a report).
+        /// What the e-mail screen sends: the event's file (the screen is opened with the event's row; a D4 event's is in
+        /// the D4 events folder) or the given attachment (a report).
         /// </summary>
         internal EmailAttachment Attachment
         {
@@ -87,7 +87,7 @@ namespace telbeZo.Models.Email
                 DataRow eventLine = Parameter as DataRow;
                 if (attachment == null && eventLine != null)
                 {
-                    EmailEventAttachment eventAttachment = new EmailEventAttachment(PathSettings.EventsFolder.GetSettings() + eventLine.GetText("serial_number") + "\\" + eventLine.GetText("event_filename"));
+                    EmailEventAttachment eventAttachment = new EmailEventAttachment((eventLine.GetValue<int>("event_type_id") == (int)AllEventsType.Dvr ? PathSettings.EventsDvrFolder : PathSettings.EventsFolder).GetSettings() + eventLine.GetText("serial_number") + "\\" + eventLine.GetText("event_filename"));
                     eventAttachment.BrivedorID = eventLine.GetText("brivedor_id");
                     attachment = eventAttachment;
                 }
