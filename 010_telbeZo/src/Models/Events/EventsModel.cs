@@ -272,8 +272,8 @@ namespace telbeZo.Models.Events
 
         /// <summary>
         /// A not viewed event becomes viewed (no longer new) once played, and the New total counts it no more.
-        /// CC_Event_Status_Update holds the X events' table only: a D4 or GPS event, whose id may be an X event's too,
-        /// is marked seen in its line, as the GPS create-event list marks a played event.
+        /// CC_Event_Status_Update holds the X events' table only: a D4 or GPS event is marked seen in its line, as the GPS
+        /// create-event list marks a played event.
         /// </summary>
         private void SetViewed(DataRow EventLine)
         {
@@ -393,10 +393,33 @@ namespace telbeZo.Models.Events
         internal bool ExportEvent(DataRow EventLine, out string message)
         {
             message = string.Empty;
+            if (eventType == SearchEventType.D4Event || eventType == SearchEventType.D4Video)
+                return ExportEvent_D4(EventLine, out message);
             string eventPath = EventFilePath(EventLine);
             if (!player.CheckAndTransferEvent(Player.TransferType.X1, eventPath, EventLine.GetText("event_filename"), EventLine.GetText("serial_number"), out message))
                 return false;
             player.OpenExport(eventPath, PermsExport(EventLine), player.GetEventNotes_X1(eventPath));
+            return true;
+        }
+
+        /// <summary>
+        /// A D4 event's file (in the D4 events folder) is copied by ExportD4Model into the folder the user picks.
+        /// </summary>
+        private bool ExportEvent_D4(DataRow EventLine, out string message)
+        {
+            string eventName = EventLine.GetText("event_filename"), serialNumber = EventLine.GetText("serial_number");
+            string eventPath = PathSettingsExt.GetSettings(PathSettings.EventsDvrFolder) + serialNumber + "\\" + eventName;
+            if (!player.CheckAndTransferEvent(Player.TransferType.D4, eventPath, eventName, serialNumber, out message))
+                return false;
+            using (System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog())
+            {
+                if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return true;
+                string folder = dialog.SelectedPath;
+                Export.ExportD4Model export = new Export.ExportD4Model() { eventPath = eventPath, eventName = eventName };
+                export.OnExportFinished += error => ParentControl.SafeInvoke(() => System.Windows.Forms.MessageBox.Show(error == string.Empty ? "Export completed: " + folder : "Export failed: " + error, "Export Event"), true);
+                export.DoExport(folder);
+            }
             return true;
         }
 
