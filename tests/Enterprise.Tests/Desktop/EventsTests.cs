@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -9,6 +10,7 @@ using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
 using telbeZo.Models;
+using telbeZo.Models.Attachments;
 using telbeZo.Models.Events;
 using telbeZo.Modules.Events.Base;
 using telbeZo.Models.Gps.Tracker;
@@ -210,6 +212,63 @@ namespace Enterprise.Tests.Desktop
             finally
             {
                 Database.ExecuteNonQuery(new Query($"DELETE FROM events_x1 WHERE event_id = {id}"));
+            }
+        }
+
+        [Fact]
+        public void AD4EventsLockAndAttachmentLandOnItAndLeaveTheXEventsAsTheyWere()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "d4lock-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            decimal savedFile = MainSettings.AttachmentMaxSizePerFileMB, savedTotal = MainSettings.AttachmentMaxSizeTotalMB;
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            // A D4 event as the Dvr screen adds it, beside the X events numbered from 1.
+            int id = Convert.ToInt32(Database.ExecuteScalar("CC_Event__D4_Insert", 1, 0, 1, 3, 1m, "D4-0000000001_20261214_100000.avi",
+                new DateTime(2026, 12, 14, 10, 0, 0), new DateTime(2026, 12, 14, 10, 0, 5), 5, "00:00:05"));
+            var xEvents = new Query("SELECT CONCAT(GROUP_CONCAT(CONCAT_WS('|', event_id, event_locked, deleted, last_update)), '/', " +
+                $"(SELECT COUNT(*) FROM attachments a JOIN events_x1 e ON e.event_id = a.entity_id WHERE a.entity_type = {(int)EntityAttachmentType.Events})) FROM events_x1");
+            object before = Database.ExecuteScalar(xEvents);
+            Func<EventsModel, DataRow> load = model =>
+            {
+                model.searchParams.searchEventType = SearchEventType.D4Event;
+                Assert.True(System.Threading.Tasks.Task.Run(() => model.LoadDataAsync()).Result);
+                return model.EventsSource.Rows.Cast<DataRow>().Single(r => r.GetValue<int>("event_id") == id);
+            };
+            try
+            {
+                var list = new EventsModel();
+                DataRow line = load(list);
+                UpdateStatus status;
+                string message;
+                Assert.True(list.LockEvent(line, out status, out message), message);
+                Assert.True(load(new EventsModel()).GetValue<bool>("event_locked").Value);
+
+                // As the attachments screen files it: by the line's event id.
+                Directory.CreateDirectory(folder);
+                PathSettingsExt.DataFolder = folder;
+                MainSettings.AttachmentMaxSizePerFileMB = 10;
+                MainSettings.AttachmentMaxSizeTotalMB = 50;
+                File.WriteAllBytes(Path.Combine(folder, "d4.bin"), new byte[1024]);
+                var attachments = new AttachmentModel(line.GetValue<int>("event_id").Value, EntityAttachmentType.Events);
+                Assert.True(attachments.LoadData());
+                Assert.True(attachments.InsertAttachment(false, Path.Combine(folder, "d4.bin")), attachments.LastError);
+                var listed = new AttachmentModel(id, EntityAttachmentType.Events);
+                Assert.True(listed.LoadData());
+                Assert.Single(listed.AttachmentSource.Rows);
+
+                Assert.True(list.LockEvent(line, out status, out message), message);
+                Assert.False(load(new EventsModel()).GetValue<bool>("event_locked").Value);
+                Assert.Equal(before, Database.ExecuteScalar(xEvents));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM attachments WHERE entity_type = {(int)EntityAttachmentType.Events} AND entity_id = {id}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_d4 WHERE event_id = {id}"));
+                MainSettings.AttachmentMaxSizePerFileMB = savedFile;
+                MainSettings.AttachmentMaxSizeTotalMB = savedTotal;
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
             }
         }
     }
