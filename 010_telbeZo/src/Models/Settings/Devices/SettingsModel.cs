@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using quaviVia.Settings;
+using telbeZo.Common;
 using telbeZo.Models.Fleet.Devices.Assignation;
 
 namespace telbeZo.Models.Settings.Devices
@@ -41,6 +42,11 @@ namespace telbeZo.Models.Settings.Devices
             { SettingsTypes.AdvancedEventsSettings, new[] { "sdw_length_event", "sdw_led_on", "face_rec_length_event", "face_rec_led_on", "distractions_length_event", "distractions_led_on",
                 "covered_camera_length_event", "covered_camera_led_on", "seatbelt_length_event", "seatbelt_led_on", "trigger_face_rec_event", "trigger_covered_camera_event" } },
         };
+
+        /// <summary>
+        /// The trigger speeds, stored in MPH, are edited in the user's unit (as the device editor loads them).
+        /// </summary>
+        static readonly string[] SpeedColumns = { "trigger_speed", "trigger_super_speed" };
 
         /// <summary>
         /// The devices of the last search (location, models and assignation), as the list shows them.
@@ -146,7 +152,9 @@ namespace telbeZo.Models.Settings.Devices
             {
                 foreach (DataColumn column in SettingsSource.Columns)
                 {
-                    if (devicesSource.Columns.Contains(column.ColumnName))
+                    if (SpeedColumns.Contains(column.ColumnName))
+                        line[column] = CommonStrings.GetSpeed(locationDevices[0][column.ColumnName]);
+                    else if (devicesSource.Columns.Contains(column.ColumnName))
                         line[column] = locationDevices[0][column.ColumnName];
                 }
             }
@@ -277,7 +285,8 @@ namespace telbeZo.Models.Settings.Devices
             foreach (string column in SectionColumns.Values.SelectMany(Section => Section))
             {
                 bool inSection = columns.Contains(column) && !restore && SettingsSource.Columns.Contains(column);
-                dbList.Add(inSection ? SettingsLine[column] : DBNull.Value);
+                object value = inSection ? SettingsLine[column] : DBNull.Value;
+                dbList.Add(SpeedColumns.Contains(column) && value != DBNull.Value ? CommonStrings.GetSpeedMph(value, 0) : value);
             }
             // The single device's notes, which CC_Device_X1_Update stores with the general settings.
             if (!multipleDeviceSelection)

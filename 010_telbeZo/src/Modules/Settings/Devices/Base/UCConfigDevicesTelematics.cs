@@ -1,16 +1,40 @@
+using quaviVia.Settings;
+using telbeZo.Common;
 using telbeZo.Models.Settings.Devices;
 
 namespace telbeZo.Modules.Settings.Devices.Base
 {
     /// <summary>
-    /// The Telematics settings tab of the devices settings: loads, validates and saves through
+    /// The Telematics settings tab of the devices settings: LED and event length, saved through
     /// UCConfigDevicesBase as TelematicsSettings.
     /// </summary>
-    class UCConfigDevicesTelematics : UCConfigDevicesBase
+    partial class UCConfigDevicesTelematics : UCConfigDevicesBase
     {
         public UCConfigDevicesTelematics()
         {
+            InitializeComponent();
+
             this.settingsType = SettingsTypes.TelematicsSettings;
+        }
+
+        protected override void BindControls()
+        {
+            CommonBinding.Bind(this, this.bindingSource);
+        }
+
+        protected override bool ValidateData()
+        {
+            if (!base.ValidateData())
+            {
+                return false;
+            }
+
+            // The editor mask only lets whole seconds from 4 to 30 be typed.
+            if (!Validation.ValidateTextEdit(textEdit_bind_telematics_length_event, "Please enter the event length !"))
+            {
+                return false;
+            }
+            return true;
         }
     }
 }
