@@ -274,6 +274,13 @@ namespace DevExpress.XtraGrid.Views.Base
       return properties == null || string.IsNullOrEmpty(fieldName) ? null : properties.Find(fieldName, true);
     }
 
+    /// <summary>The data type of a bound column's field (null while the data source lacks it).</summary>
+    internal Type GetColumnType(GridColumn column)
+    {
+      PropertyDescriptor property = column.UnboundType == UnboundColumnType.Bound ? FindProperty(column.FieldName) : null;
+      return property == null ? null : property.PropertyType;
+    }
+
     /// <summary>Value of a column for a data source row: the field, or what CustomUnboundColumnData gives.</summary>
     public object GetListSourceRowCellValue(int listSourceIndex, GridColumn column)
     {

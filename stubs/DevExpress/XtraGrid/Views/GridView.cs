@@ -546,8 +546,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         foreach (GridColumn column in view.VisibleColumns)
         {
           DataGridViewColumn dgvColumn;
-          if (column.ColumnEdit is RepositoryItemCheckEdit || column.UnboundType == UnboundColumnType.Boolean)
+          // With no ColumnEdit a column edits with the default editor of its data type: a bool with a check box.
+          if (column.ColumnEdit is RepositoryItemCheckEdit || column.UnboundType == UnboundColumnType.Boolean
+              || column.ColumnEdit == null && view.GetColumnType(column) == typeof(bool))
             dgvColumn = new DataGridViewCheckBoxColumn();
+          else if (column.ColumnEdit is RepositoryItemLookUpEditBase)
+            dgvColumn = new DataGridViewComboBoxColumn();
           else if (column.ColumnEdit is RepositoryItemPictureEdit)
             dgvColumn = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
           else
@@ -657,7 +661,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
       int handle = view.LineHandle(e.RowIndex);
       GridColumn column = ColumnAt(e.ColumnIndex);
-      if (column != null && view.IsDataRow(handle)) view.SetRowCellValue(handle, column, e.Value);
+      if (column == null || !view.IsDataRow(handle)) return;
+      RepositoryItemLookUpEditBase lookUp = column.ColumnEdit as RepositoryItemLookUpEditBase;
+      if (lookUp == null) { view.SetRowCellValue(handle, column, e.Value); return; }
+      // A look-up cell shows its row's DisplayMember: the row's ValueMember is written.
+      foreach (object row in lookUp.GetRows())
+      {
+        object value = RepositoryItemLookUpEditBase.GetRowValue(row, lookUp.ValueMember);
+        if (lookUp.GetDisplayText(value) == (e.Value as string)) { view.SetRowCellValue(handle, column, value); return; }
+      }
     }
 
     /// <summary>A check box is written to the row as soon as it is clicked.</summary>
@@ -666,6 +678,19 @@ namespace DevExpress.XtraGrid.Views.Grid
       base.OnCurrentCellDirtyStateChanged(e);
       if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
+
+    /// <summary>A look-up is written to the row as soon as a row of its list is chosen (Mono's combo box cell
+    /// tells no change until its edit ends).</summary>
+    protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+    {
+      base.OnEditingControlShowing(e);
+      ComboBox comboBox = e.Control as ComboBox;
+      if (comboBox == null) return;
+      comboBox.SelectionChangeCommitted -= ComboBox_SelectionChangeCommitted;
+      comboBox.SelectionChangeCommitted += ComboBox_SelectionChangeCommitted;
+    }
+
+    void ComboBox_SelectionChangeCommitted(object sender, EventArgs e) { EndEdit(); }
 
     /// <summary>A Click handler that has just written the row (the click came first) leaves the rows to be read
     /// again: they are read now, with the value it wrote, instead of toggling a cell the re-read replaces; the
@@ -676,11 +701,22 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (view.DataDirty) { CancelEdit(); view.EnsureData(); return; }
       if (CurrentCell is DataGridViewCheckBoxCell && !IsCurrentCellInEditMode && !BeginEdit(false)) return;
       base.OnCellContentClick(e);
+      // Mono's check box cell ticks in its edit and tells no change: the edit ends, writing the tick.
+      if (CurrentCell is DataGridViewCheckBoxCell) EndEdit();
     }
 
     protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
     {
       if (!view.IsDataRow(view.LineHandle(e.RowIndex)) || !view.RaiseShowingEditor()) e.Cancel = true;
+      RepositoryItemLookUpEditBase lookUp = ColumnAt(e.ColumnIndex)?.ColumnEdit as RepositoryItemLookUpEditBase;
+      if (!e.Cancel && lookUp != null)
+      {
+        // A look-up offers the DisplayMember of each row of its list as the list is now.
+        DataGridViewComboBoxCell comboCell = (DataGridViewComboBoxCell)this[e.ColumnIndex, e.RowIndex];
+        comboCell.Items.Clear();
+        foreach (object row in lookUp.GetRows())
+          comboCell.Items.Add(lookUp.GetDisplayText(RepositoryItemLookUpEditBase.GetRowValue(row, lookUp.ValueMember)));
+      }
       base.OnCellBeginEdit(e);
     }
 
