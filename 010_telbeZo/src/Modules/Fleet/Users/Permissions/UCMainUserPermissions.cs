@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
 using quaviVia.Controls;
 using quaviVia.DevExpressEx;
 using telbeZo.Common;
@@ -20,6 +24,7 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
         private GridControlEx gridControl;
         private GridViewEx gridView;
         private BindingSourceExt bindingSource;
+        private RepositoryItemLookUpEdit repositoryItemLookUpEdit_Permissions;
 
         public UCMainUserPermissions()
             : base(CreateModel<PermissionsModel>)
@@ -34,6 +39,20 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
             gridControl.DataSource = bindingSource;
             Controls.Add(gridControl);
             gridControl.BringToFront();
+
+            // A location cell holds a UserPermisionType, chosen by its name; department cells are bool, so check boxes.
+            DataTable permissionTypes = new DataTable();
+            permissionTypes.Columns.Add("permission_type", typeof(int));
+            permissionTypes.Columns.Add("permission_name", typeof(string));
+            permissionTypes.Rows.Add((int)UserPermisionType.FullPermission, "Full Permission");
+            permissionTypes.Rows.Add((int)UserPermisionType.ReadWrite, "Read/Write");
+            permissionTypes.Rows.Add((int)UserPermisionType.Read, "Read");
+            permissionTypes.Rows.Add((int)UserPermisionType.NoAccess, "No Access");
+            repositoryItemLookUpEdit_Permissions = new RepositoryItemLookUpEdit();
+            repositoryItemLookUpEdit_Permissions.Columns.Add(new LookUpColumnInfo("permission_name", "Permission"));
+            repositoryItemLookUpEdit_Permissions.DisplayMember = "permission_name";
+            repositoryItemLookUpEdit_Permissions.ValueMember = "permission_type";
+            repositoryItemLookUpEdit_Permissions.DataSource = permissionTypes.DefaultView;
         }
 
         protected override void OnParentViewModelAttached()
@@ -50,7 +69,10 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
             gridView.Columns.Clear();
             foreach (System.Data.DataColumn column in model.PermissionsSource.Columns)
             {
-                if (column.ColumnName != "section_key") gridView.Columns.AddVisible(column.ColumnName).Caption = column.Caption;
+                if (column.ColumnName == "section_key") continue;
+                GridColumn gridColumn = gridView.Columns.AddVisible(column.ColumnName);
+                gridColumn.Caption = column.Caption;
+                if (column.ColumnName.StartsWith("L")) gridColumn.ColumnEdit = repositoryItemLookUpEdit_Permissions;
             }
             WaitManager.CloseForm();
         }
