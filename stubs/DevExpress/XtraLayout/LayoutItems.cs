@@ -168,6 +168,13 @@ namespace DevExpress.XtraLayout
       }
     }
 
+    // The editor's height follows its font as the item's does.
+    internal override void Scale(SizeF factor)
+    {
+      base.Scale(factor);
+      controlHeight = (int)Math.Round(controlHeight * factor.Height);
+    }
+
     internal override void UpdateVisibility()
     {
       bool visible = IsVisible;
