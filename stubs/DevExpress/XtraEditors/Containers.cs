@@ -65,8 +65,13 @@ namespace DevExpress.XtraEditors
     protected override void OnTextChanged(EventArgs e)
     {
       base.OnTextChanged(e);
-      if (autoSizeMode == LabelAutoSizeMode.Vertical)
-        Height = TextRenderer.MeasureText(Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+      if (autoSizeMode == LabelAutoSizeMode.Vertical) Height = PreferredSize.Height;
+    }
+
+    public override Size GetPreferredSize(Size proposedSize)
+    {
+      if (autoSizeMode != LabelAutoSizeMode.Vertical) return base.GetPreferredSize(proposedSize);
+      return new Size(Width, TextRenderer.MeasureText(Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical);
     }
   }
 

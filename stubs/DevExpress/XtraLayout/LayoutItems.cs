@@ -185,7 +185,10 @@ namespace DevExpress.XtraLayout
     // The width the item's text needs, which it is never narrower than: a label sizing itself horizontally (AutoSizeMode
     // Default/Horizontal) makes its item at least as wide as its text.
     internal virtual int TextWidth { get { return control is DevExpress.XtraEditors.LabelControl && ((Label)control).AutoSize ? control.PreferredSize.Width + Padding.Width : 0; } }
-    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), TextWidth) : base.FixedLength(false); }
+    // The height a label sizing itself (AutoSizeMode Default/Horizontal, or Vertical at its width) needs for its lines,
+    // which its item is never lower than: the items below it move down.
+    int TextHeight { get { return control is DevExpress.XtraEditors.LabelControl && (((Label)control).AutoSize || ((DevExpress.XtraEditors.LabelControl)control).AutoSizeMode == DevExpress.XtraEditors.LabelAutoSizeMode.Vertical) ? control.PreferredSize.Height + Padding.Height : 0; } }
+    internal override int FixedLength(bool horizontal) { return horizontal ? Math.Max(base.FixedLength(true), TextWidth) : Math.Max(base.FixedLength(false), TextHeight); }
 
     internal override bool IsFixed(bool horizontal)
     {
