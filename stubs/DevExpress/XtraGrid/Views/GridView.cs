@@ -442,7 +442,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (Appearance.Empty.Options.UseBackColor) grid.BackgroundColor = Appearance.Empty.BackColor;
       AppearanceObject selected = OptionsSelection.EnableAppearanceFocusedRow ? Appearance.FocusedRow : Appearance.SelectedRow;
       if (selected.Options.UseBackColor) grid.DefaultCellStyle.SelectionBackColor = selected.BackColor;
-      if (selected.Options.UseForeColor) grid.DefaultCellStyle.SelectionForeColor = selected.ForeColor;
+      grid.DefaultCellStyle.SelectionForeColor = selected.Options.UseForeColor ? selected.ForeColor : grid.DefaultCellStyle.ForeColor;
     }
 
     internal static void ApplyCellStyle(DataGridViewCellStyle style, AppearanceObject appearance)
