@@ -478,7 +478,7 @@ namespace quaviVia.Player
 
             labelTime = new Label();
             labelTime.Dock = DockStyle.Right;
-            labelTime.Width = 90;
+            labelTime.AutoSize = true;
             labelTime.TextAlign = ContentAlignment.MiddleCenter;
 
             FlowLayoutPanel buttons = new FlowLayoutPanel();
