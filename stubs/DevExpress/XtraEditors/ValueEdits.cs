@@ -151,6 +151,8 @@ namespace DevExpress.XtraEditors
       picker = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
       HostInner(picker);
       picker.ValueChanged += (s, e) => { if (!Updating) InnerValueChanged(picker.Value); };
+      // An empty editor shows the picker's time when clicked, to choose one from.
+      picker.MouseDown += (s, e) => picker.Format = DateTimePickerFormat.Time;
       Size = new Size(100, 20);
     }
 
@@ -167,6 +169,9 @@ namespace DevExpress.XtraEditors
 
     protected override void UpdateInner()
     {
+      // An empty value shows empty, as its null text (a blank format: the picker keeps a time).
+      picker.Format = EditValue is DateTime || EditValue is TimeSpan ? DateTimePickerFormat.Time : DateTimePickerFormat.Custom;
+      picker.CustomFormat = " ";
       if (EditValue is DateTime)
         picker.Value = (DateTime)EditValue;
       else if (EditValue is TimeSpan)
