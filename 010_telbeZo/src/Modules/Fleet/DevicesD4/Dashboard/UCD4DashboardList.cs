@@ -55,6 +55,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
                 col_location_name });
             gridView.OptionsSelection.MultiSelect = true;
             gridView.FocusedRowChanged += gridView_FocusedRowChanged;
+            gridView.SelectionChanged += gridView_SelectionChanged;
             gridView.DoubleClick += gridView_DoubleClick;
             this.Controls.Add(gridControl);
             bindingSource.Parent = this;
@@ -166,6 +167,11 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
             }
         }
 
+        private void gridView_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        {
+            gridView_FocusedRowChanged(sender, null);
+        }
+
         private void gridView_DoubleClick(object sender, EventArgs e)
         {
             this.LaunchDeviceDetails();
@@ -179,6 +185,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
                 model.OnSelectLine -= this.SelectLine;
             }
             gridView.FocusedRowChanged -= gridView_FocusedRowChanged;
+            gridView.SelectionChanged -= gridView_SelectionChanged;
             gridView.DoubleClick -= gridView_DoubleClick;
             base.OnDisposing();
         }
