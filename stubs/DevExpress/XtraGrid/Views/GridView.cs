@@ -442,7 +442,9 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (Appearance.Empty.Options.UseBackColor) grid.BackgroundColor = Appearance.Empty.BackColor;
       AppearanceObject selected = OptionsSelection.EnableAppearanceFocusedRow ? Appearance.FocusedRow : Appearance.SelectedRow;
       if (selected.Options.UseBackColor) grid.DefaultCellStyle.SelectionBackColor = selected.BackColor;
-      grid.DefaultCellStyle.SelectionForeColor = selected.Options.UseForeColor ? selected.ForeColor : grid.DefaultCellStyle.ForeColor;
+      // Its text takes its fore colour, or the row's own where it sets only a back colour (with neither, Windows' highlight pair stays).
+      if (selected.Options.UseForeColor || selected.Options.UseBackColor)
+        grid.DefaultCellStyle.SelectionForeColor = selected.Options.UseForeColor ? selected.ForeColor : grid.DefaultCellStyle.ForeColor;
     }
 
     internal static void ApplyCellStyle(DataGridViewCellStyle style, AppearanceObject appearance)
