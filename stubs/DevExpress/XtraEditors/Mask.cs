@@ -4,7 +4,8 @@ namespace DevExpress.XtraEditors.Mask
 {
   public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
 
-  /// <summary>Mask kind and expression of a text editor; a numeric mask keeps input to digits.</summary>
+  /// <summary>Mask kind and expression of a text editor; a numeric mask keeps input to digits, a RegEx
+  /// mask keeps the focus until the text is empty or matches the whole expression.</summary>
   public class MaskProperties
   {
     public MaskType MaskType { get; set; }

@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
       HostInner(textBox);
       textBox.TextChanged += (s, e) => { if (!Updating) InnerValueChanged(textBox.Text); };
       textBox.KeyPress += TextBox_KeyPress;
+      textBox.Validating += TextBox_Validating;
       textBox.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
       Size = new Size(100, 20);
     }
@@ -70,6 +71,14 @@ namespace DevExpress.XtraEditors
       if (Properties.Mask.MaskType != MaskType.Numeric || char.IsControl(e.KeyChar)) return;
       if (!char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != ',' && e.KeyChar != '-')
         e.Handled = true;
+    }
+
+    // A RegEx mask keeps the focus until the text is empty or matches the whole expression.
+    void TextBox_Validating(object sender, CancelEventArgs e)
+    {
+      if (Properties.Mask.MaskType == MaskType.RegEx && textBox.Text != "" && !ReadOnly
+          && !System.Text.RegularExpressions.Regex.IsMatch(textBox.Text, "^(?:" + Properties.Mask.EditMask + ")$"))
+        e.Cancel = true;
     }
 
     protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); textBox.ForeColor = ForeColor; }
