@@ -82,3 +82,14 @@ GO
 -- ==== end i17 ====
 
 
+-- ==== i53: issue 53 ====
+-- (only the helper of issue 53 edits between this line and its end marker)
+
+-- The wire types of every location (location_uid NULL): the sync service's data pass brings them into the local
+-- wire_types, from which the Yellow, Blue and Green Wire tabs' required wire look-ups are filled.
+INSERT INTO event_types (uid, location_uid, name) VALUES
+   ('wire-rear-door', NULL, 'Rear Door'), ('wire-side-door', NULL, 'Side Door'),
+   ('wire-panic-button', NULL, 'Panic Button'), ('wire-tail-lift', NULL, 'Tail Lift')
+GO
+
+-- ==== end i53 ====
