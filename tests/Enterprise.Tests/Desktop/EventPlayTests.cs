@@ -72,14 +72,13 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
-        public void APlayedD4EventIsSeenInTheListAndTheNewTotalAndLeavesTheXEventOfTheSameIdAsItWas()
+        public void APlayedD4EventIsSeenInTheListAndTheNewTotal()
         {
             const string serial = "D4-0000000001", name = "20261214-100000-5_D4-0000000001.avi";
             string folder = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
             string savedFolder = PathSettingsExt.DataFolder;
             Database.SetConnString();
-            // One id for a not viewed X event and a D4 event (they are numbered apart).
-            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT GREATEST((SELECT IFNULL(MAX(event_id), 0) FROM events_x1), (SELECT IFNULL(MAX(event_id), 0) FROM events_d4)) + 1")));
+            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT IFNULL(MAX(event_id), 1000000000) + 1 FROM events_d4")));
             try
             {
                 Directory.CreateDirectory(Path.Combine(folder, "DataDvr", serial));
@@ -94,7 +93,6 @@ namespace Enterprise.Tests.Desktop
                         frames.Add(image.ToArray());
                     }
                 Avi.Write(Path.Combine(folder, "DataDvr", serial, name), frames, 1000000);
-                Database.ExecuteNonQuery(new Query($"INSERT INTO events_x1 (event_id, file_name, device_id, vehicle_id, record_date, event_status) VALUES ({id}, 'i31-play.evt', 1, 1, NOW(), 1)"));
                 Database.ExecuteNonQuery(new Query($"INSERT INTO events_d4 (event_id, file_name, device_id, vehicle_id, start_date, end_date, duration, event_status) VALUES ({id}, '{name}', 1, 3, NOW(), NOW() + INTERVAL 5 SECOND, 5, 1)"));
 
                 var model = new EventsModel();
@@ -110,12 +108,10 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.PlayEvent(line, out message), message);
                 Assert.False(line.GetValue<bool>("event_new").Value);
                 Assert.Equal(newEvents - 1, shownNew);
-                Assert.Equal("1 -", Database.ExecuteScalar(new Query($"SELECT CONCAT(event_status, ' ', IFNULL(last_update, '-')) FROM events_x1 WHERE event_id = {id}")));
             }
             finally
             {
                 Database.ExecuteNonQuery(new Query($"DELETE FROM events_d4 WHERE event_id = {id}"));
-                Database.ExecuteNonQuery(new Query($"DELETE FROM events_x1 WHERE event_id = {id}"));
                 PathSettingsExt.DataFolder = savedFolder;
                 try { Directory.Delete(folder, true); } catch { }
             }

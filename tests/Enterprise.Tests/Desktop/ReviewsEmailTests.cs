@@ -150,15 +150,13 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
-        public async Task D4ReviewIsKeptOnTheD4EventNotOnTheXEventOfItsNumber()
+        public async Task D4ReviewIsKeptOnTheD4EventNotOnTheXEvents()
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
             int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'I45 Mirror check', 3) RETURNING review_id"));
-            int id = Convert.ToInt32(Execute("SELECT GREATEST((SELECT IFNULL(MAX(event_id), 0) FROM events_x1), (SELECT IFNULL(MAX(event_id), 0) FROM events_d4)) + 1"));
-            Execute($"INSERT INTO events_x1 (event_id, file_name, event_type, device_id, vehicle_id, record_date, event_status) VALUES ({id}, 'I45-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1)");
-            Execute($"INSERT INTO events_d4 (event_id, file_name, device_id, vehicle_id, start_date, end_date, duration) VALUES ({id}, 'D4-0000000001_20261211_090000.avi', 1, 3, '2026-12-11 09:00:00', '2026-12-11 09:00:30', 30)");
-            string xEvent = $"SELECT CONCAT_WS('|', event_status, event_score, comments, last_update) FROM events_x1 WHERE event_id = {id}";
+            int id = Convert.ToInt32(Execute("INSERT INTO events_d4 (file_name, device_id, vehicle_id, start_date, end_date, duration) VALUES ('D4-0000000001_20261211_090000.avi', 1, 3, '2026-12-11 09:00:00', '2026-12-11 09:00:30', 30) RETURNING event_id"));
+            string xEvent = "SELECT GROUP_CONCAT(CONCAT_WS('|', event_id, event_status, event_score, comments, last_update)) FROM events_x1";
             object xBefore = Execute(xEvent);
             try
             {
@@ -173,7 +171,6 @@ namespace Enterprise.Tests.Desktop
             {
                 Execute($"DELETE FROM events_other_reviews WHERE event_id = {id}");
                 Execute($"DELETE FROM events_d4 WHERE event_id = {id}");
-                Execute($"DELETE FROM events_x1 WHERE event_id = {id}");
                 Execute($"DELETE FROM reviews WHERE review_id = {reviewId}");
             }
         }
