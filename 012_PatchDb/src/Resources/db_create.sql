@@ -2666,6 +2666,7 @@ GO
 
 CREATE TABLE IF NOT EXISTS scores (
    score_value INT PRIMARY KEY,
+   score_id INT NOT NULL AUTO_INCREMENT UNIQUE,
    score_name VARCHAR(50) NOT NULL,
    uid VARCHAR(64) NULL UNIQUE,
    sent TINYINT NOT NULL DEFAULT 0
@@ -3152,7 +3153,7 @@ GO
 
 CREATE PROCEDURE CC_Scores_Lookup()
 BEGIN
-   SELECT score_value, score_name FROM scores ORDER BY score_value;
+   SELECT score_id, score_value, score_name FROM scores ORDER BY score_value;
 END
 GO
 
@@ -3231,7 +3232,7 @@ BEGIN
         AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
-        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (p_score IS NULL OR x.event_score = (SELECT score_value FROM scores WHERE score_id = p_score))
         AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
@@ -4330,7 +4331,7 @@ BEGIN
         AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
-        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (p_score IS NULL OR x.event_score = (SELECT score_value FROM scores WHERE score_id = p_score))
         AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
@@ -4365,7 +4366,7 @@ BEGIN
         AND (p_driver_id IS NULL OR x.driver_id = p_driver_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
-        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (p_score IS NULL OR x.event_score = (SELECT score_value FROM scores WHERE score_id = p_score))
         AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
@@ -4395,7 +4396,7 @@ BEGIN
         AND (p_vehicle_id IS NULL OR x.vehicle_id = p_vehicle_id)
         AND (p_location_id IS NULL OR x.location_id = p_location_id)
         AND (p_brivedor_id IS NULL OR x.brivedor_id = p_brivedor_id)
-        AND (p_score IS NULL OR x.event_score = p_score)
+        AND (p_score IS NULL OR x.event_score = (SELECT score_value FROM scores WHERE score_id = p_score))
         AND (NOT p_high_scores OR x.event_score >= 3)
         AND (p_status IS NULL OR x.event_status = p_status)
         AND (NOT p_new OR x.event_status = 1)
@@ -5083,7 +5084,7 @@ BEGIN
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
              IF(p_use_local_time, x.end_date_local, x.end_date_utc) AS end_date,
              x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
-             e.event_score AS event_score_id, e.comments, NULL AS player_second,
+             (SELECT score_id FROM scores WHERE score_value = e.event_score) AS event_score_id, e.comments, NULL AS player_second,
              CAST(CONCAT(e.mark, DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f')) AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
              CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
@@ -5103,7 +5104,7 @@ BEGIN
              x.reviews, x.event_session_id,
              IF(p_use_local_time, x.record_date_local, x.record_date_utc) AS record_date,
              x.max_speed AS speed_max, x.avg_speed AS speed_avg, x.brivedor_id AS idriveid,
-             x.event_score AS event_score_id, e.comments, e.player_second,
+             (SELECT score_id FROM scores WHERE score_value = x.event_score) AS event_score_id, e.comments, e.player_second,
              CAST(DATE_FORMAT(IFNULL(e.last_update, '1000-01-01'), '%Y-%m-%d %H:%i:%s.%f') AS BINARY) AS last_update,
              CAST(NULL AS CHAR(100)) AS event_type, CAST(NULL AS CHAR(20)) AS gforce_max_str,
              CAST(NULL AS CHAR(20)) AS gforce_trigger_str, CAST(NULL AS CHAR(30)) AS speed_max_str,
@@ -5113,12 +5114,13 @@ BEGIN
          WHERE x.event_id = p_event_id AND (x.location_id IS NULL OR CC_User_Sees_Location(p_user_id, x.location_id));
    END IF;
 
-   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, s.score_id, r.score_value
       FROM reviews r
       LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      LEFT JOIN scores s ON s.score_value = r.score_value
       ORDER BY g.group_name, g.group_id, r.review_name;
 
-   SELECT score_value AS score_id, score_value, score_name FROM scores ORDER BY score_value;
+   SELECT score_id, score_value, score_name FROM scores ORDER BY score_value;
 
    IF p_source = 'Gps' THEN
       SELECT 1 AS is_review, r.review_name, er.review_date, u.full_name AS reviewer, er.user_id AS reviewer_id, er.event_second
@@ -5161,6 +5163,7 @@ CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN
 BEGIN
    DECLARE v_reviews LONGTEXT DEFAULT REPLACE(TRIM(ExtractValue(IFNULL(p_xml_reviews, ''), '//@review_id')), ' ', ',');
    DECLARE v_kind INT DEFAULT CASE WHEN LEFT(p_version, 3) = 'D4:' THEN 2 WHEN LEFT(p_version, 5) = 'VEDR:' THEN 4 END;
+   SET p_score = (SELECT score_value FROM scores WHERE score_id = p_score);
    IF LEFT(p_version, 4) = 'GPS:' THEN
       IF NOT EXISTS (SELECT 1 FROM events_gps WHERE event_id = p_event_id AND deleted = 0) THEN
          SELECT -2;
@@ -5473,10 +5476,11 @@ GO
 -- CC_Reviews_Events_Backup_Delete_View(): the reviews by group, those keeping their events selected.
 CREATE PROCEDURE CC_Reviews_Events_Backup_Delete_View()
 BEGIN
-   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, r.score_value AS score_id, r.score_value,
+   SELECT g.group_id, g.group_name, g.group_type, r.review_id, r.review_name, s.score_id, r.score_value,
           x.review_id IS NOT NULL AS selected
       FROM reviews r
       LEFT JOIN reviews_groups g ON g.group_id = r.group_id
+      LEFT JOIN scores s ON s.score_value = r.score_value
       LEFT JOIN backup_delete_excluded_reviews x ON x.review_id = r.review_id
       ORDER BY g.group_name, r.review_name;
 END

@@ -58,7 +58,7 @@ namespace Enterprise.Tests.Desktop
 
             ReviewsEventModel reopened = await Open<ReviewsEventModel>(eventId, eventType);
             Assert.Equal((int)EventStatus.Incident, reopened.EventLine.GetValue<int>("event_status").Value);
-            Assert.Equal(3, reopened.EventLine.GetValue<int>("event_score_id").Value);
+            Assert.Equal(3, reopened.EventLine.GetValue<int>("event_score").Value);
             Assert.Equal(comment, reopened.EventLine.GetText("comments"));
             Assert.Contains(reviewName, reopened.ReviewsComentsPrintable);
             return reopened;
@@ -94,6 +94,27 @@ namespace Enterprise.Tests.Desktop
                 Execute($"DELETE FROM events_reviews WHERE event_id = {eventId}");
                 Execute($"DELETE FROM events_x1 WHERE event_id = {eventId}");
                 Execute($"DELETE FROM reviews WHERE review_id = {reviewId}");
+            }
+        }
+
+        [Fact]
+        public async Task ReviewScoredNoneReopensAsNone()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('I52-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 2) RETURNING event_id"));
+            try
+            {
+                ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
+                int none = Convert.ToInt32(model.ScoresSource.Select("score_name = 'None'")[0]["score_id"]);
+                model.EventLine["event_score_id"] = none;
+                UpdateStatus status;
+                Assert.True(model.SaveReviews(string.Empty, out status), telbeZo.Models.BaseDb.LastError);
+                Assert.Equal(none, (await Open<ReviewsEventModel>(eventId, 2)).EventLine.GetValue<int>("event_score_id"));
+            }
+            finally
+            {
+                Execute($"DELETE FROM events_x1 WHERE event_id = {eventId}");
             }
         }
 

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 namespace telbeZo.Common.Scores
 {
     /// <summary>
-    /// Picks one event score of the scores source (score_value / score_name) for a search field.
+    /// Picks one event score of the scores source (score_id / score_name) for a search field.
     /// </summary>
     public class UCScores : XtraUserControl
     {
@@ -18,7 +18,7 @@ namespace telbeZo.Common.Scores
             comboScores.Dock = DockStyle.Fill;
             comboScores.DropDownStyle = ComboBoxStyle.DropDownList;
             comboScores.DisplayMember = "score_name";
-            comboScores.ValueMember = "score_value";
+            comboScores.ValueMember = "score_id";
             this.Controls.Add(comboScores);
         }
 

@@ -373,16 +373,18 @@ namespace telbeZo.Models.Events
 
         /// <summary>
         /// A saved review hands back its line: the totals move by its change of status and score (a new event, which the
-        /// review marks viewed, leaves the New total) and the list's line takes them.
+        /// review marks viewed, leaves the New total) and the list's line takes them (its score as the value of the score picked).
         /// </summary>
         private void ReviewSaved(DataRow EventLine, DataRow ReviewLine)
         {
             if (EventLine.GetValue<bool>("event_new") ?? false)
                 TotalEventArgs.UpdateTotals(TotalsSource, -1, 0, 0, 0);
-            TotalEventArgs totals = TotalEventArgs.UpdateTotals(TotalsSource, ScoresSource, EventLine["event_status"], ReviewLine["event_status"], EventLine["event_score"], ReviewLine["event_score_id"]);
+            DataRow score = ScoresSource.AsEnumerable().FirstOrDefault(line => line.GetValue<int>("score_id") == ReviewLine.GetValue<int>("event_score_id"));
+            object eventScore = score != null ? score["score_value"] : DBNull.Value;
+            TotalEventArgs totals = TotalEventArgs.UpdateTotals(TotalsSource, ScoresSource, EventLine["event_status"], ReviewLine["event_status"], EventLine["event_score"], eventScore);
             EventLine["event_new"] = false;
             EventLine["event_status"] = ReviewLine["event_status"];
-            EventLine["event_score"] = ReviewLine["event_score_id"];
+            EventLine["event_score"] = eventScore;
             DataChanged = true;
             if (OnGetTotalEvents != null)
                 OnGetTotalEvents(this, totals);
