@@ -92,11 +92,11 @@ INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, driver_key_id)
-   VALUES (2, 'b4e6f0a1-8d2c-4a7f-9c3b-6e5d4c3b2a11', NULL, NULL, 'John Driver', 5, 2, 1, 7)
+   VALUES (2, 'b4e6f0a1-8d2c-4a7f-9c3b-6e5d4c3b2a11', NULL, NULL, 'John Driver', 7, 2, 1, 7)
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id)
-   VALUES (3, 'c5f7a1b2-9e3d-4b8a-8d4c-7f6e5d4c3b22', NULL, NULL, 'Mary Driver', 5, 2, 1)
+   VALUES (3, 'c5f7a1b2-9e3d-4b8a-8d4c-7f6e5d4c3b22', NULL, NULL, 'Mary Driver', 7, 2, 1)
 GO
 
 INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES
