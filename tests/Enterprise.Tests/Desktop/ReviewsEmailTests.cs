@@ -102,7 +102,7 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('I52-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 2) RETURNING event_id"));
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('I52-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 2, 2) RETURNING event_id"));
             try
             {
                 ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
