@@ -5153,7 +5153,7 @@ BEGIN
 END
 GO
 
--- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, score, playerSecond, xmlReviews,
+-- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, scoreId, playerSecond, xmlReviews,
 -- rowVersion): stores the review of the event (a GPS, D4 or external video event when the row version says 'GPS:',
 -- 'D4:' or 'VEDR:'): 1 done, -1 changed by someone else since it was read, -2 deleted. The reviews ticked are added to
 -- those given before, by the user, at the player second.
