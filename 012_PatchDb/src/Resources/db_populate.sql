@@ -92,11 +92,11 @@ INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, driver_key_id)
-   VALUES (2, 'b4e6f0a1-8d2c-4a7f-9c3b-6e5d4c3b2a11', NULL, NULL, 'John Driver', 5, 2, 1, 7)
+   VALUES (2, 'b4e6f0a1-8d2c-4a7f-9c3b-6e5d4c3b2a11', NULL, NULL, 'John Driver', 7, 2, 1, 7)
 GO
 
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id)
-   VALUES (3, 'c5f7a1b2-9e3d-4b8a-8d4c-7f6e5d4c3b22', NULL, NULL, 'Mary Driver', 5, 2, 1)
+   VALUES (3, 'c5f7a1b2-9e3d-4b8a-8d4c-7f6e5d4c3b22', NULL, NULL, 'Mary Driver', 7, 2, 1)
 GO
 
 INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES
@@ -134,11 +134,11 @@ INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status, l
    ('D4-0000000002', NULL, 1, 3, NULL)
 GO
 
-INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, record_date_local, event_status, event_score) VALUES
-   ('X1A000000001_20261201_080000.2', 1, 1, '2026-12-01 08:00:00', '2026-12-01 09:00:00', 1, 4),
-   ('X1A000000001_20261202_090000.2', 1, 1, '2026-12-02 09:00:00', '2026-12-02 10:00:00', 5, 3),
-   ('X1A000000002_20261203_100000.8', 2, 2, '2026-12-03 10:00:00', '2026-12-03 11:00:00', 4, 0),
-   ('X1A000000002_20261204_110000.1', 2, 2, '2026-12-04 11:00:00', '2026-12-04 12:00:00', 1, 2)
+INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, record_date_local, event_status, event_score, transfer_status, decrypt_status) VALUES
+   ('X1A000000001_20261201_080000.2', 1, 1, '2026-12-01 08:00:00', '2026-12-01 09:00:00', 1, 4, 1, 1),
+   ('X1A000000001_20261202_090000.2', 1, 1, '2026-12-02 09:00:00', '2026-12-02 10:00:00', 5, 3, 1, 1),
+   ('X1A000000002_20261203_100000.8', 2, 2, '2026-12-03 10:00:00', '2026-12-03 11:00:00', 4, 0, 1, 1),
+   ('X1A000000002_20261204_110000.1', 2, 2, '2026-12-04 11:00:00', '2026-12-04 12:00:00', 1, 2, 1, 1)
 GO
 
 
