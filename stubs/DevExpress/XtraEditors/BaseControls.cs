@@ -134,6 +134,7 @@ namespace DevExpress.XtraEditors
       watchedManagers.Clear();
       foreach (DataTable table in watchedTables) table.ColumnChanged -= Table_ColumnChanged;
       watchedTables.Clear();
+      if (properties.OwnerEdit == this) properties.OwnerEdit = null; // an in-place editor leaves its repository item
       base.Dispose(disposing);
     }
 
@@ -169,6 +170,10 @@ namespace DevExpress.XtraEditors
 
     /// <summary>The value before the last change.</summary>
     public object OldEditValue { get; private set; }
+
+    /// <summary>An in-place editor starts from its cell's value, which is set with no events and is its old value.</summary>
+    internal void ShowCellValue(object value) { OldEditValue = editValue = value; OnPropertiesChanged(); }
+
     public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
     /// <summary>Text shown for the current value.</summary>

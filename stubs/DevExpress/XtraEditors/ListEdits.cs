@@ -97,6 +97,12 @@ namespace DevExpress.XtraEditors
 
     void BoundList_ListChanged(object sender, ListChangedEventArgs e) { OnPropertiesChanged(); }
 
+    protected override void Dispose(bool disposing)
+    {
+      if (boundList != null) boundList.ListChanged -= BoundList_ListChanged;
+      base.Dispose(disposing);
+    }
+
     // ReadOnly keeps the value: the list closes again.
     protected override void OnHandleCreated(EventArgs e)
     {

@@ -43,6 +43,7 @@ namespace DevExpress.XtraGrid.Columns
     string caption = "";
     int width = 75;
     ColumnSortOrder sortOrder;
+    RepositoryItem columnEdit;
 
     public GridColumn()
     {
@@ -68,7 +69,8 @@ namespace DevExpress.XtraGrid.Columns
     public FixedStyle Fixed { get; set; }
     public UnboundColumnType UnboundType { get; set; }
     public ColumnSortMode SortMode { get; set; }
-    public RepositoryItem ColumnEdit { get; set; }
+    /// <summary>The column's editor; a new one shows at once (a look-up column becomes a drop-down).</summary>
+    public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
     public AppearanceObject AppearanceCell { get; private set; }
     public AppearanceObject AppearanceHeader { get; private set; }
     public FormatInfo DisplayFormat { get; private set; }

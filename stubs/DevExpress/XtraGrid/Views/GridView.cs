@@ -664,11 +664,25 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (column == null || !view.IsDataRow(handle)) return;
       RepositoryItemLookUpEditBase lookUp = column.ColumnEdit as RepositoryItemLookUpEditBase;
       if (lookUp == null) { view.SetRowCellValue(handle, column, e.Value); return; }
-      // A look-up cell shows its row's DisplayMember: the row's ValueMember is written.
+      // A look-up cell shows its row's DisplayMember: the row's ValueMember is chosen.
       foreach (object row in lookUp.GetRows())
       {
         object value = RepositoryItemLookUpEditBase.GetRowValue(row, lookUp.ValueMember);
-        if (lookUp.GetDisplayText(value) == (e.Value as string)) { view.SetRowCellValue(handle, column, value); return; }
+        if (lookUp.GetDisplayText(value) == (e.Value as string)) { view.SetRowCellValue(handle, column, EditInPlace(lookUp, view.GetRowCellValue(handle, column), value)); return; }
+      }
+    }
+
+    /// <summary>As DevExpress's grid, the cell is edited by an in-place editor made from the column's repository item
+    /// (its settings and events): it holds the cell's value, then the chosen one, which raises the item's
+    /// EditValueChanged (OldEditValue the cell's value); the value it then holds (a handler may put the old one back)
+    /// is the cell's.</summary>
+    static object EditInPlace(RepositoryItem item, object cellValue, object value)
+    {
+      using (XtraEditors.BaseEdit editor = item.CreateEditor())
+      {
+        editor.ShowCellValue(cellValue);
+        editor.EditValue = value;
+        return editor.EditValue;
       }
     }
 
@@ -679,8 +693,8 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
     }
 
-    /// <summary>A look-up is written to the row as soon as a row of its list is chosen (Mono's combo box cell
-    /// tells no change until its edit ends).</summary>
+    /// <summary>A look-up is written to the row as soon as a row of its list is chosen, once the list has closed (Mono's
+    /// combo box cell tells no change until its edit ends).</summary>
     protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
     {
       base.OnEditingControlShowing(e);
@@ -690,7 +704,7 @@ namespace DevExpress.XtraGrid.Views.Grid
       comboBox.SelectionChangeCommitted += ComboBox_SelectionChangeCommitted;
     }
 
-    void ComboBox_SelectionChangeCommitted(object sender, EventArgs e) { EndEdit(); }
+    void ComboBox_SelectionChangeCommitted(object sender, EventArgs e) { BeginInvoke(new MethodInvoker(() => EndEdit())); }
 
     /// <summary>A Click handler that has just written the row (the click came first) leaves the rows to be read
     /// again: they are read now, with the value it wrote, instead of toggling a cell the re-read replaces; the
@@ -708,6 +722,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
     {
       if (!view.IsDataRow(view.LineHandle(e.RowIndex)) || !view.RaiseShowingEditor()) e.Cancel = true;
+      if (ColumnAt(e.ColumnIndex)?.ColumnEdit?.ReadOnly == true) e.Cancel = true; // a read-only editor changes no value
       RepositoryItemLookUpEditBase lookUp = ColumnAt(e.ColumnIndex)?.ColumnEdit as RepositoryItemLookUpEditBase;
       if (!e.Cancel && lookUp != null)
       {
