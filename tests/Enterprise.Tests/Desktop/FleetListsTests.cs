@@ -122,7 +122,8 @@ namespace Enterprise.Tests.Desktop
             Database.SetConnString();
             MainSettings.UserID = 1;
             string note = "i17 gps event " + Guid.NewGuid().ToString("N");
-            DateTime start = DateTime.Now.AddMinutes(-20);
+            // Today's, also in the first 20 minutes of a day.
+            DateTime start = DateTime.Now.AddMinutes(-20) < DateTime.Today ? DateTime.Today : DateTime.Now.AddMinutes(-20);
             Assert.True(telbeZo.Models.Gps.Tracker.DbGpsTracker.InsertGpsEvent(new System.Collections.Generic.List<object> { 1, 1, 1, DBNull.Value,
                 start.ToUniversalTime(), start, start.AddMinutes(5).ToUniversalTime(), start.AddMinutes(5), 80m, 60m, note, DBNull.Value, DBNull.Value }));
             try

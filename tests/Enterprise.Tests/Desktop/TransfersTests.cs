@@ -31,10 +31,10 @@ namespace Enterprise.Tests.Desktop
         public async Task TransfersScreenShowsEachVehicleWithItsLastConnectionAndTheTotals()
         {
             int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('SCR2 Truck', 1) RETURNING vehicle_id"));
-            // Two connections in the last three days (the later one 90 minutes long), one three weeks ago.
+            // Two connections in the last three days (the later one today, up to 90 minutes long), one three weeks ago.
             Execute("INSERT INTO transfer_logs (vehicle_id, serial_number, start_date, end_date, total_events, total_events_transferred, total_bad_events) VALUES " +
                     $"({vehicleId}, 'SCR2-1', NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 2 DAY + INTERVAL 5 MINUTE, 4, 4, 0), " +
-                    $"({vehicleId}, 'SCR2-1', NOW() - INTERVAL 100 MINUTE, NOW() - INTERVAL 10 MINUTE, 10, 6, 1), " +
+                    $"({vehicleId}, 'SCR2-1', GREATEST(CURDATE(), NOW() - INTERVAL 100 MINUTE), GREATEST(CURDATE(), NOW() - INTERVAL 10 MINUTE), 10, 6, 1), " +
                     $"({vehicleId}, 'SCR2-1', NOW() - INTERVAL 21 DAY, NOW() - INTERVAL 21 DAY, 1, 1, 0)");
             try
             {
