@@ -151,8 +151,8 @@ namespace DevExpress.XtraEditors
       picker = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
       HostInner(picker);
       picker.ValueChanged += (s, e) => { if (!Updating) InnerValueChanged(picker.Value); };
-      // An empty editor shows the picker's time when clicked, to choose one from.
-      picker.MouseDown += (s, e) => picker.Format = DateTimePickerFormat.Time;
+      // An empty editor shows the picker's time when clicked, to choose one from, and holds the time it shows.
+      picker.MouseDown += (s, e) => { if (picker.Format != DateTimePickerFormat.Time) { picker.Format = DateTimePickerFormat.Time; InnerValueChanged(picker.Value); } };
       Size = new Size(100, 20);
     }
 
