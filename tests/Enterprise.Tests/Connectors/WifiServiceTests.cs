@@ -101,6 +101,9 @@ namespace Enterprise.Tests.Connectors
             {
                 connection.Open();
                 command.Parameters.AddWithValue("@serial", serial);
+                // The service writes the log just after it marks the session closed.
+                for (int i = 0; i < 100 && command.ExecuteScalar() == null; i++)
+                    Thread.Sleep(100);
                 using (var log = command.ExecuteReader())
                 {
                     Assert.True(log.Read());

@@ -59,8 +59,8 @@ namespace Enterprise.Tests.Desktop
             return path;
         }
 
-        // The screen's thread: what is posted to it (the end of a check) runs when the test takes it.
-        private sealed class Messages : SynchronizationContext
+        // The screen's thread: what is posted to it (the end of a check or of a load) runs when the test takes it.
+        internal sealed class Messages : SynchronizationContext
         {
             internal readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
             public override void Post(SendOrPostCallback callback, object state) => Queue.Add(() => callback(state));

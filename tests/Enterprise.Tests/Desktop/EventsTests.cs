@@ -13,6 +13,7 @@ using telbeZo.Models;
 using telbeZo.Models.Attachments;
 using telbeZo.Models.Events;
 using telbeZo.Modules.Events.Base;
+using telbeZo.Modules.Events.Reviews;
 using telbeZo.Models.Gps.Tracker;
 using telbeZo.Services;
 using Xunit;
@@ -193,10 +194,20 @@ namespace Enterprise.Tests.Desktop
                 model.OnGetTotalEvents += (sender, e) => shown = e;
                 string message;
 
-                // The new event, scored low, is saved as an incident with the highest score.
+                // The new event, scored low, is saved as an incident with the highest score. The review screen's load ends
+                // on its thread: the test takes what the load posts there until the screen is loaded (past the database
+                // load the event is there, so the screen shows no message box).
+                var screen = locator.GetModule(MainModule.EventsReviews);
+                var review = (telbeZo.Models.Events.Reviews.ReviewsEventModel)((ISupportModel)screen).Model;
+                var messages = new DvrImportTests.Messages();
+                SynchronizationContext.SetSynchronizationContext(messages);
                 Assert.True(model.ReviewEvent(line, out message));
-                var review = (telbeZo.Models.Events.Reviews.ReviewsEventModel)((ISupportModel)locator.GetModule(MainModule.EventsReviews)).Model;
-                Assert.True(System.Threading.Tasks.Task.Run(() => review.LoadDataAsync(false)).Result);
+                Action next;
+                while ((bool)typeof(UCReviewsEvent).GetField("loadData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen))
+                {
+                    Assert.True(messages.Queue.TryTake(out next, 30000) && review.EventLine != null);
+                    next();
+                }
                 review.EventLine["event_status"] = (int)EventStatus.Incident;
                 review.ChangeEventScore(4);
                 UpdateStatus status;
