@@ -6406,15 +6406,18 @@ BEGIN
 END
 GO
 
--- CC_User_Permissions_View(userId): the account, its permissions per section and location, per section
--- of those and every department (department 0: the people of no department; no row stored: visible),
--- then the locations and departments.
+-- CC_User_Permissions_View(userId): the account, its permission per section (SoftwareModules) and location
+-- (no row stored: 4, no access), per section and every department (department 0: the people of no
+-- department; no row stored: visible), then the locations and departments.
 CREATE PROCEDURE CC_User_Permissions_View(IN p_user_id INT)
 BEGIN
+   DECLARE v_sections TEXT DEFAULT '["EventsPlayer","EventsReview","EventsExport","EventsImport","GpsTracker","FleetManager","Alerts","Reports","Settings","AdminSettings"]';
    SELECT u.user_id, u.full_name, u.user_account_type AS user_accout_type, u.last_update FROM users u WHERE u.user_id = p_user_id AND u.deleted = 0;
-   SELECT section_key, location_id, permission_type FROM users_permissions_locations WHERE user_id = p_user_id;
+   SELECT s.section_key, l.location_id, IFNULL(p.permission_type, 4) AS permission_type
+      FROM JSON_TABLE(v_sections, '$[*]' COLUMNS (section_key VARCHAR(50) PATH '$')) s CROSS JOIN locations l
+      LEFT JOIN users_permissions_locations p ON p.user_id = p_user_id AND p.section_key = s.section_key AND p.location_id = l.location_id;
    SELECT s.section_key, d.department_id, IFNULL(p.visible, 1) AS visible
-      FROM (SELECT DISTINCT section_key FROM users_permissions_locations WHERE user_id = p_user_id) s
+      FROM JSON_TABLE(v_sections, '$[*]' COLUMNS (section_key VARCHAR(50) PATH '$')) s
       CROSS JOIN (SELECT ID AS department_id FROM sync_departments UNION SELECT 0) d
       LEFT JOIN users_permissions_departments p ON p.user_id = p_user_id AND p.section_key = s.section_key AND p.department_id = d.department_id;
    SELECT location_id, location_name FROM locations ORDER BY location_name;

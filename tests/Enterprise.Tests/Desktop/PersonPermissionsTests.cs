@@ -37,8 +37,9 @@ namespace Enterprise.Tests.Desktop
                     $"({userId}, 'EventsPlayer', 1, 1), ({userId}, 'Reports', 1, 1)"));
 
                 PermissionsModel model = OpenScreen(userId);
-                Assert.Equal(new[] { "EventsPlayer", "Reports" }, model.PermissionsSource.Rows.Cast<DataRow>().Select(r => r.GetText("section_key")));
-                model.PermissionsSource.Rows[1]["L1"] = 2;
+                DataRow[] granted = model.PermissionsSource.Rows.Cast<DataRow>().Where(r => r.GetValue<int>("L1") == 1).ToArray();
+                Assert.Equal(new[] { "EventsPlayer", "Reports" }, granted.Select(r => r.GetText("section_key")));
+                granted[1]["L1"] = 2;
                 telbeZo.UpdateStatus status;
                 Assert.True(model.SavePermissions(out status), BaseDb.LastError);
                 Assert.Equal(telbeZo.UpdateStatus.UpdateOk, status);
@@ -47,6 +48,33 @@ namespace Enterprise.Tests.Desktop
                     $"SELECT permission_type FROM users_permissions_locations WHERE user_id = {userId} AND section_key = 'Reports' AND location_id = 1"))));
                 DataRow reports = OpenScreen(userId).PermissionsSource.Rows.Cast<DataRow>().Single(r => r.GetText("section_key") == "Reports");
                 Assert.Equal(2, reports.GetValue<int>("L1"));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users_permissions_locations WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users_permissions_departments WHERE user_id = {userId}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users WHERE user_id = {userId}"));
+            }
+        }
+
+        [Fact]
+        public void ANewPersonsPermissionsHoldEverySectionAndAGrantIsSaved()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            int userId = Convert.ToInt32(Database.ExecuteScalar(new Query(
+                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'I57 Person', 3, 1, 1) RETURNING user_id")));
+            try
+            {
+                // Nothing stored yet: every section is offered at No Access, so it can be granted.
+                PermissionsModel model = OpenScreen(userId);
+                Assert.Equal(Enum.GetNames(typeof(SoftwareModules)), model.PermissionsSource.Rows.Cast<DataRow>().Select(r => r.GetText("section_key")));
+                Assert.All(model.PermissionsSource.Rows.Cast<DataRow>(), r => Assert.Equal((int)UserPermisionType.NoAccess, r.GetValue<int>("L1")));
+                model.PermissionsSource.Rows[0]["L1"] = (int)UserPermisionType.Read;
+                telbeZo.UpdateStatus status;
+                Assert.True(model.SavePermissions(out status), BaseDb.LastError);
+
+                Assert.Equal((int)UserPermisionType.Read, OpenScreen(userId).PermissionsSource.Rows[0].GetValue<int>("L1"));
             }
             finally
             {
