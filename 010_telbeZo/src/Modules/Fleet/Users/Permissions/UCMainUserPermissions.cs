@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using quaviVia.Controls;
 using quaviVia.DevExpressEx;
+using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Models.Fleet.Users.Permissions;
 
@@ -25,6 +27,11 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
         private GridViewEx gridView;
         private BindingSourceExt bindingSource;
         private RepositoryItemLookUpEdit repositoryItemLookUpEdit_Permissions;
+
+        /// <summary>
+        /// Re-entry guard: the department cells set here raise ColumnChanged again.
+        /// </summary>
+        private bool departmentsChanging;
 
         public UCMainUserPermissions()
             : base(CreateModel<PermissionsModel>)
@@ -53,6 +60,7 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
             repositoryItemLookUpEdit_Permissions.DisplayMember = "permission_name";
             repositoryItemLookUpEdit_Permissions.ValueMember = "permission_type";
             repositoryItemLookUpEdit_Permissions.DataSource = permissionTypes.DefaultView;
+            model.PermissionsSource.ColumnChanged += (sender, e) => { PermissionsSourceColumnChanged(e.Column.ColumnName, e.Row, e.ProposedValue); };
         }
 
         protected override void OnParentViewModelAttached()
@@ -87,6 +95,26 @@ namespace telbeZo.Modules.Fleet.Users.Permissions
                 MouseEventHandler = (s, e) => SavePermissions()
             });
             panelBottom.InitializePanel(buttons);
+        }
+
+        /// <summary>
+        /// All Departments is every department of the row, No Department included (as the model's load reads it):
+        /// ticking or unticking it sets them alike, and a department changed sets it again. The model's load
+        /// fills a row before adding it, so a row not yet added is left as it is.
+        /// </summary>
+        private void PermissionsSourceColumnChanged(string columnName, DataRow permissionRow, object newValue)
+        {
+            if (departmentsChanging || permissionRow.RowState == DataRowState.Detached)
+                return;
+
+            departmentsChanging = true;
+            List<string> departmentColumns = model.GetDynamicColumns().Where(column => column.ColumnName.StartsWith("D")).Select(column => column.ColumnName).ToList();
+            departmentColumns.Add("no_department");
+            if (columnName == "all_departments")
+                departmentColumns.ForEach(departmentColumn => permissionRow[departmentColumn] = newValue);
+            else if (departmentColumns.Contains(columnName))
+                permissionRow["all_departments"] = departmentColumns.All(departmentColumn => permissionRow.GetValue<bool>(departmentColumn) == true);
+            departmentsChanging = false;
         }
 
         private void SavePermissions()
