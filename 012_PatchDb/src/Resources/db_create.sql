@@ -3046,7 +3046,8 @@ GO
 
 -- CC_Report_Main_View as above, its events' and comments' columns in the order the entities' events report
 -- copies them (ReportEntitiesEvents.BuildEvents*Source load them by position into clones of the tables), the
--- comment's text as comments. Without an entity, the drivers are those in reports (user_type 2).
+-- comment's text as comments, newest first (the report shows an event's first). Without an entity, the drivers
+-- are those in reports (user_type 2).
 CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
     IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
     IN p_only_incidents TINYINT, IN p_load_events_reviews TINYINT, IN p_load_events_comments TINYINT,
@@ -3098,7 +3099,8 @@ BEGIN
       SELECT c.event_id, c.comment_text AS comments, c.comment_id, c.user_id, c.comment_date
          FROM events_comments c
          JOIN events_x1 e ON e.event_id = c.event_id
-         WHERE e.record_date_local BETWEEN p_start AND p_end;
+         WHERE e.record_date_local BETWEEN p_start AND p_end
+         ORDER BY c.comment_date DESC, c.comment_id DESC;
    END IF;
 
    IF p_load_gps THEN
@@ -5171,7 +5173,8 @@ GO
 -- CC_Event_Reviews_Update(userId, eventId, status, comments, vehicleId, driverId, scoreId, playerSecond, xmlReviews,
 -- rowVersion): stores the review of the event (a GPS, D4 or external video event when the row version says 'GPS:',
 -- 'D4:' or 'VEDR:'): 1 done, -1 changed by someone else since it was read, -2 deleted. The reviews ticked are added to
--- those given before, by the user, at the player second.
+-- those given before, by the user, at the player second; an X event's changed comment is added to its comments
+-- (events_comments), by the user.
 CREATE PROCEDURE CC_Event_Reviews_Update(IN p_user_id INT, IN p_event_id INT, IN p_status INT, IN p_comments TEXT,
    IN p_vehicle_id INT, IN p_driver_id INT, IN p_score INT, IN p_player_second INT, IN p_xml_reviews LONGTEXT,
    IN p_version VARBINARY(40))
@@ -5216,6 +5219,9 @@ BEGIN
              WHERE event_id = p_event_id) <> p_version THEN
       SELECT -1;
    ELSE
+      INSERT INTO events_comments (event_id, user_id, comment_date, comment_text)
+         SELECT event_id, p_user_id, NOW(), p_comments FROM events_x1
+            WHERE event_id = p_event_id AND p_comments IS NOT NULL AND NOT comments <=> p_comments;
       UPDATE events_x1 SET event_status = p_status, comments = p_comments, vehicle_id = p_vehicle_id,
                            driver_id = CAST(p_driver_id AS CHAR), event_score = p_score,
                            player_second = IFNULL(p_player_second, player_second), last_update = NOW(6), sent = 0

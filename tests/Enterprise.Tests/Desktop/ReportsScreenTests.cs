@@ -7,6 +7,7 @@ using quaviVia.DatabaseSql;
 using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
+using telbeZo.Models.Events.Reviews;
 using telbeZo.Models.Reports.Base;
 using telbeZo.Models.Reports.Overview;
 using telbeZo.Modules.Reports.Base;
@@ -184,6 +185,32 @@ namespace Enterprise.Tests.Desktop
             Assert.Contains("Mary Driver", text);
             Assert.Contains("Truck 01", text);
             Assert.Contains("Truck 02", text);
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task ReviewsCommentReachesTheEntitiesReportAndTheReviewsNotes()
+        {
+            int vehicleId = CreateVehicle("I57 Van", (2, 2, 2));
+            int eventId = Convert.ToInt32(Scalar("SELECT event_id FROM events_x1 WHERE vehicle_id = " + vehicleId));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
+                Assert.True(await review.LoadDataAsync(false));
+                review.EventLine["comments"] = "I57 late braking";
+                Assert.True(review.SaveReviews(string.Empty, out telbeZo.UpdateStatus status));
+
+                Assert.Contains("I57 late braking", RunReport(ReportType.Entities, vehicleId, "I57 Van"));
+                review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
+                Assert.True(await review.LoadDataAsync(false));
+                Assert.Contains("Comments: I57 late braking", review.ReviewsComentsPrintable);
+            }
+            finally
+            {
+                Scalar("DELETE FROM events_comments WHERE event_id = " + eventId);
+                DeleteVehicle(vehicleId);
+            }
         }
 
         [Fact]
