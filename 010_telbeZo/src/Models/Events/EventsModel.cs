@@ -373,7 +373,8 @@ namespace telbeZo.Models.Events
 
         /// <summary>
         /// A saved review hands back its line: the totals move by its change of status and score (a new event, which the
-        /// review marks viewed, leaves the New total) and the list's line takes them (its score as the value of the score picked).
+        /// review marks viewed, leaves the New total) and the list's line takes them (its score as the value of the score picked),
+        /// with the vehicle and driver the review saved (a D4 or external video event keeps no driver).
         /// </summary>
         private void ReviewSaved(DataRow EventLine, DataRow ReviewLine)
         {
@@ -385,6 +386,13 @@ namespace telbeZo.Models.Events
             EventLine["event_new"] = false;
             EventLine["event_status"] = ReviewLine["event_status"];
             EventLine["event_score"] = eventScore;
+            EventLine["vehicle_id"] = ReviewLine["vehicle_id"];
+            EventLine["vehicle_name"] = ReviewLine["vehicle_name"];
+            if (eventType == SearchEventType.X1 || eventType == SearchEventType.Gps)
+            {
+                EventLine["driver_id"] = ReviewLine["driver_id"];
+                EventLine["driver_name"] = ReviewLine["driver_name"];
+            }
             DataChanged = true;
             if (OnGetTotalEvents != null)
                 OnGetTotalEvents(this, totals);

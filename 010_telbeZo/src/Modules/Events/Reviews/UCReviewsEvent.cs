@@ -124,6 +124,8 @@ namespace telbeZo.Modules.Events.Reviews
             lookUpEdit_bind_vehicle_id.Name = "lookUpEdit_bind_vehicle_id";
             lookUpEdit_bind_driver_id = new LookUpEdit();
             lookUpEdit_bind_driver_id.Name = "lookUpEdit_bind_driver_id";
+            lookUpEdit_bind_vehicle_id.EditValueChanged += (s, e) => TakeName(lookUpEdit_bind_vehicle_id, "vehicle_name");
+            lookUpEdit_bind_driver_id.EditValueChanged += (s, e) => TakeName(lookUpEdit_bind_driver_id, "driver_name");
             memoEdit_bind_comments = new MemoEdit();
             memoEdit_bind_comments.Name = "memoEdit_bind_comments";
             checkEdit_bind_show_in_player = new CheckEdit();
@@ -214,6 +216,16 @@ namespace telbeZo.Modules.Events.Reviews
 
             if (!loaded && model.EventLine == null)
                 MessageBox.Show("The event could not be loaded !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// The name of the vehicle or driver picked goes with its id into the event's line, which the list that opened
+        /// the review takes once saved.
+        /// </summary>
+        private void TakeName(LookUpEdit lookUpEdit, string nameField)
+        {
+            if (!loadData && model.EventLine != null)
+                model.EventLine[nameField] = lookUpEdit.GetColumnValue(nameField) ?? DBNull.Value;
         }
 
         protected override void ReloadData()
