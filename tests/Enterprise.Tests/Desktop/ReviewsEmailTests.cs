@@ -91,6 +91,7 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
+                Execute($"DELETE FROM events_comments WHERE event_id = {eventId}");
                 Execute($"DELETE FROM events_reviews WHERE event_id = {eventId}");
                 Execute($"DELETE FROM events_x1 WHERE event_id = {eventId}");
                 Execute($"DELETE FROM reviews WHERE review_id = {reviewId}");
