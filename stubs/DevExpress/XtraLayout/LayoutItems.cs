@@ -193,10 +193,12 @@ namespace DevExpress.XtraLayout
     internal override bool IsFixed(bool horizontal)
     {
       if (base.IsFixed(horizontal) || horizontal && TextWidth > Size.Width) return true;
-      // One-line editors, buttons and labels keep their height unless constraints say otherwise.
+      // One-line editors, buttons, labels and a control whose MinimumSize and MaximumSize give one height keep their
+      // height unless constraints say otherwise.
       if (!horizontal && SizeConstraintsType != SizeConstraintsType.Custom && control != null)
         return OneLineEditor || control is DevExpress.XtraEditors.SimpleButton
-          || control is DevExpress.XtraEditors.LabelControl || control is DevExpress.XtraEditors.ProgressBarControl;
+          || control is DevExpress.XtraEditors.LabelControl || control is DevExpress.XtraEditors.ProgressBarControl
+          || control.MaximumSize.Height > 0 && control.MaximumSize.Height == control.MinimumSize.Height;
       return false;
     }
 

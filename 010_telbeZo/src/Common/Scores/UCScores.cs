@@ -19,6 +19,8 @@ namespace telbeZo.Common.Scores
             comboScores.DropDownStyle = ComboBoxStyle.DropDownList;
             comboScores.DisplayMember = "score_name";
             comboScores.ValueMember = "score_id";
+            // The picker is as high as its combo, which its font sets: a layout item keeps that height.
+            comboScores.SizeChanged += (s, e) => MinimumSize = MaximumSize = new System.Drawing.Size(0, comboScores.Height);
             this.Controls.Add(comboScores);
         }
 
