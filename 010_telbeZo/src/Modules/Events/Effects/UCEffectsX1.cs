@@ -27,6 +27,8 @@ namespace telbeZo.Modules.Events.Effects
             this.Caption = "Image Adjust";
             AddTracks(this, 60, "Brightness", "Contrast", out trackBar_Brightness, out trackBar_Contrast, () => imageAdjust);
             this.Size = new Size(420, 160);
+            // The flyout panel takes this size as it is, so the bars are placed in the same pixels, not scaled to the screen's font.
+            this.AutoScaleMode = AutoScaleMode.None;
         }
 
         /// <summary>
