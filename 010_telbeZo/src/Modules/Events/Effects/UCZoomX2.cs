@@ -6,7 +6,7 @@ using quaviVia.Player.ZoomX2;
 namespace telbeZo.Modules.Events.Effects
 {
     /// <summary>
-    /// The road and the inside pictures of an X2 event side by side, each at twice its size.
+    /// The road and the inside pictures of an X2 event side by side, each at twice its size, or less to fit the screen's working area.
     /// </summary>
     public class UCZoomX2 : XtraForm
     {
@@ -36,8 +36,12 @@ namespace telbeZo.Modules.Events.Effects
         {
             Size road = pictureBox_Road.Image == null ? new Size(320, 240) : pictureBox_Road.Image.Size;
             Size inside = pictureBox_Inside.Image == null ? new Size(320, 240) : pictureBox_Inside.Image.Size;
-            pictureBox_Road.Width = road.Width * 2;
-            this.ClientSize = new Size(road.Width * 2 + inside.Width * 2, System.Math.Max(road.Height, inside.Height) * 2);
+            Rectangle area = Screen.FromControl(this).WorkingArea;
+            Size frame = this.Size - this.ClientSize;
+            double scale = System.Math.Min(2, System.Math.Min((double)(area.Width - frame.Width) / (road.Width + inside.Width),
+                (double)(area.Height - frame.Height) / System.Math.Max(road.Height, inside.Height)));
+            pictureBox_Road.Width = (int)(road.Width * scale);
+            this.ClientSize = new Size((int)((road.Width + inside.Width) * scale), (int)(System.Math.Max(road.Height, inside.Height) * scale));
             this.ShowDialog();
         }
     }
