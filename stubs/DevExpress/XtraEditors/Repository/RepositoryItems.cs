@@ -324,11 +324,12 @@ namespace DevExpress.XtraEditors.Repository
       Labels = new TrackBarLabelCollection();
       LabelAppearance = new AppearanceObject();
     }
-    public int Minimum { get; set; }
-    public int Maximum { get; set; }
-    public int SmallChange { get; set; }
-    public int LargeChange { get; set; }
-    public int TickFrequency { get; set; }
+    int minimum, maximum, smallChange, largeChange, tickFrequency;
+    public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
+    public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
+    public int SmallChange { get { return smallChange; } set { smallChange = value; OnPropertiesChanged(); } }
+    public int LargeChange { get { return largeChange; } set { largeChange = value; OnPropertiesChanged(); } }
+    public int TickFrequency { get { return tickFrequency; } set { tickFrequency = value; OnPropertiesChanged(); } }
     public bool ShowLabels { get; set; }
     public bool HighlightSelectedRange { get; set; }
     public bool AutoSize { get; set; }
