@@ -144,16 +144,25 @@ namespace DevExpress.XtraEditors
   /// <summary>A time picker; EditValue is a DateTime.</summary>
   public class TimeEdit : BaseEdit
   {
-    readonly DateTimePicker picker;
+    readonly TimePicker picker;
 
     public TimeEdit()
     {
-      picker = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
+      picker = new TimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
       HostInner(picker);
       picker.ValueChanged += (s, e) => { if (!Updating) InnerValueChanged(picker.Value); };
       // An empty editor shows the picker's time when clicked, to choose one from, and holds the time it shows.
-      picker.MouseDown += (s, e) => { if (picker.Format != DateTimePickerFormat.Time) { picker.Format = DateTimePickerFormat.Time; InnerValueChanged(picker.Value); } };
+      picker.Clicking = () => { if (picker.Format != DateTimePickerFormat.Time) { picker.Format = DateTimePickerFormat.Time; picker.Refresh(); InnerValueChanged(picker.Value); } };
       Size = new Size(100, 20);
+    }
+
+    // Mono's picker makes a new window when its format changes, which loses the focus (a click gives it back only in a
+    // window that has the focus), and a click chooses the part of the time that digits and Up/Down change among the
+    // parts it last drew: a click first shows an empty editor's time, drawn, and takes the focus.
+    class TimePicker : DateTimePicker
+    {
+      internal Action Clicking;
+      protected override void OnMouseDown(MouseEventArgs e) { Clicking(); Focus(); base.OnMouseDown(e); }
     }
 
     protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
