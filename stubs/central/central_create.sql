@@ -2392,3 +2392,14 @@ GO
 -- ==== end i17 ====
 
 
+-- ==== i58: issue 58 ====
+-- (only the helper of issue 58 edits between this line and its end marker)
+
+-- A weight carries the G-force windows and threshold ranges (g) from which a vehicle's threshold is set by percent
+-- (the vehicle screens' G-Force threshold slider: 0 most, 100 least sensitive).
+ALTER TABLE vehicle_weight_gforce ADD COLUMN IF NOT EXISTS gforce_window_x INT NULL, ADD COLUMN IF NOT EXISTS gforce_window_y INT NULL,
+   ADD COLUMN IF NOT EXISTS gforce_threshold_min_x DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_x DECIMAL(18,4) NULL,
+   ADD COLUMN IF NOT EXISTS gforce_threshold_min_y DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_y DECIMAL(18,4) NULL
+GO
+
+-- ==== end i58 ====

@@ -93,3 +93,18 @@ INSERT INTO event_types (uid, location_uid, name) VALUES
 GO
 
 -- ==== end i53 ====
+
+
+-- ==== i58: issue 58 ====
+-- (only the helper of issue 58 edits between this line and its end marker)
+
+-- The weights' G-force windows and threshold ranges (g): a heavier vehicle's threshold range is lower.
+UPDATE vehicle_weight_gforce SET gforce_window_x = 10, gforce_window_y = 10,
+   gforce_threshold_min_x = CASE uid WHEN 'weight-light' THEN 0.30 WHEN 'weight-medium' THEN 0.25 ELSE 0.20 END,
+   gforce_threshold_max_x = CASE uid WHEN 'weight-light' THEN 0.80 WHEN 'weight-medium' THEN 0.65 ELSE 0.50 END,
+   gforce_threshold_min_y = CASE uid WHEN 'weight-light' THEN 0.30 WHEN 'weight-medium' THEN 0.25 ELSE 0.20 END,
+   gforce_threshold_max_y = CASE uid WHEN 'weight-light' THEN 0.80 WHEN 'weight-medium' THEN 0.65 ELSE 0.50 END
+   WHERE uid IN ('weight-light', 'weight-medium', 'weight-heavy')
+GO
+
+-- ==== end i58 ====

@@ -2824,8 +2824,7 @@ BEGIN
           v.first_insurance_end_date, IFNULL(v.first_insurance_remainder_days, 0) AS first_insurance_remainder_days,
           v.second_insurance_end_date, IFNULL(v.second_insurance_remainder_days, 0) AS second_insurance_remainder_days,
           w.name AS weight_description, v.gforce_value, v.gforce_window_x, v.gforce_window_y,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          w.gforce_threshold_min_x, w.gforce_threshold_max_x, w.gforce_threshold_min_y, w.gforce_threshold_max_y,
           v.gforce_threshold_x, v.gforce_threshold_y,
           CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity,
           IF(IFNULL(v.power_up, 0), 'Yes', 'No') AS has_power_up,
@@ -3878,7 +3877,7 @@ BEGIN
           0 AS device_id_changed, NULL AS device_id_previous, NULL AS device_id_previous_status,
           (SELECT MIN(d4.device_id) FROM devices_d4 d4 WHERE d4.vehicle_id = v.vehicle_id) AS device_id_d4,
           0 AS device_id_d4_changed, NULL AS device_id_d4_previous, NULL AS device_id_d4_previous_status,
-          NULL AS gforce_threshold_min_x, NULL AS gforce_threshold_max_x, NULL AS gforce_threshold_min_y, NULL AS gforce_threshold_max_y,
+          w.gforce_threshold_min_x, w.gforce_threshold_max_x, w.gforce_threshold_min_y, w.gforce_threshold_max_y,
           v.last_update,
           l.location_name, dp.name AS department_name, vt.name AS vehicle_type, ot.name AS odometer_type, ft.name AS fuel_type,
           w.name AS weight_description, et.name AS engine_measure_type, ELT(v.driving_side + 1, 'Left', 'Right', 'Middle') AS driving_side_description,
@@ -6023,10 +6022,8 @@ GO
 
 CREATE PROCEDURE CC_Vehicle_Weight_Gforce_Lookup()
 BEGIN
-   SELECT w.ID AS weight_id, w.name AS weight_description, w.gforce_value,
-          CAST(NULL AS SIGNED) AS gforce_window_x, CAST(NULL AS SIGNED) AS gforce_window_y,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y
+   SELECT w.ID AS weight_id, w.name AS weight_description, w.gforce_value, w.gforce_window_x, w.gforce_window_y,
+          w.gforce_threshold_min_x, w.gforce_threshold_max_x, w.gforce_threshold_min_y, w.gforce_threshold_max_y
       FROM sync_weight_gforce w ORDER BY w.name;
 END
 GO
@@ -7469,3 +7466,15 @@ GO
 
 -- ==== end i26 ====
 
+
+-- ==== i58: issue 58 ====
+-- (only the helper of issue 58 edits between this line and its end marker)
+
+-- The weights bring their G-force windows and threshold ranges from the central server (the sync fills columns by
+-- name): a vehicle's G-force threshold is set by percent within its weight's ranges.
+ALTER TABLE sync_weight_gforce ADD COLUMN IF NOT EXISTS gforce_window_x INT NULL, ADD COLUMN IF NOT EXISTS gforce_window_y INT NULL,
+   ADD COLUMN IF NOT EXISTS gforce_threshold_min_x DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_x DECIMAL(18,4) NULL,
+   ADD COLUMN IF NOT EXISTS gforce_threshold_min_y DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_y DECIMAL(18,4) NULL
+GO
+
+-- ==== end i58 ====
