@@ -12,9 +12,11 @@ using telbeZo.Models;
 using telbeZo.Models.Alerts;
 using telbeZo.Models.Fleet.Devices.Dashboard;
 using telbeZo.Models.Fleet.Devices.Edit;
+using telbeZo.Models.Fleet.Vehicles.Dashboard;
 using telbeZo.Models.Fleet.Vehicles.MassEdit;
 using telbeZo.Models.Settings.Devices;
 using telbeZo.Modules.Fleet.Devices.Edit;
+using telbeZo.Modules.Fleet.Vehicles.MassEdit;
 using Xunit;
 
 namespace Enterprise.Tests.Desktop
@@ -160,6 +162,45 @@ namespace Enterprise.Tests.Desktop
             finally
             {
                 Execute($"DELETE FROM vehicles WHERE vehicle_id IN ({first}, {second}, {other})");
+            }
+        }
+
+        [Fact]
+        public void MassEditSavesTheThresholdSliderStepForBothVehicles()
+        {
+            // A weight with its G-force ranges, as the sync service brings it, and two vehicles of that weight.
+            int weight = Convert.ToInt32(Execute("INSERT INTO sync_weight_gforce (uid, name, gforce_window_x, gforce_window_y, gforce_threshold_min_x, gforce_threshold_max_x, " +
+                "gforce_threshold_min_y, gforce_threshold_max_y) VALUES ('i58-weight', 'I58 Weight', 10, 10, 0.25, 0.65, 0.20, 0.60) RETURNING ID"));
+            int first = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('I58 Mass 1', 1, {weight}) RETURNING vehicle_id"));
+            int second = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('I58 Mass 2', 1, {weight}) RETURNING vehicle_id"));
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                // Vehicles › Show Selection › Mass Edit with both vehicles' rows of the list.
+                var dashboard = new VehiclesDasboardModel();
+                DataView list = null;
+                dashboard.OnGetList += (s, e) => list = e.View;
+                Assert.True(Task.Run(() => dashboard.LoadDataAsync()).Result, telbeZo.Models.BaseDb.LastError);
+                var selected = list.Cast<DataRowView>().Select(Line => Line.Row).Where(Line => Line.GetValue<int>("vehicle_id") == first || Line.GetValue<int>("vehicle_id") == second).ToList();
+                var screen = new UCMainVehiclesMassEdit();
+                ModelHelper.EnsureModule(screen, new object(), selected);
+                screen.OnTransitionCompleted();
+                screen.CreateControl();
+
+                // The slider opens in the middle (Optimal); the user moves it two steps of 10 up (less sensitive).
+                var slider = (System.Windows.Forms.TrackBar)screen.Controls.Find("trackBarControl_Threshold", true).Single().Controls[0];
+                Assert.Equal(50, slider.Value);
+                slider.Value = 70;
+                Assert.True(((VehiclesMassEditModel)((ISupportModel)screen).Model).SaveVehicles(true), telbeZo.Models.BaseDb.LastError);
+
+                // 70% of each weight range, on both vehicles.
+                Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM vehicles WHERE gforce_threshold_x = 0.53 AND gforce_threshold_y = 0.48 AND vehicle_id IN ({first}, {second})")));
+            }
+            finally
+            {
+                Execute($"DELETE FROM vehicles WHERE vehicle_id IN ({first}, {second})");
+                Execute($"DELETE FROM sync_weight_gforce WHERE ID = {weight}");
             }
         }
 
