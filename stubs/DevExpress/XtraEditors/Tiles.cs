@@ -418,8 +418,11 @@ namespace DevExpress.XtraEditors
         {
           AppearanceObject normal = selected && element.Appearance.Selected.Options.UseFont ? element.Appearance.Selected : element.Appearance.Normal;
           Font font = normal.Options.UseFont ? normal.Font : item.AppearanceItem.Normal.Options.UseFont ? item.AppearanceItem.Normal.Font : Font;
-          Color fore = !element.Appearance.Normal.ForeColor.IsEmpty ? element.Appearance.Normal.ForeColor
+          Color fore = selected && !element.Appearance.Selected.ForeColor.IsEmpty ? element.Appearance.Selected.ForeColor
+            : !element.Appearance.Normal.ForeColor.IsEmpty ? element.Appearance.Normal.ForeColor
+            : selected && !item.AppearanceItem.Selected.ForeColor.IsEmpty ? item.AppearanceItem.Selected.ForeColor
             : !item.AppearanceItem.Normal.ForeColor.IsEmpty ? item.AppearanceItem.Normal.ForeColor
+            : selected && !AppearanceItem.Selected.ForeColor.IsEmpty ? AppearanceItem.Selected.ForeColor
             : !AppearanceItem.Normal.ForeColor.IsEmpty ? AppearanceItem.Normal.ForeColor : Color.White;
           Size size = Size.Ceiling(g.MeasureString(element.Text, font, content.Width));
           TileItemContentAlignment alignment = element.TextAlignment;
