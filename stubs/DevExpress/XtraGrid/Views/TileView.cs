@@ -386,7 +386,9 @@ namespace DevExpress.XtraGrid.Views.Tile
         if (focused)
           using (Pen pen = new Pen(view.FocusBorderColor, 2))
             e.Graphics.DrawRectangle(pen, tile.X + 1, tile.Y + 1, tile.Width - 2, tile.Height - 2);
+        e.Graphics.SetClip(tile);
         DrawElements(e.Graphics, item, Rectangle.Inflate(tile, -view.OptionsTiles.ItemPadding.Left, -view.OptionsTiles.ItemPadding.Top));
+        e.Graphics.ResetClip();
         DrawContextButtons(e.Graphics, tile, handle);
       }
     }
@@ -410,7 +412,7 @@ namespace DevExpress.XtraGrid.Views.Tile
           string text = element.Text.Replace("<b>", "").Replace("</b>", "");
           Font font = element.Appearance.Normal.Font;
           if (element.Text.Contains("<b>")) font = new Font(font, FontStyle.Bold);
-          Size size = text.Length == 0 ? Size.Empty : Size.Ceiling(graphics.MeasureString(text, font, content.Width));
+          Size size = text.Length == 0 ? Size.Empty : Size.Ceiling(graphics.MeasureString(text, font));
           Point at;
           if (element.AnchorElementIndex >= 0 && element.AnchorElementIndex < placed.Count)
           {
