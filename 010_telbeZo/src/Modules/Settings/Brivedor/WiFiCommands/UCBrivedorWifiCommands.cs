@@ -28,7 +28,12 @@ namespace telbeZo.Modules.Settings.Brivedor.WiFiCommands
             layout.Button("Delete Selected", (s, e) => DeleteCommand());
 
             grid = new DataGridView() { Location = new Point(10, 130), Size = new Size(900, 400), ReadOnly = true, AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoGenerateColumns = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            foreach (string[] column in new string[][] { new[] { "serial_number", "Serial number" }, new[] { "vehicle_name", "Vehicle" },
+                new[] { "command_description", "Command" }, new[] { "created_at", "Created" }, new[] { "executed_at", "Executed" },
+                new[] { "succeeded", "Succeeded" } })
+                grid.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = column[0], HeaderText = column[1] });
             Controls.Add(grid);
         }
 
