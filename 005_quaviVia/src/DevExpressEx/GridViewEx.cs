@@ -45,9 +45,14 @@ namespace quaviVia.DevExpressEx
             }
         }
 
+        /// <summary>
+        /// The row the single-row commands work on: in selection mode the (first) selected one, else the focused one.
+        /// </summary>
         public DataRow GetSelectedLine()
         {
-            return GetFocusedDataRow();
+            if (!selectionActivated) return GetFocusedDataRow();
+            List<DataRow> selected = GetSelectedDataRows();
+            return selected.Count > 0 ? selected[0] : null;
         }
 
         public DataRow GetSelectedLine(int rowHandle)
