@@ -53,6 +53,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
                 new GridColumnEx() { FieldName = "vehicle_name", Caption = "Vehicle", Visible = true },
                 new GridColumnEx() { FieldName = "last_connection", Caption = "Last Connection", Visible = true },
                 col_location_name });
+            gridView.OptionsBehavior.Editable = false;
             gridView.OptionsSelection.MultiSelect = true;
             gridView.FocusedRowChanged += gridView_FocusedRowChanged;
             gridView.SelectionChanged += gridView_SelectionChanged;
