@@ -135,6 +135,51 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
+        public void ALookUpCellOfTwoEqualTextsSavesTheChosenRowsId()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            var permission = new PermissionLocation(SoftwareModules.EventsReview, 1, UserPermisionType.FullPermission);
+            MainSettings.PermissionLocationList.Add(permission);
+            int second = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) " +
+                "VALUES (UUID(), 'John Driver', 7, 2, 1) RETURNING user_id")));
+            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, driver_id, record_date, event_status) " +
+                "VALUES ('h58-driver.evt', 2, 1, 3, 3, NOW(), 1) RETURNING event_id")));
+            try
+            {
+                // The events list maximized, its Driver cell of the new event opened, and the second "John Driver" of its list chosen.
+                var model = new EventsModel();
+                // (The binding context is the main window's in the program: made here before a cell is opened, as Mono's table is bound again when it comes.)
+                var list = new UCEventsList { BaseModel = model, IsMaximized = true, BindingContext = new BindingContext() };
+                Assert.True(System.Threading.Tasks.Task.Run(() => model.LoadDataAsync()).Result);
+                list.CreateControl();
+                list.LoadData();
+                list.SetLineFocus(model.EventsView.Cast<DataRowView>().Select(v => v.Row).Single(r => r.GetValue<int>("event_id") == id));
+                Assert.Equal(id, list.GetEventLine().GetValue<int>("event_id"));
+                DataGridView grid = Descendants(list).OfType<DataGridView>().Single(g => g.Columns.Contains("col_driver_id"));
+                grid.CurrentCell = grid[grid.Columns["col_driver_id"].Index, grid.CurrentCell.RowIndex];
+                Assert.True(grid.BeginEdit(false));
+                var drivers = (ComboBox)grid.EditingControl;
+                Assert.Equal("Mary Driver", drivers.SelectedItem);
+                drivers.SelectedIndex = drivers.Items.Cast<object>().ToList().LastIndexOf("John Driver");
+                Assert.True(grid.EndEdit());
+
+                Assert.Equal(second, Convert.ToInt32(Database.ExecuteScalar(new Query($"SELECT driver_id FROM events_x1 WHERE event_id = {id}"))));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM events_x1 WHERE event_id = {id}"));
+                Database.ExecuteNonQuery(new Query($"DELETE FROM users WHERE user_id = {second}"));
+                MainSettings.PermissionLocationList.Remove(permission);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
         public void HighScoresTotalCountsTheTwoHighestScoresAsItsListShows()
         {
             Database.SetConnString();

@@ -521,6 +521,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     readonly GridView view;
     bool building;
     string styleKey;
+    List<object> lookUpRows; // the rows the open look-up offers, in its list's order
 
     public GridDisplay(GridView view)
     {
@@ -666,12 +667,11 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (column == null || !view.IsDataRow(handle)) return;
       RepositoryItemLookUpEditBase lookUp = column.ColumnEdit as RepositoryItemLookUpEditBase;
       if (lookUp == null) { view.SetRowCellValue(handle, column, e.Value); return; }
-      // A look-up cell shows its row's DisplayMember: the row's ValueMember is chosen.
-      foreach (object row in lookUp.GetRows())
-      {
-        object value = RepositoryItemLookUpEditBase.GetRowValue(row, lookUp.ValueMember);
-        if (lookUp.GetDisplayText(value) == (e.Value as string)) { view.SetRowCellValue(handle, column, EditInPlace(lookUp, view.GetRowCellValue(handle, column), value)); return; }
-      }
+      // A look-up cell shows its row's DisplayMember: the row picked in its list gives its ValueMember.
+      int index = EditingControl is ComboBox ? ((ComboBox)EditingControl).SelectedIndex : -1;
+      if (index < 0) return;
+      object value = RepositoryItemLookUpEditBase.GetRowValue(lookUpRows[index], lookUp.ValueMember);
+      view.SetRowCellValue(handle, column, EditInPlace(lookUp, view.GetRowCellValue(handle, column), value));
     }
 
     /// <summary>As DevExpress's grid, the cell is edited by an in-place editor made from the column's repository item
@@ -704,6 +704,10 @@ namespace DevExpress.XtraGrid.Views.Grid
       if (comboBox == null) return;
       comboBox.SelectionChangeCommitted -= ComboBox_SelectionChangeCommitted;
       comboBox.SelectionChangeCommitted += ComboBox_SelectionChangeCommitted;
+      // The list opens on the cell's own row (Mono's cell picks the first of equal texts).
+      GridColumn column = ColumnAt(CurrentCell.ColumnIndex);
+      object cellRow = ((RepositoryItemLookUpEditBase)column.ColumnEdit).GetDataSourceRowByKeyValue(view.GetRowCellValue(view.LineHandle(CurrentCell.RowIndex), column));
+      comboBox.SelectedIndex = lookUpRows.IndexOf(cellRow);
     }
 
     void ComboBox_SelectionChangeCommitted(object sender, EventArgs e) { BeginInvoke(new MethodInvoker(() => EndEdit())); }
@@ -731,7 +735,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         // A look-up offers the DisplayMember of each row of its list as the list is now.
         DataGridViewComboBoxCell comboCell = (DataGridViewComboBoxCell)this[e.ColumnIndex, e.RowIndex];
         comboCell.Items.Clear();
-        foreach (object row in lookUp.GetRows())
+        lookUpRows = lookUp.GetRows().Cast<object>().ToList();
+        foreach (object row in lookUpRows)
           comboCell.Items.Add(lookUp.GetDisplayText(RepositoryItemLookUpEditBase.GetRowValue(row, lookUp.ValueMember)));
       }
       base.OnCellBeginEdit(e);
