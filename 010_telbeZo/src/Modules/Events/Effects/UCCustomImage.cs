@@ -25,6 +25,7 @@ namespace telbeZo.Modules.Events.Effects
             pictureBox = new PictureBox() { Location = new Point(0, 50), Size = new Size(480, 360), SizeMode = PictureBoxSizeMode.Zoom };
             this.Controls.Add(pictureBox);
             this.Size = new Size(480, 410);
+            this.AutoScaleMode = AutoScaleMode.None;
         }
     }
 }

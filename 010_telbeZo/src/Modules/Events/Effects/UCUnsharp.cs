@@ -22,6 +22,7 @@ namespace telbeZo.Modules.Events.Effects
             pictureBox = new PictureBox() { Location = new Point(0, 50), Size = new Size(640, 480), SizeMode = PictureBoxSizeMode.Zoom };
             this.Controls.Add(pictureBox);
             this.Size = new Size(640, 530);
+            this.AutoScaleMode = AutoScaleMode.None;
         }
 
         private static Bitmap Sharpen(Bitmap source)
