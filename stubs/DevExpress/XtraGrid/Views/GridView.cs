@@ -753,9 +753,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
     {
       base.OnCellPainting(e);
-      // A picture cell with no value shows its editor's NullText (blank), not the table's missing-image mark.
+      // A picture cell with no value shows its editor's NullText (blank) in its row's colours, not the table's missing-image mark.
       if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.Value == null && Columns[e.ColumnIndex] is DataGridViewImageColumn)
-      { e.PaintBackground(e.ClipBounds, true); e.Handled = true; return; }
+      { e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground); e.Handled = true; return; }
       if (!view.HasCustomDraw || e.RowIndex < 0) return;
       int handle = view.LineHandle(e.RowIndex);
       GridColumn column = ColumnAt(e.ColumnIndex);
