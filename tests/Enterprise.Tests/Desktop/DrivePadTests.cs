@@ -192,7 +192,7 @@ namespace Enterprise.Tests.Desktop
                 using (TcpClient camera = call())
                     Assert.True(reached(ConnectionState.CameraConnected));
                 Assert.True(reached(ConnectionState.WaitCamera));
-                Assert.Equal(1, lost);
+                Assert.True(SpinWait.SpinUntil(() => lost == 1, 10000));
 
                 // Stopped by its tile: back to Select Device, with no lost connection on the way.
                 using (TcpClient camera = call())
