@@ -133,7 +133,7 @@ namespace DevExpress.XtraGrid.Views.Base
       if (display.IsHandleCreated) display.BeginInvoke(new MethodInvoker(EnsureData));
     }
 
-    /// <summary>Set while the table paints: rows read then keep their place, and the queued re-read comes after.</summary>
+    /// <summary>Set while the table paints or writes a look-up cell: rows read then keep their place, and the queued re-read comes after.</summary>
     internal int painting;
     internal bool DataDirty { get { return dataDirty; } }
     internal void EnsureData() { if (dataDirty && !refreshing && painting == 0) RefreshData(); }

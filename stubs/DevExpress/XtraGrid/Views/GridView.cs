@@ -671,7 +671,11 @@ namespace DevExpress.XtraGrid.Views.Grid
       int index = EditingControl is ComboBox ? ((ComboBox)EditingControl).SelectedIndex : -1;
       if (index < 0) return;
       object value = RepositoryItemLookUpEditBase.GetRowValue(lookUpRows[index], lookUp.ValueMember);
-      view.SetRowCellValue(handle, column, EditInPlace(lookUp, view.GetRowCellValue(handle, column), value));
+      // Rows a handler's save changes are read after this write: the table's move that ends the edit (Enter, Up,
+      // Down) then enters the cell it took before, which rows read now would take away (Mono ended the program).
+      view.painting++;
+      try { view.SetRowCellValue(handle, column, EditInPlace(lookUp, view.GetRowCellValue(handle, column), value)); }
+      finally { view.painting--; }
     }
 
     /// <summary>As DevExpress's grid, the cell is edited by an in-place editor made from the column's repository item
