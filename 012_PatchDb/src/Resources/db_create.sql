@@ -2872,13 +2872,13 @@ BEGIN
           IFNULL(c.resolution_uploaded, 0) AS resolution_uploaded, CAST(NULL AS CHAR(20)) AS resolution_uploaded_str,
           c.gforce_value, IFNULL(c.gforce_uploaded, 0) AS gforce_value_uploaded, IFNULL(c.gforce_uploaded, 0) AS gforce_threshold_uploaded,
           CAST(NULL AS CHAR(20)) AS gforce_value_uploaded_str,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          w.gforce_threshold_min_x, w.gforce_threshold_max_x, w.gforce_threshold_min_y, w.gforce_threshold_max_y,
           v.gforce_threshold_x, v.gforce_threshold_y,
           CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
       FROM devices d
       LEFT JOIN devices_config c ON c.device_id = d.device_id
       LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
       LEFT JOIN locations l ON l.location_id = d.location_id
       WHERE d.location_id IS NULL OR CC_User_Sees_Location(p_user_id, d.location_id)
       ORDER BY d.serial_number;
@@ -6065,8 +6065,8 @@ BEGIN
           c.periodic_trigger_enabled AS periodic_enabled, c.peridic_random AS periodic_random, c.periodic_minutes, c.periodic_uploaded,
           c.gforce_value, c.gforce_value_sleep_mode AS gforce_value_sleep, c.frontal_axis_enabled, c.lateral_axis_enabled,
           c.vertical_axis_enabled, c.gforce_uploaded AS gforce_value_uploaded,
-          CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS vehicle_gforce_threshold_max_y,
+          w.gforce_threshold_min_x AS vehicle_gforce_threshold_min_x, w.gforce_threshold_max_x AS vehicle_gforce_threshold_max_x,
+          w.gforce_threshold_min_y AS vehicle_gforce_threshold_min_y, w.gforce_threshold_max_y AS vehicle_gforce_threshold_max_y,
           v.gforce_threshold_x, v.gforce_threshold_y, c.gforce_uploaded AS gforce_threshold_uploaded,
           c.speed_trigger_enabled AS trigger_speed_enabled, c.speed_value AS trigger_speed, c.super_speed_value AS trigger_super_speed,
           c.speed_trigger_seconds AS trigger_speed_seconds, c.speed_uploaded AS trigger_speed_uploaded,
@@ -6088,6 +6088,7 @@ BEGIN
       LEFT JOIN devices_config c ON c.device_id = d.device_id
       LEFT JOIN locations l ON l.location_id = d.location_id
       LEFT JOIN vehicles v ON v.vehicle_id = d.vehicle_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
       LEFT JOIN wire_types wd ON wd.wire_type_id = c.door_wire_type_id
       LEFT JOIN wire_types wp ON wp.wire_type_id = c.panic_wire_type_id
       LEFT JOIN wire_types wa ON wa.wire_type_id = c.alarm_wire_type_id
@@ -6203,12 +6204,12 @@ BEGIN
           0 AS selection,
           IF(p_device_type = 2, NOT EXISTS (SELECT 1 FROM devices_d4 x WHERE x.vehicle_id = v.vehicle_id AND x.device_id <> p_device_id),
                                 NOT EXISTS (SELECT 1 FROM devices x WHERE x.vehicle_id = v.vehicle_id AND x.device_id <> p_device_id)) AS selection_possible,
-          v.gforce_value, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_x, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_x,
-          CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_min_y, CAST(NULL AS DECIMAL(18,4)) AS gforce_threshold_max_y,
+          v.gforce_value, w.gforce_threshold_min_x, w.gforce_threshold_max_x, w.gforce_threshold_min_y, w.gforce_threshold_max_y,
           v.gforce_threshold_x, v.gforce_threshold_y,
           CAST(NULL AS SIGNED) AS gforce_threshold_percent, CAST(NULL AS CHAR(50)) AS gforce_threshold_sensitivity
       FROM vehicles v
       LEFT JOIN locations l ON l.location_id = v.location_id
+      LEFT JOIN sync_weight_gforce w ON w.ID = v.weight_id
       WHERE v.deleted = 0 AND CC_User_Module_Location(p_user_id, 'FleetManager', v.location_id)
       ORDER BY v.vehicle_name;
 END
