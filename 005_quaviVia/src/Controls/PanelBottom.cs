@@ -36,7 +36,8 @@ namespace quaviVia.Controls
         }
 
         /// <summary>
-        /// Replaces the buttons with the given ones, left to right, and shows the panel.
+        /// Replaces the buttons with the given ones, left to right, and shows the panel when they are enabled; a bar made
+        /// with its buttons disabled (the events and import lists') stays as its owner set it, shown only while maximized.
         /// </summary>
         public void InitializePanel(List<ButtonInfo> buttonInfos, int buttonWidth, bool enabled)
         {
@@ -66,7 +67,7 @@ namespace quaviVia.Controls
                 if (info.Name != null) buttons[info.Name] = button;
             }
             PlaceButtons();
-            Visible = true;
+            if (enabled) Visible = true;
         }
 
         /// <summary>
