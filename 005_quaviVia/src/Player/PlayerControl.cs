@@ -118,6 +118,7 @@ namespace quaviVia.Player
         {
             eventPath = string.Empty;
             InitializeComponent();
+            imageAdjust.Changed += delegate { ShowFrame(frame); };
         }
 
         #region Public methods
@@ -276,8 +277,23 @@ namespace quaviVia.Player
             {
                 return image;
             }
-            Bitmap adjusted = new Bitmap(image.Width, image.Height);
             float c = imageAdjust.Contrast, b = imageAdjust.Brightness;
+            if (b >= 0)
+            {
+                return Adjust(image, c, b);
+            }
+            // libgdiplus stops a colour at 255 but wraps it below 0. c * x + b is c * (x + b / c): b / c is taken
+            // off the negative of the picture, where it stops at 255, and the negative is turned back times c
+            // (a contrast of 0 gives black).
+            return Adjust(Adjust(image, -1, 1 - b / Math.Max(c, 0.01f)), -c, c);
+        }
+
+        /// <summary>
+        /// The image (disposed) with each colour channel times c, plus b (1 is full scale).
+        /// </summary>
+        private static Image Adjust(Image image, float c, float b)
+        {
+            Bitmap adjusted = new Bitmap(image.Width, image.Height);
             ColorMatrix matrix = new ColorMatrix(new float[][]
             {
                 new float[] { c, 0, 0, 0, 0 },

@@ -5,7 +5,7 @@ using quaviVia.Player.Effects;
 namespace telbeZo.Modules.Events.Effects
 {
     /// <summary>
-    /// Brightness and contrast of an X1 event's picture; the player reads the values it is given while it plays.
+    /// Brightness and contrast of an X1 event's picture; the player draws its picture again with each value it is given.
     /// </summary>
     public class UCEffectsX1 : UCStandardFlyout
     {
