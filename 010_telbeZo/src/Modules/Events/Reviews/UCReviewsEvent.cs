@@ -124,8 +124,6 @@ namespace telbeZo.Modules.Events.Reviews
             lookUpEdit_bind_vehicle_id.Name = "lookUpEdit_bind_vehicle_id";
             lookUpEdit_bind_driver_id = new LookUpEdit();
             lookUpEdit_bind_driver_id.Name = "lookUpEdit_bind_driver_id";
-            lookUpEdit_bind_vehicle_id.EditValueChanged += (s, e) => TakeName(lookUpEdit_bind_vehicle_id, "vehicle_name");
-            lookUpEdit_bind_driver_id.EditValueChanged += (s, e) => TakeName(lookUpEdit_bind_driver_id, "driver_name");
             memoEdit_bind_comments = new MemoEdit();
             memoEdit_bind_comments.Name = "memoEdit_bind_comments";
             checkEdit_bind_show_in_player = new CheckEdit();
@@ -195,6 +193,9 @@ namespace telbeZo.Modules.Events.Reviews
             if (checkEdit_bind_show_in_player.DataBindings.Count == 0)
             {
                 CommonBinding.Bind(this, bindingSource);
+                // After the bindings: the id is written before its name, whose change makes the editors read the line again.
+                lookUpEdit_bind_vehicle_id.EditValueChanged += (s, e) => TakeName(lookUpEdit_bind_vehicle_id, "vehicle_name");
+                lookUpEdit_bind_driver_id.EditValueChanged += (s, e) => TakeName(lookUpEdit_bind_driver_id, "driver_name");
                 // A copy: the scores don't change, and a refill would clear the score picked.
                 uScores.ScoresSource = model.ScoresSource.Copy();
                 uScores.Bind(bindingSource, "event_score_id");
