@@ -3045,7 +3045,7 @@ GO
 
 -- CC_Report_Main_View as above, its events' and comments' columns in the order the entities' events report
 -- copies them (ReportEntitiesEvents.BuildEvents*Source load them by position into clones of the tables), the
--- comment's text as comments, newest first (the report shows an event's first). Without an entity, the drivers
+-- event's comment as it is now as comments, newest row first (the report shows an event's first). Without an entity, the drivers
 -- are those in reports (user_type 2).
 CREATE PROCEDURE CC_Report_Main_View(IN p_user_id INT, IN p_entity_id INT, IN p_fleet_type INT,
     IN p_start DATETIME, IN p_end DATETIME, IN p_load_reviews TINYINT, IN p_load_events TINYINT,
@@ -3095,7 +3095,7 @@ BEGIN
    END IF;
 
    IF p_load_events_comments THEN
-      SELECT c.event_id, c.comment_text AS comments, c.comment_id, c.user_id, c.comment_date
+      SELECT c.event_id, e.comments, c.comment_id, c.user_id, c.comment_date
          FROM events_comments c
          JOIN events_x1 e ON e.event_id = c.event_id
          WHERE e.record_date_local BETWEEN p_start AND p_end
@@ -6666,8 +6666,8 @@ BEGIN
              unused = IF(p_unused_changed, p_unused, unused),
              gforce_window_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowX')), '-1'), gforce_window_x),
              gforce_window_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceWindowY')), '-1'), gforce_window_y),
-             gforce_threshold_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdX')), '-1.000'), gforce_threshold_x),
-             gforce_threshold_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdY')), '-1.000'), gforce_threshold_y),
+             gforce_threshold_x = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdX')), '-1'), gforce_threshold_x),
+             gforce_threshold_y = IF(p_gforce_threshold_changed, NULLIF(ExtractValue(p_xml, CONCAT(v_row, '/@GforceThresholdY')), '-1'), gforce_threshold_y),
              sent = 0, last_update = UNHEX(REPLACE(UUID(), '-', ''))
          WHERE vehicle_id = ExtractValue(p_xml, CONCAT(v_row, '/@vehicle_id'));
       SET i = i + 1;

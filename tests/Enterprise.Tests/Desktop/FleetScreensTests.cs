@@ -173,6 +173,7 @@ namespace Enterprise.Tests.Desktop
                 "gforce_threshold_min_y, gforce_threshold_max_y) VALUES ('i58-weight', 'I58 Weight', 10, 10, 0.25, 0.65, 0.20, 0.60) RETURNING ID"));
             int first = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('I58 Mass 1', 1, {weight}) RETURNING vehicle_id"));
             int second = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('I58 Mass 2', 1, {weight}) RETURNING vehicle_id"));
+            int noWeight = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I62 Mass No Weight', 1) RETURNING vehicle_id"));
             try
             {
                 Database.SetConnString();
@@ -182,7 +183,7 @@ namespace Enterprise.Tests.Desktop
                 DataView list = null;
                 dashboard.OnGetList += (s, e) => list = e.View;
                 Assert.True(Task.Run(() => dashboard.LoadDataAsync()).Result, telbeZo.Models.BaseDb.LastError);
-                var selected = list.Cast<DataRowView>().Select(Line => Line.Row).Where(Line => Line.GetValue<int>("vehicle_id") == first || Line.GetValue<int>("vehicle_id") == second).ToList();
+                var selected = list.Cast<DataRowView>().Select(Line => Line.Row).Where(Line => Line.GetValue<int>("vehicle_id") == first || Line.GetValue<int>("vehicle_id") == second || Line.GetValue<int>("vehicle_id") == noWeight).ToList();
                 var screen = new UCMainVehiclesMassEdit();
                 ModelHelper.EnsureModule(screen, new object(), selected);
                 screen.OnTransitionCompleted();
@@ -196,10 +197,12 @@ namespace Enterprise.Tests.Desktop
 
                 // 70% of each weight range, on both vehicles.
                 Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM vehicles WHERE gforce_threshold_x = 0.53 AND gforce_threshold_y = 0.48 AND vehicle_id IN ({first}, {second})")));
+                // The vehicle with no weight has no threshold.
+                Assert.Equal(1L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM vehicles WHERE COALESCE(gforce_threshold_x, gforce_threshold_y, gforce_window_x, gforce_window_y) IS NULL AND vehicle_id = {noWeight}")));
             }
             finally
             {
-                Execute($"DELETE FROM vehicles WHERE vehicle_id IN ({first}, {second})");
+                Execute($"DELETE FROM vehicles WHERE vehicle_id IN ({first}, {second}, {noWeight})");
                 Execute($"DELETE FROM sync_weight_gforce WHERE ID = {weight}");
             }
         }

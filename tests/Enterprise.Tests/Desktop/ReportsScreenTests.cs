@@ -205,6 +205,14 @@ namespace Enterprise.Tests.Desktop
                 review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
                 Assert.True(await review.LoadDataAsync(false));
                 Assert.Contains("Comments: I57 late braking", review.ReviewsComentsPrintable);
+
+                // The comment cleared: the report has none, the notes keep the earlier one.
+                review.EventLine["comments"] = string.Empty;
+                Assert.True(review.SaveReviews(string.Empty, out status));
+                Assert.DoesNotContain("I57 late braking", RunReport(ReportType.Entities, vehicleId, "I57 Van"));
+                review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
+                Assert.True(await review.LoadDataAsync(false));
+                Assert.Contains("Comments: I57 late braking", review.ReviewsComentsPrintable);
             }
             finally
             {
