@@ -222,6 +222,28 @@ namespace Enterprise.Tests.Desktop
                 (tracker.fleetID, tracker.fleetType, tracker.fleetName, tracker.startDateTime.Date, tracker.endDateTime.Date, tracker.selectedEventID));
         }
 
+        /// <summary>
+        /// Events list › Review Event on the line, as the list opens it. The review screen's load ends on its thread: this
+        /// takes what the load posts there until the screen is loaded (past the database load the event is there, so the
+        /// screen shows no message box).
+        /// </summary>
+        internal static object OpenReview(IModuleLocator locator, EventsModel list, DataRow line)
+        {
+            var screen = locator.GetModule(MainModule.EventsReviews);
+            var review = (telbeZo.Models.Events.Reviews.ReviewsEventModel)((ISupportModel)screen).Model;
+            var messages = new DvrImportTests.Messages();
+            SynchronizationContext.SetSynchronizationContext(messages);
+            string message;
+            Assert.True(list.ReviewEvent(line, out message));
+            Action next;
+            while ((bool)typeof(UCReviewsEvent).GetField("loadData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen))
+            {
+                Assert.True(messages.Queue.TryTake(out next, 30000) && review.EventLine != null);
+                next();
+            }
+            return screen;
+        }
+
         [Fact]
         public void ASavedReviewMovesTheListsTotalsAsAReloadCountsThem()
         {
@@ -237,22 +259,9 @@ namespace Enterprise.Tests.Desktop
                 DataRow line = model.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetValue<int>("event_id") == id);
                 TotalEventArgs before = new TotalEventArgs(model.TotalsSource), shown = null;
                 model.OnGetTotalEvents += (sender, e) => shown = e;
-                string message;
 
-                // The new event, scored low, is saved as an incident with the highest score. The review screen's load ends
-                // on its thread: the test takes what the load posts there until the screen is loaded (past the database
-                // load the event is there, so the screen shows no message box).
-                var screen = locator.GetModule(MainModule.EventsReviews);
-                var review = (telbeZo.Models.Events.Reviews.ReviewsEventModel)((ISupportModel)screen).Model;
-                var messages = new DvrImportTests.Messages();
-                SynchronizationContext.SetSynchronizationContext(messages);
-                Assert.True(model.ReviewEvent(line, out message));
-                Action next;
-                while ((bool)typeof(UCReviewsEvent).GetField("loadData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen))
-                {
-                    Assert.True(messages.Queue.TryTake(out next, 30000) && review.EventLine != null);
-                    next();
-                }
+                // The new event, scored low, is saved as an incident with the highest score.
+                var review = (telbeZo.Models.Events.Reviews.ReviewsEventModel)((ISupportModel)OpenReview(locator, model, line)).Model;
                 review.EventLine["event_status"] = (int)EventStatus.Incident;
                 review.ChangeEventScore(4);
                 UpdateStatus status;

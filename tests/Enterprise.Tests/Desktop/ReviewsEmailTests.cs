@@ -5,9 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -20,7 +18,6 @@ using telbeZo.Models;
 using telbeZo.Models.Email;
 using telbeZo.Models.Events;
 using telbeZo.Models.Events.Reviews;
-using telbeZo.Modules.Events.Reviews;
 using telbeZo.Services;
 using Xunit;
 using UpdateStatus = telbeZo.UpdateStatus;
@@ -117,24 +114,14 @@ namespace Enterprise.Tests.Desktop
             int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status) VALUES ('I62-0000000001_20261210_080000_2.evt', 2, 1, 1, NOW(), 1) RETURNING event_id"));
             try
             {
-                // Events list › Review Event, as the list opens it; the screen's load ends on its thread (see EventsTests).
+                // Events list › Review Event, as the list opens it.
                 var main = new MainModel(null);
                 var locator = main.GetService<IModuleLocator>();
                 var list = (EventsModel)((ISupportModel)locator.GetModule(MainModule.EventsX1, main)).Model;
                 Assert.True(Task.Run(() => list.LoadDataAsync()).Result);
                 DataRow line = list.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetValue<int>("event_id") == eventId);
-                var screen = locator.GetModule(MainModule.EventsReviews);
+                var screen = EventsTests.OpenReview(locator, list, line);
                 var review = (ReviewsEventModel)((ISupportModel)screen).Model;
-                var messages = new DvrImportTests.Messages();
-                SynchronizationContext.SetSynchronizationContext(messages);
-                string message;
-                Assert.True(list.ReviewEvent(line, out message));
-                Action next;
-                while ((bool)typeof(UCReviewsEvent).GetField("loadData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen))
-                {
-                    Assert.True(messages.Queue.TryTake(out next, 30000) && review.EventLine != null);
-                    next();
-                }
 
                 // Shown (the editors' bindings write once their windows are made), Mary Driver picked once in the Driver box
                 // stays there and is saved.
