@@ -194,6 +194,9 @@ namespace telbeZo.Modules.Login
 			// see them empty.
 			textEdit_Password.Text = string.Empty;
 
+			// Enter no longer clicks the login button once the login screen is left
+			ParentForm.AcceptButton = null;
+
 			// Raise login success event
 			loginSuccessful?.Invoke(this, e);
 		}
