@@ -13,9 +13,8 @@ namespace telbeZo.Common.Scores
     internal class ScoresUtil
     {
         /// <summary>
-        /// Values outside 1 to 4, including 0 and negatives, map to the score-0 image. Because the
-        /// third branch tests Events again, it is never reached, so only the Events and Reviews
-        /// types return an image and any other type returns null.
+        /// Values outside 1 to 4, including 0 and negatives, map to the score-0 image. The Events
+        /// and Reviews types return their own images and any other type returns the report image.
         /// </summary>
         public static Image GetScoreImage(int scoreValue, ScoresImagesTypes imageType)
         {
@@ -27,7 +26,7 @@ namespace telbeZo.Common.Scores
                     imagen = Resources.event_score_1;
                 else if (imageType == ScoresImagesTypes.Reviews)
                     imagen = Resources.event_score_small_1;
-                else if (imageType == ScoresImagesTypes.Events)
+                else
                     imagen = Resources.event_report_score_1;
             }
             else if (scoreValue == 2)
@@ -36,7 +35,7 @@ namespace telbeZo.Common.Scores
                     imagen = Resources.event_score_2;
                 else if (imageType == ScoresImagesTypes.Reviews)
                     imagen = Resources.event_score_small_2;
-                else if (imageType == ScoresImagesTypes.Events)
+                else
                     imagen = Resources.event_report_score_2;
             }
             else if (scoreValue == 3)
@@ -45,7 +44,7 @@ namespace telbeZo.Common.Scores
                     imagen = Resources.event_score_3;
                 else if (imageType == ScoresImagesTypes.Reviews)
                     imagen = Resources.event_score_small_3;
-                else if (imageType == ScoresImagesTypes.Events)
+                else
                     imagen = Resources.event_report_score_3;
             }
             else if (scoreValue == 4)
@@ -54,7 +53,7 @@ namespace telbeZo.Common.Scores
                     imagen = Resources.event_score_4;
                 else if (imageType == ScoresImagesTypes.Reviews)
                     imagen = Resources.event_score_small_4;
-                else if (imageType == ScoresImagesTypes.Events)
+                else
                     imagen = Resources.event_report_score_4;
             }
             else
@@ -63,7 +62,7 @@ namespace telbeZo.Common.Scores
                     imagen = Resources.event_score_0;
                 else if (imageType == ScoresImagesTypes.Reviews)
                     imagen = Resources.event_score_small_0;
-                else if (imageType == ScoresImagesTypes.Events)
+                else
                     imagen = Resources.event_report_score_0;
             }
 
