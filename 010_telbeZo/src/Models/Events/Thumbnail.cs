@@ -217,7 +217,8 @@ namespace telbeZo.Models.Events
 			{
 				try 
 				{
-					imgReturn = Image.FromStream(eventImageStream);
+					using (Image decoded = Image.FromStream(eventImageStream))
+						imgReturn = new Bitmap(decoded);
 				}
 				catch
 				{
@@ -314,8 +315,8 @@ namespace telbeZo.Models.Events
 		}
 
 		/// <summary>
-		/// Adding under the table's SyncRoot guards against streaming tasks; Add throws if the key
-		/// already exists.
+		/// Adding under the table's SyncRoot guards against streaming tasks; an existing key is
+		/// kept as it is.
 		/// </summary>
 		private void AddImageCollection(string imageName, Image image)
 		{
@@ -327,7 +328,8 @@ namespace telbeZo.Models.Events
 			{
 				System.Threading.Monitor.Enter(RootObject, ref addLock);
 
-				EventsImages.Add(imageName, image);
+				if (!EventsImages.Contains(imageName))
+					EventsImages.Add(imageName, image);
 			}
 			finally
 			{
