@@ -385,7 +385,8 @@ namespace telbeZo.Events.Reviews
             {
                 chartControl_Speed.ExportToImage( myStream, System.Drawing.Imaging.ImageFormat.Jpeg );
 
-                retImage = Image.FromStream( myStream );
+                using (Image decoded = Image.FromStream( myStream ))
+                    retImage = new Bitmap(decoded);
             }
             return retImage;
         }

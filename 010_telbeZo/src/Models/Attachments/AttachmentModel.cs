@@ -562,7 +562,8 @@ namespace telbeZo.Models.Attachments
                 {
                     // Decode failures are swallowed so that a bad file yields a null image instead
                     // of an exception.
-                    imgReturn = Image.FromStream(stream_.localStream);
+                    using (Image decoded = Image.FromStream(stream_.localStream))
+                        imgReturn = new Bitmap(decoded);
                 }
                 catch { }
                 // The stream is closed right after decoding, so the returned image no longer
@@ -595,7 +596,8 @@ namespace telbeZo.Models.Attachments
                 // The bytes are read into memory so the file on disk is not kept locked by the
                 // Image, unlike Image.FromFile.
                 memStream = new MemoryStream(System.IO.File.ReadAllBytes(localFilePath));
-                imageRet = Image.FromStream(memStream);
+                using (Image decoded = Image.FromStream(memStream))
+                    imageRet = new Bitmap(decoded);
             }
             catch { }
 

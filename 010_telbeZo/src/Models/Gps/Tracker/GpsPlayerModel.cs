@@ -445,7 +445,8 @@ namespace telbeZo.Models.Gps.Tracker
 			{
 				try
 				{
-					retVal = Image.FromStream(ms);
+					using (Image decoded = Image.FromStream(ms))
+						retVal = new Bitmap(decoded);
 				}
 				catch
 				{

@@ -245,7 +245,8 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
       {
         try
         {
-          Img = Image.FromStream(MemoryStream);
+          using (Image decoded = Image.FromStream(MemoryStream))
+            Img = new Bitmap(decoded);
         }
         catch
         {
@@ -263,7 +264,8 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
     {
       lock (this.Images.SyncRoot)
       {
-        this.Images.Add(imageName, image);
+        if (!this.Images.Contains(imageName))
+          this.Images.Add(imageName, image);
       }
     }
   }
