@@ -5555,6 +5555,9 @@ BEGIN
       VALUES (p_entity_id, p_entity_type, p_file_name, p_file_size, p_is_thumbnail, p_user_id);
    SET @procs2_id = LAST_INSERT_ID();
    UPDATE attachments SET stored_file_name = CONCAT(@procs2_id, '_', p_file_name) WHERE attachment_id = @procs2_id;
+   -- A thumbnail is the picture of its vehicle (entity type 1) or user (2), which the editors load by image_id.
+   UPDATE vehicles SET image_id = @procs2_id WHERE p_is_thumbnail = 1 AND p_entity_type = 1 AND vehicle_id = p_entity_id;
+   UPDATE users SET image_id = @procs2_id WHERE p_is_thumbnail = 1 AND p_entity_type = 2 AND user_id = p_entity_id;
    SELECT attachment_id, stored_file_name FROM attachments WHERE attachment_id = @procs2_id;
 END
 GO
@@ -5577,6 +5580,8 @@ BEGIN
       WHERE attachment_id = p_attachment_id OR (p_attachment_id IS NULL AND entity_id = p_entity_id AND entity_type = p_entity_type);
    DELETE FROM attachments
       WHERE attachment_id = p_attachment_id OR (p_attachment_id IS NULL AND entity_id = p_entity_id AND entity_type = p_entity_type);
+   UPDATE vehicles SET image_id = NULL WHERE image_id = p_attachment_id;
+   UPDATE users SET image_id = NULL WHERE image_id = p_attachment_id;
    SELECT stored_file_name FROM procs2_attachments_deleted;
 END
 GO

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Threading.Tasks;
 using MySqlConnector;
 using quaviVia.DatabaseSql;
 using quaviVia.Settings;
@@ -64,6 +67,44 @@ namespace Enterprise.Tests.Desktop
             finally
             {
                 Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+            }
+        }
+
+        [Fact]
+        public void AnUploadedPictureIsShownWhenTheVehicleIsOpenedAgain()
+        {
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('i68 Picture', 1) RETURNING vehicle_id"));
+            string folder = Path.Combine(Path.GetTempPath(), "picture-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            try
+            {
+                Directory.CreateDirectory(folder);
+                PathSettingsExt.DataFolder = folder;
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                string picture = Path.Combine(folder, "van.png");
+                using (var bitmap = new Bitmap(24, 16))
+                    bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+                var editor = Open(vehicleId);
+                editor.ImageUpload(picture);
+                UpdateStatus status;
+                Assert.True(editor.SaveVehicle(out status), telbeZo.Models.BaseDb.LastError);
+
+                // As the editor's picture box: the first call clears it, the loaded picture follows.
+                var shown = new TaskCompletionSource<Image>();
+                var reopened = new VehicleEditModel();
+                reopened.OnLoadImage += image => { if (image != null) shown.TrySetResult(image); };
+                reopened.Parameter = new LoadParams(vehicleId, "i68 Picture");
+                Assert.True(reopened.LoadData());
+                Assert.True(shown.Task.Wait(10000));
+                Assert.Equal(new Size(24, 16), shown.Task.Result.Size);
+            }
+            finally
+            {
+                Execute($"DELETE FROM attachments WHERE entity_type = 1 AND entity_id = {vehicleId}");
+                Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
             }
         }
 

@@ -1,5 +1,7 @@
 using System.Data;
+using System.Drawing;
 using DevExpress.XtraLayout.Utils;
+using quaviVia.Settings;
 using telbeZo.Common;
 using telbeZo.Models.Fleet.Vehicles.Details;
 
@@ -28,6 +30,19 @@ namespace telbeZo.Modules.Fleet.Vehicles.Details
             this.bindingSource_Drivers.DataSource = model.VehicleInfoSource.DataSet;
             this.bindingSource_Drivers.DataMember = model.VehicleDriversSource.TableName;
             this.bindingSource_DeviceReport.DataSource = model.VehicleInfoSource.DataSet;
+            model.OnLoadImage += this.LoadImage;
+        }
+
+        private void LoadImage(Image img)
+        {
+            this.SafeInvoke(() => pbVehicle.Image = img, true);
+        }
+
+        protected override void OnDisposing()
+        {
+            if (model != null)
+                model.OnLoadImage -= this.LoadImage;
+            base.OnDisposing();
         }
 
         protected internal override void LoadData()
