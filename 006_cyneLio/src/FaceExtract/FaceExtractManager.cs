@@ -316,6 +316,8 @@ namespace cyneLio.FaceExtract
 
                 bool uploaded = false;
 
+                // An event whose frames fail is registered with zero counts, not the previous event's.
+                faceExtractor.Reset();
                 bool framesExtracted = ExtractFrames(EventLine, framesFolder, out parseError);
 
                 if (framesExtracted)

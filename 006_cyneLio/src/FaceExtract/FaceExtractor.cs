@@ -127,7 +127,7 @@ namespace cyneLio.FaceExtract
             return Templates[0];
         }
 
-        private void Reset()
+        internal void Reset()
         {
             totalFrames = 0;
             totalTemplates = 0;

@@ -92,17 +92,17 @@ namespace telbeZo.GpsTracker
                     remoteGpsStruct.localFolder = localFolder;
 
                     // Consecutive missing files with the same gps_ip are grouped into one transfer
-                    // dialog; a change of IP flushes the previous group first.
+                    // dialog; a change of IP flushes the previous group, from its own IP, first.
                     if (lastLocalFolder == Conversion.ToString(gpsFilesDR["gps_ip"]))
                     {
                         remoteGpsList.Add(remoteGpsStruct);
                     }
                     else
                     {
-                        lastLocalFolder = Conversion.ToString(gpsFilesDR["gps_ip"]);
                         // On the first missing file the list is empty, so this call returns false
                         // at once without showing a dialog.
                         TransferGpsFromBaseStation(remoteGpsList, lastLocalFolder);
+                        lastLocalFolder = Conversion.ToString(gpsFilesDR["gps_ip"]);
                         remoteGpsList.Clear();
                         remoteGpsList.Add(remoteGpsStruct);
                     }
