@@ -107,7 +107,11 @@ namespace telbeZo.Models.Events.EventEditor {
             }
 
             // update db
-            DbEventEditor.EventSaved(new List<object>() { MainSettings.UserID, this.loadParams.eventID, keepOriginal, originalFileName });
+            if (!DbEventEditor.EventSaved(new List<object>() { MainSettings.UserID, this.loadParams.eventID, keepOriginal, originalFileName })) {
+                error = "Unable to update the event in the database !" + Environment.NewLine;
+                error = error + BaseDb.LastError;
+                return false;
+            }
 
             if (this.EventSaved != null) {
                 this.EventSaved(this, new EventSavedArgs(keepOriginal, originalFileName, this.loadParams.editedThumbnailPath));
