@@ -114,9 +114,7 @@ namespace cyteTec.WiFi
             this.wifiRequests = null;
             this.customFileTypeID = 0;
 
-            // Matching is done on the upper-cased name, but the GPS, IGN and LOG checks below
-            // compare against the serial number as passed in, so they match only when that serial
-            // is already upper case.
+            // Matching is done on the upper-cased name, against the upper-cased serial number.
             string fileNameUpper = fileName.ToUpper();
 
             try
@@ -186,17 +184,17 @@ namespace cyteTec.WiFi
                         this.transferAction = TransferActionType.Delete;
                     }
                 }
-                else if (fileNameUpper == serialNumber + ".GPS") //gps tracker
+                else if (fileNameUpper == serialNumber.ToUpper() + ".GPS") //gps tracker
                 {
                     this.fileType = EventFileType.Gps;
                     this.transferAction = TransferActionType.Transfer;
                 }
-                else if (fileNameUpper == serialNumber + ".IGN") // ignition
+                else if (fileNameUpper == serialNumber.ToUpper() + ".IGN") // ignition
                 {
                     this.fileType = EventFileType.Ignition;
                     this.transferAction = TransferActionType.Transfer;
                 }
-                else if (fileNameUpper == serialNumber + ".LOG") // logs
+                else if (fileNameUpper == serialNumber.ToUpper() + ".LOG") // logs
                 {
                     this.fileType = EventFileType.DeviceLog;
                     this.transferAction = TransferActionType.Transfer;

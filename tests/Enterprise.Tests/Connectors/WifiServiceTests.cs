@@ -113,6 +113,17 @@ namespace Enterprise.Tests.Connectors
         }
 
         [Fact]
+        public void GpsFileOfACameraReportingItsSerialInLowerCaseIsTransferred()
+        {
+            string serial = NewSerial();
+            card.Text(SdCard + serial + ".GPS", "01022024|03:04:05|A|45.50|9.20|30", "01022024|03:05:05|A|45.51|9.20|40");
+
+            Session(serial.ToLower());
+
+            Assert.NotEmpty(Directory.GetFiles(PathSettingsExt.GetSettings(PathSettings.GpsFolder) + serial.ToLower()));
+        }
+
+        [Fact]
         public void ChangedSettingsAreUploadedOnceAsSizeCfg()
         {
             string serial = NewSerial();
