@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using MySqlConnector;
 using quaviVia.DatabaseSql;
@@ -8,6 +9,7 @@ using quaviVia.Settings;
 using telbeZo;
 using telbeZo.Main;
 using telbeZo.Models.Transfers;
+using telbeZo.Models.Transfers.TransferActivities;
 using Xunit;
 
 namespace Enterprise.Tests.Desktop
@@ -60,6 +62,21 @@ namespace Enterprise.Tests.Desktop
                 Execute($"DELETE FROM transfer_logs WHERE vehicle_id = {vehicleId}");
                 Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
             }
+        }
+
+        [Fact]
+        public void ActivitiesStopAskingForTheConnectionWhenTheScreenIsLeftAtOnce()
+        {
+            var model = new TransferActivitiesModel();
+            int checks = 0;
+            model.OnCheckConnectionStatus += connected => Interlocked.Increment(ref checks);
+
+            Assert.True(model.LoadData());
+            model.Dispose();
+
+            // The screen polls once a second while open; left at once, it asks at most once.
+            Thread.Sleep(2500);
+            Assert.True(Volatile.Read(ref checks) <= 1, checks + " connection checks after the screen was left");
         }
     }
 }

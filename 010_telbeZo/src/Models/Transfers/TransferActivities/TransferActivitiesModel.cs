@@ -89,6 +89,8 @@ namespace telbeZo.Models.Transfers.TransferActivities
         /// <returns>Always true.</returns>
         protected override bool LoadingData(object param = null)
         {
+            // Set before the task starts, so a disposal before Run begins still stops the loop.
+            this.running = true;
             // LongRunning gives the polling loop its own thread, so its one-second sleeps do not
             // hold a pool thread.
             Task.Factory.StartNew(() => Run(), TaskCreationOptions.LongRunning);
@@ -346,8 +348,8 @@ namespace telbeZo.Models.Transfers.TransferActivities
         /// </summary>
         protected override void OnDisposing()
         {
-            // Only stops the loop; Run sees it on its next check, within about a second, and then
-            // disconnects.
+            // Only stops the loop, also one whose task has not begun yet; Run sees it on its next
+            // check, within about a second, and then disconnects.
             this.running = false;
         }
 
@@ -359,9 +361,6 @@ namespace telbeZo.Models.Transfers.TransferActivities
             ClientSocket client = new ClientSocket(this.ipAddress, this.port);
             List<TransferMembers> WifiConnections = new List<TransferMembers>();
             
-            // Set inside Run, so disposing before the task starts would be overwritten here and
-            // polling would continue.
-            this.running = true;
             while (this.running)
             {
                 if (!client.Connected)
