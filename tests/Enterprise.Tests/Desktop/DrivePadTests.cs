@@ -6,6 +6,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net.Sockets;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -23,6 +24,7 @@ using ConnectionState = telbeZo.Models.DrivePad.Dashboard.ConnectionState;
 using telbeZo.Models.DrivePad.DeviceSelection;
 using telbeZo.Models.DrivePad.Settings;
 using telbeZo.Models.Settings.Brivedor;
+using telbeZo.Modules.DrivePad.DeviceSelection;
 using Xunit;
 
 namespace Enterprise.Tests.Desktop
@@ -119,6 +121,54 @@ namespace Enterprise.Tests.Desktop
                     all.Cast<DataRowView>().Single(v => (string)v["serial_number"] == "X1A000000001")["location_name"]);
             }
             finally { MainSettings.LocationID = location; }
+        }
+
+        [Fact]
+        public void UnknownDeviceEntrySelectsNothingWhenNoSerialIsTyped()
+        {
+            var model = new DeviceSelectionModel();
+            DeviceSelectionArgs selected = null;
+            model.Parameter = new EventHandler<DeviceSelectionArgs>((sender, e) => selected = e);
+            var messages = new List<string>();
+            bool done = false;
+            // Presses Select in the device entry without typing, then closes the message it shows and the entry.
+            var user = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Visible || form.Tag != null) continue;
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            form.Tag = "closed";
+                            messages.Add(string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form) as string)));
+                            form.BeginInvoke(new Action(form.Close));
+                            continue;
+                        }
+                        var entry = form.Controls.OfType<UCDrivePadDeviceUnknown>().FirstOrDefault();
+                        if (entry == null) continue;
+                        if (entry.Tag == null)
+                        {
+                            entry.Tag = "pressed";
+                            var select = (Button)typeof(UCDrivePadDeviceUnknown).GetField("btnSelect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(entry);
+                            form.BeginInvoke(new Action(select.PerformClick));
+                        }
+                        else if ((string)entry.Tag == "pressed" && messages.Count > 0)
+                        {
+                            entry.Tag = "closed";
+                            form.BeginInvoke(new Action(form.Close));
+                        }
+                    }
+                    Thread.Sleep(200);
+                }
+            });
+            user.Start();
+            try { Assert.False(model.SelectUnknownDevice()); }
+            finally { Volatile.Write(ref done, true); user.Join(); }
+            Assert.Null(selected);
+            Assert.Contains("Please enter a valid serial number", Assert.Single(messages));
         }
 
         [Fact]

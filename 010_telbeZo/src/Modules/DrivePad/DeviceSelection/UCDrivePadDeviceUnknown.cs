@@ -23,7 +23,7 @@ namespace telbeZo.Modules.DrivePad.DeviceSelection
 
             btnSelect.Click += (sender, args) => SelectDevice();
 
-            textEditSerialNumber.Text = "025821100898";
+            textEditSerialNumber.Text = string.Empty;
         }
 
         private void textEditSerialNumber_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
