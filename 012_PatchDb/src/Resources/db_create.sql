@@ -4608,7 +4608,8 @@ BEGIN
 END
 GO
 
--- CC_GpsTracker_Devices_X1_View(deviceId, start, end, useLocalTime, useMph): the device's tracks and events.
+-- CC_GpsTracker_Devices_X1_View(deviceId, start, end, useLocalTime, useMph): the device's tracks and events of the
+-- interval, then the drivers assigned to each track's vehicle while the track was recorded.
 CREATE PROCEDURE CC_GpsTracker_Devices_X1_View(IN p_device_id INT, IN p_start DATETIME, IN p_end DATETIME,
    IN p_use_local_time TINYINT, IN p_use_mph TINYINT)
 BEGIN
@@ -4618,6 +4619,15 @@ BEGIN
         AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
         AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
       ORDER BY s.event_record_date;
+   SELECT g.gps_tracker_id AS gps_id, u.user_id AS driver_id, u.full_name AS driver_name, NULL AS driver_detected_serial_number
+      FROM gps_tracker g
+      JOIN vehicles_drivers vd ON vd.vehicle_id = g.vehicle_id
+         AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= g.end_date)
+         AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= g.start_date)
+      JOIN users u ON u.user_id = vd.driver_id
+      WHERE g.device_id = p_device_id
+        AND IF(p_use_local_time, g.start_date_local, g.start_date) <= p_end
+        AND IF(p_use_local_time, g.end_date_local, g.end_date) >= p_start;
 END
 GO
 

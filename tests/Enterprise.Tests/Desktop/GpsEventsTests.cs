@@ -78,6 +78,49 @@ namespace Enterprise.Tests.Desktop
         }
 
         [Fact]
+        public void ADevicesGpsTrackerShowsTheDriverOfItsTracksVehicle()
+        {
+            const string serial = "X1A000000001";
+            string folder = Path.Combine(Path.GetTempPath(), "gps-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            bool localTime = MainSettings.UseLocalTime;
+            Database.SetConnString();
+            // A track of the device two days ago, while it was in Truck 01, whose driver is John Driver.
+            DateTime start = DateTime.UtcNow.Date.AddDays(-2).AddHours(1);
+            string name = serial + "_" + start.ToString("yyyyMMdd_HHmmss") + ".gps";
+            try
+            {
+                PathSettingsExt.DataFolder = folder;
+                MainSettings.UserID = 1;
+                MainSettings.UseLocalTime = false;
+                Directory.CreateDirectory(Path.Combine(folder, "DataGps", serial));
+                File.WriteAllText(Path.Combine(folder, "DataGps", serial, name), string.Join("\n", new[] { 0, 1, 2 }.Select(i =>
+                    start.AddMinutes(i).ToString("MMddyyyy|HH:mm:ss") + "|A|45.50" + i + "|9.200|" + (20 + i))) + "\n");
+                Database.ExecuteNonQuery(new Query("INSERT INTO gps_tracker (device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local, file_name, sent) " +
+                    "VALUES (1, 1, '" + start.ToString("yyyy-MM-dd HH:mm:ss") + "', '" + start.ToString("yyyy-MM-dd HH:mm:ss") + "', '" +
+                    start.AddMinutes(2).ToString("yyyy-MM-dd HH:mm:ss") + "', '" + start.AddMinutes(2).ToString("yyyy-MM-dd HH:mm:ss") + "', '" + name + "', 1)"));
+
+                // The device details' GPS button opens the tracker for the device.
+                var model = new GpsTrackerModel();
+                var list = new PlayerGpsList();
+                model.Player = new PlayerGpsControl();
+                model.PlayerList = list;
+                model.Parameter = new TrackerLoadParams(1, FleetType.Devices, serial, start.AddMinutes(-1), start.AddMinutes(3), UserPermisionType.FullPermission);
+                Assert.True(Task.Run(() => model.LoadDataAsync()).Result);
+
+                Assert.Equal(new[] { "John Driver", "John Driver", "John Driver" }, list.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => (string)r.Cells["driver"].Value));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM gps_tracker WHERE file_name = '{name}'"));
+                MainSettings.UseLocalTime = localTime;
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
+            }
+        }
+
+        [Fact]
         public void AGpsEventCutFromAGpsFilePlaysItsLinesFromTheGpsFolder()
         {
             const string serial = "X1A000000001", name = "X1A000000001_20261214_080000.gps";

@@ -76,13 +76,13 @@ namespace telbeZo.Models.Gps.Tracker {
     }
 
     /// <summary>
-    /// Driver rows are only requested for vehicle fleets; for other fleet types DriversSource stays
-    /// as created and is passed on as is.
+    /// Driver rows are requested for vehicle and device fleets, whose inputs tie them to the GPS files
+    /// by gps_id; for driver fleets DriversSource stays as created and is not used.
     /// </summary>
     protected override async Task<bool> LoadingDataAsync(object param = null) {
       List<DataTable> Tables = new List<DataTable>();
       Tables.Add(TrackerSource);
-      if (loadParams.fleetType == FleetType.Vehicles) {
+      if (loadParams.fleetType == FleetType.Vehicles || loadParams.fleetType == FleetType.Devices) {
         Tables.Add(DriversSource);
       }
       // Order is positional for the database call: fleet id, start, end, local-time flag,
