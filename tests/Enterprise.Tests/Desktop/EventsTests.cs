@@ -72,7 +72,7 @@ namespace Enterprise.Tests.Desktop
             string message;
             int asked = 0;
             bool done = false;
-            // Answers each password dialog with the event's code.
+            // Answers each password dialog with the code "1234", or closes one that asks for another.
             var typer = new Thread(() =>
             {
                 while (!Volatile.Read(ref done))
@@ -83,7 +83,10 @@ namespace Enterprise.Tests.Desktop
                         if (unlock == null || !form.Visible || unlock.Tag != null) continue;
                         unlock.Tag = ++asked;
                         Func<string, object> field = name => typeof(UCEventUnlock).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(unlock);
-                        form.BeginInvoke(new Action(() => { ((Control)field("textEdit_Password")).Text = "1234"; ((Button)field("btnUnlock")).PerformClick(); }));
+                        if ((string)field("eventPassword") != "1234")
+                            form.BeginInvoke(new Action(form.Close));
+                        else
+                            form.BeginInvoke(new Action(() => { ((Control)field("textEdit_Password")).Text = "1234"; ((Button)field("btnUnlock")).PerformClick(); }));
                     }
                     Thread.Sleep(200);
                 }
@@ -100,6 +103,13 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.UnlockEvent(line));
                 Assert.Equal(1, asked);
                 Assert.True(model.CanEventBeUnlocked(line));
+
+                // The event's code is cleared, its lock flag stays; its vehicle's lock with a code is asked for once.
+                line["event_locked_vehicle"] = true;
+                line["event_locked_vehicle_code"] = "1234";
+                Assert.True(model.UnlockEvent(line));
+                Assert.True(model.UnlockEvent(line));
+                Assert.Equal(2, asked);
             }
             finally
             {

@@ -276,8 +276,8 @@ namespace telbeZo.Models.Events
 
             bool eventUnlocked = false;
 
-            // When both locks are set the event lock and its code are asked for first.
-            string eventPassword = EventLine.GetValue<bool>("event_locked").Value
+            // When both locks hold a code the event lock and its code are asked for first.
+            string eventPassword = EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty
                                     ? EventLine.GetText("event_locked_code")
                                     : EventLine.GetText("event_locked_vehicle_code");
 
@@ -288,7 +288,7 @@ namespace telbeZo.Models.Events
             {
                 eventUnlocked = true;
 
-                if (EventLine.GetValue<bool>("event_locked").Value)
+                if (EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty)
                 {
                     // Only this one event is opened; other events stay locked.
                     EventLine["event_locked_code"] = string.Empty;

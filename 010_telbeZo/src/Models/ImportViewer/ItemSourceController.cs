@@ -565,8 +565,8 @@ namespace telbeZo.Models.ImportViewer
             if (!item.IsLocked)
                 return true;
 
-            // An item lock takes precedence over a vehicle lock when both are set.
-            var lockCode = item.ItemLocked ? item.ItemLockedCode : item.VehicleLockedCode;
+            // An item lock takes precedence over a vehicle lock when both hold a code.
+            var lockCode = item.ItemLocked && item.ItemLockedCode != String.Empty ? item.ItemLockedCode : item.VehicleLockedCode;
 
             bool itemUnlocked = false;
 
@@ -579,7 +579,7 @@ namespace telbeZo.Models.ImportViewer
                 // Unlocking an item clears the code on that item only. Unlocking a vehicle clears
                 // the code on every loaded item with the same VehicleID, so other files from that
                 // vehicle need no further prompt.
-                if (item.ItemLocked)
+                if (item.ItemLocked && item.ItemLockedCode != String.Empty)
                 {
                     item.ItemLockedCode = String.Empty;
                     RefreshSource(true);

@@ -189,14 +189,14 @@ namespace telbeZo.Models.Gps.Tracker {
             bool eventUnlocked = false;
             // The event's own code takes priority over the vehicle-wide code when both locks
             // apply.
-            string eventLockedCode = ((bool)EventLine.GetValue<bool>("event_locked").Value) ? EventLine.GetText("event_locked_code") : EventLine.GetText("event_locked_vehicle_code");
+            string eventLockedCode = ((bool)EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty) ? EventLine.GetText("event_locked_code") : EventLine.GetText("event_locked_vehicle_code");
             UCEventUnlock ucEventUnlock = new UCEventUnlock();
             ucEventUnlock.OnUnlockEvent += () => {
                 eventUnlocked = true;
                 // An event lock clears only this row's code; a vehicle lock clears the code on
                 // every loaded row with the same vehicle id, and the flag tells listeners which
                 // case happened.
-                if (EventLine.GetValue<bool>("event_locked").Value) {
+                if (EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty) {
                     EventLine["event_locked_code"] = string.Empty;
                     if (this.OnUnlockGpsEvents != null) {
                         this.OnUnlockGpsEvents(true);

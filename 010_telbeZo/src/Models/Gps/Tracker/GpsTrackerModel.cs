@@ -129,8 +129,8 @@ namespace telbeZo.Models.Gps.Tracker {
             if ((EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty)
               || (EventLine.GetValue<bool>("event_locked_vehicle").Value && EventLine.GetText("event_locked_vehicle_code") != string.Empty)) {
               bool eventUnlocked = false;
-              // The event lock takes precedence: its code is asked for whenever that flag is set.
-              string EventPassword = EventLine.GetValue<bool>("event_locked").Value
+              // The event lock takes precedence while its code is set, then the vehicle's is asked for.
+              string EventPassword = EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty
                 ? EventLine.GetText("event_locked_code")
                 : EventLine.GetText("event_locked_vehicle_code");
               UCEventUnlock UnlockForm = new UCEventUnlock();
@@ -138,9 +138,9 @@ namespace telbeZo.Models.Gps.Tracker {
               // false.
               UnlockForm.OnUnlockEvent += delegate {
                 eventUnlocked = true;
-                if (EventLine.GetValue<bool>("event_locked").Value) {
-                  // Clearing the code makes the lock test on line 108 fail next time, so the
-                  // password is asked once per load.
+                if (EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty) {
+                  // Clearing the code makes the event-lock half of the test above fail next time,
+                  // so its password is asked once per load.
                   EventLine["event_locked_code"] = string.Empty;
                   EventX1.isLocked = false;
                 } else {
