@@ -4585,6 +4585,24 @@ CREATE OR REPLACE VIEW gps_tracker_sources AS
       JOIN events_x1 e ON e.event_id = x.event_id
 GO
 
+-- CC_GpsTracker_Drivers_Of_Tracks(vehicleId, deviceId, start, end, useLocalTime): for the tracks of the vehicle or of the
+-- device in the interval, the drivers assigned to the track's vehicle while it was recorded (the tracker views' last
+-- result).
+CREATE PROCEDURE CC_GpsTracker_Drivers_Of_Tracks(IN p_vehicle_id INT, IN p_device_id INT, IN p_start DATETIME,
+   IN p_end DATETIME, IN p_use_local_time TINYINT)
+BEGIN
+   SELECT g.gps_tracker_id AS gps_id, u.user_id AS driver_id, u.full_name AS driver_name, NULL AS driver_detected_serial_number
+      FROM gps_tracker g
+      JOIN vehicles_drivers vd ON vd.vehicle_id = g.vehicle_id
+         AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= g.end_date)
+         AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= g.start_date)
+      JOIN users u ON u.user_id = vd.driver_id
+      WHERE (g.vehicle_id = p_vehicle_id OR g.device_id = p_device_id)
+        AND IF(p_use_local_time, g.start_date_local, g.start_date) <= p_end
+        AND IF(p_use_local_time, g.end_date_local, g.end_date) >= p_start;
+END
+GO
+
 -- CC_GpsTracker_Vehicles_View(vehicleId, start, end, useLocalTime, useMph): the vehicle's tracks and events of the
 -- interval, then the drivers assigned to the vehicle while each track was recorded.
 CREATE PROCEDURE CC_GpsTracker_Vehicles_View(IN p_vehicle_id INT, IN p_start DATETIME, IN p_end DATETIME,
@@ -4596,15 +4614,7 @@ BEGIN
         AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
         AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
       ORDER BY s.event_record_date;
-   SELECT g.gps_tracker_id AS gps_id, u.user_id AS driver_id, u.full_name AS driver_name, NULL AS driver_detected_serial_number
-      FROM gps_tracker g
-      JOIN vehicles_drivers vd ON vd.vehicle_id = g.vehicle_id
-         AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= g.end_date)
-         AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= g.start_date)
-      JOIN users u ON u.user_id = vd.driver_id
-      WHERE g.vehicle_id = p_vehicle_id
-        AND IF(p_use_local_time, g.start_date_local, g.start_date) <= p_end
-        AND IF(p_use_local_time, g.end_date_local, g.end_date) >= p_start;
+   CALL CC_GpsTracker_Drivers_Of_Tracks(p_vehicle_id, NULL, p_start, p_end, p_use_local_time);
 END
 GO
 
@@ -4619,15 +4629,7 @@ BEGIN
         AND IF(p_use_local_time, s.event_record_date_local, s.event_record_date) <= p_end
         AND IFNULL(IF(p_use_local_time, s.end_date_local, s.end_date), IF(p_use_local_time, s.event_record_date_local, s.event_record_date)) >= p_start
       ORDER BY s.event_record_date;
-   SELECT g.gps_tracker_id AS gps_id, u.user_id AS driver_id, u.full_name AS driver_name, NULL AS driver_detected_serial_number
-      FROM gps_tracker g
-      JOIN vehicles_drivers vd ON vd.vehicle_id = g.vehicle_id
-         AND (vd.assigned_date_start IS NULL OR vd.assigned_date_start <= g.end_date)
-         AND (vd.assigned_date_end IS NULL OR vd.assigned_date_end >= g.start_date)
-      JOIN users u ON u.user_id = vd.driver_id
-      WHERE g.device_id = p_device_id
-        AND IF(p_use_local_time, g.start_date_local, g.start_date) <= p_end
-        AND IF(p_use_local_time, g.end_date_local, g.end_date) >= p_start;
+   CALL CC_GpsTracker_Drivers_Of_Tracks(NULL, p_device_id, p_start, p_end, p_use_local_time);
 END
 GO
 
