@@ -6,13 +6,11 @@
 --     one INSERT ...) and end every batch with a GO line. No DELIMITER lines.
 --   * the connection already points at the target database: no CREATE DATABASE / USE here.
 --   * a procedure keeps the name, the positional parameter order and the result columns its callers use.
---   * each helper writes only inside its own section below.
 --
 
 
 -- ----------------------------------------------------------------------------------------------------
--- ==== db: settings and common ====
--- (only helper 'db' edits between this line and its end marker)
+-- Settings, and the common procedures that read and store them and run a typed statement.
 
 -- Settings: one value per name, global (user_id 0, the callers pass NULL) or for one user.
 CREATE TABLE settings (
@@ -49,13 +47,9 @@ END
 GO
 
 
--- ==== end db ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== sync: 006 sync service ====
--- (only helper 'sync' edits between this line and its end marker)
+-- 006 sync service (cyneLio): its errors and settings, the sync_* copies of the central server's data, the
+-- Sync_* procedures that apply them and gather what goes up, and the devices' settings it brings.
 
 -- Errors of the sync service.
 CREATE TABLE sync_errors (
@@ -1716,15 +1710,8 @@ BEGIN
 END
 GO
 
--- ==== end sync ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== conn: 008/009 terminals and wifi ====
--- (only helper 'conn' edits between this line and its end marker)
-
--- conn: 008 terminals service (caltaVel) and 009 wifi service (cyteTec).
+-- 008 terminals service (caltaVel) and 009 wifi service (cyteTec).
 -- Tables and procedures their jobs call; batches end at GO lines, one statement each.
 
 -- ---- devices, events, gps (008 Import/*, 009 WlanBridge) ----
@@ -2524,15 +2511,8 @@ BEGIN
 END
 GO
 
--- ==== end conn ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== desk: 010 desktop ====
--- (only helper 'desk' edits between this line and its end marker)
-
--- desk: 010 desktop (telbeZo): login, login history and the dashboard counts.
+-- 010 desktop (telbeZo): login, login history and the dashboard counts.
 -- Tables other sections may also create are made here only if missing; the columns the desktop
 -- reads are then added if missing.
 
@@ -2809,8 +2789,8 @@ GO
 
 -- The fleet lists read more than the dashboard counts: the procedures return every column their screens
 -- and models read (gforce_threshold_percent/_sensitivity of a vehicle are set by its model). The X devices'
--- one is issue 18's. A vehicle's days (total_days) count from its newest downloaded event (Wi-Fi, terminals or
--- DrivePad transfer), or, before any, from its last_event_date.
+-- one, CC_Devices_X1_Dashboard_View, is described with it below. A vehicle's days (total_days) count from its
+-- newest downloaded event (Wi-Fi, terminals or DrivePad transfer), or, before any, from its last_event_date.
 CREATE PROCEDURE CC_Vehicles_Dashboard_View(IN p_user_id INT)
 BEGIN
    SELECT v.vehicle_id, v.vehicle_name, v.location_id, l.location_name, v.department_id, dp.name AS department_name,
@@ -2965,22 +2945,8 @@ BEGIN
 END
 GO
 
--- ==== end desk ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== extract ====
--- (only helper 'extract' edits between this line and its end marker)
-
-
--- ==== end extract ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== scr1: 010 reports/events ====
--- (only helper 'scr1' edits between this line and its end marker)
+-- 010 desktop's reports and X events: reviews, the reports' lookups and the X events list with its edits.
 
 -- Reviews given to events, their comments and the GPS day totals the reports read.
 CREATE TABLE IF NOT EXISTS reviews_groups (
@@ -3352,15 +3318,8 @@ BEGIN
 END
 GO
 
--- ==== end scr1 ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== scr2: 010 fleet/settings ====
--- (only helper 'scr2' edits between this line and its end marker)
-
--- scr2: the transfers screen (telbeZo TransferModel through DbTransfer). A fleet type's view returns
+-- The transfers screen (telbeZo TransferModel through DbTransfer). A fleet type's view returns
 -- two result sets, Entities then TransferLogs: the vehicles (devices) with connections ended in
 -- [p_start, p_end] the user may see, and their connections (only the last one of each with its
 -- number of earlier ones unless p_show_all). The Entities columns are those of the logs, taken from
@@ -3736,7 +3695,7 @@ BEGIN
 END
 GO
 
--- scr2: the vehicle editor (VehicleEditModel through DbVehicleEdit). The editor's columns are added to
+-- The vehicle editor (VehicleEditModel through DbVehicleEdit). The editor's columns are added to
 -- vehicles if missing; last_update is the row version the editor sends back (a save over a changed
 -- row returns -1, over a deleted one -2). Driver assignations come as comma lists of ids and
 -- invariant dates (MM/dd/yyyy HH:mm:ss). A value the editor leaves unset (DBNull) stores the column's default.
@@ -4153,7 +4112,7 @@ BEGIN
 END
 GO
 
--- scr2: the access points' settings (RoutersSettingsModel through DbRoutersSettings). A MAC address
+-- The access points' settings (RoutersSettingsModel through DbRoutersSettings). A MAC address
 -- or an IP address already listed is refused with -1 or -2; each connection test is logged.
 
 ALTER TABLE routers
@@ -4223,10 +4182,8 @@ BEGIN
 END
 GO
 
--- ==== end scr2 ====
-
--- ==== procs2: GPS, events views, transfers, imports, settings and the other missing procedures ====
--- (only helper 'procs2' edits between this line and its end marker)
+-- D4, GPS and external-video events, the GPS tracker and GPS dashboard, the events' data sent up, the Brivedor
+-- Settings screens, Wi-Fi commands, event reviews, nomenclators, insurers, attachments and the DrivePad.
 
 -- The events of a D4 recorder cut from its videos, the GPS events cut from a track and the external videos
 -- imported; their lists have the columns of the X events list. D4 and GPS events are numbered apart from the X events
@@ -5803,14 +5760,7 @@ BEGIN
 END
 GO
 
--- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== scr5 ====
--- (only helper 'scr5' edits between this line and its end marker)
-
 -- CC_Event__X1_View_Additional_Events_To_Delete(userId, xmlEvents): the other events of the recording sessions
 -- of the listed events (<ROOT><events event_id=".."/></ROOT>), for deleting them with the events.
 CREATE PROCEDURE CC_Event__X1_View_Additional_Events_To_Delete(IN p_user_id INT, IN p_xml_events TEXT)
@@ -5825,11 +5775,7 @@ BEGIN
 END
 GO
 
--- ==== end scr5 ====
--- ==== procs1: fleet ====
--- (only helper 'procs1' edits between this line and its end marker)
-
--- procs1: the fleet's procedures the desktop calls (lookups, devices, vehicles, users, drivers' keys,
+-- The fleet's procedures the desktop calls (lookups, devices, vehicles, users, drivers' keys,
 -- permissions, alerts, login history, e-mail account). The reference lists are the tables the sync
 -- service keeps (sync_departments, sync_vehicles_types, sync_keys ...), their ID being the id the
 -- fleet's rows store. history_log / history_date tell who changed a row last and when; last_update
@@ -6775,9 +6721,7 @@ BEGIN
 END
 GO
 
--- ==== end procs1 ====
 -- ----------------------------------------------------------------------------------------------------
--- ==== scr4: 010 devices events settings ====
 -- The devices settings screen (SettingsModel) reads each X1 device with its settings and writes
 -- one settings tab to the selected devices; devices_config holds the values the terminals service
 -- sends, so a saved tab clears its *_uploaded flags and marks the device's config as pending.
@@ -7138,24 +7082,13 @@ BEGIN
 END
 GO
 
--- ==== end scr4 ====
 -- ----------------------------------------------------------------------------------------------------
-
--- ==== i17: issue 17 ====
--- (only the helper of issue 17 edits between this line and its end marker)
-
 
 -- The weights bring their G-force value from the central server (the sync fills columns by name): picking a
 -- weight in the vehicle editor sets the vehicle's required G-Force.
 ALTER TABLE sync_weight_gforce ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL
 GO
 
-
--- ==== end i17 ====
-
-
--- ==== i20: issue 20 ====
--- (only the helper of issue 20 edits between this line and its end marker)
 
 -- A GPS event's review: its row version (its score is a column of events_gps), and the reviews given to it (GPS and X events number apart).
 ALTER TABLE events_gps
@@ -7191,9 +7124,6 @@ BEGIN
 END
 GO
 
--- ==== end i20 ====
-
--- ==== i45: issue 45 ====
 -- The review of a D4 event (event_kind 2) and of an external video (4), kept as a GPS event's: its score (a column of the
 -- table), comments and row version (marked 'D4:' / 'VEDR:'), and the reviews given to it. events_other_reviewed gives the three kinds' review
 -- columns, with the row version as the review screen reads it.
@@ -7224,11 +7154,6 @@ CREATE TABLE IF NOT EXISTS events_other_reviews (
    UNIQUE (event_kind, event_id, review_id)
 )
 GO
-
--- ==== end i45 ====
-
--- ==== i21: issue 21 ====
--- (only the helper of issue 21 edits between this line and its end marker)
 
 -- The Wi-Fi video requests the desktop adds and lists (010 Models/WifiRequests): where and by whom a request was
 -- made, its local date, the event it was asked for (with the kind of video: 1 before, 2 including, 3 after) and
@@ -7373,11 +7298,6 @@ END
 GO
 
 
--- ==== end i21 ====
-
--- ==== i22: issue 22 ====
--- (only the helper of issue 22 edits between this line and its end marker)
-
 -- CC_Transfer_Internal_Logs_View(deviceId or NULL, serial): the internal logs the device sent with its transfers,
 -- newest first.
 CREATE PROCEDURE CC_Transfer_Internal_Logs_View(IN p_device_id INT, IN p_serial_number VARCHAR(255))
@@ -7390,12 +7310,6 @@ BEGIN
 END
 GO
 
--- ==== end i22 ====
-
-
--- ==== i24: issue 24 ====
--- (only the helper of issue 24 edits between this line and its end marker)
-
 -- CC_Import_GetInfo_Dvr(userId, serialNumber): the D4 recorder of a disk, by the serial number of its recordings;
 -- device 0 when no devices_d4 row has that serial.
 CREATE PROCEDURE CC_Import_GetInfo_Dvr(IN p_user_id INT, IN p_serial_number VARCHAR(64))
@@ -7405,12 +7319,6 @@ BEGIN
       LEFT JOIN devices_d4 d ON d.serial_number = p_serial_number;
 END
 GO
-
--- ==== end i24 ====
-
--- ==== i25: issue 25 ====
--- (only the helper of issue 25 edits between this line and its end marker)
-
 
 -- The overview report's templates: page (landscape, paper kind 0 A3 / 1 A4 / 2 Legal / 3 Letter) and the event
 -- types that get a column, in order.
@@ -7484,24 +7392,9 @@ BEGIN
 END
 GO
 
--- ==== end i25 ====
-
--- ==== i26: issue 26 ====
-
--- (only the helper of issue 26 edits between this line and its end marker)
-
-
--- ==== end i26 ====
-
-
--- ==== i58: issue 58 ====
--- (only the helper of issue 58 edits between this line and its end marker)
-
 -- The weights bring their G-force windows and threshold ranges from the central server (the sync fills columns by
 -- name): a vehicle's G-force threshold is set by percent within its weight's ranges.
 ALTER TABLE sync_weight_gforce ADD COLUMN IF NOT EXISTS gforce_window_x INT NULL, ADD COLUMN IF NOT EXISTS gforce_window_y INT NULL,
    ADD COLUMN IF NOT EXISTS gforce_threshold_min_x DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_x DECIMAL(18,4) NULL,
    ADD COLUMN IF NOT EXISTS gforce_threshold_min_y DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_y DECIMAL(18,4) NULL
 GO
-
--- ==== end i58 ====

@@ -6,41 +6,23 @@
 --     one INSERT ...) and end every batch with a GO line. No DELIMITER lines.
 --   * the connection already points at the target database: no CREATE DATABASE / USE here.
 --   * a procedure keeps the name, the positional parameter order and the result columns its callers use.
---   * each helper writes only inside its own section below.
 --
 
 
 -- ----------------------------------------------------------------------------------------------------
--- ==== db: settings and common ====
--- (only helper 'db' edits between this line and its end marker)
-
 -- The schema version a fresh install holds (GlobalSettings.C_BRIVEDOR_VERSION_BASE_STATION), so the
 -- installer's next run finds the database current.
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('SoftwareVersionCC', 0, '2.2.1')
 GO
 
 
--- ==== end db ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== sync: 006 sync service ====
--- (only helper 'sync' edits between this line and its end marker)
-
 -- The sync service's settings here: its log file, S3 over plain HTTP (the storages are on this machine).
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('SyncErrorLog', 0, '1'), ('SyncErrorLogPath', 0, '/var/tmp/cyneLio.log'), ('UseAmazonS3Http', 0, '1')
 GO
 
--- ==== end sync ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== conn: 008/009 terminals and wifi ====
--- (only helper 'conn' edits between this line and its end marker)
-
--- conn: settings the 008 terminals and 009 wifi services read (TS_GetSettings, TT_GetSettings):
+-- Settings the 008 terminals and 009 wifi services read (TS_GetSettings, TT_GetSettings):
 -- ports and addresses on this machine, the central server on this machine's MariaDB.
 -- DataPathCustom is left unset: the data folder is then the default one.
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES
@@ -66,15 +48,8 @@ INSERT INTO settings (setting_name, user_id, setting_value) VALUES
     ('KeepDeviceLog', 0, '0')
 GO
 
--- ==== end conn ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== desk: 010 desktop ====
--- (only helper 'desk' edits between this line and its end marker)
-
--- desk: the company, its location and the administrator who logs in to the desktop
+-- The company, its location and the administrator who logs in to the desktop
 -- (admin@brivedor.local / brivedor), with full permission on every section there; a few vehicles,
 -- devices and events for the dashboard counts.
 
@@ -142,21 +117,8 @@ INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, record_dat
 GO
 
 
--- ==== end desk ====
 -- ----------------------------------------------------------------------------------------------------
 
-
--- ----------------------------------------------------------------------------------------------------
--- ==== extract ====
--- (only helper 'extract' edits between this line and its end marker)
-
-
--- ==== end extract ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ==== i17: issue 17 ====
--- (only the helper of issue 17 edits between this line and its end marker)
 
 -- A driver's key for the one users.driver_key_id names (John Driver's, 7), so CC_Keys_Lookup lists it.
 INSERT INTO sync_keys (ID, uid, serial_number, sent) VALUES (7, '5e1f0c7a9b2d4e6f8a1b3c5d7e9f0a27', 'KEY-000007', 1)
@@ -190,12 +152,6 @@ UPDATE users SET first_name = SUBSTRING_INDEX(full_name, ' ', 1), last_name = SU
    WHERE user_id IN (1, 2, 3) AND first_name IS NULL
 GO
 
--- ==== end i17 ====
-
-
--- ==== i20: issue 20 ====
--- (only the helper of issue 20 edits between this line and its end marker)
-
 -- The reviews an event can be given, by group (group_type 1: one review of the group at a time).
 INSERT INTO reviews_groups (group_id, group_name, group_type) VALUES
    (1, 'Driver behavior', 0), (2, 'Outcome', 1)
@@ -205,12 +161,6 @@ INSERT INTO reviews (group_id, review_name, score_value) VALUES
    (1, 'Speeding', 3), (1, 'Harsh braking', 2), (1, 'Distracted driving', 4), (1, 'No seat belt', 1),
    (2, 'Coaching needed', 2), (2, 'No action needed', 1)
 GO
-
--- ==== end i20 ====
-
-
--- ==== i22: issue 22 ====
--- (only the helper of issue 22 edits between this line and its end marker)
 
 -- Two users' sessions for Login History: John Driver's on a terminal three weeks ago, the administrator's
 -- on the base station three days ago.
@@ -238,11 +188,6 @@ INSERT INTO transfer_logs (device_id, serial_number, vehicle_id, router_id, star
    JOIN routers r ON r.router_name = t.ap
 GO
 
--- ==== end i22 ====
-
--- ==== i23: issue 23 ====
--- (only the helper of issue 23 edits between this line and its end marker)
-
 -- The vendor's support account (BrivedorUser): only it sees the Brivedor Settings tile.
 INSERT INTO users (user_id, user_guid, email, password, full_name, user_account_type, user_type, location_id, read_eula)
    VALUES (230, 'd6a8b2c3-0f4e-4c9b-9e5d-8a7f6e5d4c33', 'support@brivedor.local', 'brivedor', 'Brivedor Support', 1, 1, 1, 1)
@@ -261,19 +206,9 @@ INSERT INTO sync_wifi_commands (ID, uid, name, sent) VALUES
    (3, 'wifi-command-scan-disk', 'Scan Disk', 1)
 GO
 
--- ==== end i23 ====
-
--- ==== i24: issue 24 ====
--- (only the helper of issue 24 edits between this line and its end marker)
-
 -- The longest event cut from a DVR recording, in seconds (Brivedor Settings > Other Settings).
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DvrEventMaxDuration', 0, '20')
 GO
-
--- ==== end i24 ====
-
--- ==== i25: issue 25 ====
--- (only the helper of issue 25 edits between this line and its end marker)
 
 -- The seeded events' types, as their file names end (.2 Shock, .8 Panic, .1 Door), and their drivers
 -- (Truck 01's John Driver, Truck 02's Mary Driver), for the reports by event type and by driver.
@@ -285,10 +220,6 @@ UPDATE events_x1 SET driver_id = IF(vehicle_id = 1, '2', '3')
    WHERE driver_id IS NULL AND file_name LIKE 'X1A00000000%\_2026120%'
 GO
 
--- ==== end i25 ====
-
--- ==== i26: issue 26 ====
--- (only the helper of issue 26 edits between this line and its end marker)
 -- The DrivePad's network on this machine: it listens for the camera's call on 127.0.0.1:4660; the camera's
 -- session is the local OpenSSH server of scripts/start-servers.sh (port 2222, user camera).
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DrivePadServerIP', 0, '127.0.0.1'), ('DrivePadMask', 0, '255.0.0.0'),
@@ -297,13 +228,6 @@ INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('DrivePadSer
     ('DrivePadCameraPort', 0, '2222')
 GO
 
--- ==== end i26 ====
-
--- ==== i31: issue 31 ====
--- (only the helper of issue 31 edits between this line and its end marker)
-
 -- The largest attachment and the most an item's attachments may take, in MB (login reads them).
 INSERT INTO settings (setting_name, user_id, setting_value) VALUES ('AttachmentMaxSizeFile', 0, '10'), ('AttachmentMaxSizeTotal', 0, '50')
 GO
-
--- ==== end i31 ====
