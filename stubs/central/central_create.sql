@@ -8,13 +8,11 @@
 --     one INSERT ...) and end every batch with a GO line. No DELIMITER lines.
 --   * the connection already points at the target database: no CREATE DATABASE / USE here.
 --   * a procedure keeps the name, the positional parameter order and the result columns its callers use.
---   * each helper writes only inside its own section below.
 --
 
 
 -- ----------------------------------------------------------------------------------------------------
--- ==== db: settings and common ====
--- (only helper 'db' edits between this line and its end marker)
+-- The locations (base stations), their sync settings and state, and the event types.
 
 -- Locations (base stations) known to the central server, with their sync state.
 CREATE TABLE locations (
@@ -98,13 +96,9 @@ END
 GO
 
 
--- ==== end db ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== sync: 006 sync service ====
--- (only helper 'sync' edits between this line and its end marker)
+-- What the 006 sync service (cyneLio) reads and sends up: the central tables with their CC_*_Get and CC_*_Add
+-- procedures, what each location took, and its errors.
 
 -- The rows each location took (by entity node and uid), and when.
 CREATE TABLE sync_delivered (
@@ -1936,15 +1930,8 @@ BEGIN
 END
 GO
 
--- ==== end sync ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== conn: 008/009 terminals and wifi ====
--- (only helper 'conn' edits between this line and its end marker)
-
--- conn: central procedures the 008 terminals service (caltaVel ACRequests) calls.
+-- Central procedures the 008 terminals service (caltaVel ACRequests) calls.
 
 -- Remote-assistance requests per location: 1 TeamViewer, 2 restart Sync, 3 restart WiFi, 4 restart computer.
 CREATE TABLE request_services (
@@ -1969,31 +1956,8 @@ BEGIN
 END
 GO
 
--- ==== end conn ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== desk: 010 desktop ====
--- (only helper 'desk' edits between this line and its end marker)
-
-
--- ==== end desk ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== extract ====
--- (only helper 'extract' edits between this line and its end marker)
-
-
--- ==== end extract ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== scr3: face recognition (010 DrivePad face screens, quaviVia.Biometrics.Faces.FaceServer) ====
--- (only helper 'scr3' edits between this line and its end marker)
+-- Face recognition (010 DrivePad face screens, quaviVia.Biometrics.Faces.FaceServer).
 
 -- The company a location's faces belong to (the face recognition storage keeps them under /company_id/).
 ALTER TABLE locations ADD COLUMN IF NOT EXISTS company_id INT NULL
@@ -2074,13 +2038,8 @@ BEGIN
 END
 GO
 
--- ==== end scr3 ====
 -- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== procs2: reports, notifications, persons and the events' data sent up ====
--- (only helper 'procs2' edits between this line and its end marker)
+-- Reports, notifications, persons and the events' data sent up.
 
 -- The events' data a location sends up on its own (one row per event, the location's uid and the event's).
 CREATE TABLE IF NOT EXISTS `events_data_internal` (
@@ -2356,11 +2315,7 @@ BEGIN
 END
 GO
 
--- ==== end procs2 ====
 -- ----------------------------------------------------------------------------------------------------
-
--- ==== i17: issue 17 ====
--- (only the helper of issue 17 edits between this line and its end marker)
 
 -- Who accepted the data protection agreement, per location and user (hyphen-less uids, as the desktop sends them).
 CREATE TABLE agreements (
@@ -2389,17 +2344,9 @@ GO
 ALTER TABLE vehicle_weight_gforce ADD COLUMN IF NOT EXISTS gforce_value DECIMAL(18,4) NULL
 GO
 
--- ==== end i17 ====
-
-
--- ==== i58: issue 58 ====
--- (only the helper of issue 58 edits between this line and its end marker)
-
 -- A weight carries the G-force windows and threshold ranges (g) from which a vehicle's threshold is set by percent
 -- (the vehicle screens' G-Force threshold slider: 0 most, 100 least sensitive).
 ALTER TABLE vehicle_weight_gforce ADD COLUMN IF NOT EXISTS gforce_window_x INT NULL, ADD COLUMN IF NOT EXISTS gforce_window_y INT NULL,
    ADD COLUMN IF NOT EXISTS gforce_threshold_min_x DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_x DECIMAL(18,4) NULL,
    ADD COLUMN IF NOT EXISTS gforce_threshold_min_y DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS gforce_threshold_max_y DECIMAL(18,4) NULL
 GO
-
--- ==== end i58 ====

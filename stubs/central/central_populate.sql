@@ -6,14 +6,10 @@
 --     one INSERT ...) and end every batch with a GO line. No DELIMITER lines.
 --   * the connection already points at the target database: no CREATE DATABASE / USE here.
 --   * a procedure keeps the name, the positional parameter order and the result columns its callers use.
---   * each helper writes only inside its own section below.
 --
 
 
 -- ----------------------------------------------------------------------------------------------------
--- ==== db: settings and common ====
--- (only helper 'db' edits between this line and its end marker)
-
 -- The event types (quaviVia.Settings.AllEventsType).
 INSERT INTO events_type (event_type_id, event_type_name) VALUES
    (1, 'Door'), (2, 'Shock'), (4, 'PowerOff'), (8, 'Panic'), (16, 'WirePanic'), (32, 'Alarm'),
@@ -28,48 +24,8 @@ INSERT INTO locations (location_uid, location_name) VALUES ('0a1b2c3d4e5f6071829
 GO
 
 
--- ==== end db ====
 -- ----------------------------------------------------------------------------------------------------
 
-
--- ----------------------------------------------------------------------------------------------------
--- ==== sync: 006 sync service ====
--- (only helper 'sync' edits between this line and its end marker)
-
-
--- ==== end sync ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== conn: 008/009 terminals and wifi ====
--- (only helper 'conn' edits between this line and its end marker)
-
-
--- ==== end conn ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== desk: 010 desktop ====
--- (only helper 'desk' edits between this line and its end marker)
-
-
--- ==== end desk ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ----------------------------------------------------------------------------------------------------
--- ==== extract ====
--- (only helper 'extract' edits between this line and its end marker)
-
-
--- ==== end extract ====
--- ----------------------------------------------------------------------------------------------------
-
-
--- ==== i17: issue 17 ====
--- (only the helper of issue 17 edits between this line and its end marker)
 
 -- The vehicle weights of every location (location_uid NULL): the sync service's data pass brings them into
 -- the local sync_weight_gforce, from which the vehicle editor's required Weight list is filled; a weight's
@@ -79,24 +35,12 @@ INSERT INTO vehicle_weight_gforce (uid, location_uid, name, gforce_value) VALUES
    ('weight-heavy', NULL, 'Heavy (over 12 t)', 0.35)
 GO
 
--- ==== end i17 ====
-
-
--- ==== i53: issue 53 ====
--- (only the helper of issue 53 edits between this line and its end marker)
-
 -- The wire types of every location (location_uid NULL): the sync service's data pass brings them into the local
 -- wire_types, from which the Yellow, Blue and Green Wire tabs' required wire look-ups are filled.
 INSERT INTO event_types (uid, location_uid, name) VALUES
    ('wire-rear-door', NULL, 'Rear Door'), ('wire-side-door', NULL, 'Side Door'),
    ('wire-panic-button', NULL, 'Panic Button'), ('wire-tail-lift', NULL, 'Tail Lift')
 GO
-
--- ==== end i53 ====
-
-
--- ==== i58: issue 58 ====
--- (only the helper of issue 58 edits between this line and its end marker)
 
 -- The weights' G-force windows and threshold ranges (g): a heavier vehicle's threshold range is lower.
 UPDATE vehicle_weight_gforce SET gforce_window_x = 10, gforce_window_y = 10,
@@ -106,5 +50,3 @@ UPDATE vehicle_weight_gforce SET gforce_window_x = 10, gforce_window_y = 10,
    gforce_threshold_max_y = CASE uid WHEN 'weight-light' THEN 0.80 WHEN 'weight-medium' THEN 0.65 ELSE 0.50 END
    WHERE uid IN ('weight-light', 'weight-medium', 'weight-heavy')
 GO
-
--- ==== end i58 ====
