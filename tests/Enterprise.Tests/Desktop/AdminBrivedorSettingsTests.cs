@@ -112,7 +112,7 @@ namespace Enterprise.Tests.Desktop
                 line["use_s3_download_point"] = false;
                 line["connections"] = 2;
                 line["ftp_download_point_host"] = "127.0.0.1";
-                line["ftp_download_point_user"] = "i23user";
+                line["ftp_download_point_user"] = "dpuser";
                 Assert.True(model.downloadPointModel.SaveDownloadPointSettings());
                 Assert.True(model.downloadPointModel.SaveFtpSettings());
 
@@ -121,7 +121,7 @@ namespace Enterprise.Tests.Desktop
                     Assert.True(reader.Read());
                     Assert.Equal(0, Conversion.ToInteger(reader["UseS3DownloadPoint"], -1));
                     Assert.Equal(2, Conversion.ToInteger(reader["DownloadPointConnections"], 0));
-                    Assert.Equal("i23user", reader["FtpUserDownloadPoint"]);
+                    Assert.Equal("dpuser", reader["FtpUserDownloadPoint"]);
                 }
             }
             finally

@@ -31,14 +31,14 @@ namespace Enterprise.Tests.Desktop
                 MainSettings.UserID = 1;
                 MainSettings.BackupEventsLocationAutomatically = backup;
                 MainSettings.PermissionLocationList.Add(permission);
-                string[] names = { "scr5-a.evt", "scr5-b.evt", "scr5-c.evt" };
+                string[] names = { "delete-a.evt", "delete-b.evt", "delete-c.evt" };
                 foreach (string name in names)
                     File.WriteAllText(Path.Combine(events, name), name);
                 // a and b are one recording session; c is an incident
                 Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, event_status, event_session_id) VALUES " +
-                    "('scr5-a.evt', 1, 1, NOW(), 1, 'scr5-s'), ('scr5-b.evt', 1, 1, NOW(), 1, 'scr5-s'), ('scr5-c.evt', 1, 1, NOW(), 5, NULL)"));
+                    "('delete-a.evt', 1, 1, NOW(), 1, 'delete-session'), ('delete-b.evt', 1, 1, NOW(), 1, 'delete-session'), ('delete-c.evt', 1, 1, NOW(), 5, NULL)"));
                 DataTable listed = Database.ExecuteDataSet("CC_Event__X1_View_Multiple_Events", 1,
-                    "<ROOT>" + string.Concat(new[] { "scr5-a.evt", "scr5-c.evt" }.Select(n => "<events event_id=\"" + Id(n) + "\"/>")) + "</ROOT>", 1, 0).Tables[0];
+                    "<ROOT>" + string.Concat(new[] { "delete-a.evt", "delete-c.evt" }.Select(n => "<events event_id=\"" + Id(n) + "\"/>")) + "</ROOT>", 1, 0).Tables[0];
 
                 var model = new DeleteEventsModel();
                 model.LoadEvents(listed.Rows.Cast<DataRow>().ToList(), 5, 4, true);
@@ -55,7 +55,7 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
-                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name LIKE 'scr5-%'"));
+                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name LIKE 'delete-%'"));
                 MainSettings.PermissionLocationList.Remove(permission);
                 MainSettings.BackupEventsLocationAutomatically = string.Empty;
                 PathSettingsExt.DataFolder = savedFolder;

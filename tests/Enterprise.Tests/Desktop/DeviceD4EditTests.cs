@@ -28,7 +28,7 @@ namespace Enterprise.Tests.Desktop
         private static DeviceEditModel Open(int deviceId)
         {
             var model = new DeviceEditModel();
-            model.Parameter = new LoadParams(deviceId, "D4-PROCS1");
+            model.Parameter = new LoadParams(deviceId, "D4-EDITED");
             Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
             return model;
         }
@@ -36,8 +36,8 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void DevicePutOnAVehicleIsSavedInUseAndAStaleEditIsRefused()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('PROCS1 D4', 1) RETURNING vehicle_id"));
-            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices_d4 (serial_number, location_id, device_status) VALUES ('D4-PROCS1', 1, 3) RETURNING device_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('D4 Edit Van', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices_d4 (serial_number, location_id, device_status) VALUES ('D4-EDITED', 1, 3) RETURNING device_id"));
             try
             {
                 Database.SetConnString();
@@ -53,7 +53,7 @@ namespace Enterprise.Tests.Desktop
 
                 var saved = Open(deviceId).DeviceEditSource.Rows[0];
                 Assert.Equal("Dash camera", saved.GetText("description"));
-                Assert.Equal("PROCS1 D4", saved.GetText("vehicle_name"));
+                Assert.Equal("D4 Edit Van", saved.GetText("vehicle_name"));
                 // The editor clears the status it loads; in use is what the table holds.
                 Assert.Equal(1, Convert.ToInt32(Execute($"SELECT device_status FROM devices_d4 WHERE device_id = {deviceId}")));
 

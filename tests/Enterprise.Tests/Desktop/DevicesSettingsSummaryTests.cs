@@ -29,12 +29,12 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async Task ListedDeviceShowsTheSummaryOfItsSavedSettings()
         {
-            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('I17C Yard') RETURNING location_id"));
-            int vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I17C Truck', {locationId}) RETURNING vehicle_id"));
+            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('Summary Yard') RETURNING location_id"));
+            int vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Summary Truck', {locationId}) RETURNING vehicle_id"));
             Execute($"INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES (1, 'Settings', {locationId}, 1)");
             try
             {
-                Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id) VALUES ('I17CX1000001', {vehicleId}, 1, {locationId})");
+                Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id) VALUES ('SUMRX1000001', {vehicleId}, 1, {locationId})");
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 MainSettings.LocationID = locationId;
@@ -47,9 +47,9 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.Save(SettingsTypes.ShockSettings, false), telbeZo.Models.BaseDb.LastError);
 
                 Assert.True(await model.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
-                DataRow device = model.loadParams.DevicesSource.Rows.Cast<DataRow>().Single(Row => Row["serial_number"].ToString() == "I17CX1000001");
-                Assert.Equal("I17C Truck", device["computed_settings_vehicle"]);
-                Assert.Equal("I17CX1000001\nX1", device["computed_settings_device"]);
+                DataRow device = model.loadParams.DevicesSource.Rows.Cast<DataRow>().Single(Row => Row["serial_number"].ToString() == "SUMRX1000001");
+                Assert.Equal("Summary Truck", device["computed_settings_vehicle"]);
+                Assert.Equal("SUMRX1000001\nX1", device["computed_settings_device"]);
                 Assert.StartsWith("20 sec - LED ON", device["computed_settings_shock"].ToString());
             }
             finally

@@ -31,13 +31,13 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async Task ShockTabIsWrittenToTheSelectedDevicesAndRestoredToItsDefault()
         {
-            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('SCR4 Yard') RETURNING location_id"));
-            int vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('SCR4 Truck', {locationId}) RETURNING vehicle_id"));
+            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('Shock Tab Yard') RETURNING location_id"));
+            int vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Shock Tab Truck', {locationId}) RETURNING vehicle_id"));
             Execute($"INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES (1, 'Settings', {locationId}, 1)");
             string devices = $"SELECT device_id FROM devices WHERE location_id = {locationId}";
             try
             {
-                Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id) VALUES ('SCR4X1000001', {vehicleId}, 1, {locationId}), ('SCR4X1000002', {vehicleId}, 3, {locationId}), ('SCR4X1000003', NULL, 1, {locationId})");
+                Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id) VALUES ('SHOCKX100001', {vehicleId}, 1, {locationId}), ('SHOCKX100002', {vehicleId}, 3, {locationId}), ('SHOCKX100003', NULL, 1, {locationId})");
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 MainSettings.LocationID = locationId;
@@ -46,7 +46,7 @@ namespace Enterprise.Tests.Desktop
                 model.Parameter = new LoadParams();
                 Assert.True(await model.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
                 Assert.Equal(locationId, model.LocationID);
-                Assert.Equal("SCR4 Yard", model.locationName);
+                Assert.Equal("Shock Tab Yard", model.locationName);
 
                 // The device without a vehicle is not selected, and so not written.
                 model.SelectAll(true);
@@ -54,7 +54,7 @@ namespace Enterprise.Tests.Desktop
                 model.SettingsSource.Rows[0]["door_length_event"] = 25;
                 Assert.True(model.Save(SettingsTypes.ShockSettings, false), telbeZo.Models.BaseDb.LastError);
                 Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM devices_config WHERE shock_event_length = 20 AND shock_event_uploaded = 0 AND door_event_length IS NULL AND device_id IN ({devices})")));
-                Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM devices_config WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = 'SCR4X1000003')")));
+                Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM devices_config WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = 'SHOCKX100003')")));
 
                 // The advanced events are refused while an X1 is selected.
                 string message;
@@ -76,14 +76,14 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void DoorTabValueIsSavedToTheSelectedDevices()
         {
-            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('I53 Yard') RETURNING location_id"));
-            int vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I53 Truck', {locationId}) RETURNING vehicle_id"));
-            int wireTypeId = Convert.ToInt32(Execute("INSERT INTO wire_types (event_type, wire_name) VALUES (64, 'I53 Door') RETURNING wire_type_id"));
+            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('Door Tab Yard') RETURNING location_id"));
+            int vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Door Tab Truck', {locationId}) RETURNING vehicle_id"));
+            int wireTypeId = Convert.ToInt32(Execute("INSERT INTO wire_types (event_type, wire_name) VALUES (64, 'Door Tab Wire') RETURNING wire_type_id"));
             Execute($"INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES (1, 'Settings', {locationId}, 1)");
             string devices = $"SELECT device_id FROM devices WHERE location_id = {locationId}";
             try
             {
-                Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id) VALUES ('I53X10000001', {vehicleId}, 1, {locationId}), ('I53X10000002', {vehicleId}, 1, {locationId}), ('I53X10000003', NULL, 1, {locationId})");
+                Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id) VALUES ('DOORX1000001', {vehicleId}, 1, {locationId}), ('DOORX1000002', {vehicleId}, 1, {locationId}), ('DOORX1000003', NULL, 1, {locationId})");
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 MainSettings.LocationID = locationId;
@@ -106,7 +106,7 @@ namespace Enterprise.Tests.Desktop
 
                 // Both devices with a vehicle have it; the one without a vehicle is not selected.
                 Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM devices_config WHERE door_event_length = 18 AND door_wire_type_id = {wireTypeId} AND door_event_uploaded = 0 AND device_id IN ({devices})")));
-                Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM devices_config WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = 'I53X10000003')")));
+                Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM devices_config WHERE device_id = (SELECT device_id FROM devices WHERE serial_number = 'DOORX1000003')")));
             }
             finally
             {

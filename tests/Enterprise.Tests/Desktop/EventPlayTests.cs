@@ -35,14 +35,14 @@ namespace Enterprise.Tests.Desktop
                 PathSettingsExt.DataFolder = folder;
                 MainSettings.UserID = 1;
                 using (var files = new DeviceFiles())
-                    File.Copy(files.Event("i17b-play.evt", 0, "Fps=2",
+                    File.Copy(files.Event("edited-play.evt", 0, "Fps=2",
                         new Color?[] { Color.Red, Color.Blue }, new Color?[] { Color.Green, Color.Blue },
-                        new Color?[] { Color.Yellow, Color.Blue }, new Color?[] { Color.White, Color.Blue }), Path.Combine(events, "i17b-play.evt"));
-                Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, event_status) VALUES ('i17b-play.evt', 1, 1, NOW(), 1)"));
+                        new Color?[] { Color.Yellow, Color.Blue }, new Color?[] { Color.White, Color.Blue }), Path.Combine(events, "edited-play.evt"));
+                Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, device_id, vehicle_id, record_date, event_status) VALUES ('edited-play.evt', 1, 1, NOW(), 1)"));
 
                 var model = new EventsModel();
                 Assert.True(model.LoadDataAsync().Result);
-                DataRow line = model.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetText("event_filename") == "i17b-play.evt");
+                DataRow line = model.EventsView.Cast<DataRowView>().Select(v => v.Row).First(r => r.GetText("event_filename") == "edited-play.evt");
                 int newEvents = model.TotalsSource.Rows[0].GetValue<int>("new_events").Value;
                 int? shownNew = null;
                 model.OnGetTotalEvents += (sender, e) => shownNew = e.newEvents;
@@ -54,8 +54,8 @@ namespace Enterprise.Tests.Desktop
                 telbeZo.Models.Events.EventEditor.DbEventEditor.EventSaved(new List<object>() { 1, line["event_id"], false, string.Empty });
 
                 Assert.True(model.PlayEvent(line, out message), message);
-                Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1A000000001\\i17b-play.evt", player.eventPath);
-                Assert.Equal(2, Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT event_status FROM events_x1 WHERE file_name = 'i17b-play.evt'"))));
+                Assert.Equal(PathSettingsExt.GetSettings(PathSettings.EventsFolder) + "X1A000000001\\edited-play.evt", player.eventPath);
+                Assert.Equal(2, Convert.ToInt32(Database.ExecuteScalar(new Query("SELECT event_status FROM events_x1 WHERE file_name = 'edited-play.evt'"))));
                 // the list and its New total no longer count it as new
                 Assert.False(line.GetValue<bool>("event_new").Value);
                 Assert.Equal(newEvents - 1, shownNew);
@@ -65,7 +65,7 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
-                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i17b-play.evt'"));
+                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'edited-play.evt'"));
                 PathSettingsExt.DataFolder = savedFolder;
                 try { Directory.Delete(folder, true); } catch { }
             }

@@ -125,7 +125,7 @@ namespace Enterprise.Tests.Desktop
             Database.SetConnString();
             MainSettings.UserID = 1;
             Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, driver_id, record_date, event_status, deleted) " +
-                "VALUES ('i40-deleted.evt', 2, 1, 1, '2', NOW(), 1, 1)"));
+                "VALUES ('driver-deleted.evt', 2, 1, 1, '2', NOW(), 1, 1)"));
             try
             {
                 var model = new EventsModel();
@@ -140,7 +140,7 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
-                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i40-deleted.evt'"));
+                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'driver-deleted.evt'"));
             }
         }
 
@@ -154,7 +154,7 @@ namespace Enterprise.Tests.Desktop
             int second = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) " +
                 "VALUES (UUID(), 'John Driver', 7, 2, 1) RETURNING user_id")));
             int id = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, driver_id, record_date, event_status) " +
-                "VALUES ('h58-driver.evt', 2, 1, 3, 3, NOW(), 1) RETURNING event_id")));
+                "VALUES ('twin-driver.evt', 2, 1, 3, 3, NOW(), 1) RETURNING event_id")));
             try
             {
                 // The events list maximized, its Driver cell of the new event opened, and the second "John Driver" of its list chosen.
@@ -195,7 +195,7 @@ namespace Enterprise.Tests.Desktop
             Database.SetConnString();
             MainSettings.UserID = 1;
             Database.ExecuteNonQuery(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) " +
-                "VALUES ('i45-score.evt', 2, 1, 3, NOW(), 1, 0), ('i45-score.evt', 2, 1, 3, NOW(), 1, 3), ('i45-score.evt', 2, 1, 3, NOW(), 1, 3)"));
+                "VALUES ('high-score.evt', 2, 1, 3, NOW(), 1, 0), ('high-score.evt', 2, 1, 3, NOW(), 1, 3), ('high-score.evt', 2, 1, 3, NOW(), 1, 3)"));
             try
             {
                 var model = new EventsModel();
@@ -209,7 +209,7 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
-                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'i45-score.evt'"));
+                Database.ExecuteNonQuery(new Query("DELETE FROM events_x1 WHERE file_name = 'high-score.evt'"));
             }
         }
 
@@ -259,7 +259,7 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('h3-review.evt', 2, 1, 1, NOW(), 1, 1) RETURNING event_id")));
+            int id = Convert.ToInt32(Database.ExecuteScalar(new Query("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('saved-review.evt', 2, 1, 1, NOW(), 1, 1) RETURNING event_id")));
             try
             {
                 var main = new MainModel(null);

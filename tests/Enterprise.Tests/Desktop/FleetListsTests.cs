@@ -37,11 +37,11 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async Task VehiclesTileShowsALiveViewOfItsRows()
         {
-            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('I17 Yard') RETURNING location_id"));
+            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('Live View Yard') RETURNING location_id"));
             Execute($"INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES (1, 'FleetManager', {locationId}, 1)");
             try
             {
-                Execute($"INSERT INTO vehicles (vehicle_name, location_id, out_of_service) VALUES ('I17 Truck A', {locationId}, 1), ('I17 Truck B', {locationId}, 0)");
+                Execute($"INSERT INTO vehicles (vehicle_name, location_id, out_of_service) VALUES ('Live View Truck A', {locationId}, 1), ('Live View Truck B', {locationId}, 0)");
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 var model = new VehiclesDasboardModel();
@@ -50,19 +50,19 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(await model.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
 
                 model.LoadVehicles(SearchType.OutOfService);
-                Assert.Equal(new[] { "I17 Truck A" }, Names(shown));
+                Assert.Equal(new[] { "Live View Truck A" }, Names(shown));
 
                 // The view is over the loaded rows: an edit through it is the table's, and a row that
                 // comes to match the tile's rule shows up in it.
-                shown[0]["vehicle_name"] = "I17 Truck A1";
+                shown[0]["vehicle_name"] = "Live View Truck A1";
                 DataRow truckB = null;
                 foreach (DataRowView row in shown.Table.DefaultView)
                 {
-                    if ((string)row["vehicle_name"] == "I17 Truck A1") Assert.Same(shown[0].Row, row.Row);
-                    if ((string)row["vehicle_name"] == "I17 Truck B") truckB = row.Row;
+                    if ((string)row["vehicle_name"] == "Live View Truck A1") Assert.Same(shown[0].Row, row.Row);
+                    if ((string)row["vehicle_name"] == "Live View Truck B") truckB = row.Row;
                 }
                 truckB["out_of_service"] = 1;
-                Assert.Equal(new[] { "I17 Truck A1", "I17 Truck B" }, Names(shown));
+                Assert.Equal(new[] { "Live View Truck A1", "Live View Truck B" }, Names(shown));
             }
             finally
             {
@@ -77,7 +77,7 @@ namespace Enterprise.Tests.Desktop
             var names = new System.Collections.Generic.List<string>();
             foreach (DataRowView row in view)
             {
-                if (((string)row["vehicle_name"]).StartsWith("I17 ")) names.Add((string)row["vehicle_name"]);
+                if (((string)row["vehicle_name"]).StartsWith("Live View ")) names.Add((string)row["vehicle_name"]);
             }
             names.Sort();
             return names.ToArray();
@@ -86,7 +86,7 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void NewPersonTakesTheLocationChosenAndIsSavedThere()
         {
-            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('I17 Office') RETURNING location_id"));
+            int locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('Newcomer Office') RETURNING location_id"));
             try
             {
                 Database.SetConnString();
@@ -101,17 +101,17 @@ namespace Enterprise.Tests.Desktop
                 model.UserLine["location_id"] = locationId;
                 Assert.Equal(UserPermisionType.FullPermission, model.PermsUserEdit(null));
 
-                model.UserLine["first_name"] = "I17";
+                model.UserLine["first_name"] = "Office";
                 model.UserLine["last_name"] = "Newcomer";
                 model.UserLine["user_accout_type"] = (int)UserAccountType.NoUser;
                 telbeZo.UpdateStatus status;
                 Assert.True(model.SaveUser(out status), telbeZo.Models.BaseDb.LastError);
-                Assert.Equal(locationId, Convert.ToInt32(Execute("SELECT location_id FROM users WHERE full_name = 'I17 Newcomer'")));
+                Assert.Equal(locationId, Convert.ToInt32(Execute("SELECT location_id FROM users WHERE full_name = 'Office Newcomer'")));
             }
             finally
             {
                 MainSettings.PermissionLocationList.RemoveAll(p => p.LocationID == locationId);
-                Execute("DELETE FROM users WHERE full_name = 'I17 Newcomer'");
+                Execute("DELETE FROM users WHERE full_name = 'Office Newcomer'");
                 Execute($"DELETE FROM locations WHERE location_id = {locationId}");
             }
         }
@@ -121,7 +121,7 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            string note = "i17 gps event " + Guid.NewGuid().ToString("N");
+            string note = "tracker gps event " + Guid.NewGuid().ToString("N");
             // Today's, also in the first 20 minutes of a day.
             DateTime start = DateTime.Now.AddMinutes(-20) < DateTime.Today ? DateTime.Today : DateTime.Now.AddMinutes(-20);
             Assert.True(telbeZo.Models.Gps.Tracker.DbGpsTracker.InsertGpsEvent(new System.Collections.Generic.List<object> { 1, 1, 1, DBNull.Value,

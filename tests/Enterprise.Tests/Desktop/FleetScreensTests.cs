@@ -48,16 +48,16 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async Task X1DeviceEditSavesItsGeneralSettingsAndTheDashboardShowsThem()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 X1 Truck', 1) RETURNING vehicle_id"));
-            int deviceId = Convert.ToInt32(Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id, device_status) VALUES ('I18X1000001', {vehicleId}, 1, 1, 1) RETURNING device_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('General Tab Truck', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute($"INSERT INTO devices (serial_number, vehicle_id, device_type, location_id, device_status) VALUES ('GENX1000001', {vehicleId}, 1, 1, 1) RETURNING device_id"));
             try
             {
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 var model = new DeviceEditModel();
-                model.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I18X1000001");
+                model.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "GENX1000001");
                 Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
-                Assert.Equal("I18 X1 Truck", model.DeviceEditSource.Rows[0].GetText("vehicle_name"));
+                Assert.Equal("General Tab Truck", model.DeviceEditSource.Rows[0].GetText("vehicle_name"));
 
                 // The settings tabs edit the same line the editor loaded.
                 SettingsModel settings = model.settingsModel;
@@ -74,7 +74,7 @@ namespace Enterprise.Tests.Desktop
                 DataRow line = await DashboardRow(deviceId);
                 Assert.Equal("800x600", line.GetText("resolution_mode_str"));
                 Assert.Equal("Not yet", line.GetText("resolution_uploaded_str"));
-                Assert.Equal("I18 X1 Truck", line.GetText("vehicle_name"));
+                Assert.Equal("General Tab Truck", line.GetText("vehicle_name"));
             }
             finally
             {
@@ -87,15 +87,15 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void X1DeviceEditSavesItsNotesAndVehicleAndTheDeviceIsInUse()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I31 X1 Van', 1) RETURNING vehicle_id"));
-            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, device_type, location_id, device_status) VALUES ('I31X10000001', 1, 1, 2) RETURNING device_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Notes Tab Van', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, device_type, location_id, device_status) VALUES ('NOTEX1000001', 1, 1, 2) RETURNING device_id"));
             try
             {
                 Database.SetConnString();
                 MainSettings.UserID = 1;
                 // Fleet Manager › X devices › Edit Device.
                 var screen = new UCMainX1Edit();
-                ModelHelper.EnsureModule(screen, new object(), new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I31X10000001"));
+                ModelHelper.EnsureModule(screen, new object(), new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "NOTEX1000001"));
                 screen.OnTransitionCompleted();
                 screen.CreateControl();
                 var model = (DeviceEditModel)((ISupportModel)screen).Model;
@@ -108,10 +108,10 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(settings.Save(SettingsTypes.GeneralSetting, false), telbeZo.Models.BaseDb.LastError);
 
                 var reopened = new DeviceEditModel();
-                reopened.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "I31X10000001");
+                reopened.Parameter = new telbeZo.Models.Fleet.Devices.Edit.LoadParams(deviceId, "NOTEX1000001");
                 Assert.True(reopened.LoadData(), telbeZo.Models.BaseDb.LastError);
                 Assert.Equal("Behind the mirror", reopened.DeviceEditSource.Rows[0].GetText("description"));
-                Assert.Equal("I31 X1 Van", reopened.DeviceEditSource.Rows[0].GetText("vehicle_name"));
+                Assert.Equal("Notes Tab Van", reopened.DeviceEditSource.Rows[0].GetText("vehicle_name"));
                 Assert.Equal(1, Convert.ToInt32(Execute($"SELECT device_status FROM devices WHERE device_id = {deviceId}")));
             }
             finally
@@ -125,9 +125,9 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void MassEditWritesTheTickedFieldsToEverySelectedVehicleOnly()
         {
-            int first = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Mass 1', 1) RETURNING vehicle_id"));
-            int second = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Mass 2', 1) RETURNING vehicle_id"));
-            int other = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id, vehicle_model) VALUES ('I18 Mass 3', 1, 'Kept') RETURNING vehicle_id"));
+            int first = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Mass Edit 1', 1) RETURNING vehicle_id"));
+            int second = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Mass Edit 2', 1) RETURNING vehicle_id"));
+            int other = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id, vehicle_model) VALUES ('Mass Edit 3', 1, 'Kept') RETURNING vehicle_id"));
             try
             {
                 Database.SetConnString();
@@ -137,7 +137,7 @@ namespace Enterprise.Tests.Desktop
                 dashboard.Columns.Add("vehicle_id", typeof(int));
                 dashboard.Columns.Add("vehicle_name", typeof(string));
                 dashboard.Columns.Add("location_id", typeof(int));
-                var selected = new List<DataRow> { dashboard.Rows.Add(first, "I18 Mass 1", 1), dashboard.Rows.Add(second, "I18 Mass 2", 1) };
+                var selected = new List<DataRow> { dashboard.Rows.Add(first, "Mass Edit 1", 1), dashboard.Rows.Add(second, "Mass Edit 2", 1) };
 
                 var model = new VehiclesMassEditModel();
                 model.Parameter = selected;
@@ -149,13 +149,13 @@ namespace Enterprise.Tests.Desktop
                 Assert.Equal("Please select at least one option !", error);
 
                 // Editing a field ticks it; the unticked model stays as it is.
-                model.VehicleEditSource.Rows[0]["vehicle_make"] = "I18Make";
+                model.VehicleEditSource.Rows[0]["vehicle_make"] = "MassMake";
                 model.VehicleEditSource.Rows[0]["vehicle_year"] = 2020;
                 Assert.True(model.MassEditSource.Rows[0].GetValue<bool>("vehicle_make_changed").Value);
                 Assert.True(model.ValidateSave(out error));
                 Assert.True(model.SaveVehicles(true), telbeZo.Models.BaseDb.LastError);
 
-                Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM vehicles WHERE vehicle_make = 'I18Make' AND vehicle_year = 2020 AND vehicle_id IN ({first}, {second})")));
+                Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM vehicles WHERE vehicle_make = 'MassMake' AND vehicle_year = 2020 AND vehicle_id IN ({first}, {second})")));
                 Assert.Equal(DBNull.Value, Execute($"SELECT vehicle_make FROM vehicles WHERE vehicle_id = {other}"));
                 Assert.Equal("Kept", Execute($"SELECT vehicle_model FROM vehicles WHERE vehicle_id = {other}"));
             }
@@ -170,10 +170,10 @@ namespace Enterprise.Tests.Desktop
         {
             // A weight with its G-force ranges, as the sync service brings it, and two vehicles of that weight.
             int weight = Convert.ToInt32(Execute("INSERT INTO sync_weight_gforce (uid, name, gforce_window_x, gforce_window_y, gforce_threshold_min_x, gforce_threshold_max_x, " +
-                "gforce_threshold_min_y, gforce_threshold_max_y) VALUES ('i58-weight', 'I58 Weight', 10, 10, 0.25, 0.65, 0.20, 0.60) RETURNING ID"));
-            int first = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('I58 Mass 1', 1, {weight}) RETURNING vehicle_id"));
-            int second = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('I58 Mass 2', 1, {weight}) RETURNING vehicle_id"));
-            int noWeight = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I62 Mass No Weight', 1) RETURNING vehicle_id"));
+                "gforce_threshold_min_y, gforce_threshold_max_y) VALUES ('slider-weight', 'Slider Weight', 10, 10, 0.25, 0.65, 0.20, 0.60) RETURNING ID"));
+            int first = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('Slider Mass 1', 1, {weight}) RETURNING vehicle_id"));
+            int second = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id, weight_id) VALUES ('Slider Mass 2', 1, {weight}) RETURNING vehicle_id"));
+            int noWeight = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Slider No Weight', 1) RETURNING vehicle_id"));
             try
             {
                 Database.SetConnString();
@@ -210,8 +210,8 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async Task AnUnassignedDeviceAssignedFromTheAlertsLeavesTheListAndShowsUnderItsVehicle()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I18 Alert Van', 1) RETURNING vehicle_id"));
-            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, device_type, location_id, device_status) VALUES ('I18X1000002', 1, 1, 3) RETURNING device_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Alert Assigned Van', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, device_type, location_id, device_status) VALUES ('ALERTX10002', 1, 1, 3) RETURNING device_id"));
             try
             {
                 Database.SetConnString();
@@ -226,7 +226,7 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(await alerts.LoadDataAsync());
                 Assert.DoesNotContain(alerts.DevicesUnassignedSource.Rows.Cast<DataRow>(), Row => Row.GetValue<int>("device_id") == deviceId);
                 DataRow device = await DashboardRow(deviceId);
-                Assert.Equal("I18 Alert Van", device.GetText("vehicle_name"));
+                Assert.Equal("Alert Assigned Van", device.GetText("vehicle_name"));
                 Assert.Equal(1, device.GetValue<int>("device_status"));
             }
             finally

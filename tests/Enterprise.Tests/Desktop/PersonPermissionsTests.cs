@@ -19,7 +19,7 @@ namespace Enterprise.Tests.Desktop
         {
             // Fleet Manager › a person › Edit › Permissions opens the screen with the person's id.
             var screen = new UCMainUserPermissions();
-            ModelHelper.EnsureModule(screen, new object(), new LoadParams(userId, "I37 Person"));
+            ModelHelper.EnsureModule(screen, new object(), new LoadParams(userId, "Permissions Person"));
             screen.OnTransitionCompleted();
             return (PermissionsModel)((ISupportModel)screen).Model;
         }
@@ -30,7 +30,7 @@ namespace Enterprise.Tests.Desktop
             Database.SetConnString();
             MainSettings.UserID = 1;
             int userId = Convert.ToInt32(Database.ExecuteScalar(new Query(
-                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'I37 Person', 6, 1, 1) RETURNING user_id")));
+                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'Permissions Person', 6, 1, 1) RETURNING user_id")));
             try
             {
                 Database.ExecuteNonQuery(new Query("INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES " +
@@ -63,7 +63,7 @@ namespace Enterprise.Tests.Desktop
             Database.SetConnString();
             MainSettings.UserID = 1;
             int userId = Convert.ToInt32(Database.ExecuteScalar(new Query(
-                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'I57 Person', 3, 1, 1) RETURNING user_id")));
+                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'New Permissions Person', 3, 1, 1) RETURNING user_id")));
             try
             {
                 // Nothing stored yet: every section is offered at No Access, so it can be granted.
@@ -90,8 +90,8 @@ namespace Enterprise.Tests.Desktop
             Database.SetConnString();
             MainSettings.UserID = 1;
             int userId = Convert.ToInt32(Database.ExecuteScalar(new Query(
-                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'I45 Person', 6, 1, 1) RETURNING user_id")));
-            Database.ExecuteNonQuery(new Query("INSERT INTO sync_departments (ID, uid, name) VALUES (9045, 'i45-department', 'I45 Department')"));
+                "INSERT INTO users (user_guid, full_name, user_account_type, user_type, location_id) VALUES (UUID(), 'Departments Person', 6, 1, 1) RETURNING user_id")));
+            Database.ExecuteNonQuery(new Query("INSERT INTO sync_departments (ID, uid, name) VALUES (9045, 'visible-department', 'Visible Department')"));
             try
             {
                 Database.ExecuteNonQuery(new Query($"INSERT INTO users_permissions_locations (user_id, section_key, location_id, permission_type) VALUES ({userId}, 'EventsPlayer', 1, 1)"));
@@ -100,7 +100,7 @@ namespace Enterprise.Tests.Desktop
 
                 // The events list's department filter still lists the department, and no department (0) is hidden either.
                 DataTable lookup = Database.ExecuteDataSet("CC_Department_Lookup", userId, 1, "EventsPlayer").Tables[0];
-                Assert.Contains(lookup.Rows.Cast<DataRow>(), r => r.GetText("department_name") == "I45 Department");
+                Assert.Contains(lookup.Rows.Cast<DataRow>(), r => r.GetText("department_name") == "Visible Department");
                 Assert.Equal(0, Convert.ToInt32(Database.ExecuteScalar(new Query($"SELECT COUNT(*) FROM users_permissions_departments WHERE user_id = {userId} AND visible = 0"))));
             }
             finally

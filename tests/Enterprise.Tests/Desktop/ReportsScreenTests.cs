@@ -101,15 +101,15 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void OverviewCountsTheVehiclesEventsByScoreAndByTheTemplatesTypes()
         {
-            int vehicleId = CreateVehicle("i25 Overview Truck", (2, 4, 1), (2, 4, 1), (8, 3, 1));
+            int vehicleId = CreateVehicle("Overview Truck", (2, 4, 1), (2, 4, 1), (8, 3, 1));
             try
             {
                 var data = new ReportOverviewData { paperKind = ReportOverviewData.PaperKind.A4 };
                 data.eventTypes.Add(2);
                 data.eventTypes.Add(8);
-                string text = RunReport(ReportType.Overview, vehicleId, "i25 Overview Truck", data);
+                string text = RunReport(ReportType.Overview, vehicleId, "Overview Truck", data);
                 // Scores 4, 3, 2, 1, then the template's types in its order: Shock, Panic.
-                Assert.Contains("Shock\nPanic\ni25 Overview Truck\n2\n1\n0\n0\n2\n1\n", text);
+                Assert.Contains("Shock\nPanic\nOverview Truck\n2\n1\n0\n0\n2\n1\n", text);
             }
             finally { DeleteVehicle(vehicleId); }
         }
@@ -117,10 +117,10 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void EventsReportCountsTheVehiclesEventsByType()
         {
-            int vehicleId = CreateVehicle("i25 Events Truck", (2, 4, 1), (2, 3, 1), (8, 3, 1));
+            int vehicleId = CreateVehicle("Event Types Truck", (2, 4, 1), (2, 3, 1), (8, 3, 1));
             try
             {
-                string text = RunReport(ReportType.Reviews, vehicleId, "i25 Events Truck");
+                string text = RunReport(ReportType.Reviews, vehicleId, "Event Types Truck");
                 // Each type's events of the last week and its share of them.
                 Assert.Contains("Shock\n2\n66.67%", text);
                 Assert.Contains("Panic\n1\n33.33%", text);
@@ -131,13 +131,13 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void ScoresReportCountsTheVehiclesEventsByScore()
         {
-            int vehicleId = CreateVehicle("i25 Scores Truck", (2, 4, 1), (2, 3, 1), (8, 3, 1), (1, 1, 1));
+            int vehicleId = CreateVehicle("Scores Truck", (2, 4, 1), (2, 3, 1), (8, 3, 1), (1, 1, 1));
             try
             {
-                string text = RunReport(ReportType.Scores, vehicleId, "i25 Scores Truck");
+                string text = RunReport(ReportType.Scores, vehicleId, "Scores Truck");
                 // The shares of scores 4 to 1 last week (each beside the week before's), and the vehicle's counts.
                 Assert.Contains("25.00%\n0.00%\n50.00%\n0.00%\n0.00%\n0.00%\n25.00%\n0.00%", text);
-                Assert.Contains("i25 Scores Truck\n1\n2\n0\n1\n", text);
+                Assert.Contains("Scores Truck\n1\n2\n0\n1\n", text);
             }
             finally { DeleteVehicle(vehicleId); }
         }
@@ -145,7 +145,7 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void GpsReportGivesTheVehiclesDistanceAndTimes()
         {
-            int vehicleId = CreateVehicle("i25 Gps Truck");
+            int vehicleId = CreateVehicle("Gps Day Truck");
             Scalar("INSERT INTO gps_tracker_days (vehicle_id, driver_id, gps_date, max_speed, distance, journey_time, idle_time, journey_time_higher_speed, journey_time_lower_speed, stops) VALUES " +
                    "(" + vehicleId + ", NULL, CURDATE() - INTERVAL 1 DAY, 61.5, 37.25, 3600, 600, 900, 2700, 4)");
             try
@@ -153,10 +153,10 @@ namespace Enterprise.Tests.Desktop
                 bool milesPerHour = MainSettings.UseMilesPerHour;
                 MainSettings.UseMilesPerHour = false;
                 string text;
-                try { text = RunReport(ReportType.Gps_Idle_Time, vehicleId, "i25 Gps Truck"); }
+                try { text = RunReport(ReportType.Gps_Idle_Time, vehicleId, "Gps Day Truck"); }
                 finally { MainSettings.UseMilesPerHour = milesPerHour; }
                 // 37.25 miles in km, journey and idle times, idle share 600 of 4200; the day's line with 61.5 mph in km/h.
-                Assert.Contains("i25 Gps Truck\n59.95\n01:00:00\n00:10:00\n14.29%", text);
+                Assert.Contains("Gps Day Truck\n59.95\n01:00:00\n00:10:00\n14.29%", text);
                 Assert.Contains("98.97\n59.95\n01:00:00\n00:10:00\n4", text);
                 // The pie's "> 80" slice is the time above the high speed, 900 of 4200 seconds.
                 DataTable times = launchedSources.OfType<DataTable>().Single(t => t.TableName == "ReportEntitiesGpsTimes");
@@ -190,7 +190,7 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async System.Threading.Tasks.Task ReviewsCommentReachesTheEntitiesReportAndTheReviewsNotes()
         {
-            int vehicleId = CreateVehicle("I57 Van", (2, 2, 2));
+            int vehicleId = CreateVehicle("Comment Van", (2, 2, 2));
             int eventId = Convert.ToInt32(Scalar("SELECT event_id FROM events_x1 WHERE vehicle_id = " + vehicleId));
             try
             {
@@ -198,21 +198,21 @@ namespace Enterprise.Tests.Desktop
                 MainSettings.UserID = 1;
                 var review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
                 Assert.True(await review.LoadDataAsync(false));
-                review.EventLine["comments"] = "I57 late braking";
+                review.EventLine["comments"] = "Late braking noted";
                 Assert.True(review.SaveReviews(string.Empty, out telbeZo.UpdateStatus status));
 
-                Assert.Contains("I57 late braking", RunReport(ReportType.Entities, vehicleId, "I57 Van"));
+                Assert.Contains("Late braking noted", RunReport(ReportType.Entities, vehicleId, "Comment Van"));
                 review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
                 Assert.True(await review.LoadDataAsync(false));
-                Assert.Contains("Comments: I57 late braking", review.ReviewsComentsPrintable);
+                Assert.Contains("Comments: Late braking noted", review.ReviewsComentsPrintable);
 
                 // The comment cleared: the report has none, the notes keep the earlier one.
                 review.EventLine["comments"] = string.Empty;
                 Assert.True(review.SaveReviews(string.Empty, out status));
-                Assert.DoesNotContain("I57 late braking", RunReport(ReportType.Entities, vehicleId, "I57 Van"));
+                Assert.DoesNotContain("Late braking noted", RunReport(ReportType.Entities, vehicleId, "Comment Van"));
                 review = new ReviewsEventModel { Parameter = new ReviewsParams(eventId, 2, null) };
                 Assert.True(await review.LoadDataAsync(false));
-                Assert.Contains("Comments: I57 late braking", review.ReviewsComentsPrintable);
+                Assert.Contains("Comments: Late braking noted", review.ReviewsComentsPrintable);
             }
             finally
             {
@@ -233,19 +233,19 @@ namespace Enterprise.Tests.Desktop
         public void OverviewTemplateKeepsItsPageAndEventTypesInOrder()
         {
             Database.SetConnString();
-            Assert.True(DbReportOverviewData.SaveConfig(new System.Collections.Generic.List<object> { "i25 template", true, 3, "8,2" }));
+            Assert.True(DbReportOverviewData.SaveConfig(new System.Collections.Generic.List<object> { "Overview template", true, 3, "8,2" }));
             try
             {
                 var reports = new telbeZo.DataSets.Reports();
                 Assert.True(DbReportOverviewData.LoadTemplates(reports.Tables["OverviewTemplates"]));
-                object id = reports.Tables["OverviewTemplates"].Select("template_name = 'i25 template'")[0]["template_id"];
+                object id = reports.Tables["OverviewTemplates"].Select("template_name = 'Overview template'")[0]["template_id"];
                 var tables = new System.Collections.Generic.List<System.Data.DataTable> { reports.Tables["OverviewTemplate"], reports.Tables["OverviewEventTypes"] };
                 Assert.True(DbReportOverviewData.LoadConfig(tables, new System.Collections.Generic.List<object> { id }));
                 Assert.Equal(3, Convert.ToInt32(tables[0].Rows[0]["paper_kind"]));
                 var selected = tables[1].Rows.Cast<DataRow>().Where(r => Convert.ToBoolean(r["selected"])).Select(r => Convert.ToInt32(r["event_type_id"])).ToList();
                 Assert.Equal(new[] { 8, 2 }, selected);
             }
-            finally { Scalar("DELETE t, e FROM report_overview_templates t LEFT JOIN report_overview_template_events e ON e.template_id = t.template_id WHERE t.template_name = 'i25 template'"); }
+            finally { Scalar("DELETE t, e FROM report_overview_templates t LEFT JOIN report_overview_template_events e ON e.template_id = t.template_id WHERE t.template_name = 'Overview template'"); }
         }
     }
 }

@@ -34,8 +34,8 @@ namespace Enterprise.Tests.Desktop
         {
             // One incident (status 5) yesterday for each of two vehicles.
             Execute("INSERT INTO events_x1 (file_name, vehicle_id, record_date, record_date_local, event_status, event_uid) VALUES " +
-                    "('scr1_a.evt', 1, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 'SCR1-A'), " +
-                    "('scr1_b.evt', 2, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 'SCR1-B')");
+                    "('incidents_a.evt', 1, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 'INCD-A'), " +
+                    "('incidents_b.evt', 2, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 'INCD-B')");
             try
             {
                 Database.SetConnString();
@@ -58,12 +58,12 @@ namespace Enterprise.Tests.Desktop
                 string text = string.Join("\n", report.Pages.Select(p => p.GetText()));
                 Assert.True(text.Contains("Truck 01"), error ?? text);
                 Assert.Contains("Truck 02", text);
-                Assert.Contains("SCR1-A", text);
-                Assert.Contains("SCR1-B", text);
+                Assert.Contains("INCD-A", text);
+                Assert.Contains("INCD-B", text);
             }
             finally
             {
-                Execute("DELETE FROM events_x1 WHERE file_name LIKE 'scr1\\_%'");
+                Execute("DELETE FROM events_x1 WHERE file_name LIKE 'incidents\\_%'");
             }
         }
 
@@ -86,10 +86,10 @@ namespace Enterprise.Tests.Desktop
         {
             // A severity 3 incident reviewed as Speeding for John Driver (2) yesterday and for Mary Driver (3) three days ago.
             Execute("INSERT INTO events_x1 (file_name, vehicle_id, driver_id, record_date, record_date_local, event_status, event_score, event_uid) VALUES " +
-                    "('coach41_a.evt', 1, 2, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 3, 'COACH41-A'), " +
-                    "('coach41_b.evt', 2, 3, NOW() - INTERVAL 3 DAY, NOW() - INTERVAL 3 DAY, 5, 3, 'COACH41-B')");
+                    "('coachcharts_a.evt', 1, 2, NOW() - INTERVAL 1 DAY, NOW() - INTERVAL 1 DAY, 5, 3, 'COACHCHARTS-A'), " +
+                    "('coachcharts_b.evt', 2, 3, NOW() - INTERVAL 3 DAY, NOW() - INTERVAL 3 DAY, 5, 3, 'COACHCHARTS-B')");
             Execute("INSERT INTO events_reviews (event_id, review_id, user_id, review_date) " +
-                    "SELECT event_id, 1, 1, record_date FROM events_x1 WHERE file_name LIKE 'coach41\\_%'");
+                    "SELECT event_id, 1, 1, record_date FROM events_x1 WHERE file_name LIKE 'coachcharts\\_%'");
             try
             {
                 Database.SetConnString();
@@ -113,8 +113,8 @@ namespace Enterprise.Tests.Desktop
             }
             finally
             {
-                Execute("DELETE FROM events_reviews WHERE event_id IN (SELECT event_id FROM events_x1 WHERE file_name LIKE 'coach41\\_%')");
-                Execute("DELETE FROM events_x1 WHERE file_name LIKE 'coach41\\_%'");
+                Execute("DELETE FROM events_reviews WHERE event_id IN (SELECT event_id FROM events_x1 WHERE file_name LIKE 'coachcharts\\_%')");
+                Execute("DELETE FROM events_x1 WHERE file_name LIKE 'coachcharts\\_%'");
             }
         }
     }

@@ -77,25 +77,25 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'I20 Tailgating', 3) RETURNING review_id"));
-            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('I20-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 1) RETURNING event_id"));
+            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'Tailgating seen', 3) RETURNING review_id"));
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('RSV-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 1) RETURNING event_id"));
             try
             {
                 ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
                 Assert.Equal((int)EventStatus.Viewed, model.EventLine.GetValue<int>("event_status").Value);
-                ReviewsEventModel reopened = await SaveIncidentAndReopen(model, eventId, 2, "I20 braked late", reviewId, "I20 Tailgating");
+                ReviewsEventModel reopened = await SaveIncidentAndReopen(model, eventId, 2, "Braked late", reviewId, "Tailgating seen");
 
                 // A second review that ticks nothing keeps the reviews given before.
-                reopened.EventLine["comments"] = "I20 second look";
+                reopened.EventLine["comments"] = "Second look";
                 UpdateStatus status;
                 Assert.True(reopened.SaveReviews(string.Empty, out status));
                 Assert.Equal(UpdateStatus.UpdateOk, status);
-                Assert.Contains("I20 Tailgating", (await Open<ReviewsEventModel>(eventId, 2)).ReviewsComentsPrintable);
+                Assert.Contains("Tailgating seen", (await Open<ReviewsEventModel>(eventId, 2)).ReviewsComentsPrintable);
 
                 // The first screen still holds the row as it was read: its save is refused as changed meanwhile.
                 Assert.True(model.SaveReviews(string.Empty, out status));
                 Assert.Equal(UpdateStatus.Modified, status);
-                Assert.Equal("I20 second look", Execute($"SELECT comments FROM events_x1 WHERE event_id = {eventId}"));
+                Assert.Equal("Second look", Execute($"SELECT comments FROM events_x1 WHERE event_id = {eventId}"));
             }
             finally
             {
@@ -111,7 +111,7 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status) VALUES ('I62-0000000001_20261210_080000_2.evt', 2, 1, 1, NOW(), 1) RETURNING event_id"));
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status) VALUES ('DRV-0000000001_20261210_080000_2.evt', 2, 1, 1, NOW(), 1) RETURNING event_id"));
             try
             {
                 // Events list › Review Event, as the list opens it.
@@ -147,7 +147,7 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('I52-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 2, 2) RETURNING event_id"));
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, event_score) VALUES ('NON-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 2, 2) RETURNING event_id"));
             try
             {
                 ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
@@ -170,7 +170,7 @@ namespace Enterprise.Tests.Desktop
             MainSettings.UserID = 1;
             bool milesPerHour = MainSettings.UseMilesPerHour;
             MainSettings.UseMilesPerHour = false;
-            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, max_speed) VALUES ('I40-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 45) RETURNING event_id"));
+            int eventId = Convert.ToInt32(Execute("INSERT INTO events_x1 (file_name, event_type, device_id, vehicle_id, record_date, event_status, max_speed) VALUES ('MPH-0000000001_20261210_080000_2.evt', 2, 1, 1, '2026-12-10 08:00:00', 1, 45) RETURNING event_id"));
             try
             {
                 ReviewsEventModel model = await Open<ReviewsEventModel>(eventId, 2);
@@ -188,24 +188,24 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'I20 Off route', 2) RETURNING review_id"));
+            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'Off route seen', 2) RETURNING review_id"));
             int gpsId = Convert.ToInt32(Execute("INSERT INTO events_gps (user_id, device_id, vehicle_id, start_date, start_date_local, end_date, end_date_local, max_speed) VALUES (1, 1, 1, '2026-12-10 08:00:00', '2026-12-10 09:00:00', '2026-12-10 10:00:00', '2026-12-10 11:00:00', 60) RETURNING event_id"));
             try
             {
                 ReviewsGpsModel model = await Open<ReviewsGpsModel>(gpsId, 103);
                 Assert.Equal("Truck 01", model.EventLine.GetText("vehicle_name"));
                 model.EventLine["event_status"] = (int)EventStatus.Reviewed;
-                model.EventLine["comments"] = "I20 route ok";
+                model.EventLine["comments"] = "Route checked";
                 UpdateStatus status;
                 Assert.True(model.SaveReviews(Xml(reviewId), out status), telbeZo.Models.BaseDb.LastError);
                 Assert.Equal(UpdateStatus.UpdateOk, status);
 
                 ReviewsGpsModel reopened = await Open<ReviewsGpsModel>(gpsId, 103);
                 Assert.Equal((int)EventStatus.Reviewed, reopened.EventLine.GetValue<int>("event_status").Value);
-                Assert.Equal("I20 route ok", reopened.EventLine.GetText("comments"));
-                Assert.Contains("I20 Off route", reopened.ReviewsComentsPrintable);
+                Assert.Equal("Route checked", reopened.EventLine.GetText("comments"));
+                Assert.Contains("Off route seen", reopened.ReviewsComentsPrintable);
                 Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM events_reviews WHERE review_id = {reviewId}")));
-                Assert.Equal(0L, Convert.ToInt64(Execute("SELECT COUNT(*) FROM events_x1 WHERE comments = 'I20 route ok'")));
+                Assert.Equal(0L, Convert.ToInt64(Execute("SELECT COUNT(*) FROM events_x1 WHERE comments = 'Route checked'")));
             }
             finally
             {
@@ -220,7 +220,7 @@ namespace Enterprise.Tests.Desktop
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
-            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'I45 Mirror check', 3) RETURNING review_id"));
+            int reviewId = Convert.ToInt32(Execute("INSERT INTO reviews (group_id, review_name, score_value) VALUES (1, 'Mirror check', 3) RETURNING review_id"));
             int id = Convert.ToInt32(Execute("INSERT INTO events_d4 (file_name, device_id, vehicle_id, start_date, end_date, duration) VALUES ('D4-0000000001_20261211_090000.avi', 1, 3, '2026-12-11 09:00:00', '2026-12-11 09:00:30', 30) RETURNING event_id"));
             string xEvent = "SELECT GROUP_CONCAT(CONCAT_WS('|', event_id, event_status, event_score, comments, last_update)) FROM events_x1";
             object xBefore = Execute(xEvent);
@@ -229,7 +229,7 @@ namespace Enterprise.Tests.Desktop
                 ReviewsEventModel model = await Open<ReviewsEventModel>(id, 100);
                 Assert.Equal("Van 01", model.EventLine.GetText("vehicle_name"));
                 Assert.Equal(new DateTime(2026, 12, 11, 9, 0, 0), model.EventLine.GetValue<DateTime>("record_date"));
-                await SaveIncidentAndReopen(model, id, 100, "I45 D4 reviewed", reviewId, "I45 Mirror check");
+                await SaveIncidentAndReopen(model, id, 100, "D4 reviewed", reviewId, "Mirror check");
                 Assert.Equal(xBefore, Execute(xEvent));
                 Assert.Equal(0L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM events_reviews WHERE review_id = {reviewId}")));
             }
@@ -252,25 +252,25 @@ namespace Enterprise.Tests.Desktop
             var recipients = new List<string>();
             var data = new StringBuilder();
             Task sink = Task.Run(() => Receive(listener, recipients, data));
-            string attachment = Path.Combine(Path.GetTempPath(), "i20-" + Guid.NewGuid().ToString("N"), "I20Report.pdf");
+            string attachment = Path.Combine(Path.GetTempPath(), "email-" + Guid.NewGuid().ToString("N"), "EventReport.pdf");
             Directory.CreateDirectory(Path.GetDirectoryName(attachment));
-            File.WriteAllText(attachment, "I20 report body");
-            Execute($"INSERT INTO users_email_config (user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password) VALUES ({userId}, 2, 'I20 Sender', 'i20.sender@example.com', '127.0.0.1', {port}, 0, 'i20', 'i20')");
+            File.WriteAllText(attachment, "Event report body");
+            Execute($"INSERT INTO users_email_config (user_id, send_email_type, contact_name, email, smtp_server, smtp_port, enable_ssl, email_user_name, email_password) VALUES ({userId}, 2, 'Report Sender', 'report.sender@example.com', '127.0.0.1', {port}, 0, 'sender', 'sender')");
             try
             {
                 var model = new EmailModel();
                 model.userID = userId;
                 model.Parameter = new EmailAttachment(attachment);
                 Assert.True(await model.LoadDataAsync(), telbeZo.Models.BaseDb.LastError);
-                SendEmailResult result = model.SendEmail(new List<string> { "i20.one@example.com", "i20.two@example.com" }, "I20 subject", "I20 body");
+                SendEmailResult result = model.SendEmail(new List<string> { "first.recipient@example.com", "second.recipient@example.com" }, "Event report subject", "Event report text");
                 Assert.True(result.status, result.error);
                 Assert.True(sink.Wait(10000));
 
-                Assert.Equal(new[] { "<i20.one@example.com>", "<i20.two@example.com>" }, recipients.ToArray());
+                Assert.Equal(new[] { "<first.recipient@example.com>", "<second.recipient@example.com>" }, recipients.ToArray());
                 string message = data.ToString();
-                Assert.Contains("Subject: I20 subject", message);
-                Assert.Contains("filename=I20Report.pdf", message);
-                Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("I20 report body")), message);
+                Assert.Contains("Subject: Event report subject", message);
+                Assert.Contains("filename=EventReport.pdf", message);
+                Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("Event report body")), message);
                 Assert.Equal(2L, Convert.ToInt64(Execute($"SELECT COUNT(*) FROM users_email_contacts WHERE user_id = {userId}")));
 
                 // A report's file is made for the e-mail: it goes with the screen.
@@ -295,7 +295,7 @@ namespace Enterprise.Tests.Desktop
             using (var reader = new StreamReader(stream, Encoding.ASCII))
             using (var writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
             {
-                writer.WriteLine("220 i20 sink");
+                writer.WriteLine("220 test sink");
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {

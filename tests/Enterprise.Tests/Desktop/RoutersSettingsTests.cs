@@ -23,7 +23,7 @@ namespace Enterprise.Tests.Desktop
             Assert.True(model.LoadData());
             DataRow line = model.RouterSource.Rows[0];
             line["mac_address"] = "5C:52:00:00:00:01";
-            line["router_name"] = "SCR2 Yard";
+            line["router_name"] = "Saved Yard AP";
             line["router_ip"] = "127.0.0.1";
             string error;
             Assert.True(model.SaveRouter(out error), error);
@@ -32,11 +32,11 @@ namespace Enterprise.Tests.Desktop
             DataRow saved = Find(model, "5C:52:00:00:00:01");
             try
             {
-                Assert.Equal("SCR2 Yard", saved["router_name"]);
+                Assert.Equal("Saved Yard AP", saved["router_name"]);
 
                 line = model.RouterSource.Rows[0];
                 line["mac_address"] = "5C:52:00:00:00:01";
-                line["router_name"] = "SCR2 Gate";
+                line["router_name"] = "Refused Gate AP";
                 Assert.False(model.SaveRouter(out error));
                 Assert.Equal("The mac address already exists in the list !", error);
             }

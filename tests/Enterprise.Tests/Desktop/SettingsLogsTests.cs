@@ -70,7 +70,7 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void LoginHistoryListsTheSessionsStartedInTheInterval()
         {
-            int userId = Convert.ToInt32(Execute("INSERT INTO users (full_name, user_account_type, user_type, location_id) VALUES ('I22 Night Driver', 5, 2, 1) RETURNING user_id"));
+            int userId = Convert.ToInt32(Execute("INSERT INTO users (full_name, user_account_type, user_type, location_id) VALUES ('Night Shift Driver', 5, 2, 1) RETURNING user_id"));
             Execute($"INSERT INTO login_history (user_id, location_id, source_type, login_date, logout_date) VALUES ({userId}, 1, 2, '2025-03-10 22:00:00', '2025-03-10 23:30:00')");
             try
             {
@@ -85,7 +85,7 @@ namespace Enterprise.Tests.Desktop
                 search["end_date"] = new DateTime(2025, 3, 10);
                 Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
                 DataRow login = Assert.Single(model.HistorySource.Rows.Cast<DataRow>());
-                Assert.Equal("I22 Night Driver", login["full_name"]);
+                Assert.Equal("Night Shift Driver", login["full_name"]);
                 Assert.Equal("01:30:00", login["total_time"]);
 
                 // The day before holds no session.
@@ -104,11 +104,11 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void RoutersReportGivesEachAccessPointItsConnectionsPerDay()
         {
-            int routerId = Convert.ToInt32(Execute("INSERT INTO routers (mac_address, router_name) VALUES ('I2:2I:22:I2:2I:22', 'I22 AP') RETURNING router_id"));
+            int routerId = Convert.ToInt32(Execute("INSERT INTO routers (mac_address, router_name) VALUES ('02:00:00:00:0A:01', 'Report AP') RETURNING router_id"));
             // Two finished connections and an interrupted one on 3 March, a pending one on 5 March.
             Execute("INSERT INTO transfer_logs (serial_number, router_id, start_date, end_date, total_events, total_events_transferred) VALUES " +
-                    $"('I22-1', {routerId}, '2025-03-03 08:00:00', '2025-03-03 08:10:00', 3, 3), ('I22-2', {routerId}, '2025-03-03 09:00:00', '2025-03-03 09:10:00', 2, 2), " +
-                    $"('I22-1', {routerId}, '2025-03-03 18:00:00', '2025-03-03 18:10:00', 5, 1), ('I22-2', {routerId}, '2025-03-05 07:00:00', NULL, 4, 1)");
+                    $"('RPT-1', {routerId}, '2025-03-03 08:00:00', '2025-03-03 08:10:00', 3, 3), ('RPT-2', {routerId}, '2025-03-03 09:00:00', '2025-03-03 09:10:00', 2, 2), " +
+                    $"('RPT-1', {routerId}, '2025-03-03 18:00:00', '2025-03-03 18:10:00', 5, 1), ('RPT-2', {routerId}, '2025-03-05 07:00:00', NULL, 4, 1)");
             try
             {
                 Database.SetConnString();
@@ -121,7 +121,7 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
 
                 RouterReport report = Assert.Single(reports);
-                Assert.Equal("I22 AP", report.RouterName);
+                Assert.Equal("Report AP", report.RouterName);
                 Assert.Equal(new DateTime(2025, 3, 3), report.MinDate);
                 Assert.Equal(new DateTime(2025, 3, 5), report.MaxDate);
                 Assert.Equal(3, report.MaxConnections);

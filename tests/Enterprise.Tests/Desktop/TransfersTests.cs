@@ -32,12 +32,12 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public async Task TransfersScreenShowsEachVehicleWithItsLastConnectionAndTheTotals()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('SCR2 Truck', 1) RETURNING vehicle_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Transfers Truck', 1) RETURNING vehicle_id"));
             // Two connections in the last three days (the later one today, up to 90 minutes long), one three weeks ago.
             Execute("INSERT INTO transfer_logs (vehicle_id, serial_number, start_date, end_date, total_events, total_events_transferred, total_bad_events) VALUES " +
-                    $"({vehicleId}, 'SCR2-1', NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 2 DAY + INTERVAL 5 MINUTE, 4, 4, 0), " +
-                    $"({vehicleId}, 'SCR2-1', GREATEST(CURDATE(), NOW() - INTERVAL 100 MINUTE), GREATEST(CURDATE(), NOW() - INTERVAL 10 MINUTE), 10, 6, 1), " +
-                    $"({vehicleId}, 'SCR2-1', NOW() - INTERVAL 21 DAY, NOW() - INTERVAL 21 DAY, 1, 1, 0)");
+                    $"({vehicleId}, 'XFER-1', NOW() - INTERVAL 2 DAY, NOW() - INTERVAL 2 DAY + INTERVAL 5 MINUTE, 4, 4, 0), " +
+                    $"({vehicleId}, 'XFER-1', GREATEST(CURDATE(), NOW() - INTERVAL 100 MINUTE), GREATEST(CURDATE(), NOW() - INTERVAL 10 MINUTE), 10, 6, 1), " +
+                    $"({vehicleId}, 'XFER-1', NOW() - INTERVAL 21 DAY, NOW() - INTERVAL 21 DAY, 1, 1, 0)");
             try
             {
                 Database.SetConnString();
@@ -50,7 +50,7 @@ namespace Enterprise.Tests.Desktop
                 Assert.True(await model.LoadDataAsync());
 
                 DataRow vehicle = model.EntitiesSource.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["entity_id"]) == vehicleId);
-                Assert.Equal("SCR2-1", vehicle["serial_number"]);
+                Assert.Equal("XFER-1", vehicle["serial_number"]);
                 Assert.Equal(1, Convert.ToInt32(vehicle["previous_connections"]));
                 Assert.Equal(10, Convert.ToInt32(vehicle["total_events"]));
                 Assert.Equal(3, Convert.ToInt32(vehicle["pending_events"]));

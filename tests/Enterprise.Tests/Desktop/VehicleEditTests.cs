@@ -32,7 +32,7 @@ namespace Enterprise.Tests.Desktop
         private static VehicleEditModel Open(int vehicleId)
         {
             var model = new VehicleEditModel();
-            model.Parameter = new LoadParams(vehicleId, "SCR2 Edit");
+            model.Parameter = new LoadParams(vehicleId, "Edited Vehicle");
             Assert.True(model.LoadData());
             return model;
         }
@@ -40,7 +40,7 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void EditedVehicleIsSavedAndAStaleEditIsRefused()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('SCR2 Edit', 1) RETURNING vehicle_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Edited Vehicle', 1) RETURNING vehicle_id"));
             try
             {
                 Database.SetConnString();
@@ -73,7 +73,7 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void AnUploadedPictureIsShownWhenTheVehicleIsOpenedAgain()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('i68 Picture', 1) RETURNING vehicle_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Picture Van', 1) RETURNING vehicle_id"));
             string folder = Path.Combine(Path.GetTempPath(), "picture-" + Guid.NewGuid().ToString("N"));
             string savedFolder = PathSettingsExt.DataFolder;
             try
@@ -94,7 +94,7 @@ namespace Enterprise.Tests.Desktop
                 var shown = new TaskCompletionSource<Image>();
                 var reopened = new VehicleEditModel();
                 reopened.OnLoadImage += image => { if (image != null) shown.TrySetResult(image); };
-                reopened.Parameter = new LoadParams(vehicleId, "i68 Picture");
+                reopened.Parameter = new LoadParams(vehicleId, "Picture Van");
                 Assert.True(reopened.LoadData());
                 Assert.True(shown.Task.Wait(10000));
                 Assert.Equal(new Size(24, 16), shown.Task.Result.Size);
@@ -111,9 +111,9 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void ADeletedVehiclesDevicesAreUnassignedAgain()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('i47 Delete', 1) RETURNING vehicle_id"));
-            Execute($"INSERT INTO devices (serial_number, vehicle_id, location_id, device_status) VALUES ('X1-I47', {vehicleId}, 1, 1)");
-            Execute($"INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status) VALUES ('D4-I47', {vehicleId}, 1, 1)");
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Deleted Vehicle', 1) RETURNING vehicle_id"));
+            Execute($"INSERT INTO devices (serial_number, vehicle_id, location_id, device_status) VALUES ('X1-DELETED', {vehicleId}, 1, 1)");
+            Execute($"INSERT INTO devices_d4 (serial_number, vehicle_id, location_id, device_status) VALUES ('D4-DELETED', {vehicleId}, 1, 1)");
             try
             {
                 Database.SetConnString();
@@ -122,12 +122,12 @@ namespace Enterprise.Tests.Desktop
 
                 Assert.True(Open(vehicleId).DeleteVehicle());
                 Assert.Equal(alerted + 1, DbAlerts.LoadDevicesUnassignedTotals(new List<object> { 1 }));
-                Assert.Equal(3, Convert.ToInt32(Execute("SELECT device_status FROM devices_d4 WHERE serial_number = 'D4-I47' AND vehicle_id IS NULL")));
+                Assert.Equal(3, Convert.ToInt32(Execute("SELECT device_status FROM devices_d4 WHERE serial_number = 'D4-DELETED' AND vehicle_id IS NULL")));
             }
             finally
             {
-                Execute("DELETE FROM devices WHERE serial_number = 'X1-I47'");
-                Execute("DELETE FROM devices_d4 WHERE serial_number = 'D4-I47'");
+                Execute("DELETE FROM devices WHERE serial_number = 'X1-DELETED'");
+                Execute("DELETE FROM devices_d4 WHERE serial_number = 'D4-DELETED'");
                 Execute($"DELETE FROM vehicles WHERE vehicle_id = {vehicleId}");
             }
         }
@@ -135,8 +135,8 @@ namespace Enterprise.Tests.Desktop
         [Fact]
         public void ADevicePutOnAVehicleInTheEditorIsInUse()
         {
-            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('h2 Assign', 1) RETURNING vehicle_id"));
-            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, location_id, device_status) VALUES ('X1-H2', 1, 3) RETURNING device_id"));
+            int vehicleId = Convert.ToInt32(Execute("INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Assigned Vehicle', 1) RETURNING vehicle_id"));
+            int deviceId = Convert.ToInt32(Execute("INSERT INTO devices (serial_number, location_id, device_status) VALUES ('X1-ASSIGNED', 1, 3) RETURNING device_id"));
             try
             {
                 Database.SetConnString();
@@ -161,7 +161,7 @@ namespace Enterprise.Tests.Desktop
             MainSettings.UserID = 1;
             // db_populate.sql: Mary Driver (3) is the one driver of Truck 02 (2).
             var editor = Open(2);
-            editor.VehicleLine["vehicle_name"] = "Truck 02 I45";
+            editor.VehicleLine["vehicle_name"] = "Truck 02 Renamed";
             try
             {
                 UpdateStatus status;

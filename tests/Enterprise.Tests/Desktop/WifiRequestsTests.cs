@@ -43,8 +43,8 @@ namespace Enterprise.Tests.Desktop
 
         public WifiRequestsTests()
         {
-            locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('I21 Yard') RETURNING location_id"));
-            vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('I21 Van', {locationId}) RETURNING vehicle_id"));
+            locationId = Convert.ToInt32(Execute("INSERT INTO locations (location_name) VALUES ('Requests Yard') RETURNING location_id"));
+            vehicleId = Convert.ToInt32(Execute($"INSERT INTO vehicles (vehicle_name, location_id) VALUES ('Requests Van', {locationId}) RETURNING vehicle_id"));
             deviceId = Convert.ToInt32(Execute($"INSERT INTO devices (serial_number, vehicle_id, location_id) VALUES ('{serial}', {vehicleId}, {locationId}) RETURNING device_id"));
             Database.SetConnString();
             MainSettings.UserID = 1;
@@ -95,7 +95,7 @@ namespace Enterprise.Tests.Desktop
             model.SearchWifiRequests(SearchRequestType.Pending);
             Assert.Equal(new[] { "08:04", "08:02", "08:00" }, list.Cast<DataRowView>()
                 .Select(r => ((DateTime)r["request_date_local"]).ToString("HH:mm")).ToArray());
-            Assert.All(list.Cast<DataRowView>(), r => Assert.Equal("I21 Van", r["vehicle_name"]));
+            Assert.All(list.Cast<DataRowView>(), r => Assert.Equal("Requests Van", r["vehicle_name"]));
             Assert.Equal("Waiting connection", list[0]["computed_download_info"]);
         }
 
