@@ -72,40 +72,40 @@ namespace telbeZo.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowChanging {
                 add {
-                    this.tv += value;
+                    this.Devices_VehiclesRowChangingEvent += value;
                 }
                 remove {
-                    this.tv -= value;
+                    this.Devices_VehiclesRowChangingEvent -= value;
                 }
             }
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowChanged {
                 add {
-                    this.tw += value;
+                    this.Devices_VehiclesRowChangedEvent += value;
                 }
                 remove {
-                    this.tw -= value;
+                    this.Devices_VehiclesRowChangedEvent -= value;
                 }
             }
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowDeleting {
                 add {
-                    this.tx += value;
+                    this.Devices_VehiclesRowDeletingEvent += value;
                 }
                 remove {
-                    this.tx -= value;
+                    this.Devices_VehiclesRowDeletingEvent -= value;
                 }
             }
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowDeleted {
                 add {
-                    this.ty += value;
+                    this.Devices_VehiclesRowDeletedEvent += value;
                 }
                 remove {
-                    this.ty -= value;
+                    this.Devices_VehiclesRowDeletedEvent -= value;
                 }
             }
 

@@ -214,8 +214,8 @@ namespace telbeZo.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.tw != null)) {
-                    this.tw(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
+                if ((this.Devices_VehiclesRowChangedEvent != null)) {
+                    this.Devices_VehiclesRowChangedEvent(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
                 }
             }
 
@@ -223,8 +223,8 @@ namespace telbeZo.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.tv != null)) {
-                    this.tv(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
+                if ((this.Devices_VehiclesRowChangingEvent != null)) {
+                    this.Devices_VehiclesRowChangingEvent(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
                 }
             }
             
@@ -232,8 +232,8 @@ namespace telbeZo.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ty != null)) {
-                    this.ty(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
+                if ((this.Devices_VehiclesRowDeletedEvent != null)) {
+                    this.Devices_VehiclesRowDeletedEvent(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
                 }
             }
             
@@ -241,8 +241,8 @@ namespace telbeZo.DataSets {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.tx != null)) {
-                    this.tx(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
+                if ((this.Devices_VehiclesRowDeletingEvent != null)) {
+                    this.Devices_VehiclesRowDeletingEvent(this, new Devices_VehiclesRowChangeEvent(((Devices_VehiclesRow)(e.Row)), e.Action));
                 }
             }
 

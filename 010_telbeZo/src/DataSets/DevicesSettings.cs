@@ -10,10 +10,10 @@ namespace telbeZo.DataSets {
         }
 
         public partial class Devices_VehiclesDataTable {
-            private Devices_VehiclesRowChangeEventHandler tv;
-            private Devices_VehiclesRowChangeEventHandler tw;
-            private Devices_VehiclesRowChangeEventHandler tx;
-            private Devices_VehiclesRowChangeEventHandler ty;
+            private Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowChangingEvent;
+            private Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowChangedEvent;
+            private Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowDeletingEvent;
+            private Devices_VehiclesRowChangeEventHandler Devices_VehiclesRowDeletedEvent;
 
             private global::System.Data.DataColumn columndevice_id;
             private global::System.Data.DataColumn columnserial_number;
