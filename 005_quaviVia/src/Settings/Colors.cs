@@ -26,25 +26,25 @@ namespace quaviVia.Settings
 
             int Red, Green, Blue;
 
-            int R = GetIntFromHex(R0);
+            int redHigh = GetIntFromHex(R0);
 
-            int G = GetIntFromHex(R1);
+            int redLow = GetIntFromHex(R1);
 
-            int H = GetIntFromHex(V0);
+            int greenHigh = GetIntFromHex(V0);
 
-            int J = GetIntFromHex(V1);
+            int greenLow = GetIntFromHex(V1);
 
-            int b = GetIntFromHex(B0);
+            int blueHigh = GetIntFromHex(B0);
 
-            int l = GetIntFromHex(B1);
+            int blueLow = GetIntFromHex(B1);
 
             /* we need to convert hexa r0r1 to rgb values like in javascript
              rgbValue = 16 * GetIntFromHex  +  GetIntFromHex**/
-            Red = 16 * R + G;
+            Red = 16 * redHigh + redLow;
 
-            Green = 16 * H + J;
+            Green = 16 * greenHigh + greenLow;
 
-            Blue = 16 * b + l;
+            Blue = 16 * blueHigh + blueLow;
 
             // Alpha is always 255, so the colour is fully opaque.
             System.Drawing.Color ccolor = System.Drawing.Color.FromArgb(Red, Green, Blue);
