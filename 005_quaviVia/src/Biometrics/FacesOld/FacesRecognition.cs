@@ -112,9 +112,9 @@ namespace quaviVia.Biometrics.FacesOld
             Subjects.Clear();
             try {
                 foreach (String file in TemplateFiles) {
-                    NSubject tmp = NSubject.FromFile(file);
-                    tmp.Id = Path.GetFileName(file);
-                    Subjects.Add(tmp);
+                    NSubject fileSubject = NSubject.FromFile(file);
+                    fileSubject.Id = Path.GetFileName(file);
+                    Subjects.Add(fileSubject);
                 }
             } catch (Exception e) {
                 WriteError(e);

@@ -189,11 +189,11 @@ namespace quaviVia.Biometrics.FacesOld
         /// </summary>
         private void AddTemplate()
         {
-            Byte[] vtmp = subject.GetTemplateBuffer().ToArray();
+            Byte[] templateBuffer = subject.GetTemplateBuffer().ToArray();
             Bitmap img = new Bitmap(subject.Faces[0].Image.ToBitmap());
             Byte quality = subject.Faces[0].Objects[0].Quality;
                         
-            Templates.Add(new FaceTemplate(vtmp, img, quality));
+            Templates.Add(new FaceTemplate(templateBuffer, img, quality));
             OnTemplateCountChanged();
 
             if (faceGalleryControl != null) {faceGalleryControl.SetFocusLastColumn();}
