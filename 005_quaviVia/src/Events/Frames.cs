@@ -191,8 +191,8 @@ namespace quaviVia.Events
                 JpegBitmapEncoder encoder = new JpegBitmapEncoder();
                 // When every frame failed, the WPF path returns a BitmapImage instead. This
                 // cast then throws and the catch returns a black image.
-                RenderTargetBitmap image2 = (RenderTargetBitmap)image;
-                encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(image2));
+                RenderTargetBitmap renderTarget = (RenderTargetBitmap)image;
+                encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(renderTarget));
                 encoder.Save(stream);
                 //Abre imagen del stream
                 Image wpfImageToImageGdi = new Bitmap(Image.FromStream(stream, true, false), new Size(width, height));
