@@ -312,28 +312,12 @@ namespace quaviVia.Settings
 
         public static double ToSizeMB(long size)
         {
-            Double ret;
-            Double tmp;
-
-            tmp = size;
-
-            ret = tmp / 1048576.0;
-
-
-            return ret;
+            return size / 1048576.0;
         }
 
         public static double ToSizeGB(long size)
         {
-            Double ret;
-            Double tmp;
-
-            tmp = size;
-
-            ret = tmp / 1073741824.0;
-
-
-            return ret;
+            return size / 1073741824.0;
         }
 
         #endregion
@@ -351,8 +335,7 @@ namespace quaviVia.Settings
 
             try
             {
-                string rs = value.ToString();
-                return rs;
+                return value.ToString();
             }
             catch
             {
@@ -396,9 +379,7 @@ namespace quaviVia.Settings
 
             try
             {
-                int rsss = System.Convert.ToInt32(value);
-
-                return rsss.ToString();
+                return System.Convert.ToInt32(value).ToString();
 
             }
             catch
@@ -419,8 +400,7 @@ namespace quaviVia.Settings
 
             try
             {
-                int rs = System.Convert.ToInt32(value);
-                return rs.ToString();
+                return System.Convert.ToInt32(value).ToString();
             }
             catch
             {
@@ -440,8 +420,7 @@ namespace quaviVia.Settings
 
             try
             {
-                long rs = System.Convert.ToInt64(value);
-                return rs.ToString();
+                return System.Convert.ToInt64(value).ToString();
             }
             catch
             {
@@ -494,8 +473,7 @@ namespace quaviVia.Settings
         /// <returns>Value on the new scale</returns>
         public static float Rescale(float minScale1, float maxScale1, float valScale1, float minScale2, float maxScale2)
         {
-            float result = minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
-            return result;
+            return minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
         }
 
         /// <summary>
@@ -509,8 +487,7 @@ namespace quaviVia.Settings
         /// <returns>Value on the new scale</returns>
         public static decimal RescaleD(decimal minScale1, decimal maxScale1, decimal valScale1, decimal minScale2, decimal maxScale2)
         {
-            decimal result = minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
-            return result;
+            return minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
         }
 
         /// <summary>
@@ -524,8 +501,7 @@ namespace quaviVia.Settings
         /// <returns>Value on the new scale</returns>
         public static double RescaleDouble(double minScale1, double maxScale1, double valScale1, double minScale2, double maxScale2)
         {
-            double result = minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
-            return result;
+            return minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
         }
 
         /// <summary>
@@ -539,8 +515,7 @@ namespace quaviVia.Settings
         /// <returns>Value on the new scale</returns>
         public static int RescaleInt(int minScale1, int maxScale1, int valScale1, int minScale2, int maxScale2)
         {
-            int result = minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
-            return result;
+            return minScale2 + ((maxScale2 - minScale2) * (valScale1 - minScale1) / (maxScale1 - minScale1));
         }
 
         #endregion
