@@ -18,8 +18,7 @@ namespace lordaLor.Services
             ServiceController sc = new ServiceController(serviceName);
             try
             {
-                ServiceControllerStatus status = sc.Status;
-                Console.WriteLine("Status: " + status.ToString());
+                Console.WriteLine("Status: " + sc.Status.ToString());
                 if (sc.Status == ServiceControllerStatus.Stopped)
                 {
                     // Start only sends the start request and does not wait for Running, so the

@@ -195,8 +195,7 @@ namespace quaviVia.Events
                 encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(renderTarget));
                 encoder.Save(stream);
                 //Abre imagen del stream
-                Image wpfImageToImageGdi = new Bitmap(Image.FromStream(stream, true, false), new Size(width, height));
-                return wpfImageToImageGdi;
+                return new Bitmap(Image.FromStream(stream, true, false), new Size(width, height));
             }
             catch(Exception ex)
             {

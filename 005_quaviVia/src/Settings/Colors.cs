@@ -47,8 +47,7 @@ namespace quaviVia.Settings
             Blue = 16 * blueHigh + blueLow;
 
             // Alpha is always 255, so the colour is fully opaque.
-            System.Drawing.Color ccolor = System.Drawing.Color.FromArgb(Red, Green, Blue);
-            return ccolor;
+            return System.Drawing.Color.FromArgb(Red, Green, Blue);
         }
 
         private static int GetIntFromHex(string strHex)

@@ -84,8 +84,7 @@ namespace quaviVia.Biometrics.FacesOld
                 RatingContextButton ratingContextButton = e.Item as RatingContextButton;
                 // Quality 0..100 maps to 0..5 stars. Casting 5 to decimal keeps the result
                 // fractional: Quality 73 gives 3.65, where int maths would give 3.
-                decimal r = (decimal)5 * template.Quality / 100;
-                ratingContextButton.Rating = r;
+                ratingContextButton.Rating = (decimal)5 * template.Quality / 100;
             }
         }
 
