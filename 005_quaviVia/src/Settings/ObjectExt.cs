@@ -50,7 +50,7 @@ namespace quaviVia.Settings
             if (deviceType == null || deviceType == DBNull.Value)
                 return true;
 
-            int type = Conversion.ToInteger(deviceType, 1);
+            int type = Conversion.ToInteger(deviceType, (int)X1DeviceType.X1);
             return type == (int)X1DeviceType.X1 || type == (int)X1DeviceType.X1_P;
         }
     }
