@@ -134,7 +134,7 @@ namespace DevExpress.XtraPrinting
           page.Add(new PlainTextItem { X = left + c * columnWidth, Y = y, Size = 9, Text = Fit(line[c], columnWidth, 9) });
         y += lineHeight;
       }
-      WritePdf(pages, 595, 842, path);
+      WritePdf(pages, 595, pageHeight, path);
     }
 
     static string Fit(string text, float width, float size)
