@@ -74,8 +74,7 @@ namespace DevExpress.XtraBars.Alerter
         if (!alertButton.Visible) continue;
         Button button = new Button { Size = new Size(26, 26), Image = alertButton.Image, Text = alertButton.Image == null ? alertButton.Hint : "" };
         if (!string.IsNullOrEmpty(alertButton.Hint)) new ToolTip().SetToolTip(button, alertButton.Hint);
-        AlertButton clicked = alertButton;
-        button.Click += (s, e) => control.RaiseButtonClick(clicked, info, this);
+        button.Click += (s, e) => control.RaiseButtonClick(alertButton, info, this);
         buttons.Controls.Add(button);
       }
       Controls.Add(text);
