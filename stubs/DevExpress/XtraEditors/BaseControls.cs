@@ -209,7 +209,7 @@ namespace DevExpress.XtraEditors
       if (updating) return;
       ConvertEditValueEventArgs parse = new ConvertEditValueEventArgs(value);
       properties.RaiseParseEditValue(this, parse);
-      SetEditValue(parse.Value, !parse.Handled ? false : true);
+      SetEditValue(parse.Value, parse.Handled);
     }
 
     protected virtual void OnEditValueChanged()
