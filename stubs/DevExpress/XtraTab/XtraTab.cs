@@ -71,8 +71,8 @@ namespace DevExpress.XtraTab
 
     public TabHeaderLocation HeaderLocation
     {
-      get { return (TabHeaderLocation)(int)Alignment; }
-      set { Alignment = (TabAlignment)(int)value; }
+      get { return (TabHeaderLocation)Alignment; }
+      set { Alignment = (TabAlignment)value; }
     }
 
     public TabOrientation HeaderOrientation { get; set; }
