@@ -416,8 +416,8 @@ namespace DevExpress.XtraEditors
         }
         if (element.Text.Length > 0)
         {
-          AppearanceObject normal = selected && element.Appearance.Selected.Options.UseFont ? element.Appearance.Selected : element.Appearance.Normal;
-          Font font = normal.Options.UseFont ? normal.Font : item.AppearanceItem.Normal.Options.UseFont ? item.AppearanceItem.Normal.Font : Font;
+          AppearanceObject fontAppearance = selected && element.Appearance.Selected.Options.UseFont ? element.Appearance.Selected : element.Appearance.Normal;
+          Font font = fontAppearance.Options.UseFont ? fontAppearance.Font : item.AppearanceItem.Normal.Options.UseFont ? item.AppearanceItem.Normal.Font : Font;
           Color fore = selected && !element.Appearance.Selected.ForeColor.IsEmpty ? element.Appearance.Selected.ForeColor
             : !element.Appearance.Normal.ForeColor.IsEmpty ? element.Appearance.Normal.ForeColor
             : selected && !item.AppearanceItem.Selected.ForeColor.IsEmpty ? item.AppearanceItem.Selected.ForeColor
