@@ -539,8 +539,7 @@ namespace DevExpress.XtraReports.UI
             if (!changed && Equals(key, keys[g])) continue;
             changed = true;
             keys[g] = key;
-            int start = n;
-            groupRows = order.Skip(start).TakeWhile(i => groupBands.Take(g + 1).All(b => b.GroupFields.All(f =>
+            groupRows = order.Skip(n).TakeWhile(i => groupBands.Take(g + 1).All(b => b.GroupFields.All(f =>
               Equals(Convert.ToString(ReadField(rows[i], f.FieldName)), Convert.ToString(ReadField(rows[current], f.FieldName)))))).ToList();
             yield return groupBands[g];
           }
