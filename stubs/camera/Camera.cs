@@ -277,7 +277,7 @@ namespace CameraStandIn
                 while (true)
                 {
                     if (socket.Receive(one, 0, 1, SocketFlags.None) == 0) return null;
-                    if (one[0] == (byte)'\n') return Encoding.UTF8.GetString(bytes.ToArray());
+                    if (one[0] == '\n') return Encoding.UTF8.GetString(bytes.ToArray());
                     bytes.Add(one[0]);
                 }
             }
