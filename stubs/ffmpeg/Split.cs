@@ -71,7 +71,7 @@ namespace SplitStandIn
                         reader.ReadBytes(4);
                         continue;
                     }
-                    long data = stream.Position;
+                    long dataStart = stream.Position;
                     if (id == "avih")
                     {
                         microSecondsPerFrame = reader.ReadInt32();
@@ -80,7 +80,7 @@ namespace SplitStandIn
                     {
                         frames.Add(reader.ReadBytes(size));
                     }
-                    stream.Position = data + size + (size & 1);
+                    stream.Position = dataStart + size + (size & 1);
                 }
             }
             return frames;
