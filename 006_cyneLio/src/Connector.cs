@@ -1041,8 +1041,7 @@ namespace cyneLio
 
             try
             {
-                object temp = command.ExecuteScalar();
-                inMaintenance = Conversion.ToInteger(temp, 0) == 1;
+                inMaintenance = Conversion.ToInteger(command.ExecuteScalar(), 0) == 1;
             }
             catch (Exception ex)
             {
@@ -2914,8 +2913,7 @@ namespace cyneLio
         /// </summary>
         private void WriteInfo(string info)
         {
-            string temp = info + " (" + DateTime.Now + ")";
-            WriteLog(temp, false, false);
+            WriteLog(info + " (" + DateTime.Now + ")", false, false);
         }
 
         /// <summary>

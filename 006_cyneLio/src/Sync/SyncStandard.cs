@@ -313,9 +313,7 @@ namespace cyneLio.Sync
 
         protected int UpdateMySql(MySqlCommand myCmd)
         {
-            int retVal = Settings.Conversion.ToInteger(myCmd.ExecuteScalar(), 0);
-
-            return retVal;
+            return Settings.Conversion.ToInteger(myCmd.ExecuteScalar(), 0);
         }
 
         #endregion

@@ -534,8 +534,7 @@ namespace cyneLio.Sync
             bool result = true;
             try
             {
-                Guid guid = new Guid(fieldValue.ToString());
-                sGuid = guid.ToString();
+                sGuid = new Guid(fieldValue.ToString()).ToString();
             }
             catch (Exception ex)
             {

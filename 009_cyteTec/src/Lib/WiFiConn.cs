@@ -31,8 +31,7 @@ namespace cyteTec.Lib
             //Access to shared resource
             lock (((System.Collections.ICollection)wiFiConnections).SyncRoot)
             {
-                var linqResult = wiFiConnections.Where(e => e.deviceIP == deviceIP);
-                List<TransferMembers> transferMembersList = linqResult.ToList();
+                List<TransferMembers> transferMembersList = wiFiConnections.Where(e => e.deviceIP == deviceIP).ToList();
 
                 if (transferMembersList.Count == 0)
                 {

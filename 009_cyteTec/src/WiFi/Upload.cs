@@ -58,8 +58,7 @@ namespace cyteTec.WiFi
                 // The final path drops every ".tmp" in the name and joins it to the folder with no
                 // separator, so remoteFolder must already end with one; for example "cfg/" plus
                 // "a.tmp" gives "cfg/a".
-                string tmp = remoteFolder + remoteFile.Replace(".tmp", "");
-                return tmp;
+                return remoteFolder + remoteFile.Replace(".tmp", "");
             }
         }
 

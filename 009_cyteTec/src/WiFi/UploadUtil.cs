@@ -103,8 +103,7 @@ namespace cyteTec.WiFi
             // The folder name is the target version with one decimal digit in invariant culture,
             // so 30.2 maps to "30.2" under firmwareFolder. firmwareFolder must already end with a
             // separator, because the two strings are joined directly.
-            string aux = firmwareFolder + newFirmwareVersion.ToString("N1", CultureInfo.InvariantCulture);
-            return CreateFirmwareFiles(aux, uploadFolder, firmwareVersion, deviceType);
+            return CreateFirmwareFiles(firmwareFolder + newFirmwareVersion.ToString("N1", CultureInfo.InvariantCulture), uploadFolder, firmwareVersion, deviceType);
         }
 
         /// <summary>
@@ -364,8 +363,7 @@ namespace cyteTec.WiFi
             }
             // The kernel folder name follows the same one-decimal invariant format as the firmware
             // folders.
-            string aux = kernelFolder + newKernelVersion.ToString("N1", CultureInfo.InvariantCulture);
-            return CreateKernelFiles(aux, uploadFolder, deviceType);
+            return CreateKernelFiles(kernelFolder + newKernelVersion.ToString("N1", CultureInfo.InvariantCulture), uploadFolder, deviceType);
         }
         private static List<Upload> CreateKernelFiles(string kernelFolder, string uploadFolder, int deviceType)
         {
@@ -467,8 +465,7 @@ namespace cyteTec.WiFi
                     return new List<Upload>();
                 }
             }
-            string aux = aospFolder + newAospVersion.ToString("N1", CultureInfo.InvariantCulture);
-            return CreateAospFiles(aux, uploadFolder, deviceType);
+            return CreateAospFiles(aospFolder + newAospVersion.ToString("N1", CultureInfo.InvariantCulture), uploadFolder, deviceType);
         }
         private static List<Upload> CreateAospFiles(string aospFolder, string uploadFolder, int deviceType)
         {

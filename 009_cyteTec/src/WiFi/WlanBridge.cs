@@ -2315,8 +2315,7 @@ namespace cyteTec.WiFi
                         {
                             counterCoordinatesNotSet++;
                         }
-                        GpsTrackerValidation gpsValidationObj = new GpsTrackerValidation(latitude, longitude, radius);
-                        GpsValidationList.Add(gpsValidationObj);
+                        GpsValidationList.Add(new GpsTrackerValidation(latitude, longitude, radius));
                     }
                     logger.WriteLog("found: " + counterCoordinatesGood.ToString() +
                         " good, " + counterCoordinatesNotSet.ToString() + " not set", true);
@@ -2348,8 +2347,7 @@ namespace cyteTec.WiFi
                             // the allowed retries. For example, with 3 retries, counts 0 to 2 keep
                             // trying to transfer it and a count of 3 or more deletes it.
                             bool needToDelete = badFileReadCount >= numberOfRetriesBadFiles;
-                            BadFiles badFileObj = new BadFiles(badFileName, needToDelete);
-                            BadFilesList.Add(badFileObj);
+                            BadFilesList.Add(new BadFiles(badFileName, needToDelete));
                         }
                     }
                 }
@@ -3723,8 +3721,7 @@ namespace cyteTec.WiFi
         /// <returns>list of events</returns>
         private static List<Event> GetEventList(List<Event> EventList, Event.TransferActionType transferAction)
         {
-            IEnumerable<Event> queryEvents = EventList.Where(e => e.TransferAction == transferAction);
-            return queryEvents.ToList();
+            return EventList.Where(e => e.TransferAction == transferAction).ToList();
         }
 
         /// <summary>
@@ -3735,8 +3732,7 @@ namespace cyteTec.WiFi
         /// <returns>list of events</returns>
         private static List<Event> GetEventList(List<Event> EventList, string fileName)
         {
-            IEnumerable<Event> queryEvents = EventList.Where(e => e.FileName == fileName);
-            return queryEvents.ToList();
+            return EventList.Where(e => e.FileName == fileName).ToList();
         }
 
         /// <summary>

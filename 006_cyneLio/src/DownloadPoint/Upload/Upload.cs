@@ -227,8 +227,7 @@ namespace cyneLio.DownloadPoint.Upload
                         long fileSize = 0;
                         try
                         {
-                            FileInfo FileInfo = new FileInfo(localPath);
-                            fileSize = FileInfo.Length;
+                            fileSize = new FileInfo(localPath).Length;
                         }
                         catch { }
 
