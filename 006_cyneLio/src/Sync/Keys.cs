@@ -109,7 +109,7 @@ namespace cyneLio.Sync
 			parameter.ParameterName = name;
 			// A null value becomes DBNull.Value, since ADO.NET parameters need DBNull to send SQL
 			// NULL.
-			parameter.Value = value ?? (object)DBNull.Value;
+			parameter.Value = value ?? DBNull.Value;
 			command.Parameters.Add(parameter);
 		}
 	}

@@ -114,7 +114,7 @@ namespace cyneLio.Sync
 
                 return (false);
             }
-            if ((this.DataSource.Tables[0] as DataTable).Rows.Count == 0)
+            if (this.DataSource.Tables[0].Rows.Count == 0)
             {
                 return (true);
             }
@@ -123,7 +123,7 @@ namespace cyneLio.Sync
 
             // Rows of table 0 are handed to the delegate in pages of mySqlRecords rows, so each
             // CALL carries at most that many upd elements.
-            cyneLio.Util.PagingTable pagingTable = new PagingTable((this.DataSource.Tables[0] as DataTable), this.mySqlRecords);
+            cyneLio.Util.PagingTable pagingTable = new PagingTable(this.DataSource.Tables[0], this.mySqlRecords);
             pagingTable.OnPagingTable += delegate (IEnumerable<DataRow> GuidCollection)
             {
                 string xmlString = string.Empty;

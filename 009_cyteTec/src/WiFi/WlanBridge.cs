@@ -636,7 +636,7 @@ namespace cyteTec.WiFi
                 // handle mac address
                 if (valueMac != string.Empty)
                 {
-                    logger.WriteLog("---- Mac: " + valueMac.ToString(), true);
+                    logger.WriteLog("---- Mac: " + valueMac, true);
                 }
                 else
                 {
