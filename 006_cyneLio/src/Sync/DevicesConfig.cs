@@ -887,72 +887,72 @@ namespace cyneLio.Sync
 
             switch (eventType)
             {
-                case 1:
+                case (int)AllEventsType.Door:
                     lengthEventKey = "length_event_door";
                     ledOnKey = "led_on_door";
                     eventUploadedKey = "event_door_updated";
                     break;
-                case 2:
+                case (int)AllEventsType.Shock:
                     lengthEventKey = "length_event_shock";
                     ledOnKey = "led_on_shock";
                     eventUploadedKey = "event_shock_updated";
                     break;
-                case 4:
+                case (int)AllEventsType.PowerOff:
                     lengthEventKey = "length_event_power_off";
                     ledOnKey = "led_on_power_off";
                     eventUploadedKey = "event_power_off_updated";
                     break;
-                case 8:
+                case (int)AllEventsType.Panic:
                     lengthEventKey = "length_event_panic";
                     ledOnKey = "led_on_panic";
                     eventUploadedKey = "event_panic_updated";
                     break;
-                case 16:
+                case (int)AllEventsType.WirePanic:
                     lengthEventKey = "length_event_wire_panic";
                     ledOnKey = "led_on_wire_panic";
                     eventUploadedKey = "event_wire_panic_updated";
                     break;
-                case 32:
+                case (int)AllEventsType.Alarm:
                     lengthEventKey = "length_event_alarm";
                     ledOnKey = "led_on_alarm";
                     eventUploadedKey = "event_alarm_updated";
                     break;
-                case 130:
+                case (int)AllEventsType.Periodic:
                     lengthEventKey = "length_event_periodic";
                     ledOnKey = "led_on_periodic";
                     eventUploadedKey = "event_periodic_updated";
                     break;
-                case 131:
+                case (int)AllEventsType.Speed:
                     lengthEventKey = "length_event_speed";
                     ledOnKey = "led_on_speed";
                     eventUploadedKey = "event_speed_updated";
                     break;
-                case 134:
+                case (int)AllEventsType.Telematics:
                     lengthEventKey = "length_event_telematics";
                     ledOnKey = "led_on_telematics";
                     eventUploadedKey = "event_telematics_updated";
                     break;
-                case 135:
+                case (int)AllEventsType.Sdw:
                     lengthEventKey = "length_event_sdw";
                     ledOnKey = "led_on_sdw";
                     eventUploadedKey = "event_sdw_updated";
                     break;
-                case 137:
+                case (int)AllEventsType.FaceRecognized:
                     lengthEventKey = "length_event_face_recognized";
                     ledOnKey = "led_on_face_recognized";
                     eventUploadedKey = "event_face_recognized_updated";
                     break;
-                case 138:
+                case (int)AllEventsType.Distractions:
                     lengthEventKey = "length_event_distractions";
                     ledOnKey = "led_on_distractions";
                     eventUploadedKey = "event_distractions_updated";
                     break;
-                case 139:
+                case (int)AllEventsType.CoveredCamera:
                     lengthEventKey = "length_event_covered_camera";
                     ledOnKey = "led_on_covered_camera";
                     eventUploadedKey = "event_covered_camera_updated";
                     break;
-                case 140:
+                case (int)AllEventsType.Seatbelt:
                     lengthEventKey = "length_event_seatbelt";
                     ledOnKey = "led_on_seatbelt";
                     eventUploadedKey = "event_seatbelt_updated";
@@ -978,59 +978,59 @@ namespace cyneLio.Sync
 
             switch (eventType)
             {
-                case 1:
+                case (int)AllEventsType.Door:
                     eventLength = Conversion.ToInteger(Line["event_length"], 10);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 2:
+                case (int)AllEventsType.Shock:
                     eventLength = Conversion.ToInteger(Line["event_length"], 16);
                     eventLed = Conversion.ToBool(Line["event_led"], true);
                     break;
-                case 4:
+                case (int)AllEventsType.PowerOff:
                     eventLength = Conversion.ToInteger(Line["event_length"], 30);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 8:
+                case (int)AllEventsType.Panic:
                     eventLength = Conversion.ToInteger(Line["event_length"], 30);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 16:
+                case (int)AllEventsType.WirePanic:
                     eventLength = Conversion.ToInteger(Line["event_length"], 30);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 32:
+                case (int)AllEventsType.Alarm:
                     eventLength = Conversion.ToInteger(Line["event_length"], 30);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 130:
+                case (int)AllEventsType.Periodic:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 131:
+                case (int)AllEventsType.Speed:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 134:
+                case (int)AllEventsType.Telematics:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 135:
+                case (int)AllEventsType.Sdw:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], true);
                     break;
-                case 137:
+                case (int)AllEventsType.FaceRecognized:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], false);
                     break;
-                case 138:
+                case (int)AllEventsType.Distractions:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], true);
                     break;
-                case 139:
+                case (int)AllEventsType.CoveredCamera:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], true);
                     break;
-                case 140:
+                case (int)AllEventsType.Seatbelt:
                     eventLength = Conversion.ToInteger(Line["event_length"], 8);
                     eventLed = Conversion.ToBool(Line["event_led"], true);
                     break;
@@ -1059,15 +1059,15 @@ namespace cyneLio.Sync
 
             switch (eventType)
             {
-                case 1:
+                case (int)AllEventsType.Door:
                     allowTransferEventKey = "allow_transfer_door";
                     deleteEventsDaysKey = "delete_events_days_door";
                     break;
-                case 8:
+                case (int)AllEventsType.Panic:
                     allowTransferEventKey = "allow_transfer_panic";
                     deleteEventsDaysKey = "delete_events_days_panic";
                     break;
-                case 32:
+                case (int)AllEventsType.Alarm:
                     allowTransferEventKey = "allow_transfer_alarm";
                     deleteEventsDaysKey = "delete_events_days_alarm";
                     break;                
@@ -1088,15 +1088,15 @@ namespace cyneLio.Sync
 
             switch (eventType)
             {
-                case 1:
+                case (int)AllEventsType.Door:
                     allowTransferEvent = Conversion.ToBool(Line["allow_transfer"], false);
                     deleteEventsDays = Conversion.ToInteger(Line["delete_events_days"], 3);
                     break;
-                case 8:
+                case (int)AllEventsType.Panic:
                     allowTransferEvent = Conversion.ToBool(Line["allow_transfer"], true);
                     deleteEventsDays = Conversion.ToInteger(Line["delete_events_days"], 3);
                     break;
-                case 32:
+                case (int)AllEventsType.Alarm:
                     allowTransferEvent = Conversion.ToBool(Line["allow_transfer"], true);
                     deleteEventsDays = Conversion.ToInteger(Line["delete_events_days"], 3);
                     break;

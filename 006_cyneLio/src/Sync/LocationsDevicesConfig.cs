@@ -915,72 +915,72 @@ namespace cyneLio.Sync
             ledOnKey = string.Empty;
             bool res = true;
 
-            if (eventType == 1)
+            if (eventType == (int)AllEventsType.Door)
             {
                 lengthEventKey = "length_event_door";
                 ledOnKey = "led_on_door";
             }
-            else if (eventType == 2)
+            else if (eventType == (int)AllEventsType.Shock)
             {
                 lengthEventKey = "length_event_shock";
                 ledOnKey = "led_on_shock";
             }
-            else if (eventType == 4)
+            else if (eventType == (int)AllEventsType.PowerOff)
             {
                 lengthEventKey = "length_event_power_off";
                 ledOnKey = "led_on_power_off";
             }
-            else if (eventType == 8)
+            else if (eventType == (int)AllEventsType.Panic)
             {
                 lengthEventKey = "length_event_panic";
                 ledOnKey = "led_on_panic";
             }
-            else if (eventType == 16)
+            else if (eventType == (int)AllEventsType.WirePanic)
             {
                 lengthEventKey = "length_event_wire_panic";
                 ledOnKey = "led_on_wire_panic";
             }
-            else if (eventType == 32)
+            else if (eventType == (int)AllEventsType.Alarm)
             {
                 lengthEventKey = "length_event_alarm";
                 ledOnKey = "led_on_alarm";
             }
-            else if (eventType == 130)
+            else if (eventType == (int)AllEventsType.Periodic)
             {
                 lengthEventKey = "length_event_periodic";
                 ledOnKey = "led_on_periodic";
             }
-            else if (eventType == 131)
+            else if (eventType == (int)AllEventsType.Speed)
             {
                 lengthEventKey = "length_event_speed";
                 ledOnKey = "led_on_speed";
             }
-            else if (eventType == 134)
+            else if (eventType == (int)AllEventsType.Telematics)
             {
                 lengthEventKey = "length_event_telematics";
                 ledOnKey = "led_on_telematics";
             }
-            else if (eventType == 135)
+            else if (eventType == (int)AllEventsType.Sdw)
             {
                 lengthEventKey = "length_event_sdw";
                 ledOnKey = "led_on_sdw";
             }
-            else if (eventType == 137)
+            else if (eventType == (int)AllEventsType.FaceRecognized)
             {
                 lengthEventKey = "length_event_face_recognized";
                 ledOnKey = "led_on_face_recognized";
             }
-            else if (eventType == 138)
+            else if (eventType == (int)AllEventsType.Distractions)
             {
                 lengthEventKey = "length_event_distractions";
                 ledOnKey = "led_on_distractions";
             }
-            else if (eventType == 139)
+            else if (eventType == (int)AllEventsType.CoveredCamera)
             {
                 lengthEventKey = "length_event_covered_camera";
                 ledOnKey = "led_on_covered_camera";
             }
-            else if (eventType == 140)
+            else if (eventType == (int)AllEventsType.Seatbelt)
             {
                 lengthEventKey = "length_event_seatbelt";
                 ledOnKey = "led_on_seatbelt";
@@ -1000,72 +1000,72 @@ namespace cyneLio.Sync
         {
             bool res = true;
 
-            if (eventType == 1)
+            if (eventType == (int)AllEventsType.Door)
             {
                 eventLength = Line["event_length"].ToInteger(10);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 2)
+            else if (eventType == (int)AllEventsType.Shock)
             {
                 eventLength = Line["event_length"].ToInteger(16);
                 eventLed = Line["event_led"].ToBool(true);
             }
-            else if (eventType == 4)
+            else if (eventType == (int)AllEventsType.PowerOff)
             {
                 eventLength = Line["event_length"].ToInteger(30);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 8)
+            else if (eventType == (int)AllEventsType.Panic)
             {
                 eventLength = Line["event_length"].ToInteger(30);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 16)
+            else if (eventType == (int)AllEventsType.WirePanic)
             {
                 eventLength = Line["event_length"].ToInteger(30);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 32)
+            else if (eventType == (int)AllEventsType.Alarm)
             {
                 eventLength = Line["event_length"].ToInteger(30);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 130)
+            else if (eventType == (int)AllEventsType.Periodic)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 131)
+            else if (eventType == (int)AllEventsType.Speed)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 134)
+            else if (eventType == (int)AllEventsType.Telematics)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 135)
+            else if (eventType == (int)AllEventsType.Sdw)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(true);
             }
-            else if (eventType == 137)
+            else if (eventType == (int)AllEventsType.FaceRecognized)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(false);
             }
-            else if (eventType == 138)
+            else if (eventType == (int)AllEventsType.Distractions)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(true);
             }
-            else if (eventType == 139)
+            else if (eventType == (int)AllEventsType.CoveredCamera)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(true);
             }
-            else if (eventType == 140)
+            else if (eventType == (int)AllEventsType.Seatbelt)
             {
                 eventLength = Line["event_length"].ToInteger(8);
                 eventLed = Line["event_led"].ToBool(true);
@@ -1087,17 +1087,17 @@ namespace cyneLio.Sync
             deleteEventsDaysKey = string.Empty;
             bool res = true;
 
-            if (eventType == 1)
+            if (eventType == (int)AllEventsType.Door)
             {
                 allowTransferEventKey = "allow_transfer_door";
                 deleteEventsDaysKey = "delete_events_days_door";
             }
-            else if (eventType == 8)
+            else if (eventType == (int)AllEventsType.Panic)
             {
                 allowTransferEventKey = "allow_transfer_panic";
                 deleteEventsDaysKey = "delete_events_days_panic";
             }
-            else if (eventType == 32)
+            else if (eventType == (int)AllEventsType.Alarm)
             {
                 allowTransferEventKey = "allow_transfer_alarm";
                 deleteEventsDaysKey = "delete_events_days_alarm";
@@ -1114,17 +1114,17 @@ namespace cyneLio.Sync
         {
             bool res = true;
 
-            if (eventType == 1)
+            if (eventType == (int)AllEventsType.Door)
             {
                 allowTransferEvent = Line["allow_transfer"].ToBool(false);
                 deleteEventsDays = Line["delete_events_days"].ToInteger(3);
             }
-            else if (eventType == 8)
+            else if (eventType == (int)AllEventsType.Panic)
             {
                 allowTransferEvent = Line["allow_transfer"].ToBool(true);
                 deleteEventsDays = Line["delete_events_days"].ToInteger(3);
             }
-            else if (eventType == 32)
+            else if (eventType == (int)AllEventsType.Alarm)
             {
                 allowTransferEvent = Line["allow_transfer"].ToBool(true);
                 deleteEventsDays = Line["delete_events_days"].ToInteger(3);

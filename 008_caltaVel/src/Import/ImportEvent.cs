@@ -125,9 +125,9 @@ namespace caltaVel.Import {
             objs.Add(DBNull.Value);
             if (eventID != 0) objs.Add(eventID);
 
-            // DriveCam startup events are always type 133; other events take their type from the
+            // Continuous recordings are always type 133; other events take their type from the
             // numeric file extension, or 0 if it is not numeric.
-            int eventType = 133;
+            int eventType = (int)AllEventsType.ContinuousRecording;
             if (x1EventType != X1EventType.ContinuousRecording) eventType = Conversion.ToInteger(fileExtension, 0);
             objs.Add(eventType);
 

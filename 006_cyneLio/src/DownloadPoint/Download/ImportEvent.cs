@@ -145,9 +145,9 @@ namespace cyneLio.DownloadPoint.Download
             }
             else
             {
-                // Sentinel events use a fixed type of 133. Other types come from the numeric file
-                // extension, or 0 if it is not a number.
-                fileType = 133;
+                // Continuous recordings use the fixed type 133. Other types come from the numeric
+                // file extension, or 0 if it is not a number.
+                fileType = (int)AllEventsType.ContinuousRecording;
             }
             EventParams.Add(fileType);
 
