@@ -14,11 +14,11 @@ namespace cyteTec.WiFi
 
         public static string GetSdCardPath(int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return "/var/ftp/mnt/";
             }
-            else if (deviceType == 2)
+            else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
             {
                 return "/mnt/sdcard/";
             }
@@ -30,11 +30,11 @@ namespace cyteTec.WiFi
 
         public static string GetFirmwarePath(int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return "/DriveEye/";
             }
-            else if (deviceType == 2)
+            else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
             {
                 return "/root/";
             }
@@ -136,11 +136,11 @@ namespace cyteTec.WiFi
                 FileInfo[] files = directoryInfo.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    if (deviceType == 1)
+                    if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
                     {
                         CreateFirmwareFilesX1(UploadList, uploadFolder, file);
                     }
-                    else if (deviceType == 2)
+                    else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
                     {
                         CreateFirmwareFilesX2(UploadList, uploadFolder, file, firmwareVersion);
                     }
@@ -244,12 +244,12 @@ namespace cyteTec.WiFi
             if ((file.Name.ToLower() == "size.cfg"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name, file.Length, UploadType.Firmware, false));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name, file.Length, UploadType.Firmware, false));
             }
             else if ((file.Name.ToLower() == "x2idr.fw"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
             }
             else if (((file.Name.ToLower() == "firmware-x2.hf.tar.gz")) ||
                 ((file.Name.ToLower() == "firmware-x2.tar.gz")))
@@ -260,7 +260,7 @@ namespace cyteTec.WiFi
                 if (firmwareVersion >= 30.2M)
                 {
                     File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
                 }
             }
             else if (file.Name.ToLower().Contains(".so"))
@@ -268,32 +268,32 @@ namespace cyteTec.WiFi
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
                 // Shared libraries go to the "lib/" subfolder of the type 2 firmware path, and
                 // modules go to "modules/".
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".ko"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".cfg"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".sh"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".fw"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".tar.gz"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -306,7 +306,7 @@ namespace cyteTec.WiFi
             if (file.Name.ToLower().Contains(".apk"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(3), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.VirtualDevice), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -318,7 +318,7 @@ namespace cyteTec.WiFi
         {
             // Kernel updates never apply to device type 1. The private overload repeats the same
             // check.
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return new List<Upload>();
             }
@@ -367,7 +367,7 @@ namespace cyteTec.WiFi
         }
         private static List<Upload> CreateKernelFiles(string kernelFolder, string uploadFolder, int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return new List<Upload>();
             }
@@ -422,7 +422,7 @@ namespace cyteTec.WiFi
         public static List<Upload> CreateAospFiles(DataRow dataRowSettings, string aospFolder, string uploadFolder, decimal aospVersion, int deviceType)
         {
             // AOSP packages apply only to device types other than 1 and 2.
-            if ((deviceType == 1) || (deviceType == 2))
+            if ((deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye) || (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus))
             {
                 return new List<Upload>();
             }
@@ -469,7 +469,7 @@ namespace cyteTec.WiFi
         }
         private static List<Upload> CreateAospFiles(string aospFolder, string uploadFolder, int deviceType)
         {
-            if ((deviceType == 1) || (deviceType == 2))
+            if ((deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye) || (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus))
             {
                 return new List<Upload>();
             }
@@ -536,11 +536,11 @@ namespace cyteTec.WiFi
                 FileInfo[] files = directoryInfo.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    if (deviceType == 1)
+                    if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
                     {
                         CreateFirmwareFilesBetaX1(UploadList, uploadFolder, file);
                     }
-                    else if (deviceType == 2)
+                    else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
                     {
                         CreateFirmwareFilesBetaX2(UploadList, uploadFolder, file, firmwareVersion);
                     }
@@ -627,43 +627,43 @@ namespace cyteTec.WiFi
         {
             if ((file.Name.ToLower() == "size.cfg"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name, file.Length, UploadType.Firmware, false));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name, file.Length, UploadType.Firmware, false));
             }
             else if ((file.Name.ToLower() == "x2idr.fw"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
             }
             else if (((file.Name.ToLower() == "firmware-x2.hf.tar.gz")) ||
                 ((file.Name.ToLower() == "firmware-x2.tar.gz")))
             {
                 if (firmwareVersion >= 30.2M)
                 {
-                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
                 }
             }
             else if (file.Name.ToLower().Contains(".so"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".ko"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".cfg"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".sh"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".fw"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".tar.gz"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -671,7 +671,7 @@ namespace cyteTec.WiFi
         {
             if (file.Name.ToLower().Contains(".apk"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(3), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.VirtualDevice), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -685,7 +685,7 @@ namespace cyteTec.WiFi
         /// </summary>
         public static void CreateKernelFilesBeta(List<Upload> UploadList, string uploadFolder, int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return;
             }
@@ -726,7 +726,7 @@ namespace cyteTec.WiFi
         /// </summary>
         public static void CreateAospFilesBeta(List<Upload> UploadList, string uploadFolder, int deviceType)
         {
-            if ((deviceType == 1) || (deviceType == 2))
+            if ((deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye) || (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus))
             {
                 return;
             }

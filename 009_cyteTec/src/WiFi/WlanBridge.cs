@@ -67,11 +67,11 @@ namespace cyteTec.WiFi
 
             // Any type other than 2 or 3 is logged as X1. The out value is still the raw type.
             string deviceTypeStr = "X1";
-            if (deviceType == 2)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
             {
                 deviceTypeStr = "X2";
             }
-            else if (deviceType == 3)
+            else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.VirtualDevice)
             {
                 deviceTypeStr = "X3";
             }

@@ -218,7 +218,7 @@ namespace cyteTec.WiFi
 			bool inspectFirmwareOk;
 			// Device type 1 reads its firmware through the old path, which needs the base path
 			// setting.
-			if (deviceType == 1)
+			if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
 			{
 				String basePath = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.DATA);
 				inspectFirmwareOk = this.wlanBridge.InspectFirmwareOld(basePath, out firmwareVersion, logger);
@@ -441,7 +441,7 @@ namespace cyteTec.WiFi
 
 			// Type 1 devices and firmware below 2.43 report g-force and axes separately. Newer
 			// firmware reports both through one thresholds query.
-			if (deviceType == 1 || firmwareVersion < (decimal)2.43)
+			if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye || firmwareVersion < (decimal)2.43)
 			{
 				logger.WriteFileLog("InspectGforceValue Start", true);
 				// *************************
