@@ -279,14 +279,14 @@ namespace cyneLio.Sync
                 error = myError;
             }
 
-            bool speedlRes = UpdateSql(SqlConfigList.Where(sqlConfigType => (sqlConfigType.configType == ConfigType.devices_config_events_speed_all)), ConfigType.devices_config_events_speed_all, out myError);
-            if (!speedlRes)
+            bool speedRes = UpdateSql(SqlConfigList.Where(sqlConfigType => (sqlConfigType.configType == ConfigType.devices_config_events_speed_all)), ConfigType.devices_config_events_speed_all, out myError);
+            if (!speedRes)
             {
                 error = myError;
             }
 
-            bool sleepModelRes = UpdateSql(SqlConfigList.Where(sqlConfigType => (sqlConfigType.configType == ConfigType.devices_config_sleep_mode_all)), ConfigType.devices_config_sleep_mode_all, out myError);
-            if (!sleepModelRes)
+            bool sleepModeRes = UpdateSql(SqlConfigList.Where(sqlConfigType => (sqlConfigType.configType == ConfigType.devices_config_sleep_mode_all)), ConfigType.devices_config_sleep_mode_all, out myError);
+            if (!sleepModeRes)
             {
                 error = myError;
             }
@@ -321,7 +321,7 @@ namespace cyneLio.Sync
                 error = myError;
             }
 
-            if (generalRes && gforceRes && periodicRes && resolutionRes && speedlRes && sleepModelRes && soundRes && insideCameraRes && allowWiFiTransferRes && contRecordingRes && advancedEventsRes)
+            if (generalRes && gforceRes && periodicRes && resolutionRes && speedRes && sleepModeRes && soundRes && insideCameraRes && allowWiFiTransferRes && contRecordingRes && advancedEventsRes)
             {
                 return true;
             }

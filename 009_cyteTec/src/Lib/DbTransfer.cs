@@ -350,13 +350,13 @@ namespace cyteTec.Lib
 			}
 		}
 
-        public static void UpdateWifiCommand(int commandID, bool commandSucceded, out string error)
+        public static void UpdateWifiCommand(int commandID, bool commandSucceeded, out string error)
         {
             error = string.Empty;
 
             try
             {
-                Database.ExecuteNonQuery("TT_WiFiCommand_Update", commandID, commandSucceded);
+                Database.ExecuteNonQuery("TT_WiFiCommand_Update", commandID, commandSucceeded);
             }
             catch (Exception ex)
             {

@@ -19,14 +19,14 @@ namespace cyteTec.WiFi
             CommandType = (WifiCommandType)Conversion.ToInteger(commandKey, (int)WifiCommandType.None);
         }
 
-        public void SaveWiFiCommand(bool commandSucceded, Logger logger)
+        public void SaveWiFiCommand(bool commandSucceeded, Logger logger)
         {
             if (commandID == 0)
                 return;
 
             logger.WriteLog("- Execute SQL TT_WiFiCommand_Update (" + System.DateTime.Now.ToString() + ")", true);
             string error;
-            DbTransfer.UpdateWifiCommand(commandID, commandSucceded, out error);
+            DbTransfer.UpdateWifiCommand(commandID, commandSucceeded, out error);
             if (error != string.Empty)
                 logger.WriteLog("- TT_WiFiCommand_Update error (" + System.DateTime.Now.ToString() + "): " + error, true);
             else

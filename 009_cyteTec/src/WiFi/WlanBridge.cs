@@ -228,10 +228,10 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Returns the device serial number
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="serialNumber">serial number</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectSerialNumber(decimal firmareVersion, out string serialNumber,
+        public bool InspectSerialNumber(decimal firmwareVersion, out string serialNumber,
             Logger logger)
         {
             serialNumber = string.Empty;
@@ -239,7 +239,7 @@ namespace cyteTec.WiFi
 
             // Below firmware 1.0 the serial number cannot be read. The method still returns true,
             // with an empty serial, so the connection goes on.
-            if (firmareVersion >= 1.0M)
+            if (firmwareVersion >= 1.0M)
             {
                 if (!this.wlanObj.GetSerialNumber(out serialNumber))
                 {
@@ -296,10 +296,10 @@ namespace cyteTec.WiFi
         /// <param name="firmwareVersion">firmware version</param>
         /// ///<param name="logger">log object</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectGforceValue(decimal firmareVersion,
+        public bool InspectGforceValue(decimal firmwareVersion,
             Logger logger)
         {
-            if (firmareVersion >= 1.0M)
+            if (firmwareVersion >= 1.0M)
             {
                 // get G-Force value
                 logger.WriteLog("- Getting G-Force value: ", false);
@@ -354,11 +354,11 @@ namespace cyteTec.WiFi
         /// <param name="firmwareVersion">firmware version</param>
         /// <param name="logger">logger object</param>
         /// <returns>Return true if the operation succeded, otherwise false.</returns>
-        public bool InspectAxesValues(decimal firmareVersion,
+        public bool InspectAxesValues(decimal firmwareVersion,
             Logger logger)
         {
             // Axes settings need firmware 1.08. Older devices return true without a device call.
-            if (firmareVersion >= 1.08M)
+            if (firmwareVersion >= 1.08M)
             {
                 // get axes values
                 logger.WriteLog("- Getting Axes values: ", false);
@@ -398,7 +398,7 @@ namespace cyteTec.WiFi
         /// <param name="imei">IMEI</param>
         /// <param name="imsi">IMSI</param>
         /// <param name="msisdn">MSISDN</param>
-        public void InspectGsmSettings(decimal firmareVersion, Logger logger,
+        public void InspectGsmSettings(decimal firmwareVersion, Logger logger,
             out string imei, out string imsi, out string msisdn)
         {
             imei = string.Empty;
@@ -406,7 +406,7 @@ namespace cyteTec.WiFi
             msisdn = string.Empty;
 
             // GSM values need firmware 21.6. Below that all three stay empty.
-            if (firmareVersion < 21.6M)
+            if (firmwareVersion < 21.6M)
             {
                 return;
             }
@@ -477,16 +477,16 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Return the MAC address of connected wifi.
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="logger">log object</param>
         /// <returns>returns the MAC address, empty if not available</returns>
-        public string GetMacAddress(decimal firmareVersion,
+        public string GetMacAddress(decimal firmwareVersion,
             Logger logger)
         {
             string macAddress = string.Empty;
             // The router MAC is read only from firmware 0.95. An empty result means not available
             // or an invalid value.
-            if (firmareVersion >= 0.95M)
+            if (firmwareVersion >= 0.95M)
             {
                 logger.WriteLog("", true);
                 logger.WriteLog("- Getting router MAC: ", false);
@@ -549,16 +549,16 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Returns network status
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="transferObj">transfer object</param>
         /// <param name="logger">log object</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectNetworkStatus(decimal firmareVersion, TransferMembers transferObj,
+        public bool InspectNetworkStatus(decimal firmwareVersion, TransferMembers transferObj,
             Logger logger)
         {
             // Network status needs firmware 2.11. Older devices leave the transfer fields unset,
             // and WriteLogs then stores nulls.
-            if (firmareVersion >= 2.11M)
+            if (firmwareVersion >= 2.11M)
             {
                 logger.WriteLog("- Getting network status: ", false);
                 if (!this.wlanObj.GetNetworkStatus(out string valueSsid,
@@ -673,16 +673,16 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Returns SD card status
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="transferObj">transfer object</param>
         /// <param name="logger">log object</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectSdCardStatus(decimal firmareVersion, TransferMembers transferObj,
+        public bool InspectSdCardStatus(decimal firmwareVersion, TransferMembers transferObj,
             Logger logger)
         {
             // SD card status needs firmware 2.49. A failure in the status read or the vendor read
             // returns false before any field is set.
-            if (firmareVersion >= 2.49M)
+            if (firmwareVersion >= 2.49M)
             {
                 logger.WriteLog("- Getting SD Card status: ", false);
                 if (!this.wlanObj.GetSdCardStatus(out int? valueStorage, out int? valueScanDiskStatus,
@@ -1329,7 +1329,7 @@ namespace cyteTec.WiFi
 
                     // start transfer for current event
                     string outputFileName;
-                    bool DecyptionGpsFile;
+                    bool decryptGpsFile;
                     bool actualGpsOn;
                     // Main events, including continuous video, go to the per-serial events folder
                     // and are decrypted with GPS handling. GPS, ignition, custom and log files
@@ -1345,7 +1345,7 @@ namespace cyteTec.WiFi
                         // reaching outside the per-serial events folder.
                         outputFileName = IsPlainFileName(transferEvent.FileName) ?
                             gpsFolder + Path.DirectorySeparatorChar + transferEvent.FileName : null;
-                        DecyptionGpsFile = true;
+                        decryptGpsFile = true;
                         actualGpsOn = true;
                     }
                     else
@@ -1408,7 +1408,7 @@ namespace cyteTec.WiFi
                             }
                             outputFileName += DateTime.Now.Second.ToString() + ".txt";
                             
-                            DecyptionGpsFile = false;
+                            decryptGpsFile = false;
                         }
                         else if (transferEvent.FileType == Event.EventFileType.CustomFile)
                         {
@@ -1423,7 +1423,7 @@ namespace cyteTec.WiFi
                             }
                             outputFileName = IsPlainFileName(transferEvent.FileName) ?
                                 customFilesFolder + Path.DirectorySeparatorChar + transferEvent.FileName : null;
-                            DecyptionGpsFile = false;
+                            decryptGpsFile = false;
                         }
                         else
                         {
@@ -1432,7 +1432,7 @@ namespace cyteTec.WiFi
                             // that same folder.
                             outputFileName = IsPlainFileName(transferEvent.FileName) ?
                                 PathSettingsExt.GetSettings(PathSettings.TempFiles) + transferEvent.FileName : null;
-                            DecyptionGpsFile = false;
+                            decryptGpsFile = false;
                         }
                     }
                     // A null output name means IsPlainFileName rejected the device-supplied name.
@@ -1454,7 +1454,7 @@ namespace cyteTec.WiFi
                         continue;
                     }
                     if (this.wlanObj.GetFile(transferEvent.FileName, outputFileName,
-                        true, DecyptionGpsFile, convertFilenameToLowerCase, actualGpsOn))
+                        true, decryptGpsFile, convertFilenameToLowerCase, actualGpsOn))
                     {
                         logger.WriteLog(" ---- OK (" + DateTime.Now.ToString() + ")", true);
 

@@ -50,7 +50,7 @@ namespace cyneLio.DownloadPoint.Download
             vehicleID = InfoRow["vehicle_id"].ToInteger(0);
             eventID = InfoRow["event_id"].ToInteger(0);
 
-            bool tranferStatus = InfoRow["transfer_status"].ToBool();
+            bool transferStatus = InfoRow["transfer_status"].ToBool();
             bool decryptStatus = InfoRow["decrypt_status"].ToBool();
             bool eventDeleted = InfoRow["deleted"].ToBool();
 
@@ -78,7 +78,7 @@ namespace cyneLio.DownloadPoint.Download
             {
                 importEvent = true;
             }
-            else if (!tranferStatus || !decryptStatus || eventDeleted)
+            else if (!transferStatus || !decryptStatus || eventDeleted)
             {
                 importEvent = true;
             }
