@@ -2856,12 +2856,12 @@ namespace cyneLio
             //MySQL
             if (saveMySql)
             {
-                string erroro;
+                string openError;
                 MySqlConnectionEx myConn = new MySqlConnectionEx(mySqlHost, mySqlPort, mySqlUser, mySqlPassword, mySqlDatabase, mySqlPooling, mySqlConnectWithoutSsl, mySqlPreventDeadlock);
 
                 myConn.OnDeadlock += new MySqlConnectionEx.OnDeadlockHandler(WriteDeadlock);
 
-                if (!myConn.TryOpen(out erroro))
+                if (!myConn.TryOpen(out openError))
                 {
                     myConn.Close();
                 }
@@ -2922,10 +2922,10 @@ namespace cyneLio
         /// </summary>
         private void WriteDeadlock()
         {
-            var tipo = SettingsType.SyncDeadlock.ToString();
+            var settingsType = SettingsType.SyncDeadlock.ToString();
 
             var parameters = new List<object>();
-            parameters.Add(tipo);
+            parameters.Add(settingsType);
             parameters.Add("1");
             parameters.Add(DBNull.Value);
 

@@ -138,7 +138,7 @@ namespace cyneLio.Sync
         {
             var FileSource = this.DataSource.Tables["Files"];
 
-            var tarefas = new List<Task>();
+            var tasks = new List<Task>();
 
             var TaskErrorList = new List<string>();
 
@@ -147,7 +147,7 @@ namespace cyneLio.Sync
                 var connectionNumber = i;
                 List<DataRow> TaskFileSource = FileSource.AsEnumerable().Where(Line => Settings.DataRowExt.GetValue<int>(Line, "ID").Value % this.connections == connectionNumber - 1).ToList();
 
-                var tarefa = new Task(() => 
+                var task = new Task(() => 
                 {
                     var error = string.Empty;
                     if (!RunTask(TaskFileSource, out error))
@@ -156,13 +156,13 @@ namespace cyneLio.Sync
                             TaskErrorList.Add(error);
                     }
                 }, TaskCreationOptions.LongRunning);
-                tarefas.Add(tarefa);
+                tasks.Add(task);
             }
 
-            foreach (var tarefa in tarefas)
-                tarefa.Start();
+            foreach (var task in tasks)
+                task.Start();
 
-            Task.WaitAll(tarefas.ToArray());
+            Task.WaitAll(tasks.ToArray());
 
             if (TaskErrorList.Count != 0)
             {

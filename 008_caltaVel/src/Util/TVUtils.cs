@@ -50,32 +50,32 @@ namespace caltaVel.Util
                 {
                     return string.Empty;
                 }
-                string OlderVersion = string.Empty;
-                int OlderNum = 0;
+                string NewestVersion = string.Empty;
+                int NewestNum = 0;
                 int VersionNum;
                 foreach (string version in Versions)
                 {
                     // Only the last character of the folder name is read, so "Version15" ranks as
                     // 5 and "Version9" beats it; a non-digit ending gives 0 and is skipped.
                     VersionNum = Conversion.ToInteger(version[version.Length - 1].ToString(), 0);
-                    if (VersionNum > 0 && OlderNum < VersionNum)
+                    if (VersionNum > 0 && NewestNum < VersionNum)
                     {
-                        OlderNum = VersionNum;
-                        OlderVersion = version;
+                        NewestNum = VersionNum;
+                        NewestVersion = version;
                     }
                 }
                 // When no folder ends in a digit from 1 to 9, the result stays empty and the
                 // caller starts nothing.
-                if (OlderVersion != string.Empty)
+                if (NewestVersion != string.Empty)
                 {
-                    OlderVersion = OlderVersion + "\\TeamViewer.exe";
-                    if (!File.Exists(OlderVersion))
+                    NewestVersion = NewestVersion + "\\TeamViewer.exe";
+                    if (!File.Exists(NewestVersion))
                     {
                         return string.Empty;
                     }
                 }
 
-                return OlderVersion;
+                return NewestVersion;
 
             }
             catch

@@ -197,17 +197,17 @@ namespace cyteTec.WiFi
                 {
                     // Any stale update.cfg is deleted first, so the file holds only the single
                     // Int32 written below.
-                    string aux1 = uploadFolder + "\\" + "update.cfg";
-                    if (File.Exists(aux1))
+                    string updateCfgPath = uploadFolder + "\\" + "update.cfg";
+                    if (File.Exists(updateCfgPath))
                     {
-                        File.Delete(aux1);
+                        File.Delete(updateCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux1, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     // BinaryWriter.Write(0) on an int writes four zero bytes, so update.cfg is
                     // always 4 bytes long.
                     writer.Write(0);
                     writer.Close();
-                    UploadList.Add(new Upload(aux1, "/DriveEye/", "update.cfg", new FileInfo(aux1).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateCfgPath, "/DriveEye/", "update.cfg", new FileInfo(updateCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -216,16 +216,16 @@ namespace cyteTec.WiFi
                 // tell the sofware to update the IP address when reseting after we finish uploading
                 try
                 {
-                    string aux2 = uploadFolder + "\\" + "updateip.cfg";
-                    if (File.Exists(aux2))
+                    string updateIpCfgPath = uploadFolder + "\\" + "updateip.cfg";
+                    if (File.Exists(updateIpCfgPath))
                     {
-                        File.Delete(aux2);
+                        File.Delete(updateIpCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux2, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateIpCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     // Write(1) on an int writes the 4-byte little-endian value 1.
                     writer.Write(1);
                     writer.Close();
-                    UploadList.Add(new Upload(aux2, "/DriveEye/", "updateip.cfg", new FileInfo(aux2).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateIpCfgPath, "/DriveEye/", "updateip.cfg", new FileInfo(updateIpCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -585,15 +585,15 @@ namespace cyteTec.WiFi
                     // update.cfg and updateip.cfg are rewritten inside uploadFolder, the same
                     // folder being listed. The listing was taken before this point, so the new
                     // files are not matched again in this pass.
-                    string aux1 = uploadFolder + "\\" + "update.cfg";
-                    if (File.Exists(aux1))
+                    string updateCfgPath = uploadFolder + "\\" + "update.cfg";
+                    if (File.Exists(updateCfgPath))
                     {
-                        File.Delete(aux1);
+                        File.Delete(updateCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux1, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     writer.Write(0);
                     writer.Close();
-                    UploadList.Add(new Upload(aux1, "/DriveEye/", "update.cfg", new FileInfo(aux1).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateCfgPath, "/DriveEye/", "update.cfg", new FileInfo(updateCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -602,15 +602,15 @@ namespace cyteTec.WiFi
                 // tell the sofware to update the IP address when reseting after we finish uploading
                 try
                 {
-                    string aux2 = uploadFolder + "\\" + "updateip.cfg";
-                    if (File.Exists(aux2))
+                    string updateIpCfgPath = uploadFolder + "\\" + "updateip.cfg";
+                    if (File.Exists(updateIpCfgPath))
                     {
-                        File.Delete(aux2);
+                        File.Delete(updateIpCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux2, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateIpCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     writer.Write(1);
                     writer.Close();
-                    UploadList.Add(new Upload(aux2, "/DriveEye/", "updateip.cfg", new FileInfo(aux2).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateIpCfgPath, "/DriveEye/", "updateip.cfg", new FileInfo(updateIpCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -957,14 +957,14 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "size.cfg";
+            string updateCfgPath = folder + "\\" + "size.cfg";
             // The existing file is removed first, so a failed delete returns false rather than
             // leaving a mix of old and new content.
-            if (File.Exists(aux1))
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
@@ -974,7 +974,7 @@ namespace cyteTec.WiFi
             StreamWriter sw;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 string strShock = string.Empty;
                 // Lengths are halved with integer division, so 16 becomes 8 and an odd 15 becomes
                 // 7. The line becomes "8,0.9,0.3  shock" with the defaults.
@@ -1042,8 +1042,7 @@ namespace cyteTec.WiFi
                 strSuperSpeed += speedTriggerSeconds.ToString();
                 WriteLinuxLine(sw, strSuperSpeed);
                 // Minutes are stored as seconds, so 30 minutes gives 1800.
-                int aux = sleepMinutes * 60;
-                string strSleep = aux.ToString();
+                string strSleep = (sleepMinutes * 60).ToString();
                 WriteLinuxLine(sw, strSleep);
                 string strResolutionSoundAndCameraMode = string.Empty;
                 // From firmware 20.0 on, the resolution field is always 1, and the resolution_mode
@@ -1122,12 +1121,12 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "size.cfg";
-            if (File.Exists(aux1))
+            string updateCfgPath = folder + "\\" + "size.cfg";
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
@@ -1137,7 +1136,7 @@ namespace cyteTec.WiFi
             StreamWriter sw;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 // The label text of this line differs from the "shock" label in the newer layout,
                 // and the device reads the file as written.
                 WriteLinuxLine(sw, (shockLength / 2).ToString() + "  sock");
@@ -1147,15 +1146,15 @@ namespace cyteTec.WiFi
                 WriteLinuxLine(sw, (alarmLength / 2).ToString() + "  alarm");
                 WriteLinuxLine(sw, (powerOffLength / 2).ToString() + "  shutdown");
                 WriteLinuxLine(sw, "6  start");
-                string aux = "";
-                aux += Conversion.ToIntFromBool(ledOnShock).ToString();
-                aux += Conversion.ToIntFromBool(ledOnDoor).ToString();
-                aux += Conversion.ToIntFromBool(ledOnPanic).ToString();
-                aux += Conversion.ToIntFromBool(ledOnWirePanic).ToString();
-                aux += Conversion.ToIntFromBool(ledOnAlarm).ToString();
-                aux += Conversion.ToIntFromBool(ledOnPowerOff).ToString();
-                aux += "0";
-                WriteLinuxLine(sw, aux);
+                string strLED = "";
+                strLED += Conversion.ToIntFromBool(ledOnShock).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnDoor).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnPanic).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnWirePanic).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnAlarm).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnPowerOff).ToString();
+                strLED += "0";
+                WriteLinuxLine(sw, strLED);
                 sw.Flush();
                 sw.Close();
             }
@@ -1183,12 +1182,12 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "shock.cfg";
-            if (File.Exists(aux1))
+            string updateCfgPath = folder + "\\" + "shock.cfg";
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
@@ -1364,7 +1363,7 @@ namespace cyteTec.WiFi
             StreamWriter sw;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 WriteLinuxLine(sw, "#//eveniment pe acceleratie");
                 WriteLinuxLine(sw, "#WriteRegistru(CTRL_REG1,0x87);");
                 WriteLinuxLine(sw, "0x20  0x85  0x00");
@@ -1413,26 +1412,26 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "ip.cfg";
-            string aux2 = folder + "\\" + "updateip.cfg";
+            string updateCfgPath = folder + "\\" + "ip.cfg";
+            string updateIpCfgPath = folder + "\\" + "updateip.cfg";
             // Both files are deleted first, so a failed delete returns false before either file is
             // rewritten.
-            if (File.Exists(aux1))
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
                     return false;
                 }
             }
-            if (File.Exists(aux2))
+            if (File.Exists(updateIpCfgPath))
             {
                 try
                 {
-                    File.Delete(aux2);
+                    File.Delete(updateIpCfgPath);
                 }
                 catch
                 {
@@ -1443,12 +1442,12 @@ namespace cyteTec.WiFi
             BinaryWriter writer;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 WriteLinuxLine(sw, ipAddress);
                 WriteLinuxLine(sw, "255.255.0.0");
                 sw.Flush();
                 sw.Close();
-                writer = new BinaryWriter(File.Open(aux2, FileMode.OpenOrCreate, FileAccess.Write));
+                writer = new BinaryWriter(File.Open(updateIpCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                 writer.Write(0);
                 writer.Close();
             }

@@ -164,14 +164,14 @@ namespace cyneLio.DownloadPoint.Download
         private static List<GpsTrackerValidation> GetGpsValidationList()
         {
             List<GpsTrackerValidation> validationList = new List<GpsTrackerValidation>();
-            DataSet Temp = null;
+            DataSet gpsLocations = null;
             try
             {
-                Temp = Database.ExecuteDataSet("Common_GpsLocations_Get");
-                if (Temp.Tables.Count == 0)
+                gpsLocations = Database.ExecuteDataSet("Common_GpsLocations_Get");
+                if (gpsLocations.Tables.Count == 0)
                     throw new Exception();
 
-                foreach (DataRow Line in Temp.Tables[0].Rows)
+                foreach (DataRow Line in gpsLocations.Tables[0].Rows)
                 {
                     double lat = Conversion.NZDouble(Line["latitude"]);
                     double lng = Conversion.NZDouble(Line["longitude"]);
@@ -181,10 +181,10 @@ namespace cyneLio.DownloadPoint.Download
                 }
             }
             catch { }
-            if (Temp != null)
+            if (gpsLocations != null)
             {
-                Temp.Clear();
-                Temp.Dispose();
+                gpsLocations.Clear();
+                gpsLocations.Dispose();
             }
 
             return validationList;
