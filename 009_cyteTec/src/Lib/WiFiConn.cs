@@ -23,7 +23,7 @@ namespace cyteTec.Lib
 
         // Methods
 
-        public static TransferMembers GetConnection(string deviceIP, out bool findConnection)
+        public static TransferMembers GetConnection(string deviceIP, out bool foundConnection)
         {
             //Object result
             TransferMembers transferObj;
@@ -36,12 +36,12 @@ namespace cyteTec.Lib
                 if (transferMembersList.Count == 0)
                 {
                     transferObj = new TransferMembers(deviceIP);
-                    findConnection = false;
+                    foundConnection = false;
                 }
                 else
                 {
                     transferObj = transferMembersList[0];
-                    findConnection = true;
+                    foundConnection = true;
                 }
             }
 

@@ -116,17 +116,17 @@ namespace cyteTec.WiFi
 
 			// *************************
 
-			bool newConnection;
-			// Replaces the local object with the registry entry for this IP. When newConnection is
+			bool foundConnection;
+			// Replaces the local object with the registry entry for this IP. When foundConnection is
 			// true, the entry already exists and may still belong to a session that is running.
-			transferObj = cyteTec.Lib.WiFiConn.GetConnection(transferObj.deviceIP, out newConnection);
+			transferObj = cyteTec.Lib.WiFiConn.GetConnection(transferObj.deviceIP, out foundConnection);
 			transferObj.startDate = DateTime.Now;
 
 			// *************************
 			// Keep alive if device has another active connection
 			// *************************
 
-			if (newConnection && transferObj.transferState == 1) // Active
+			if (foundConnection && transferObj.transferState == 1) // Active
 			{
 				// Waits at most 600 polls of 100 ms, about 60 seconds, while the earlier session
 				// reports state 1.
@@ -297,7 +297,7 @@ namespace cyteTec.WiFi
 			// The registry is only touched once the version checks have passed. A new entry is
 			// added, or a reused one counts one more connection and clears its old per-session
 			// fields before the values below are stored.
-			if (!newConnection)
+			if (!foundConnection)
 			{
 				cyteTec.Lib.WiFiConn.AddConnection(transferObj);
 			}
@@ -346,9 +346,9 @@ namespace cyteTec.WiFi
 			// (*) 12.- INSPECT DEVICE DATABASE
 			// *************************
 			int deviceID;
-			object backupSQL;
-			object wifiSqlCommand;
-			if (!wlanBridge.InspectDeviceDatabase(serialNumber, out deviceID, out backupSQL, out wifiSqlCommand, logger))
+			object wifiCommandID;
+			object wifiCommandType;
+			if (!wlanBridge.InspectDeviceDatabase(serialNumber, out deviceID, out wifiCommandID, out wifiCommandType, logger))
 			{
 				logger.WriteFileLog("InspectDeviceDatabase End", true);
 				transferObj.transferLog = "database connection failed";
@@ -386,7 +386,7 @@ namespace cyteTec.WiFi
 			}
 			transferObj.deviceID = deviceID;
 
-			WiFiCommand wifiCommand = new WiFiCommand(backupSQL, wifiSqlCommand);
+			WiFiCommand wifiCommand = new WiFiCommand(wifiCommandID, wifiCommandType);
 			// A true result means a stored command was run for this device, so the session ends at
 			// once with detailed logging and no event transfer.
 			if (wlanBridge.RunWifiCommand(transferObj, wifiCommand, logger) == true)
@@ -544,8 +544,7 @@ namespace cyteTec.WiFi
 						}
 						else
 						{
-							string msg = "Max pending connections (" + this.maxPendingExceeded.ToString() + ") exceeded";
-							logger.WriteLog(msg, true);
+							logger.WriteLog("Max pending connections (" + this.maxPendingExceeded.ToString() + ") exceeded", true);
 							transferObj.transferLog = "transfer interrupted";
 							transferObj.internalLogStatus = 2;
 							CloseConnection(logger, false);
@@ -579,10 +578,10 @@ namespace cyteTec.WiFi
 			// *************************
 			// (*) 19.- INSPECT GSM SETTINGS
 			// *************************
-			string gsmPhoneNumberGateway;
-			string gsmApn;
-			string gsmPin;
-			wlanBridge.InspectGsmSettings(firmwareVersion, logger, out gsmPhoneNumberGateway, out gsmApn, out gsmPin);
+			string gsmImei;
+			string gsmImsi;
+			string gsmMsisdn;
+			wlanBridge.InspectGsmSettings(firmwareVersion, logger, out gsmImei, out gsmImsi, out gsmMsisdn);
 			// *************************
 			logger.WriteFileLog("InspectGsmSettings End", true);
 
@@ -592,14 +591,14 @@ namespace cyteTec.WiFi
 			// *************************
 			// (*) 10.- LOAD FROM DATABASE
 			// *************************
-			DataSet devicesDelay = wlanBridge.LoadFromDatabase(transferObj, macAddress, gsmPhoneNumberGateway, gsmApn, gsmPin, EventList, logger);
+			DataSet connectionData = wlanBridge.LoadFromDatabase(transferObj, macAddress, gsmImei, gsmImsi, gsmMsisdn, EventList, logger);
 			// *************************
 			logger.WriteFileLog("LoadFromDatabase End", true);
 			// An empty DataSet, or one without rows, is treated as a database failure.
-			if (devicesDelay.Tables.Count == 0)
+			if (connectionData.Tables.Count == 0)
 			{
-				devicesDelay.Clear();
-				devicesDelay.Dispose();
+				connectionData.Clear();
+				connectionData.Dispose();
 				transferObj.transferLog = "database connection failed";
 				CloseConnection(logger, false);
 
@@ -613,10 +612,10 @@ namespace cyteTec.WiFi
 
 				return;
 			}
-			if (devicesDelay.Tables[0].Rows.Count == 0)
+			if (connectionData.Tables[0].Rows.Count == 0)
 			{
-				devicesDelay.Clear();
-				devicesDelay.Dispose();
+				connectionData.Clear();
+				connectionData.Dispose();
 				transferObj.transferLog = "database connection failed";
 				CloseConnection(logger, false);
 
@@ -631,7 +630,7 @@ namespace cyteTec.WiFi
 				return;
 			}
 			// Only the first row is used for the vehicle, router and shared transfer settings.
-			DataRow data0 = devicesDelay.Tables[0].Rows[0];
+			DataRow data0 = connectionData.Tables[0].Rows[0];
 
 			transferObj.vehicleID = quaviVia.Settings.Conversion.ToInteger(data0["vehicle_id"], 0);
 			transferObj.vehicleName = quaviVia.Settings.Conversion.ToString(data0["vehicle_name"]);
@@ -663,7 +662,7 @@ namespace cyteTec.WiFi
 			// *************************
 			cyteTec.WiFi.Event.Sort(EventList); // Sort events from file name
 			// Events are sorted by file name first, because this step handles them in list order.
-			wlanBridge.InspectEventList(devicesDelay, EventList, RequestsList, transferObj, isDoorAllowTransfer, isPanicAllowTransfer, isAlarmAllowTransfer, doorDeleteEventDays, panicDeleteEventDays, alarmDeleteEventDays, C_NUMBER_OF_RETRIES_BAD_FILE, allowEventsTransfer, logger);
+			wlanBridge.InspectEventList(connectionData, EventList, RequestsList, transferObj, isDoorAllowTransfer, isPanicAllowTransfer, isAlarmAllowTransfer, doorDeleteEventDays, panicDeleteEventDays, alarmDeleteEventDays, C_NUMBER_OF_RETRIES_BAD_FILE, allowEventsTransfer, logger);
 			// *************************
 			logger.WriteFileLog("InspectEventList End", true);
 
@@ -689,7 +688,7 @@ namespace cyteTec.WiFi
 				// *************************
 				if (UploadListFirmware.Count == 0)
 				{
-					// Reads from data0, so it must run before devicesDelay is disposed below.
+					// Reads from data0, so it must run before connectionData is disposed below.
 					wlanBridge.InspectUploadList(data0, UploadListFirmware, transferObj, logger, UploadType.Firmware);
 				}
 
@@ -708,9 +707,9 @@ namespace cyteTec.WiFi
 
 			// Release data local
 			// *************************
-			devicesDelay.Clear();
+			connectionData.Clear();
 			// Disposed only after the last use of data0.
-			devicesDelay.Dispose();
+			connectionData.Dispose();
 			// *************************
 
 
@@ -905,22 +904,22 @@ namespace cyteTec.WiFi
 		private void WriteLogBeforeAfterConnection(Logger logger, bool useLogBefore)
 		{
 			if (!applyLogFile) return;
-			string sb = string.Empty;
+			string logBlock = string.Empty;
 
 			try
 			{
 				if (useLogBefore)
-					sb = GetLogBeforeConnection();
+					logBlock = GetLogBeforeConnection();
 				else
-					sb = GetLogAfterConnection();
+					logBlock = GetLogAfterConnection();
 			}
 			catch
 			{
 			}
 
-			if (sb != string.Empty)
+			if (logBlock != string.Empty)
 			{
-				logger.WriteFileLog(sb, false);
+				logger.WriteFileLog(logBlock, false);
 			}
 		}
 
