@@ -54,10 +54,8 @@ namespace cyteTec.WiFi
 
             if (saveFileLog)
             {
-                // indentation
-                string formattedString = "   " + str;
                 // File lines are indented by three spaces and written without a date.
-                WriteFileLog(formattedString, false, useNewLine);
+                WriteFileLog("   " + str, false, useNewLine);
             }
         }
 

@@ -3346,8 +3346,7 @@ namespace cyteTec.WiFi
             {
                 // The average is the sum of rate samples over their count. For example, samples of
                 // 200, 300 and 400 give 300.
-                decimal totalTransferAverage = (decimal)(transferObj.totalRateTransfer / transferObj.totalRateTransferNumber);
-                paramsList.Add(totalTransferAverage);
+                paramsList.Add((decimal)(transferObj.totalRateTransfer / transferObj.totalRateTransferNumber));
             }
             else
             {

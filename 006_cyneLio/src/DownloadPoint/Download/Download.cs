@@ -313,10 +313,9 @@ namespace cyneLio.DownloadPoint.Download
                     int duration = 0;
                     try
                     {
-                        TimeSpan ts = endDate - startDate;
                         // Whole seconds are rounded, so a 0.4 s download is reported as 0. The
                         // conversion is wrapped so an out-of-range value leaves the duration at 0.
-                        duration = Convert.ToInt32(ts.TotalSeconds);
+                        duration = Convert.ToInt32((endDate - startDate).TotalSeconds);
                     }
                     catch
                     {
