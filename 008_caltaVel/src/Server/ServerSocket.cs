@@ -520,7 +520,7 @@ namespace caltaVel.Server {
         #endregion
 
         private void SendTransferToolState() {
-            // Check whether Connector Wifi service is installed
+            // Check whether Connector Wifi service is running
             bool opened = InstallUtils.FoundApp(GlobalSettings.C_IDIRVE_CONNECTOR_WIFI_ASSEMBLY_NAME);
 
             // Prepare server command
@@ -537,7 +537,7 @@ namespace caltaVel.Server {
 
         private void SendBackupEventsState() {
             // Get flag in settings.xml file
-            bool flag = false;
+            bool backupEventsActive = false;
             string filePath = PathSettingsExt.GetSettings(PathSettings.LocalSettings);
             if (File.Exists(filePath)) {
                 try {
@@ -557,7 +557,7 @@ namespace caltaVel.Server {
                             xmlNode = xmlDoc.SelectSingleNode("settings/automatically_delete_events_option");
                             if (xmlNode != null) {
                                 int optionID = Conversion.ToInteger(xmlNode.InnerText, 0);
-                                flag = optionID == AUTOM_DELETE_ALWAYS || optionID == AUTOM_DELETE_AFTER_BACKUP;
+                                backupEventsActive = optionID == AUTOM_DELETE_ALWAYS || optionID == AUTOM_DELETE_AFTER_BACKUP;
                             }
                         }
                     }
@@ -569,7 +569,7 @@ namespace caltaVel.Server {
             // Prepare server command
             ServerCmd serverCmd = new ServerCmd();
             serverCmd.cmd = 0;
-            if (flag)
+            if (backupEventsActive)
                 serverCmd.dataLen = 1;
             else
                 serverCmd.dataLen = 0;
@@ -593,16 +593,16 @@ namespace caltaVel.Server {
         }
 
         private void SendDrivePadData(string drivePadLocationUid) {
-            string serverIp;
-            string basestationName;
+            string baseStationUid;
+            string baseStationName;
 
-            bool loginSuccess = DbConnector.CheckDrivePadLogin(drivePadLocationUid, out serverIp, out basestationName);            
+            bool loginSuccess = DbConnector.CheckDrivePadLogin(drivePadLocationUid, out baseStationUid, out baseStationName);            
 
             ClientCmd packetCmd = new ClientCmd();
             if (loginSuccess) {
                 packetCmd.cmd = 0;
                 packetCmd.dataLen = 0;
-                packetCmd.data = serverIp + "/" + basestationName;                
+                packetCmd.data = baseStationUid + "/" + baseStationName;                
             }
             else {
                 packetCmd.cmd = (UInt16)ServerCommands.DrivePadLoginFailed;
