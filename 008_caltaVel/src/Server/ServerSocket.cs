@@ -579,14 +579,14 @@ namespace caltaVel.Server {
         }
 
         private void SendFreeSpace() {
-            double free;
-            double total;
-            DiskSpace.GetDiskSpace(out free, out total);
+            double totalMB;
+            double freeMB;
+            DiskSpace.GetDiskSpace(out totalMB, out freeMB);
 
             ClientCmd packetCmd = new ClientCmd();
             packetCmd.cmd = 0;
             packetCmd.dataLen = 0;
-            packetCmd.data = free.ToString(CultureInfo.InvariantCulture) + "/" + total.ToString(CultureInfo.InvariantCulture);
+            packetCmd.data = totalMB.ToString(CultureInfo.InvariantCulture) + "/" + freeMB.ToString(CultureInfo.InvariantCulture);
 
             // Send Free space values
             SendCommand(packetCmd);
