@@ -3431,15 +3431,15 @@ namespace cyteTec.WiFi
             }
 
             // internal and device logs
-            bool internalLogTooManyRetries;
-            bool deviceLogTooManyRetries;
-            string internalLog = logger.GetLog(Logger.LogType.Internal, out internalLogTooManyRetries);
-            string deviceLog = logger.GetLog(Logger.LogType.Device, out deviceLogTooManyRetries);
+            bool internalLogCompressed;
+            bool deviceLogCompressed;
+            string internalLog = logger.GetLog(Logger.LogType.Internal, out internalLogCompressed);
+            string deviceLog = logger.GetLog(Logger.LogType.Device, out deviceLogCompressed);
             paramsList.Add(internalLog);
             paramsList.Add(deviceLog);
             paramsList.Add(transferObj.internalLogStatus);
-            paramsList.Add(internalLogTooManyRetries);
-            paramsList.Add(deviceLogTooManyRetries);
+            paramsList.Add(internalLogCompressed);
+            paramsList.Add(deviceLogCompressed);
 
             DbTransfer.InsertTransferLogs(paramsList.ToArray(), out error);
         }
