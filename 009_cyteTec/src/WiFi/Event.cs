@@ -261,13 +261,13 @@ namespace cyteTec.WiFi
         /// </summary>
         public void DecryptSaveEvent(WlanFileInterface wlanObj, TransferMembers transferObj, string eventFolder, int deviceID, int vehicleID, out bool extractEvent, out bool validGpsSignal, Logger logger)
         {
-            string extractError = "";
+            string imageFileName = "";
 
             HeaderEvent HeaderEventObj = new HeaderEvent();
 
             logger.WriteLog("Decrypting event  (" + DateTime.Now.ToString() + ")", false);
             //keep extracted image
-            extractEvent = ExtractEvent.ExtractFirstTimeSameImageFolder(fileName, eventFolder, HeaderEventObj, out extractError);
+            extractEvent = ExtractEvent.ExtractFirstTimeSameImageFolder(fileName, eventFolder, HeaderEventObj, out imageFileName);
 
             if (extractEvent)
             {
@@ -334,39 +334,39 @@ namespace cyteTec.WiFi
 
             //INPUT parameters
             if (fileType == EventFileType.Door)
-                myStoreParams.Add(1);
+                myStoreParams.Add((int)AllEventsType.Door);
             else if (fileType == EventFileType.Shock)
-                myStoreParams.Add(2);
+                myStoreParams.Add((int)AllEventsType.Shock);
             else if (fileType == EventFileType.PowerOff)
-                myStoreParams.Add(4);
+                myStoreParams.Add((int)AllEventsType.PowerOff);
             else if (fileType == EventFileType.Panic)
-                myStoreParams.Add(8);
+                myStoreParams.Add((int)AllEventsType.Panic);
             else if (fileType == EventFileType.WirePanic)
-                myStoreParams.Add(16);
+                myStoreParams.Add((int)AllEventsType.WirePanic);
             else if (fileType == EventFileType.Alarm)
-                myStoreParams.Add(32);
+                myStoreParams.Add((int)AllEventsType.Alarm);
             else if (fileType == EventFileType.Periodic)
-                myStoreParams.Add(130);
+                myStoreParams.Add((int)AllEventsType.Periodic);
             else if (fileType == EventFileType.Speed)
-                myStoreParams.Add(131);
+                myStoreParams.Add((int)AllEventsType.Speed);
             else if (fileType == EventFileType.SuperSpeed)
-                myStoreParams.Add(132);
+                myStoreParams.Add((int)AllEventsType.SuperSpeed);
             else if (fileType == EventFileType.ContinuousRecording)
-                myStoreParams.Add(133);
+                myStoreParams.Add((int)AllEventsType.ContinuousRecording);
             else if (fileType == EventFileType.Telematics)
-                myStoreParams.Add(134);
+                myStoreParams.Add((int)AllEventsType.Telematics);
             else if (fileType == EventFileType.Sdw)
-                myStoreParams.Add(135);
+                myStoreParams.Add((int)AllEventsType.Sdw);
             else if (fileType == EventFileType.FaceUnrecognized)
-                myStoreParams.Add(136);
+                myStoreParams.Add((int)AllEventsType.FaceUnrecognized);
             else if (fileType == EventFileType.FaceRecognized)
-                myStoreParams.Add(137);
+                myStoreParams.Add((int)AllEventsType.FaceRecognized);
             else if (fileType == EventFileType.Distractions)
-                myStoreParams.Add(138);
+                myStoreParams.Add((int)AllEventsType.Distractions);
             else if (fileType == EventFileType.CoveredCamera)
-                myStoreParams.Add(139);
+                myStoreParams.Add((int)AllEventsType.CoveredCamera);
             else if (fileType == EventFileType.Seatbelt)
-                myStoreParams.Add(140);
+                myStoreParams.Add((int)AllEventsType.Seatbelt);
             else // It must never happen
                 myStoreParams.Add(DBNull.Value);
 
@@ -407,7 +407,7 @@ namespace cyteTec.WiFi
 
             //FILE INFORMATION
             myStoreParams.Add(fileName); // File name
-            myStoreParams.Add(extractError); // Error message
+            myStoreParams.Add(imageFileName); // Image file name
 
             //DATE AND TIMESTAMP EVENT OCCURED
             myStoreParams.Add(recordDate); // Date when event occured
