@@ -139,8 +139,8 @@ namespace cyneLio.Downloads
         /// </summary>
         public static bool GetServerVersion(string locationUID, quaviVia.ExternalComponents.MySqlConnectionEx myConn, DownloadType downloadType, out string serverVersion, out string appliedFromVersion, out string error)
         {
-            bool fi;
-            return GetServerVersion(locationUID, myConn, downloadType, out serverVersion, out fi, out appliedFromVersion, out error);
+            bool forceInstall;
+            return GetServerVersion(locationUID, myConn, downloadType, out serverVersion, out forceInstall, out appliedFromVersion, out error);
         }
 
         /// <summary>
