@@ -138,27 +138,27 @@ namespace cyneLio.DownloadPoint.Download
                 EventParams.Add(eventID);
             }
 
-            int fileType;
+            int eventType;
             if (x1EventType != X1EventType.ContinuousRecording)
             {
-                fileType = fileExtension.ToInteger(0);
+                eventType = fileExtension.ToInteger(0);
             }
             else
             {
                 // Continuous recordings use the fixed type 133. Other types come from the numeric
                 // file extension, or 0 if it is not a number.
-                fileType = (int)AllEventsType.ContinuousRecording;
+                eventType = (int)AllEventsType.ContinuousRecording;
             }
-            EventParams.Add(fileType);
+            EventParams.Add(eventType);
 
             if (headerEvent.IsX1Event)
             {
-                //eventType
+                //device kind
                 EventParams.Add(1);
             }
             else
             {
-                //eventType
+                //device kind
                 EventParams.Add(2);
             }
             if (deviceID != 0)
