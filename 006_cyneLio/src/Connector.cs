@@ -1041,8 +1041,7 @@ namespace cyneLio
 
             try
             {
-                object temp = command.ExecuteScalar();
-                inMaintenance = Conversion.ToInteger(temp, 0) == 1;
+                inMaintenance = Conversion.ToInteger(command.ExecuteScalar(), 0) == 1;
             }
             catch (Exception ex)
             {
@@ -2857,12 +2856,12 @@ namespace cyneLio
             //MySQL
             if (saveMySql)
             {
-                string erroro;
+                string openError;
                 MySqlConnectionEx myConn = new MySqlConnectionEx(mySqlHost, mySqlPort, mySqlUser, mySqlPassword, mySqlDatabase, mySqlPooling, mySqlConnectWithoutSsl, mySqlPreventDeadlock);
 
                 myConn.OnDeadlock += new MySqlConnectionEx.OnDeadlockHandler(WriteDeadlock);
 
-                if (!myConn.TryOpen(out erroro))
+                if (!myConn.TryOpen(out openError))
                 {
                     myConn.Close();
                 }
@@ -2914,8 +2913,7 @@ namespace cyneLio
         /// </summary>
         private void WriteInfo(string info)
         {
-            string temp = info + " (" + DateTime.Now + ")";
-            WriteLog(temp, false, false);
+            WriteLog(info + " (" + DateTime.Now + ")", false, false);
         }
 
         /// <summary>
@@ -2924,10 +2922,10 @@ namespace cyneLio
         /// </summary>
         private void WriteDeadlock()
         {
-            var tipo = SettingsType.SyncDeadlock.ToString();
+            var settingsType = SettingsType.SyncDeadlock.ToString();
 
             var parameters = new List<object>();
-            parameters.Add(tipo);
+            parameters.Add(settingsType);
             parameters.Add("1");
             parameters.Add(DBNull.Value);
 

@@ -23,7 +23,7 @@ namespace cyteTec.Lib
 
         // Methods
 
-        public static TransferMembers GetConnection(string deviceIP, out bool findConnection)
+        public static TransferMembers GetConnection(string deviceIP, out bool foundConnection)
         {
             //Object result
             TransferMembers transferObj;
@@ -31,18 +31,17 @@ namespace cyteTec.Lib
             //Access to shared resource
             lock (((System.Collections.ICollection)wiFiConnections).SyncRoot)
             {
-                var linqResult = wiFiConnections.Where(e => e.deviceIP == deviceIP);
-                List<TransferMembers> transferMembersList = linqResult.ToList();
+                List<TransferMembers> transferMembersList = wiFiConnections.Where(e => e.deviceIP == deviceIP).ToList();
 
                 if (transferMembersList.Count == 0)
                 {
                     transferObj = new TransferMembers(deviceIP);
-                    findConnection = false;
+                    foundConnection = false;
                 }
                 else
                 {
                     transferObj = transferMembersList[0];
-                    findConnection = true;
+                    foundConnection = true;
                 }
             }
 

@@ -14,11 +14,11 @@ namespace cyteTec.WiFi
 
         public static string GetSdCardPath(int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return "/var/ftp/mnt/";
             }
-            else if (deviceType == 2)
+            else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
             {
                 return "/mnt/sdcard/";
             }
@@ -30,11 +30,11 @@ namespace cyteTec.WiFi
 
         public static string GetFirmwarePath(int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return "/DriveEye/";
             }
-            else if (deviceType == 2)
+            else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
             {
                 return "/root/";
             }
@@ -103,8 +103,7 @@ namespace cyteTec.WiFi
             // The folder name is the target version with one decimal digit in invariant culture,
             // so 30.2 maps to "30.2" under firmwareFolder. firmwareFolder must already end with a
             // separator, because the two strings are joined directly.
-            string aux = firmwareFolder + newFirmwareVersion.ToString("N1", CultureInfo.InvariantCulture);
-            return CreateFirmwareFiles(aux, uploadFolder, firmwareVersion, deviceType);
+            return CreateFirmwareFiles(firmwareFolder + newFirmwareVersion.ToString("N1", CultureInfo.InvariantCulture), uploadFolder, firmwareVersion, deviceType);
         }
 
         /// <summary>
@@ -137,11 +136,11 @@ namespace cyteTec.WiFi
                 FileInfo[] files = directoryInfo.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    if (deviceType == 1)
+                    if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
                     {
                         CreateFirmwareFilesX1(UploadList, uploadFolder, file);
                     }
-                    else if (deviceType == 2)
+                    else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
                     {
                         CreateFirmwareFilesX2(UploadList, uploadFolder, file, firmwareVersion);
                     }
@@ -198,17 +197,17 @@ namespace cyteTec.WiFi
                 {
                     // Any stale update.cfg is deleted first, so the file holds only the single
                     // Int32 written below.
-                    string aux1 = uploadFolder + "\\" + "update.cfg";
-                    if (File.Exists(aux1))
+                    string updateCfgPath = uploadFolder + "\\" + "update.cfg";
+                    if (File.Exists(updateCfgPath))
                     {
-                        File.Delete(aux1);
+                        File.Delete(updateCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux1, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     // BinaryWriter.Write(0) on an int writes four zero bytes, so update.cfg is
                     // always 4 bytes long.
                     writer.Write(0);
                     writer.Close();
-                    UploadList.Add(new Upload(aux1, "/DriveEye/", "update.cfg", new FileInfo(aux1).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateCfgPath, "/DriveEye/", "update.cfg", new FileInfo(updateCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -217,16 +216,16 @@ namespace cyteTec.WiFi
                 // tell the sofware to update the IP address when reseting after we finish uploading
                 try
                 {
-                    string aux2 = uploadFolder + "\\" + "updateip.cfg";
-                    if (File.Exists(aux2))
+                    string updateIpCfgPath = uploadFolder + "\\" + "updateip.cfg";
+                    if (File.Exists(updateIpCfgPath))
                     {
-                        File.Delete(aux2);
+                        File.Delete(updateIpCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux2, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateIpCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     // Write(1) on an int writes the 4-byte little-endian value 1.
                     writer.Write(1);
                     writer.Close();
-                    UploadList.Add(new Upload(aux2, "/DriveEye/", "updateip.cfg", new FileInfo(aux2).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateIpCfgPath, "/DriveEye/", "updateip.cfg", new FileInfo(updateIpCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -245,12 +244,12 @@ namespace cyteTec.WiFi
             if ((file.Name.ToLower() == "size.cfg"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name, file.Length, UploadType.Firmware, false));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name, file.Length, UploadType.Firmware, false));
             }
             else if ((file.Name.ToLower() == "x2idr.fw"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
             }
             else if (((file.Name.ToLower() == "firmware-x2.hf.tar.gz")) ||
                 ((file.Name.ToLower() == "firmware-x2.tar.gz")))
@@ -261,7 +260,7 @@ namespace cyteTec.WiFi
                 if (firmwareVersion >= 30.2M)
                 {
                     File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
                 }
             }
             else if (file.Name.ToLower().Contains(".so"))
@@ -269,32 +268,32 @@ namespace cyteTec.WiFi
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
                 // Shared libraries go to the "lib/" subfolder of the type 2 firmware path, and
                 // modules go to "modules/".
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".ko"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".cfg"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".sh"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".fw"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".tar.gz"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -307,7 +306,7 @@ namespace cyteTec.WiFi
             if (file.Name.ToLower().Contains(".apk"))
             {
                 File.Copy(file.FullName, uploadFolder + "\\" + file.Name, true);
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(3), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.VirtualDevice), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -319,7 +318,7 @@ namespace cyteTec.WiFi
         {
             // Kernel updates never apply to device type 1. The private overload repeats the same
             // check.
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return new List<Upload>();
             }
@@ -364,12 +363,11 @@ namespace cyteTec.WiFi
             }
             // The kernel folder name follows the same one-decimal invariant format as the firmware
             // folders.
-            string aux = kernelFolder + newKernelVersion.ToString("N1", CultureInfo.InvariantCulture);
-            return CreateKernelFiles(aux, uploadFolder, deviceType);
+            return CreateKernelFiles(kernelFolder + newKernelVersion.ToString("N1", CultureInfo.InvariantCulture), uploadFolder, deviceType);
         }
         private static List<Upload> CreateKernelFiles(string kernelFolder, string uploadFolder, int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return new List<Upload>();
             }
@@ -424,7 +422,7 @@ namespace cyteTec.WiFi
         public static List<Upload> CreateAospFiles(DataRow dataRowSettings, string aospFolder, string uploadFolder, decimal aospVersion, int deviceType)
         {
             // AOSP packages apply only to device types other than 1 and 2.
-            if ((deviceType == 1) || (deviceType == 2))
+            if ((deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye) || (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus))
             {
                 return new List<Upload>();
             }
@@ -467,12 +465,11 @@ namespace cyteTec.WiFi
                     return new List<Upload>();
                 }
             }
-            string aux = aospFolder + newAospVersion.ToString("N1", CultureInfo.InvariantCulture);
-            return CreateAospFiles(aux, uploadFolder, deviceType);
+            return CreateAospFiles(aospFolder + newAospVersion.ToString("N1", CultureInfo.InvariantCulture), uploadFolder, deviceType);
         }
         private static List<Upload> CreateAospFiles(string aospFolder, string uploadFolder, int deviceType)
         {
-            if ((deviceType == 1) || (deviceType == 2))
+            if ((deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye) || (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus))
             {
                 return new List<Upload>();
             }
@@ -539,11 +536,11 @@ namespace cyteTec.WiFi
                 FileInfo[] files = directoryInfo.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    if (deviceType == 1)
+                    if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
                     {
                         CreateFirmwareFilesBetaX1(UploadList, uploadFolder, file);
                     }
-                    else if (deviceType == 2)
+                    else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
                     {
                         CreateFirmwareFilesBetaX2(UploadList, uploadFolder, file, firmwareVersion);
                     }
@@ -588,15 +585,15 @@ namespace cyteTec.WiFi
                     // update.cfg and updateip.cfg are rewritten inside uploadFolder, the same
                     // folder being listed. The listing was taken before this point, so the new
                     // files are not matched again in this pass.
-                    string aux1 = uploadFolder + "\\" + "update.cfg";
-                    if (File.Exists(aux1))
+                    string updateCfgPath = uploadFolder + "\\" + "update.cfg";
+                    if (File.Exists(updateCfgPath))
                     {
-                        File.Delete(aux1);
+                        File.Delete(updateCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux1, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     writer.Write(0);
                     writer.Close();
-                    UploadList.Add(new Upload(aux1, "/DriveEye/", "update.cfg", new FileInfo(aux1).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateCfgPath, "/DriveEye/", "update.cfg", new FileInfo(updateCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -605,15 +602,15 @@ namespace cyteTec.WiFi
                 // tell the sofware to update the IP address when reseting after we finish uploading
                 try
                 {
-                    string aux2 = uploadFolder + "\\" + "updateip.cfg";
-                    if (File.Exists(aux2))
+                    string updateIpCfgPath = uploadFolder + "\\" + "updateip.cfg";
+                    if (File.Exists(updateIpCfgPath))
                     {
-                        File.Delete(aux2);
+                        File.Delete(updateIpCfgPath);
                     }
-                    BinaryWriter writer = new BinaryWriter(File.Open(aux2, FileMode.OpenOrCreate, FileAccess.Write));
+                    BinaryWriter writer = new BinaryWriter(File.Open(updateIpCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                     writer.Write(1);
                     writer.Close();
-                    UploadList.Add(new Upload(aux2, "/DriveEye/", "updateip.cfg", new FileInfo(aux2).Length, UploadType.Firmware, false));
+                    UploadList.Add(new Upload(updateIpCfgPath, "/DriveEye/", "updateip.cfg", new FileInfo(updateIpCfgPath).Length, UploadType.Firmware, false));
                 }
                 catch
                 {
@@ -630,43 +627,43 @@ namespace cyteTec.WiFi
         {
             if ((file.Name.ToLower() == "size.cfg"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name, file.Length, UploadType.Firmware, false));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name, file.Length, UploadType.Firmware, false));
             }
             else if ((file.Name.ToLower() == "x2idr.fw"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), "x2idr.fw.tmp", file.Length, UploadType.Firmware, true));
             }
             else if (((file.Name.ToLower() == "firmware-x2.hf.tar.gz")) ||
                 ((file.Name.ToLower() == "firmware-x2.tar.gz")))
             {
                 if (firmwareVersion >= 30.2M)
                 {
-                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                    UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
                 }
             }
             else if (file.Name.ToLower().Contains(".so"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "lib/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".ko"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus) + "modules/", file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".cfg"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".sh"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".fw"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
             else if (file.Name.ToLower().Contains(".tar.gz"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(2), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.Plus), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -674,7 +671,7 @@ namespace cyteTec.WiFi
         {
             if (file.Name.ToLower().Contains(".apk"))
             {
-                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath(3), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
+                UploadList.Add(new Upload(uploadFolder + file.Name, UploadUtil.GetFirmwarePath((int)GenericDevicesTypes.DeviceTypes.VirtualDevice), file.Name + ".tmp", file.Length, UploadType.Firmware, true));
             }
         }
 
@@ -688,7 +685,7 @@ namespace cyteTec.WiFi
         /// </summary>
         public static void CreateKernelFilesBeta(List<Upload> UploadList, string uploadFolder, int deviceType)
         {
-            if (deviceType == 1)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye)
             {
                 return;
             }
@@ -729,7 +726,7 @@ namespace cyteTec.WiFi
         /// </summary>
         public static void CreateAospFilesBeta(List<Upload> UploadList, string uploadFolder, int deviceType)
         {
-            if ((deviceType == 1) || (deviceType == 2))
+            if ((deviceType == (int)GenericDevicesTypes.DeviceTypes.Eye) || (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus))
             {
                 return;
             }
@@ -960,14 +957,14 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "size.cfg";
+            string updateCfgPath = folder + "\\" + "size.cfg";
             // The existing file is removed first, so a failed delete returns false rather than
             // leaving a mix of old and new content.
-            if (File.Exists(aux1))
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
@@ -977,7 +974,7 @@ namespace cyteTec.WiFi
             StreamWriter sw;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 string strShock = string.Empty;
                 // Lengths are halved with integer division, so 16 becomes 8 and an odd 15 becomes
                 // 7. The line becomes "8,0.9,0.3  shock" with the defaults.
@@ -1045,8 +1042,7 @@ namespace cyteTec.WiFi
                 strSuperSpeed += speedTriggerSeconds.ToString();
                 WriteLinuxLine(sw, strSuperSpeed);
                 // Minutes are stored as seconds, so 30 minutes gives 1800.
-                int aux = sleepMinutes * 60;
-                string strSleep = aux.ToString();
+                string strSleep = (sleepMinutes * 60).ToString();
                 WriteLinuxLine(sw, strSleep);
                 string strResolutionSoundAndCameraMode = string.Empty;
                 // From firmware 20.0 on, the resolution field is always 1, and the resolution_mode
@@ -1125,12 +1121,12 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "size.cfg";
-            if (File.Exists(aux1))
+            string updateCfgPath = folder + "\\" + "size.cfg";
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
@@ -1140,7 +1136,7 @@ namespace cyteTec.WiFi
             StreamWriter sw;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 // The label text of this line differs from the "shock" label in the newer layout,
                 // and the device reads the file as written.
                 WriteLinuxLine(sw, (shockLength / 2).ToString() + "  sock");
@@ -1150,15 +1146,15 @@ namespace cyteTec.WiFi
                 WriteLinuxLine(sw, (alarmLength / 2).ToString() + "  alarm");
                 WriteLinuxLine(sw, (powerOffLength / 2).ToString() + "  shutdown");
                 WriteLinuxLine(sw, "6  start");
-                string aux = "";
-                aux += Conversion.ToIntFromBool(ledOnShock).ToString();
-                aux += Conversion.ToIntFromBool(ledOnDoor).ToString();
-                aux += Conversion.ToIntFromBool(ledOnPanic).ToString();
-                aux += Conversion.ToIntFromBool(ledOnWirePanic).ToString();
-                aux += Conversion.ToIntFromBool(ledOnAlarm).ToString();
-                aux += Conversion.ToIntFromBool(ledOnPowerOff).ToString();
-                aux += "0";
-                WriteLinuxLine(sw, aux);
+                string strLED = "";
+                strLED += Conversion.ToIntFromBool(ledOnShock).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnDoor).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnPanic).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnWirePanic).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnAlarm).ToString();
+                strLED += Conversion.ToIntFromBool(ledOnPowerOff).ToString();
+                strLED += "0";
+                WriteLinuxLine(sw, strLED);
                 sw.Flush();
                 sw.Close();
             }
@@ -1186,12 +1182,12 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "shock.cfg";
-            if (File.Exists(aux1))
+            string updateCfgPath = folder + "\\" + "shock.cfg";
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
@@ -1367,7 +1363,7 @@ namespace cyteTec.WiFi
             StreamWriter sw;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 WriteLinuxLine(sw, "#//eveniment pe acceleratie");
                 WriteLinuxLine(sw, "#WriteRegistru(CTRL_REG1,0x87);");
                 WriteLinuxLine(sw, "0x20  0x85  0x00");
@@ -1416,26 +1412,26 @@ namespace cyteTec.WiFi
                     return false;
                 }
             }
-            string aux1 = folder + "\\" + "ip.cfg";
-            string aux2 = folder + "\\" + "updateip.cfg";
+            string updateCfgPath = folder + "\\" + "ip.cfg";
+            string updateIpCfgPath = folder + "\\" + "updateip.cfg";
             // Both files are deleted first, so a failed delete returns false before either file is
             // rewritten.
-            if (File.Exists(aux1))
+            if (File.Exists(updateCfgPath))
             {
                 try
                 {
-                    File.Delete(aux1);
+                    File.Delete(updateCfgPath);
                 }
                 catch
                 {
                     return false;
                 }
             }
-            if (File.Exists(aux2))
+            if (File.Exists(updateIpCfgPath))
             {
                 try
                 {
-                    File.Delete(aux2);
+                    File.Delete(updateIpCfgPath);
                 }
                 catch
                 {
@@ -1446,12 +1442,12 @@ namespace cyteTec.WiFi
             BinaryWriter writer;
             try
             {
-                sw = File.CreateText(aux1);
+                sw = File.CreateText(updateCfgPath);
                 WriteLinuxLine(sw, ipAddress);
                 WriteLinuxLine(sw, "255.255.0.0");
                 sw.Flush();
                 sw.Close();
-                writer = new BinaryWriter(File.Open(aux2, FileMode.OpenOrCreate, FileAccess.Write));
+                writer = new BinaryWriter(File.Open(updateIpCfgPath, FileMode.OpenOrCreate, FileAccess.Write));
                 writer.Write(0);
                 writer.Close();
             }

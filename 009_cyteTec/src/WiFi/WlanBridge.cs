@@ -67,11 +67,11 @@ namespace cyteTec.WiFi
 
             // Any type other than 2 or 3 is logged as X1. The out value is still the raw type.
             string deviceTypeStr = "X1";
-            if (deviceType == 2)
+            if (deviceType == (int)GenericDevicesTypes.DeviceTypes.Plus)
             {
                 deviceTypeStr = "X2";
             }
-            else if (deviceType == 3)
+            else if (deviceType == (int)GenericDevicesTypes.DeviceTypes.VirtualDevice)
             {
                 deviceTypeStr = "X3";
             }
@@ -228,10 +228,10 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Returns the device serial number
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="serialNumber">serial number</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectSerialNumber(decimal firmareVersion, out string serialNumber,
+        public bool InspectSerialNumber(decimal firmwareVersion, out string serialNumber,
             Logger logger)
         {
             serialNumber = string.Empty;
@@ -239,7 +239,7 @@ namespace cyteTec.WiFi
 
             // Below firmware 1.0 the serial number cannot be read. The method still returns true,
             // with an empty serial, so the connection goes on.
-            if (firmareVersion >= 1.0M)
+            if (firmwareVersion >= 1.0M)
             {
                 if (!this.wlanObj.GetSerialNumber(out serialNumber))
                 {
@@ -296,10 +296,10 @@ namespace cyteTec.WiFi
         /// <param name="firmwareVersion">firmware version</param>
         /// ///<param name="logger">log object</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectGforceValue(decimal firmareVersion,
+        public bool InspectGforceValue(decimal firmwareVersion,
             Logger logger)
         {
-            if (firmareVersion >= 1.0M)
+            if (firmwareVersion >= 1.0M)
             {
                 // get G-Force value
                 logger.WriteLog("- Getting G-Force value: ", false);
@@ -354,11 +354,11 @@ namespace cyteTec.WiFi
         /// <param name="firmwareVersion">firmware version</param>
         /// <param name="logger">logger object</param>
         /// <returns>Return true if the operation succeded, otherwise false.</returns>
-        public bool InspectAxesValues(decimal firmareVersion,
+        public bool InspectAxesValues(decimal firmwareVersion,
             Logger logger)
         {
             // Axes settings need firmware 1.08. Older devices return true without a device call.
-            if (firmareVersion >= 1.08M)
+            if (firmwareVersion >= 1.08M)
             {
                 // get axes values
                 logger.WriteLog("- Getting Axes values: ", false);
@@ -398,7 +398,7 @@ namespace cyteTec.WiFi
         /// <param name="imei">IMEI</param>
         /// <param name="imsi">IMSI</param>
         /// <param name="msisdn">MSISDN</param>
-        public void InspectGsmSettings(decimal firmareVersion, Logger logger,
+        public void InspectGsmSettings(decimal firmwareVersion, Logger logger,
             out string imei, out string imsi, out string msisdn)
         {
             imei = string.Empty;
@@ -406,7 +406,7 @@ namespace cyteTec.WiFi
             msisdn = string.Empty;
 
             // GSM values need firmware 21.6. Below that all three stay empty.
-            if (firmareVersion < 21.6M)
+            if (firmwareVersion < 21.6M)
             {
                 return;
             }
@@ -477,16 +477,16 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Return the MAC address of connected wifi.
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="logger">log object</param>
         /// <returns>returns the MAC address, empty if not available</returns>
-        public string GetMacAddress(decimal firmareVersion,
+        public string GetMacAddress(decimal firmwareVersion,
             Logger logger)
         {
             string macAddress = string.Empty;
             // The router MAC is read only from firmware 0.95. An empty result means not available
             // or an invalid value.
-            if (firmareVersion >= 0.95M)
+            if (firmwareVersion >= 0.95M)
             {
                 logger.WriteLog("", true);
                 logger.WriteLog("- Getting router MAC: ", false);
@@ -549,16 +549,16 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Returns network status
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="transferObj">transfer object</param>
         /// <param name="logger">log object</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectNetworkStatus(decimal firmareVersion, TransferMembers transferObj,
+        public bool InspectNetworkStatus(decimal firmwareVersion, TransferMembers transferObj,
             Logger logger)
         {
             // Network status needs firmware 2.11. Older devices leave the transfer fields unset,
             // and WriteLogs then stores nulls.
-            if (firmareVersion >= 2.11M)
+            if (firmwareVersion >= 2.11M)
             {
                 logger.WriteLog("- Getting network status: ", false);
                 if (!this.wlanObj.GetNetworkStatus(out string valueSsid,
@@ -636,7 +636,7 @@ namespace cyteTec.WiFi
                 // handle mac address
                 if (valueMac != string.Empty)
                 {
-                    logger.WriteLog("---- Mac: " + valueMac.ToString(), true);
+                    logger.WriteLog("---- Mac: " + valueMac, true);
                 }
                 else
                 {
@@ -673,16 +673,16 @@ namespace cyteTec.WiFi
         /// <summary>
         /// Returns SD card status
         /// </summary>
-        /// <param name="firmareVersion">firmware version</param>
+        /// <param name="firmwareVersion">firmware version</param>
         /// <param name="transferObj">transfer object</param>
         /// <param name="logger">log object</param>
         /// <returns>returns true if the operation succeded false otherwise</returns>
-        public bool InspectSdCardStatus(decimal firmareVersion, TransferMembers transferObj,
+        public bool InspectSdCardStatus(decimal firmwareVersion, TransferMembers transferObj,
             Logger logger)
         {
             // SD card status needs firmware 2.49. A failure in the status read or the vendor read
             // returns false before any field is set.
-            if (firmareVersion >= 2.49M)
+            if (firmwareVersion >= 2.49M)
             {
                 logger.WriteLog("- Getting SD Card status: ", false);
                 if (!this.wlanObj.GetSdCardStatus(out int? valueStorage, out int? valueScanDiskStatus,
@@ -1329,7 +1329,7 @@ namespace cyteTec.WiFi
 
                     // start transfer for current event
                     string outputFileName;
-                    bool DecyptionGpsFile;
+                    bool decryptGpsFile;
                     bool actualGpsOn;
                     // Main events, including continuous video, go to the per-serial events folder
                     // and are decrypted with GPS handling. GPS, ignition, custom and log files
@@ -1345,7 +1345,7 @@ namespace cyteTec.WiFi
                         // reaching outside the per-serial events folder.
                         outputFileName = IsPlainFileName(transferEvent.FileName) ?
                             gpsFolder + Path.DirectorySeparatorChar + transferEvent.FileName : null;
-                        DecyptionGpsFile = true;
+                        decryptGpsFile = true;
                         actualGpsOn = true;
                     }
                     else
@@ -1408,7 +1408,7 @@ namespace cyteTec.WiFi
                             }
                             outputFileName += DateTime.Now.Second.ToString() + ".txt";
                             
-                            DecyptionGpsFile = false;
+                            decryptGpsFile = false;
                         }
                         else if (transferEvent.FileType == Event.EventFileType.CustomFile)
                         {
@@ -1423,7 +1423,7 @@ namespace cyteTec.WiFi
                             }
                             outputFileName = IsPlainFileName(transferEvent.FileName) ?
                                 customFilesFolder + Path.DirectorySeparatorChar + transferEvent.FileName : null;
-                            DecyptionGpsFile = false;
+                            decryptGpsFile = false;
                         }
                         else
                         {
@@ -1432,7 +1432,7 @@ namespace cyteTec.WiFi
                             // that same folder.
                             outputFileName = IsPlainFileName(transferEvent.FileName) ?
                                 PathSettingsExt.GetSettings(PathSettings.TempFiles) + transferEvent.FileName : null;
-                            DecyptionGpsFile = false;
+                            decryptGpsFile = false;
                         }
                     }
                     // A null output name means IsPlainFileName rejected the device-supplied name.
@@ -1454,7 +1454,7 @@ namespace cyteTec.WiFi
                         continue;
                     }
                     if (this.wlanObj.GetFile(transferEvent.FileName, outputFileName,
-                        true, DecyptionGpsFile, convertFilenameToLowerCase, actualGpsOn))
+                        true, decryptGpsFile, convertFilenameToLowerCase, actualGpsOn))
                     {
                         logger.WriteLog(" ---- OK (" + DateTime.Now.ToString() + ")", true);
 
@@ -2315,8 +2315,7 @@ namespace cyteTec.WiFi
                         {
                             counterCoordinatesNotSet++;
                         }
-                        GpsTrackerValidation gpsValidationObj = new GpsTrackerValidation(latitude, longitude, radius);
-                        GpsValidationList.Add(gpsValidationObj);
+                        GpsValidationList.Add(new GpsTrackerValidation(latitude, longitude, radius));
                     }
                     logger.WriteLog("found: " + counterCoordinatesGood.ToString() +
                         " good, " + counterCoordinatesNotSet.ToString() + " not set", true);
@@ -2348,8 +2347,7 @@ namespace cyteTec.WiFi
                             // the allowed retries. For example, with 3 retries, counts 0 to 2 keep
                             // trying to transfer it and a count of 3 or more deletes it.
                             bool needToDelete = badFileReadCount >= numberOfRetriesBadFiles;
-                            BadFiles badFileObj = new BadFiles(badFileName, needToDelete);
-                            BadFilesList.Add(badFileObj);
+                            BadFilesList.Add(new BadFiles(badFileName, needToDelete));
                         }
                     }
                 }
@@ -3348,8 +3346,7 @@ namespace cyteTec.WiFi
             {
                 // The average is the sum of rate samples over their count. For example, samples of
                 // 200, 300 and 400 give 300.
-                decimal totalTransferAverage = (decimal)(transferObj.totalRateTransfer / transferObj.totalRateTransferNumber);
-                paramsList.Add(totalTransferAverage);
+                paramsList.Add((decimal)(transferObj.totalRateTransfer / transferObj.totalRateTransferNumber));
             }
             else
             {
@@ -3434,15 +3431,15 @@ namespace cyteTec.WiFi
             }
 
             // internal and device logs
-            bool internalLogTooManyRetries;
-            bool deviceLogTooManyRetries;
-            string internalLog = logger.GetLog(Logger.LogType.Internal, out internalLogTooManyRetries);
-            string deviceLog = logger.GetLog(Logger.LogType.Device, out deviceLogTooManyRetries);
+            bool internalLogCompressed;
+            bool deviceLogCompressed;
+            string internalLog = logger.GetLog(Logger.LogType.Internal, out internalLogCompressed);
+            string deviceLog = logger.GetLog(Logger.LogType.Device, out deviceLogCompressed);
             paramsList.Add(internalLog);
             paramsList.Add(deviceLog);
             paramsList.Add(transferObj.internalLogStatus);
-            paramsList.Add(internalLogTooManyRetries);
-            paramsList.Add(deviceLogTooManyRetries);
+            paramsList.Add(internalLogCompressed);
+            paramsList.Add(deviceLogCompressed);
 
             DbTransfer.InsertTransferLogs(paramsList.ToArray(), out error);
         }
@@ -3723,8 +3720,7 @@ namespace cyteTec.WiFi
         /// <returns>list of events</returns>
         private static List<Event> GetEventList(List<Event> EventList, Event.TransferActionType transferAction)
         {
-            IEnumerable<Event> queryEvents = EventList.Where(e => e.TransferAction == transferAction);
-            return queryEvents.ToList();
+            return EventList.Where(e => e.TransferAction == transferAction).ToList();
         }
 
         /// <summary>
@@ -3735,8 +3731,7 @@ namespace cyteTec.WiFi
         /// <returns>list of events</returns>
         private static List<Event> GetEventList(List<Event> EventList, string fileName)
         {
-            IEnumerable<Event> queryEvents = EventList.Where(e => e.FileName == fileName);
-            return queryEvents.ToList();
+            return EventList.Where(e => e.FileName == fileName).ToList();
         }
 
         /// <summary>

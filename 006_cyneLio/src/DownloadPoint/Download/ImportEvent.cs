@@ -50,7 +50,7 @@ namespace cyneLio.DownloadPoint.Download
             vehicleID = InfoRow["vehicle_id"].ToInteger(0);
             eventID = InfoRow["event_id"].ToInteger(0);
 
-            bool tranferStatus = InfoRow["transfer_status"].ToBool();
+            bool transferStatus = InfoRow["transfer_status"].ToBool();
             bool decryptStatus = InfoRow["decrypt_status"].ToBool();
             bool eventDeleted = InfoRow["deleted"].ToBool();
 
@@ -78,7 +78,7 @@ namespace cyneLio.DownloadPoint.Download
             {
                 importEvent = true;
             }
-            else if (!tranferStatus || !decryptStatus || eventDeleted)
+            else if (!transferStatus || !decryptStatus || eventDeleted)
             {
                 importEvent = true;
             }
@@ -138,27 +138,27 @@ namespace cyneLio.DownloadPoint.Download
                 EventParams.Add(eventID);
             }
 
-            int fileType;
+            int eventType;
             if (x1EventType != X1EventType.ContinuousRecording)
             {
-                fileType = fileExtension.ToInteger(0);
+                eventType = fileExtension.ToInteger(0);
             }
             else
             {
-                // Sentinel events use a fixed type of 133. Other types come from the numeric file
-                // extension, or 0 if it is not a number.
-                fileType = 133;
+                // Continuous recordings use the fixed type 133. Other types come from the numeric
+                // file extension, or 0 if it is not a number.
+                eventType = (int)AllEventsType.ContinuousRecording;
             }
-            EventParams.Add(fileType);
+            EventParams.Add(eventType);
 
             if (headerEvent.IsX1Event)
             {
-                //eventType
+                //device kind
                 EventParams.Add(1);
             }
             else
             {
-                //eventType
+                //device kind
                 EventParams.Add(2);
             }
             if (deviceID != 0)
