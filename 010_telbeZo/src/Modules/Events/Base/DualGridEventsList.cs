@@ -914,19 +914,19 @@ namespace telbeZo.Modules.Events.Base
             int status = EventLine.GetValue<int>("event_status").Value;
 
             // Event status element 6 - Status
-            if (status == 1)
+            if (status == (int)EventStatus.NotViewed)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_not_viewed;
             }
-            else if (status == 2 || status == 3)
+            else if (status == (int)EventStatus.Viewed || status == (int)EventStatus.NothingImportant)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_viewed;
             }
-            else if (status == 4)
+            else if (status == (int)EventStatus.Reviewed)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_reviewed;
             }
-            else if (status == 5)
+            else if (status == (int)EventStatus.Incident)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_incident;
             }
@@ -1202,19 +1202,19 @@ namespace telbeZo.Modules.Events.Base
                 }
 
                 int status = EventLine.GetValue<int>("event_status").Value;
-                if (status == 1)
+                if (status == (int)EventStatus.NotViewed)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_not_viewed;
                 }
-                else if (status == 2 || status == 3)
+                else if (status == (int)EventStatus.Viewed || status == (int)EventStatus.NothingImportant)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_viewed;
                 }
-                else if (status == 4)
+                else if (status == (int)EventStatus.Reviewed)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_reviewed;
                 }
-                else if (status == 5)
+                else if (status == (int)EventStatus.Incident)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_incident;
                 }

@@ -1219,15 +1219,15 @@ namespace telbeZo.Modules.Events.Base
                     // Status ids 1 to 5 map to fixed texts. Any other id leaves the text empty, so
                     // no tooltip appears.
                     int status_id = EventLine.GetValue<int>("event_status").Value;
-                    if (status_id == 1)
+                    if (status_id == (int)EventStatus.NotViewed)
                         s = "Not viewed";
-                    else if (status_id == 2)
+                    else if (status_id == (int)EventStatus.Viewed)
                         s = "Viewed";
-                    else if (status_id == 3)
+                    else if (status_id == (int)EventStatus.NothingImportant)
                         s = "Reviewed (nothing important)";
-                    else if (status_id == 4)
+                    else if (status_id == (int)EventStatus.Reviewed)
                         s = "Reviewed";
-                    else if (status_id == 5)
+                    else if (status_id == (int)EventStatus.Incident)
                         s = "Incident";
                 }
                 else if (info2.Column.Name == this.col_extended_videos.Name &&

@@ -1361,19 +1361,19 @@ namespace telbeZo.Modules.Events.Base
                 int status = DataRowExt.GetValue<int>(row, "event_status").Value;
                 // Statuses 2 and 3 share one icon. Any other value leaves the cell empty, and the
                 // picture editor's NullText of a single space shows nothing.
-                if (status == 1)
+                if (status == (int)EventStatus.NotViewed)
                 {
                     e.Value = Resources.event_status_not_viewed;
                 }
-                else if (status == 2 || status == 3)
+                else if (status == (int)EventStatus.Viewed || status == (int)EventStatus.NothingImportant)
                 {
                     e.Value = Resources.event_status_viewed;
                 }
-                else if (status == 4)
+                else if (status == (int)EventStatus.Reviewed)
                 {
                     e.Value = Resources.event_status_reviewed;
                 }
-                else if (status == 5)
+                else if (status == (int)EventStatus.Incident)
                 {
                     e.Value = Resources.event_status_incident;
                 }
@@ -1631,23 +1631,23 @@ namespace telbeZo.Modules.Events.Base
                 int status = DataRowExt.GetValue<int>(row, "event_status").Value;
                 // Unlike the icons, the tooltip gives statuses 2 and 3 different texts. Unknown
                 // statuses produce no tooltip.
-                if (status == 1)
+                if (status == (int)EventStatus.NotViewed)
                 {
                     text = "Not viewed";
                 }
-                else if (status == 2)
+                else if (status == (int)EventStatus.Viewed)
                 {
                     text = "Viewed";
                 }
-                else if (status == 3)
+                else if (status == (int)EventStatus.NothingImportant)
                 {
                     text = "Reviewed (nothing important)";
                 }
-                else if (status == 4)
+                else if (status == (int)EventStatus.Reviewed)
                 {
                     text = "Reviewed";
                 }
-                else if (status == 5)
+                else if (status == (int)EventStatus.Incident)
                 {
                     text = "Incident";
                 }
