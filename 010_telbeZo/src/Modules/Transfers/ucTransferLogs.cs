@@ -399,8 +399,8 @@ namespace telbeZo.Modules.Transfers
               {
                 // The tooltip key is the hit type plus the row handle, e.g. "RowCell5". Both icon
                 // cells in one row share this key.
-                object o = gridHInfo.HitTest.ToString() + gridHInfo.RowHandle.ToString();
-                controlInfo = new ToolTipControlInfo(o, text);
+                object cellKey = gridHInfo.HitTest.ToString() + gridHInfo.RowHandle.ToString();
+                controlInfo = new ToolTipControlInfo(cellKey, text);
               }
             }
           }

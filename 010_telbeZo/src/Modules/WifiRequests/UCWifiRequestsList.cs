@@ -454,7 +454,7 @@ namespace telbeZo.Modules.WifiRequests
                 // 3 pending, 4 no files found on the device.
                 if (hitInfo.HitTest == GridHitTest.RowCell && hitInfo.Column != null)
                 {
-                    string Text = string.Empty;
+                    string tooltipText = string.Empty;
                     if (hitInfo.Column.Name == this.col_status.Name)
                     {
                         DataRow Line = View.GetDataRow(hitInfo.RowHandle);
@@ -467,16 +467,16 @@ namespace telbeZo.Modules.WifiRequests
                         switch (WifiRequestStatus)
                         {
                             case 2:
-                                Text = "Finalized request";
+                                tooltipText = "Finalized request";
                                 break;
 
                             case 1:
                             case 3:
-                                Text = "Pending request";
+                                tooltipText = "Pending request";
                                 break;
 
                             case 4:
-                                Text = "File(s) not found on device";
+                                tooltipText = "File(s) not found on device";
                                 break;
                         }
                     }
@@ -493,29 +493,29 @@ namespace telbeZo.Modules.WifiRequests
                         {
                             if (!RequestLine.IsNullOrDbNull("event_additional_id"))
                             {
-                                Text = "Play extended video";
+                                tooltipText = "Play extended video";
                             }
                             else
                             {
-                                Text = "Unable to play the video";
+                                tooltipText = "Unable to play the video";
                             }
                         }
                         else if (WifiRequestStatus == 1 || WifiRequestStatus == 3)
                         {
-                            Text = "Waiting video";
+                            tooltipText = "Waiting video";
                         }
                         else if (WifiRequestStatus == 4)
                         {
-                            Text = "Unable to play the video";
+                            tooltipText = "Unable to play the video";
                         }
                     }
 
-                    if (Text != string.Empty)
+                    if (tooltipText != string.Empty)
                     {
                         // The key joins the hit test and the row handle, so moving to another row
                         // makes the controller show a new tooltip instead of keeping the old one.
                         object infoKey = hitInfo.HitTest.ToString() + hitInfo.RowHandle.ToString();
-                        Info = new ToolTipControlInfo(infoKey, Text);
+                        Info = new ToolTipControlInfo(infoKey, tooltipText);
                     }
                 }
                 if (Info != null)

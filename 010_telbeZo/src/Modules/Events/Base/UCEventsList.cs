@@ -1206,13 +1206,13 @@ namespace telbeZo.Modules.Events.Base
             if (view == null)
                 return;
 
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info2 = view.CalcHitInfo(e.ControlMousePosition);
-            if (info2.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell && info2.Column != null)
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = view.CalcHitInfo(e.ControlMousePosition);
+            if (hitInfo.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell && hitInfo.Column != null)
             {
-                string s = string.Empty;
-                if (info2.Column.Name == this.col_event_status.Name)
+                string tooltipText = string.Empty;
+                if (hitInfo.Column.Name == this.col_event_status.Name)
                 {
-                    DataRow EventLine = view.GetDataRow(info2.RowHandle);
+                    DataRow EventLine = view.GetDataRow(hitInfo.RowHandle);
                     if (EventLine == null)
                         return;
 
@@ -1220,22 +1220,22 @@ namespace telbeZo.Modules.Events.Base
                     // no tooltip appears.
                     int status_id = EventLine.GetValue<int>("event_status").Value;
                     if (status_id == (int)EventStatus.NotViewed)
-                        s = "Not viewed";
+                        tooltipText = "Not viewed";
                     else if (status_id == (int)EventStatus.Viewed)
-                        s = "Viewed";
+                        tooltipText = "Viewed";
                     else if (status_id == (int)EventStatus.NothingImportant)
-                        s = "Reviewed (nothing important)";
+                        tooltipText = "Reviewed (nothing important)";
                     else if (status_id == (int)EventStatus.Reviewed)
-                        s = "Reviewed";
+                        tooltipText = "Reviewed";
                     else if (status_id == (int)EventStatus.Incident)
-                        s = "Incident";
+                        tooltipText = "Incident";
                 }
-                else if (info2.Column.Name == this.col_extended_videos.Name &&
+                else if (hitInfo.Column.Name == this.col_extended_videos.Name &&
 
                     this.searchEventType == SearchEventType.X1
                     )
                 {
-                    DataRow EventLine = view.GetDataRow(info2.RowHandle);
+                    DataRow EventLine = view.GetDataRow(hitInfo.RowHandle);
                     if (EventLine == null)
                         return;
 
@@ -1243,25 +1243,25 @@ namespace telbeZo.Modules.Events.Base
                     EventsRequest eventDetails = EventsRequest.Create(EventLine);
                     if (eventDetails.requestStatus == EventRequestStatus.HasEvents)
                     {
-                        s = "There are videos available for this event" + Environment.NewLine;
-                        s += "Click to make a request for these videos";
+                        tooltipText = "There are videos available for this event" + Environment.NewLine;
+                        tooltipText += "Click to make a request for these videos";
                     }
                     else if (eventDetails.requestStatus == EventRequestStatus.PendingRequest)
                     {
-                        s = "There is a pending request for these videos";
+                        tooltipText = "There is a pending request for these videos";
                     }
                     else if (eventDetails.requestStatus == EventRequestStatus.EventsAvailable)
                     {
-                        s = "Click to play the extended videos";
+                        tooltipText = "Click to play the extended videos";
                     }
                 }
 
-                if (s != string.Empty)
+                if (tooltipText != string.Empty)
                 {
                     // The tooltip key combines the hit type and the row handle, so moving to
                     // another row counts as a new object and the tooltip is refreshed.
-                    object o2 = info2.HitTest.ToString() + info2.RowHandle.ToString();
-                    info = new ToolTipControlInfo(o2, s);
+                    object cellKey = hitInfo.HitTest.ToString() + hitInfo.RowHandle.ToString();
+                    info = new ToolTipControlInfo(cellKey, tooltipText);
                 }
             }
 

@@ -314,10 +314,10 @@ namespace telbeZo.Modules.Transfers.TransferActivities
                 if (detectInfo != string.Empty)
                 {
                     // Specify tooltip anchor point.
-                    Object hectRow = hi.HitTest.ToString() + hi.RowHandle.ToString();
+                    Object cellKey = hi.HitTest.ToString() + hi.RowHandle.ToString();
 
                     // Create a ToolTipControlInfo object.
-                    info = new DevExpress.Utils.ToolTipControlInfo(hectRow, detectInfo);
+                    info = new DevExpress.Utils.ToolTipControlInfo(cellKey, detectInfo);
                 }
             }
 
