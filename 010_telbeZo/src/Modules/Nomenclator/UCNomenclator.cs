@@ -53,11 +53,11 @@ namespace telbeZo.Modules.Nomenclator
                 do
                 {
                     onRefreshParentSourceHandler = onRefreshParentSourceHandlerEvent;
-                    OnRefreshParentSourceHandler str = (OnRefreshParentSourceHandler)Delegate.Combine(onRefreshParentSourceHandler, value);
+                    OnRefreshParentSourceHandler combined = (OnRefreshParentSourceHandler)Delegate.Combine(onRefreshParentSourceHandler, value);
                     // Lock-free add: if another thread changed the handler list between the read
                     // and the exchange, CompareExchange returns that newer list and the loop
                     // combines again, so no subscription is lost.
-                    onRefreshParentSourceHandlerEvent = Interlocked.CompareExchange<OnRefreshParentSourceHandler>(ref this.OnRefreshParentSourceHandlerEvent, str, onRefreshParentSourceHandler);
+                    onRefreshParentSourceHandlerEvent = Interlocked.CompareExchange<OnRefreshParentSourceHandler>(ref this.OnRefreshParentSourceHandlerEvent, combined, onRefreshParentSourceHandler);
                 }
                 while (onRefreshParentSourceHandlerEvent != onRefreshParentSourceHandler);
             }
@@ -69,8 +69,8 @@ namespace telbeZo.Modules.Nomenclator
                 {
                     onRefreshParentSourceHandler = onRefreshParentSourceHandlerEvent;
                     // Same retry loop as add, so a concurrent add or remove is not overwritten.
-                    OnRefreshParentSourceHandler str = (OnRefreshParentSourceHandler)Delegate.Remove(onRefreshParentSourceHandler, value);
-                    onRefreshParentSourceHandlerEvent = Interlocked.CompareExchange<OnRefreshParentSourceHandler>(ref this.OnRefreshParentSourceHandlerEvent, str, onRefreshParentSourceHandler);
+                    OnRefreshParentSourceHandler remaining = (OnRefreshParentSourceHandler)Delegate.Remove(onRefreshParentSourceHandler, value);
+                    onRefreshParentSourceHandlerEvent = Interlocked.CompareExchange<OnRefreshParentSourceHandler>(ref this.OnRefreshParentSourceHandlerEvent, remaining, onRefreshParentSourceHandler);
                 }
                 while (onRefreshParentSourceHandlerEvent != onRefreshParentSourceHandler);
             }
@@ -160,10 +160,9 @@ namespace telbeZo.Modules.Nomenclator
 
         private void gridView_Nomenclator_Click(object sender, EventArgs e)
         {
-            MessageBoxButtons yesNo;
             DataRow focusedDataRow;
             string dataColumnName;
-            int num2;
+            int columnIndex;
             DialogResult result;
             string strToShow;
             GridView view = sender as GridView;
@@ -172,11 +171,11 @@ namespace telbeZo.Modules.Nomenclator
             dataColumnName = "";
             // Stops at the first column under the pointer; clicks outside a row cell leave the
             // name empty and do nothing.
-            for (num2 = 0; (dataColumnName == "") && (num2 < view.Columns.Count); num2++)
+            for (columnIndex = 0; (dataColumnName == "") && (columnIndex < view.Columns.Count); columnIndex++)
             {
-                if (info.InRowCell && (info.Column == view.Columns[num2]))
+                if (info.InRowCell && (info.Column == view.Columns[columnIndex]))
                 {
-                    dataColumnName = view.Columns[num2].FieldName;
+                    dataColumnName = view.Columns[columnIndex].FieldName;
                 }
             }
             // Acts on the focused row; a click with no focused data row does nothing.
@@ -188,8 +187,7 @@ namespace telbeZo.Modules.Nomenclator
                     if (dataColumnName == "delete")
                     {
                         strToShow = "Are you sure you want to delete this record ?";
-                        yesNo = MessageBoxButtons.YesNo;
-                        result = MessageBox.Show(strToShow, "Warning", yesNo, MessageBoxIcon.Question);
+                        result = MessageBox.Show(strToShow, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         // Any answer other than No deletes.
                         if (result != DialogResult.No)
                         {
