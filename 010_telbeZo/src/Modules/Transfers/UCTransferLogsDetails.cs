@@ -27,8 +27,8 @@ namespace telbeZo.Modules.Transfers
         {
             set
             {
-                MemoryStream layer1 = new MemoryStream();
-                StreamWriter streamWriter = new StreamWriter(layer1);
+                MemoryStream stream = new MemoryStream();
+                StreamWriter streamWriter = new StreamWriter(stream);
                 try
                 {
                     streamWriter.Write(value);
@@ -36,14 +36,14 @@ namespace telbeZo.Modules.Transfers
                     streamWriter.Flush();
                     // After writing, the position is at the end of the stream. Without rewinding,
                     // LoadDocument would read nothing.
-                    layer1.Seek(0L, SeekOrigin.Begin);
-                    richEditControl.LoadDocument((Stream)layer1, DocumentFormat.Html);
+                    stream.Seek(0L, SeekOrigin.Begin);
+                    richEditControl.LoadDocument(stream, DocumentFormat.Html);
                 }
                 catch
                 {
                 }
                 streamWriter.Close();
-                layer1.Close();
+                stream.Close();
             }
         }
 

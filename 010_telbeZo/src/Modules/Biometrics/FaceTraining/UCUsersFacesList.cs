@@ -573,15 +573,15 @@ namespace telbeZo.Modules.Biometrics.FaceTraining
             GridView gridView = sender as GridView;
             GridHitInfo hitInfo = gridView.CalcHitInfo(new Point(((MouseEventArgs)e).X, ((MouseEventArgs)e).Y));
 
-            string column_column = "";
+            string clickedFieldName = "";
             int i = 0;
-            while (column_column == "" && i < gridView.Columns.Count)
+            while (clickedFieldName == "" && i < gridView.Columns.Count)
             {
                 // The loop stops at the first column under the cursor. If the click is not inside
-                // a cell, column_column stays empty and nothing is launched.
-                if (hitInfo.InRowCell && (object)hitInfo.Column == (object)gridView.Columns[i])
+                // a cell, clickedFieldName stays empty and nothing is launched.
+                if (hitInfo.InRowCell && hitInfo.Column == gridView.Columns[i])
                 {
-                    column_column = gridView.Columns[i].FieldName;
+                    clickedFieldName = gridView.Columns[i].FieldName;
                 }
                 else
                 {
@@ -593,7 +593,7 @@ namespace telbeZo.Modules.Biometrics.FaceTraining
             if (null == selectedRow) return;
 
             // Only a click on the face count opens the driver's record.
-            if (column_column == col_total_faces.FieldName)
+            if (clickedFieldName == col_total_faces.FieldName)
             {
                 model.LaunchUserEdit(selectedRow);
             }

@@ -70,8 +70,8 @@ namespace telbeZo.Modules.Reports.Reviews
             ///
             /// Set Report Source
             ///
-            this.xrSubreportReviewsCentralized.ReportSource = this.ReportCentralized as DevExpress.XtraReports.UI.XtraReport;
-            this.xrSubreportReviewsDetailed.ReportSource = this.ReportDetailed as DevExpress.XtraReports.UI.XtraReport;
+            this.xrSubreportReviewsCentralized.ReportSource = this.ReportCentralized;
+            this.xrSubreportReviewsDetailed.ReportSource = this.ReportDetailed;
           
             this.xrLabel_NoData.BorderColor = MainColor;
         }

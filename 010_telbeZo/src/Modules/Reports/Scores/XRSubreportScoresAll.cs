@@ -90,18 +90,18 @@ namespace telbeZo.Modules.Reports.Scores {
       float startY = 0;
       ArrangeCaption(xrCaption, width, ref startY);
       startY += spaceY;
-      int diffHInage = 10;
+      int diffHeightImage = 10;
       // Splits the fixed 550 height into five equal slots after removing four gaps and the image
-      // allowance; e.g. with spaceY 10: (550 - 40 - 10) / 5 = 100. The int cast truncates, so
+      // allowance; e.g. with spaceY 10: (550 - 40 - 10) / 5 = 100. Integer division truncates, so
       // leftover pixels are dropped.
-      int rsHeight = (int)(reportHeight - (4 * spaceY) - diffHInage) / 5;
-      ArrangeReportScore(xrSubreport_Score4, XRSubreportScore.ScoreType.Four, width, rsHeight, diffHInage, ref startY);
-      ArrangeReportScore(xrSubreport_Score3, XRSubreportScore.ScoreType.Three, width, rsHeight, diffHInage, ref startY);
-      ArrangeReportScore(xrSubreport_Score2, XRSubreportScore.ScoreType.Two, width, rsHeight, diffHInage, ref startY);
-      ArrangeReportScore(xrSubreport_Score1, XRSubreportScore.ScoreType.One, width, rsHeight, diffHInage, ref startY);
-      // The total chart gets no image allowance, so its slot is enlarged by diffHInage to keep the
+      int rsHeight = (reportHeight - (4 * spaceY) - diffHeightImage) / 5;
+      ArrangeReportScore(xrSubreport_Score4, XRSubreportScore.ScoreType.Four, width, rsHeight, diffHeightImage, ref startY);
+      ArrangeReportScore(xrSubreport_Score3, XRSubreportScore.ScoreType.Three, width, rsHeight, diffHeightImage, ref startY);
+      ArrangeReportScore(xrSubreport_Score2, XRSubreportScore.ScoreType.Two, width, rsHeight, diffHeightImage, ref startY);
+      ArrangeReportScore(xrSubreport_Score1, XRSubreportScore.ScoreType.One, width, rsHeight, diffHeightImage, ref startY);
+      // The total chart gets no image allowance, so its slot is enlarged by diffHeightImage to keep the
       // five charts summing to the same overall height.
-      ArrangeReportScore(xrSubreport_ScoreTotal, XRSubreportScore.ScoreType.Total, width, rsHeight + diffHInage, 0, ref startY);
+      ArrangeReportScore(xrSubreport_ScoreTotal, XRSubreportScore.ScoreType.Total, width, rsHeight + diffHeightImage, 0, ref startY);
       // The header grows to fit the laid-out content, overriding the designer height.
       ReportHeader.HeightF = startY;
     }

@@ -145,23 +145,23 @@ namespace telbeZo.Modules.Transfers.RoutersReport
 
             ((System.ComponentModel.ISupportInitialize)(chart)).BeginInit();
 
-            XYDiagram diagramOld = (XYDiagram)chart.Diagram;
+            XYDiagram diagram = (XYDiagram)chart.Diagram;
             // EndInit is still called before returning so the BeginInit above stays balanced.
-            if (diagramOld == null)
+            if (diagram == null)
             {
                 ((System.ComponentModel.ISupportInitialize)(chart)).EndInit();
                 return;
             }
             // Both the whole and the visual range are set to the data span, so the chart opens
             // showing every date.
-            diagramOld.AxisX.WholeRange.SetMinMaxValues(minValueX, maxValueX);
-            diagramOld.AxisX.VisualRange.SetMinMaxValues(minValueX, maxValueX);
-            diagramOld.AxisY.WholeRange.SetMinMaxValues(0, maxValueY);
-            diagramOld.AxisY.VisualRange.SetMinMaxValues(0, maxValueY);
+            diagram.AxisX.WholeRange.SetMinMaxValues(minValueX, maxValueX);
+            diagram.AxisX.VisualRange.SetMinMaxValues(minValueX, maxValueX);
+            diagram.AxisY.WholeRange.SetMinMaxValues(0, maxValueY);
+            diagram.AxisY.VisualRange.SetMinMaxValues(0, maxValueY);
 
             // Series are rebuilt from scratch on every refresh, so repeated loads do not pile up
             // panes or series.
-            diagramOld.Panes.Clear();
+            diagram.Panes.Clear();
             chart.Series.Clear();
 
             // CHART
@@ -199,15 +199,15 @@ namespace telbeZo.Modules.Transfers.RoutersReport
                     // panes.
                     if (index == 0)
                     {
-                        view1.Pane = (XYDiagramPaneBase)diagramOld.DefaultPane;
-                        view2.Pane = (XYDiagramPaneBase)diagramOld.DefaultPane;
-                        view3.Pane = (XYDiagramPaneBase)diagramOld.DefaultPane;
-                        view4.Pane = (XYDiagramPaneBase)diagramOld.DefaultPane;
+                        view1.Pane = diagram.DefaultPane;
+                        view2.Pane = diagram.DefaultPane;
+                        view3.Pane = diagram.DefaultPane;
+                        view4.Pane = diagram.DefaultPane;
                     }
                     else
                     {
                         XYDiagramPane paneNew = new XYDiagramPane();
-                        diagramOld.Panes.Add(paneNew);
+                        diagram.Panes.Add(paneNew);
 
                         view1.Pane = paneNew;                            // Se inserta el mismo objeto PANE en el objeto VIEW correspondiente
                         view2.Pane = paneNew;                            // Se inserta el mismo objeto PANE en el objeto VIEW correspondiente
@@ -227,7 +227,7 @@ namespace telbeZo.Modules.Transfers.RoutersReport
                 chart.Series.Add(serieEmpty);
 
                 XYDiagramSeriesViewBase serieEmptyView = (XYDiagramSeriesViewBase)serieEmpty.View;
-                serieEmptyView.Pane = (XYDiagramPaneBase)diagramOld.DefaultPane;
+                serieEmptyView.Pane = diagram.DefaultPane;
             }
 
             ((System.ComponentModel.ISupportInitialize)(chart)).EndInit();

@@ -132,7 +132,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
 
             diagram.BeginInit();
 
-            ((XYDiagramPaneBase)diagram.DefaultPane).BorderVisible = true;
+            diagram.DefaultPane.BorderVisible = true;
 
             // Chart AxisX
             diagram.AxisX.Label.EnableAntialiasing = DevExpress.Utils.DefaultBoolean.True;
