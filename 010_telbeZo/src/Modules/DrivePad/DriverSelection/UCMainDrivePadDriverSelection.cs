@@ -79,9 +79,7 @@ namespace telbeZo.Modules.DrivePad.DriverSelection
             Action action = delegate()
             {
                 bindingSource.DataSource = View;
-                bool foundLocations = model.foundLocations;
-                bool foundDepartments = model.foundDepartments;
-                SetViewGroupSort(foundLocations, foundDepartments);
+                SetViewGroupSort(model.foundLocations, model.foundDepartments);
 
                 // Groups are expanded before focusing row 0, so that row 0 is a driver row and not
                 // a collapsed group.

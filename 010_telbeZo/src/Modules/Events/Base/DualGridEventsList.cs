@@ -1340,8 +1340,7 @@ namespace telbeZo.Modules.Events.Base
             // More info
             else if (e.Column.FieldName == "col_more_info" && e.IsGetData)
             {
-                Image scoreImage = telbeZo.Properties.Resources.event_info;
-                e.Value = scoreImage;
+                e.Value = telbeZo.Properties.Resources.event_info;
             }            
         }
 
@@ -1540,8 +1539,7 @@ namespace telbeZo.Modules.Events.Base
         {
             // Reads the tile view's internal view info to get the items on screen, keyed by
             // handle. This relies on the DevExpress types cast here.
-            Dictionary<int, TileViewItem> VisibleItems = ((view.GetViewInfo() as ITileControl).ViewInfo as TileViewInfoCore).VisibleItems;
-            return VisibleItems;            
+            return ((view.GetViewInfo() as ITileControl).ViewInfo as TileViewInfoCore).VisibleItems;
         }
 
         private static int GetLastRowHandleVisibleTileView(Dictionary<int, TileViewItem> VisibleItems)

@@ -130,14 +130,12 @@ namespace telbeZo.Modules.Gps.Dashboard
         {
             // Any fleet other than Vehicles is worded as "driver".
             string who = model.loadParams.selectedFleet == FleetType.Vehicles ? "vehicle" : "driver";
-            string txt = "Map and more details for selected " + who;
-            return txt;
+            return "Map and more details for selected " + who;
         }
 
         private void ChangeButtonTrackerText()
         {
-            string text = GetTrackerText();
-            panelBottom.ChangeText("BtnTracker", text);
+            panelBottom.ChangeText("BtnTracker", GetTrackerText());
         }
 
         protected override void InitializeBottomPanel()

@@ -303,8 +303,7 @@ namespace telbeZo.Modules.Reports.Base {
 		/// <param name="score">The score is used int var type</param>
 		protected void SetScoreImage(XRPictureBox xrPictureBox, int score) {
 			// Scores other than 1 to 4 yield a null image, which leaves the picture box empty.
-			Image image = GetScoreImage(score, xrPictureBox.SizeF);
-			xrPictureBox.Image = image;
+			xrPictureBox.Image = GetScoreImage(score, xrPictureBox.SizeF);
 		}
 
 		/// <summary>

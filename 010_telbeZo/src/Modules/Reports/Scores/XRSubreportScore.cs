@@ -89,8 +89,7 @@ namespace telbeZo.Modules.Reports.Scores
             // The chart fills the width left of the icon plus the gap dx. For example, a width of
             // 800 with the icon at x 0 and 70 wide gives 800 - 0 - 70 - 15 = 715.
             float wChart = width - xrPictureBox.LocationF.X - xrPictureBox.WidthF - dx;
-            float hChart = reportHeight;
-            xrChart.SizeF = new SizeF(wChart, hChart);
+            xrChart.SizeF = new SizeF(wChart, reportHeight);
 
             float xChart = xrPictureBox.LocationF.X + xrPictureBox.WidthF + dx;
             xrChart.LocationF = new PointF(xChart, 0);
