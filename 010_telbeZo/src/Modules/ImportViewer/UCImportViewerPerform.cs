@@ -48,7 +48,7 @@ namespace telbeZo.Modules.ImportViewer
             model.OnWriteLog += new telbeZo.Models.Import.ImportModel.OnWriteLogHandler(WriteLog);
             model.OnCopyProgress += new telbeZo.Models.Import.ImportModel.OnCopyProgressHandler(WriteProgress);
             model.OnImportStarted += new telbeZo.Models.Import.ImportModel.OnImportStartedFinishedHandler(ImportStarted);
-            model.OnImportFinished += new telbeZo.Models.Import.ImportModel.OnImportStartedFinishedHandler(ImportFinshed);
+            model.OnImportFinished += new telbeZo.Models.Import.ImportModel.OnImportStartedFinishedHandler(ImportFinished);
             btnImport.Click += DoImport;
         }
 
@@ -117,7 +117,7 @@ namespace telbeZo.Modules.ImportViewer
         {
         }
 
-        private void ImportFinshed(ImportType importType)
+        private void ImportFinished(ImportType importType)
         {
             // Closing is allowed again before listeners are told, so a handler that closes the
             // dialog is not refused.

@@ -224,7 +224,7 @@ namespace telbeZo.Modules.Transfers
                 {
                     Text = "Export/Print Selected",Name = "BtnPrint",MouseEventHandler = delegate
                 {
-                    uTransferLogs.LauchExportPrint();
+                    uTransferLogs.LaunchExportPrint();
                 }},
 
 

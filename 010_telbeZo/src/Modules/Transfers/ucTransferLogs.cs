@@ -102,7 +102,7 @@ namespace telbeZo.Modules.Transfers
     /// Export takes every selected master row, unlike the details actions, which use only the
     /// focused line.
     /// </summary>
-    public void LauchExportPrint()
+    public void LaunchExportPrint()
     {
       List<DataRow> dataRows = this.gridView.GetSelectedDataRows();
       this.model.LaunchExportPrint(dataRows);

@@ -105,13 +105,13 @@ namespace telbeZo.Modules.DrivePad.DriverSelection
 
                 // The changed row is looked up again after rebinding, because row handles change
                 // once the view is replaced.
-                int rowFoc = gridView.FindRowHandleByDataRow(SelectedLine);
+                int rowHandle = gridView.FindRowHandleByDataRow(SelectedLine);
                 // int.MinValue is the grid's invalid handle, returned when the row is not in the
                 // new view, for example when it has been filtered out; focus then stays where it
                 // is.
-                if (rowFoc != int.MinValue)
+                if (rowHandle != int.MinValue)
                 {
-                    gridView.SetLineFocus(rowFoc);
+                    gridView.SetLineFocus(rowHandle);
                 }
 
                 // The changed row is marked selected even when it could not be focused.

@@ -231,7 +231,7 @@ namespace telbeZo.Modules.DrivePad.FaceLearning
         /// </summary>
         private void WriteStatus(bool streaming = true)
         {
-            Action myDelg = new Action(() =>
+            Action updateButtons = new Action(() =>
             {
                 if (streaming)
                 {
@@ -262,7 +262,7 @@ namespace telbeZo.Modules.DrivePad.FaceLearning
                     panelBottom.DisableButton("BtnSave");
             });
 
-            this.SafeInvoke(myDelg);
+            this.SafeInvoke(updateButtons);
         }
 
         /// <summary>
@@ -285,12 +285,12 @@ namespace telbeZo.Modules.DrivePad.FaceLearning
                 newText = $"Save Faces";
             }
 
-            Action myDelg = new Action(() =>
+            Action updateButtons = new Action(() =>
             {
                 panelBottom.ChangeText("BtnSave", newText);
             });
 
-            this.SafeInvoke(myDelg);
+            this.SafeInvoke(updateButtons);
         }
 
         private void ChangeDeleteText()
@@ -302,12 +302,12 @@ namespace telbeZo.Modules.DrivePad.FaceLearning
             else
                 newText = $"Delete Faces";
 
-            Action myDelg = new Action(() =>
+            Action updateButtons = new Action(() =>
             {
                 panelBottom.ChangeText("BtnDelete", newText);
             });
 
-            this.SafeInvoke(myDelg);
+            this.SafeInvoke(updateButtons);
         }
 
         private void DeleteFaces()

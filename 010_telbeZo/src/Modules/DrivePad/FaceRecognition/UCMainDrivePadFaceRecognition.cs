@@ -140,7 +140,7 @@ namespace telbeZo.Modules.DrivePad.FaceRecognition
         /// </summary>
         private void WriteStatus(bool streaming = true)
         {
-            Action myDelg = new Action(() =>
+            Action updateButtons = new Action(() =>
             {
                 if (streaming && dataLoaded && !model.capturing)
                     panelBottom.EnableButton("BtnStartRecognition");
@@ -153,7 +153,7 @@ namespace telbeZo.Modules.DrivePad.FaceRecognition
                     panelBottom.DisableButton("BtnStopRecognition");
             });
 
-            this.SafeInvoke(myDelg);
+            this.SafeInvoke(updateButtons);
         }
 
         protected override void InitializeBottomPanel()

@@ -125,7 +125,7 @@ namespace telbeZo.Modules.Events.Base
         /// <summary>
         /// Gets whether the additional info columns are shown
         /// </summary>
-        private bool showMoreInfoStauts
+        private bool showMoreInfoStatus
         {
             // The state is taken from the history log column, because it is shown only by
             // ShowMoreInfo and hidden only by HideMoreInfo.
@@ -865,7 +865,7 @@ namespace telbeZo.Modules.Events.Base
         /// </summary>
         private void ShowHideMoreInfo()
         {
-            if (showMoreInfoStauts)
+            if (showMoreInfoStatus)
             {
                 HideMoreInfo();
                 return;
@@ -919,7 +919,7 @@ namespace telbeZo.Modules.Events.Base
 
             col_download_date.Visible = false;
             col_event_size.Visible = false;
-            // The visibility of history log is the flag that showMoreInfoStauts reads. It must be
+            // The visibility of history log is the flag that showMoreInfoStatus reads. It must be
             // hidden here and shown in ShowMoreInfo, or the more-info toggle gets out of step.
             col_history_log.Visible = false;
             col_history_date.Visible = false;

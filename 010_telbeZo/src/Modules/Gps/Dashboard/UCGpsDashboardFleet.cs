@@ -189,17 +189,17 @@ namespace telbeZo.Modules.Gps.Dashboard
                 this.gridView.OptionsCustomization.AllowGroup = true;
 
                 List<GridColumnSortInfo> gridColumnSortInfos = new List<GridColumnSortInfo>();
-                int cntgroups = 0;
+                int groupCount = 0;
                 if (foundLocations)
                 {
                     gridColumnSortInfos.Add(new GridColumnSortInfo(this.col_location_name, DevExpress.Data.ColumnSortOrder.Ascending));
-                    cntgroups += 1;
+                    groupCount += 1;
                 }
                 gridColumnSortInfos.Add(new GridColumnSortInfo(this.col_distance, DevExpress.Data.ColumnSortOrder.Descending));
                 // The second argument is the number of leading sort entries that become groups: 1
                 // groups by location with distance sorted inside each group, 0 only sorts by
                 // distance.
-                this.gridView.SortInfo.ClearAndAddRange(gridColumnSortInfos.ToArray(), cntgroups);
+                this.gridView.SortInfo.ClearAndAddRange(gridColumnSortInfos.ToArray(), groupCount);
             }            
         }
         #endregion

@@ -111,7 +111,7 @@ namespace telbeZo.Modules.Reports.Base
                 this.ReportHeader.Controls.Add(CreateReportScoresGraphics(ref startY));
                 this.ReportHeader.Controls.Add(CreateReportScoresPercentage(ref startY));
                 AddPageBreak(this.ReportHeader, startY);
-                this.ReportHeader.Controls.Add(CreateReportScoresEnitites(ref startY));
+                this.ReportHeader.Controls.Add(CreateReportScoresEntities(ref startY));
             }
             else if(reportType == ReportType.Reviews)
             {
@@ -150,7 +150,7 @@ namespace telbeZo.Modules.Reports.Base
                 this.ReportHeader.Controls.Add(CreateReportScoresGraphics(ref startY));
                 this.ReportHeader.Controls.Add(CreateReportScoresPercentage(ref startY));
                 AddPageBreak(this.ReportHeader, startY);
-                this.ReportHeader.Controls.Add(CreateReportScoresEnitites(ref startY));
+                this.ReportHeader.Controls.Add(CreateReportScoresEntities(ref startY));
                 this.ReportHeader.Controls.Add(CreateReportScoresReviews(ReportTypeReviews.All, ref startY));
                 this.ReportHeader.Controls.Add(CreateReportIncidents(ref startY));
                 this.ReportHeader.Controls.Add(CreateReportCoach(ref startY));
@@ -281,7 +281,7 @@ namespace telbeZo.Modules.Reports.Base
             XRSubreportScorePercentage xrSubreport = new XRSubreportScorePercentage();
             return CreateReport(xrSubreport, ref startY);
         }
-        private DevExpress.XtraReports.UI.XRSubreport CreateReportScoresEnitites(ref float startY)
+        private DevExpress.XtraReports.UI.XRSubreport CreateReportScoresEntities(ref float startY)
         {
 
             XRSubreportScoresEntities xrSubreport = new XRSubreportScoresEntities();

@@ -265,12 +265,12 @@ namespace telbeZo.Modules.Reports.Coach
             else if (sender is CustomControls.XRProgressBarTrend)
             {
                 CustomControls.XRProgressBarTrend trend = (CustomControls.XRProgressBarTrend)sender;
-                int sevLast = Conversion.ToInteger(GetCurrentColumnValue("severity_last_week"), 0);
-                int sevLastTo = Conversion.ToInteger(GetCurrentColumnValue("severity_last_two_weeks"), 0);
+                int severityLastWeek = Conversion.ToInteger(GetCurrentColumnValue("severity_last_week"), 0);
+                int severityLastTwoWeeks = Conversion.ToInteger(GetCurrentColumnValue("severity_last_two_weeks"), 0);
 
                 // The trend compares last week's count against the week before, in that argument
                 // order.
-                trend.Arrange(sevLast, sevLastTo);
+                trend.Arrange(severityLastWeek, severityLastTwoWeeks);
             }
         }
 

@@ -272,9 +272,9 @@ namespace telbeZo.Modules.VideosD4.Import
 
         void GoToFrame()
         {
-            UCD4ImportGoToFrame ucframe = new UCD4ImportGoToFrame();
-            ucframe.model = model;
-            ucframe.OnPlay += (selectedLine, selectedDate) =>
+            UCD4ImportGoToFrame goToFrame = new UCD4ImportGoToFrame();
+            goToFrame.model = model;
+            goToFrame.OnPlay += (selectedLine, selectedDate) =>
             {
                 // Click on the desired row.
                 int handle = gridView.FindRowHandleByDataRow(selectedLine);
@@ -296,8 +296,8 @@ namespace telbeZo.Modules.VideosD4.Import
             };
             // Run the frame screen's transition logic by hand, because it is shown as a modal
             // dialog.
-            ucframe.OnTransitionCompleted();
-            ucframe.ShowDialog();
+            goToFrame.OnTransitionCompleted();
+            goToFrame.ShowDialog();
         }
 
         void CreateEvents()
