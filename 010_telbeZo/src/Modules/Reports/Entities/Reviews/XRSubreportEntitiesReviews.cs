@@ -9,7 +9,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
     using telbeZo.Models.Reports.Entities.Reviews;
     using telbeZo.Modules.Reports.Base;
 
-    partial class XRSubreportEntititiesReviews : XRSubreportBase
+    partial class XRSubreportEntitiesReviews : XRSubreportBase
     {
 
         #region Private Fields
@@ -17,7 +17,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
         /// <summary>
         /// Child report that draws one chart per review row; it shares this report's model.
         /// </summary>
-        private XRSubreportEntititesReviewsGraphics ReportGraphics;
+        private XRSubreportEntitiesReviewsGraphics ReportGraphics;
         private FleetType fleetType = FleetType.Drivers;
         private string reportInterval = String.Empty;
         private bool highScores = true;
@@ -46,11 +46,11 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
 
         #region Constructors
 
-        public XRSubreportEntititiesReviews()
+        public XRSubreportEntitiesReviews()
         {
             InitializeComponent();
 
-            ReportGraphics = new XRSubreportEntititesReviewsGraphics();
+            ReportGraphics = new XRSubreportEntitiesReviewsGraphics();
             xrSubreportGraphics.ReportSource = ReportGraphics;
 
             EntityID = new Parameter();
