@@ -132,18 +132,18 @@ namespace telbeZo.Modules.Nomenclator
 
         protected override void LoadData()
         {
-            int dataRowFromGridView;
+            int rowHandle;
             this.model.LoadData(null);
             // Id 0 means a new entry; any other id means an existing entry is being edited.
             this.groupControl.Text = (this.model.nomenclatorID == 0) ? "Add new" : "Edit";
             if (this.model.nomenclatorID != 0)
             {
-                dataRowFromGridView = this.gridView_Nomenclator.FindRowHandleByDataRow(this.model.GetSelectedNomenclator);
+                rowHandle = this.gridView_Nomenclator.FindRowHandleByDataRow(this.model.GetSelectedNomenclator);
                 // int.MinValue is the grid's invalid row handle, e.g. when the entry is no longer
                 // in the list; focus then stays where it was.
-                if (dataRowFromGridView != int.MinValue)
+                if (rowHandle != int.MinValue)
                 {
-                    this.gridView_Nomenclator.FocusedRowHandle = dataRowFromGridView;
+                    this.gridView_Nomenclator.FocusedRowHandle = rowHandle;
                 }
             }
         }
