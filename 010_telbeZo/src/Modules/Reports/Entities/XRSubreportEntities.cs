@@ -20,7 +20,7 @@ namespace telbeZo.Modules.Reports.Entities
     internal class XRSubreportEntities : XRSubreportBase
     {
         Entities.GeneralInfo.XRSubreportGeneralInfo ReportGeneralInfo;
-        Entities.Reviews.XRSubreportEntitiesReviews ReportReviews;
+        Entities.Reviews.XRSubreportEntititiesReviews ReportReviews;
         Entities.Incidents.XRSubreportEntitiesIncidents ReportIncidents;
         Entities.Events.XRSubreportEntitiesEvents ReportEvents;
         Entities.Gps.XRSubreportEntitiesGps ReportGps;
@@ -65,7 +65,7 @@ namespace telbeZo.Modules.Reports.Entities
         {
             InitializeComponent();
             this.ReportGeneralInfo = new Entities.GeneralInfo.XRSubreportGeneralInfo();
-            this.ReportReviews = new Entities.Reviews.XRSubreportEntitiesReviews();
+            this.ReportReviews = new Entities.Reviews.XRSubreportEntititiesReviews();
             this.ReportIncidents = new Entities.Incidents.XRSubreportEntitiesIncidents();
             this.ReportEvents = new Entities.Events.XRSubreportEntitiesEvents();
             this.ReportGps = new Entities.Gps.XRSubreportEntitiesGps();

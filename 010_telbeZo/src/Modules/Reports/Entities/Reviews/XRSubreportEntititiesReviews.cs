@@ -9,7 +9,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
     using telbeZo.Models.Reports.Entities.Reviews;
     using telbeZo.Modules.Reports.Base;
 
-    partial class XRSubreportEntitiesReviews : XRSubreportBase
+    partial class XRSubreportEntititiesReviews : XRSubreportBase
     {
 
         #region Private Fields
@@ -17,7 +17,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
         /// <summary>
         /// Child report that draws one chart per review row; it shares this report's model.
         /// </summary>
-        private XRSubreportEntitiesReviewsGraphics ReportGraphics;
+        private XRSubreportEntititesReviewsGraphics ReportGraphics;
         private FleetType fleetType = FleetType.Drivers;
         private string reportInterval = String.Empty;
         private bool highScores = true;
@@ -46,11 +46,11 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
 
         #region Constructors
 
-        public XRSubreportEntitiesReviews()
+        public XRSubreportEntititiesReviews()
         {
             InitializeComponent();
 
-            ReportGraphics = new XRSubreportEntitiesReviewsGraphics();
+            ReportGraphics = new XRSubreportEntititesReviewsGraphics();
             xrSubreportGraphics.ReportSource = ReportGraphics;
 
             EntityID = new Parameter();

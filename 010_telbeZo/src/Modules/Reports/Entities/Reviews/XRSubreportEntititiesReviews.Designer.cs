@@ -1,6 +1,6 @@
 namespace telbeZo.Modules.Reports.Entities.Reviews
 {
-    partial class XRSubreportEntitiesReviews
+    partial class XRSubreportEntititiesReviews
     {
         /// <summary>
         /// Required designer variable.
@@ -114,7 +114,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
             this.xrLabel_NoData.Text = "No data available";
             this.xrLabel_NoData.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
-            // XRSubreportEntitiesReviews
+            // XRSubreportEntititiesReviews
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,

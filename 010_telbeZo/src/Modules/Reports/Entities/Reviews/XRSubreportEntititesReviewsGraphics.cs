@@ -8,7 +8,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
     using telbeZo.Modules.Reports.Base;
     using System.Drawing;
 
-    partial class XRSubreportEntitiesReviewsGraphics : XRSubreportBase
+    partial class XRSubreportEntititesReviewsGraphics : XRSubreportBase
     {
 
         #region Private Fields
@@ -41,7 +41,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
 
         #region Constructors
 
-        public XRSubreportEntitiesReviewsGraphics()
+        public XRSubreportEntititesReviewsGraphics()
         {
             InitializeComponent();
 

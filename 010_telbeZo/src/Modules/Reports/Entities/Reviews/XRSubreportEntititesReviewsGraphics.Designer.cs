@@ -1,6 +1,6 @@
 namespace telbeZo.Modules.Reports.Entities.Reviews
 {
-    partial class XRSubreportEntitiesReviewsGraphics
+    partial class XRSubreportEntititesReviewsGraphics
     {
         /// <summary>
         /// Required designer variable.
@@ -65,7 +65,7 @@ namespace telbeZo.Modules.Reports.Entities.Reviews
             series1};
             this.xrChart.SizeF = new System.Drawing.SizeF(850F, 150F);
             // 
-            // XRSubreportEntitiesReviewsGraphics
+            // XRSubreportEntititesReviewsGraphics
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,
