@@ -914,19 +914,19 @@ namespace telbeZo.Modules.Events.Base
             int status = EventLine.GetValue<int>("event_status").Value;
 
             // Event status element 6 - Status
-            if (status == 1)
+            if (status == (int)EventStatus.NotViewed)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_not_viewed;
             }
-            else if (status == 2 || status == 3)
+            else if (status == (int)EventStatus.Viewed || status == (int)EventStatus.NothingImportant)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_viewed;
             }
-            else if (status == 4)
+            else if (status == (int)EventStatus.Reviewed)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_reviewed;
             }
-            else if (status == 5)
+            else if (status == (int)EventStatus.Incident)
             {
                 e.Item.Elements[6].Image = telbeZo.Properties.Resources.event_status_incident;
             }
@@ -1202,19 +1202,19 @@ namespace telbeZo.Modules.Events.Base
                 }
 
                 int status = EventLine.GetValue<int>("event_status").Value;
-                if (status == 1)
+                if (status == (int)EventStatus.NotViewed)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_not_viewed;
                 }
-                else if (status == 2 || status == 3)
+                else if (status == (int)EventStatus.Viewed || status == (int)EventStatus.NothingImportant)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_viewed;
                 }
-                else if (status == 4)
+                else if (status == (int)EventStatus.Reviewed)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_reviewed;
                 }
-                else if (status == 5)
+                else if (status == (int)EventStatus.Incident)
                 {
                     e.Value = telbeZo.Properties.Resources.event_status_incident;
                 }
@@ -1340,8 +1340,7 @@ namespace telbeZo.Modules.Events.Base
             // More info
             else if (e.Column.FieldName == "col_more_info" && e.IsGetData)
             {
-                Image scoreImage = telbeZo.Properties.Resources.event_info;
-                e.Value = scoreImage;
+                e.Value = telbeZo.Properties.Resources.event_info;
             }            
         }
 
@@ -1540,8 +1539,7 @@ namespace telbeZo.Modules.Events.Base
         {
             // Reads the tile view's internal view info to get the items on screen, keyed by
             // handle. This relies on the DevExpress types cast here.
-            Dictionary<int, TileViewItem> VisibleItems = ((view.GetViewInfo() as ITileControl).ViewInfo as TileViewInfoCore).VisibleItems;
-            return VisibleItems;            
+            return ((view.GetViewInfo() as ITileControl).ViewInfo as TileViewInfoCore).VisibleItems;
         }
 
         private static int GetLastRowHandleVisibleTileView(Dictionary<int, TileViewItem> VisibleItems)

@@ -125,7 +125,7 @@ namespace telbeZo.Modules.Events.Base
         /// <summary>
         /// Gets whether the additional info columns are shown
         /// </summary>
-        private bool showMoreInfoStauts
+        private bool showMoreInfoStatus
         {
             // The state is taken from the history log column, because it is shown only by
             // ShowMoreInfo and hidden only by HideMoreInfo.
@@ -865,7 +865,7 @@ namespace telbeZo.Modules.Events.Base
         /// </summary>
         private void ShowHideMoreInfo()
         {
-            if (showMoreInfoStauts)
+            if (showMoreInfoStatus)
             {
                 HideMoreInfo();
                 return;
@@ -919,7 +919,7 @@ namespace telbeZo.Modules.Events.Base
 
             col_download_date.Visible = false;
             col_event_size.Visible = false;
-            // The visibility of history log is the flag that showMoreInfoStauts reads. It must be
+            // The visibility of history log is the flag that showMoreInfoStatus reads. It must be
             // hidden here and shown in ShowMoreInfo, or the more-info toggle gets out of step.
             col_history_log.Visible = false;
             col_history_date.Visible = false;
@@ -1361,19 +1361,19 @@ namespace telbeZo.Modules.Events.Base
                 int status = DataRowExt.GetValue<int>(row, "event_status").Value;
                 // Statuses 2 and 3 share one icon. Any other value leaves the cell empty, and the
                 // picture editor's NullText of a single space shows nothing.
-                if (status == 1)
+                if (status == (int)EventStatus.NotViewed)
                 {
                     e.Value = Resources.event_status_not_viewed;
                 }
-                else if (status == 2 || status == 3)
+                else if (status == (int)EventStatus.Viewed || status == (int)EventStatus.NothingImportant)
                 {
                     e.Value = Resources.event_status_viewed;
                 }
-                else if (status == 4)
+                else if (status == (int)EventStatus.Reviewed)
                 {
                     e.Value = Resources.event_status_reviewed;
                 }
-                else if (status == 5)
+                else if (status == (int)EventStatus.Incident)
                 {
                     e.Value = Resources.event_status_incident;
                 }
@@ -1631,23 +1631,23 @@ namespace telbeZo.Modules.Events.Base
                 int status = DataRowExt.GetValue<int>(row, "event_status").Value;
                 // Unlike the icons, the tooltip gives statuses 2 and 3 different texts. Unknown
                 // statuses produce no tooltip.
-                if (status == 1)
+                if (status == (int)EventStatus.NotViewed)
                 {
                     text = "Not viewed";
                 }
-                else if (status == 2)
+                else if (status == (int)EventStatus.Viewed)
                 {
                     text = "Viewed";
                 }
-                else if (status == 3)
+                else if (status == (int)EventStatus.NothingImportant)
                 {
                     text = "Reviewed (nothing important)";
                 }
-                else if (status == 4)
+                else if (status == (int)EventStatus.Reviewed)
                 {
                     text = "Reviewed";
                 }
-                else if (status == 5)
+                else if (status == (int)EventStatus.Incident)
                 {
                     text = "Incident";
                 }
