@@ -1814,17 +1814,17 @@ namespace telbeZo.Common
             table.Columns.Add(column);
 
             DataRow rowItem = table.NewRow();
-            rowItem["side_id"] = (int)0;
+            rowItem["side_id"] = 0;
             rowItem["side"] = "Left";
             table.Rows.Add(rowItem);
 
             rowItem = table.NewRow();
-            rowItem["side_id"] = (int)1;
+            rowItem["side_id"] = 1;
             rowItem["side"] = "Right";
             table.Rows.Add(rowItem);
 
             rowItem = table.NewRow();
-            rowItem["side_id"] = (int)2;
+            rowItem["side_id"] = 2;
             rowItem["side"] = "Middle";
             table.Rows.Add(rowItem);
 
@@ -1992,7 +1992,7 @@ namespace telbeZo.Common
                 // rather than a 0-minute entry.
                 if (i != 0)
                 {
-                    rowItem["request_minutes"] = (int)(2 * i);
+                    rowItem["request_minutes"] = 2 * i;
                     // The text is built from the cell just set, so it always matches the stored
                     // minutes.
                     rowItem["request_description"] = "EV + " + rowItem["request_minutes"].ToString() + " min";
@@ -2191,17 +2191,17 @@ namespace telbeZo.Common
             }
 
             DataRow rowItem = table.NewRow();
-            rowItem["software_id"] = (int)1;
+            rowItem["software_id"] = 1;
             rowItem["software_type"] = "WelvoVia";
             table.Rows.Add(rowItem);
 
             rowItem = table.NewRow();
-            rowItem["software_id"] = (int)2;
+            rowItem["software_id"] = 2;
             rowItem["software_type"] = "Brivedor Terminal";
             table.Rows.Add(rowItem);
 
             rowItem = table.NewRow();
-            rowItem["software_id"] = (int)3;
+            rowItem["software_id"] = 3;
             rowItem["software_type"] = "Global Center";
             table.Rows.Add(rowItem);
 

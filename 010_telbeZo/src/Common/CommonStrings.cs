@@ -210,7 +210,7 @@ namespace telbeZo.Common
                 return eventName;
             }
 
-            return GetEventName((int)eventType);
+            return GetEventName(eventType);
         }
 
         /// <summary>

@@ -180,7 +180,7 @@ namespace telbeZo.Models.Import
             DbList.Add(DateTime.Now); //Finished
             DbList.Add(DateTime.Now);
             DbList.Add(false);
-            DbList.Add((int)1); //Success
+            DbList.Add(1); //Success
             DbList.Add(DBNull.Value);
             DbList.Add(DBNull.Value);
             DbList.Add(DBNull.Value);
@@ -242,7 +242,7 @@ namespace telbeZo.Models.Import
             if (gpsStartDate == DateTime.MinValue && gpsEndDate == DateTime.MinValue && totalGoodCoordinates == 0 
                 && totalBadCoordinates == 0)
             {
-                DbList.Add((int)0); //Gps file is not available
+                DbList.Add(0); //Gps file is not available
                 DbList.Add(DBNull.Value);
                 DbList.Add(DBNull.Value);
                 DbList.Add(DBNull.Value);
@@ -253,7 +253,7 @@ namespace telbeZo.Models.Import
                 // If any one GPS value is set, the file counts as available. A date still at
                 // MinValue is then sent as NULL, while the coordinate counts are always sent, even
                 // when zero.
-                DbList.Add((int)1); //Gps file is available
+                DbList.Add(1); //Gps file is available
 
                 if (gpsStartDate != DateTime.MinValue)
                 {
@@ -336,7 +336,7 @@ namespace telbeZo.Models.Import
             // Report text, raw device log and the last three values close the parameter list.
             DbList.Add(text);
             DbList.Add(deviceLog);
-            DbList.Add((int)1);
+            DbList.Add(1);
             DbList.Add(false);
             DbList.Add(false);
             DbImport.InsertTransferLog(DbList);

@@ -97,7 +97,7 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
             string error;
             MySqlConnectionEx local_cn = new MySqlConnectionEx(MainSettings.MySqlHost, MainSettings.MySqlPort, MainSettings.MySqlUser, MainSettings.MySqlPassword, MainSettings.MySqlDatabase);
             bool isOk = local_cn.TryOpen(out error);
-            ((System.Data.Common.DbConnection)(local_cn)).Close();
+            local_cn.Close();
             return isOk;
         }
 
@@ -186,14 +186,14 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
             MySqlConnectionEx cn = new MySqlConnectionEx(MainSettings.MySqlHost, MainSettings.MySqlPort, MainSettings.MySqlUser, MainSettings.MySqlPassword, MainSettings.MySqlDatabase);
             if (!cn.TryOpen(out error))
             {
-                ((System.Data.Common.DbConnection)(cn)).Close();
+                cn.Close();
                 return false;
             }
 
             Devart.Data.MySql.MySqlCommand command = new Devart.Data.MySql.MySqlCommand();
-            ((System.Data.Common.DbCommand)(command)).CommandType = System.Data.CommandType.Text;
+            command.CommandType = System.Data.CommandType.Text;
             command.Connection = cn;
-            ((System.Data.Common.DbCommand)(command)).CommandText = "CALL CC_DownloadPoint_Add (:locationUid, :targetLocationUid, :eventId, :fileType, :remotePath, :fileLength, :uploadTime, :bucketName)";
+            command.CommandText = "CALL CC_DownloadPoint_Add (:locationUid, :targetLocationUid, :eventId, :fileType, :remotePath, :fileLength, :uploadTime, :bucketName)";
             // Dashes are stripped from both location GUIDs before they are sent.
             command.Parameters.AddWithValue("locationUid", MainSettings.LocationGuid.Replace("-", ""));
             command.Parameters.AddWithValue("targetLocationUid", targetLocationUid.Replace("-", ""));
@@ -211,17 +211,17 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
             bool isOk = true;
             try
             {
-                int res = Conversion.ToInteger(((System.Data.Common.DbCommand)(command)).ExecuteScalar(), 0);
+                int res = Conversion.ToInteger(command.ExecuteScalar(), 0);
                 if (res == -1)
                     throw new Exception("res = -1");
             }
             catch (Exception eee)
             {
-                error = ((System.Data.Common.DbCommand)(command)).CommandText + "---" + eee.Message;
+                error = command.CommandText + "---" + eee.Message;
                 isOk = false;
             }
 
-            ((System.Data.Common.DbConnection)(cn)).Close();
+            cn.Close();
             return isOk;
         }
 

@@ -189,7 +189,7 @@ namespace telbeZo.Models.Gps.Tracker {
             bool eventUnlocked = false;
             // The event's own code takes priority over the vehicle-wide code when both locks
             // apply.
-            string eventLockedCode = ((bool)EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty) ? EventLine.GetText("event_locked_code") : EventLine.GetText("event_locked_vehicle_code");
+            string eventLockedCode = (EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty) ? EventLine.GetText("event_locked_code") : EventLine.GetText("event_locked_vehicle_code");
             UCEventUnlock ucEventUnlock = new UCEventUnlock();
             ucEventUnlock.OnUnlockEvent += () => {
                 eventUnlocked = true;

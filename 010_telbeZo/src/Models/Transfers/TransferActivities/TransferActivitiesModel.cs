@@ -173,7 +173,7 @@ namespace telbeZo.Models.Transfers.TransferActivities
                 if (CurrentMembers.currentFileSize > 0)
                 {
                     // Percent of the current file, e.g. 256 of 1024 bytes gives 25.
-                    int currentProc = Convert.ToInt32((double)((double)CurrentMembers.currentFileSizeTransferred / (double)CurrentMembers.currentFileSize) * 100);
+                    int currentProc = Convert.ToInt32(((double)CurrentMembers.currentFileSizeTransferred / (double)CurrentMembers.currentFileSize) * 100);
                     CurrentRow["current_process"] = currentProc;
                 }
                 else
@@ -184,7 +184,7 @@ namespace telbeZo.Models.Transfers.TransferActivities
                 {
                     // Overall percent includes the file in progress, e.g. (600 + 150) / 1000 gives
                     // 75.
-                    int allProc = Convert.ToInt32((double)((double)(CurrentMembers.totalSizeTransferred + CurrentMembers.currentFileSizeTransferring) / (double)CurrentMembers.totalSize) * 100);
+                    int allProc = Convert.ToInt32(((double)(CurrentMembers.totalSizeTransferred + CurrentMembers.currentFileSizeTransferring) / (double)CurrentMembers.totalSize) * 100);
                     CurrentRow["all_processes"] = allProc;
                 }
                 else

@@ -127,7 +127,7 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 			// a maximum of 60 gives 45.
 			int durationEvent = System.Math.Min((int)secondsToEnd, maxDurationSettings);
 			int startSecond = (int)UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Second, loadParams.startDate, startDateEvent);
-			int endSecond = (int)(startSecond + durationEvent);
+			int endSecond = startSecond + durationEvent;
 			// Name pattern yyyyMMdd-HHmmss-duration_serial.avi; it is also the key used to find
 			// the file again on delete.
 			string eventName = 

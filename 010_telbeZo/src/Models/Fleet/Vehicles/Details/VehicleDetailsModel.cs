@@ -221,8 +221,8 @@ namespace telbeZo.Models.Fleet.Vehicles.Details
             // The window runs from the Begin part of the day six days ago to the End part of
             // today. That is seven calendar days counting today, the same span the GPS tracker is
             // opened with.
-            var date1 = ((DateTime)DateTime.Now.AddDays(-6)).ToDateMinute(UtilsDateTime.DateTimePart.Begin);
-            var date2 = ((DateTime)DateTime.Now).ToDateMinute(UtilsDateTime.DateTimePart.End);
+            var date1 = DateTime.Now.AddDays(-6).ToDateMinute(UtilsDateTime.DateTimePart.Begin);
+            var date2 = DateTime.Now.ToDateMinute(UtilsDateTime.DateTimePart.End);
             
             parameters.Add(date1);
             parameters.Add(date2);
