@@ -202,18 +202,18 @@ namespace telbeZo.Common
             if (showAssignedStatus)
             {
                 rowItem = table.NewRow();
-                rowItem["status_id"] = (int)1;
+                rowItem["status_id"] = (int)DeviceAssignationStatus.Assigned;
                 rowItem["status"] = "Assigned";
                 table.Rows.Add(rowItem);
             }
 
             rowItem = table.NewRow();
-            rowItem["status_id"] = (int)2;
+            rowItem["status_id"] = (int)DeviceAssignationStatus.Unused;
             rowItem["status"] = "Unused";
             table.Rows.Add(rowItem);
 
             rowItem = table.NewRow();
-            rowItem["status_id"] = (int)3;
+            rowItem["status_id"] = (int)DeviceAssignationStatus.Unassigned;
             rowItem["status"] = "Unassigned";
             table.Rows.Add(rowItem);
 

@@ -21,91 +21,91 @@ namespace telbeZo.Common
         {
             // Codes 1 to 32 are single-bit values, but they are matched by equality, so a combined
             // value such as 3 matches nothing and returns an empty string.
-            if (eventType == 1) //X1 Door
+            if (eventType == (int)AllEventsType.Door) //X1 Door
             {
                 return MainSettings.EventTypeDoor;
             }
-            else if (eventType == 2) //Shock
+            else if (eventType == (int)AllEventsType.Shock) //Shock
             {
                 return MainSettings.EventTypeShock;
             }
-            else if (eventType == 4) //Power Off
+            else if (eventType == (int)AllEventsType.PowerOff) //Power Off
             {
                 return MainSettings.EventTypePowerOff;
             }
-            else if (eventType == 8) //Panic
+            else if (eventType == (int)AllEventsType.Panic) //Panic
             {
                 return MainSettings.EventTypePanic;
             }
-            else if (eventType == 16) // Wire
+            else if (eventType == (int)AllEventsType.WirePanic) // Wire
             {
                 return MainSettings.EventTypeWire;
             }
-            else if (eventType == 32) //Alarm
+            else if (eventType == (int)AllEventsType.Alarm) //Alarm
             {
                 return MainSettings.EventTypeAlarm;
             }
-            else if (eventType == 131) // Speed90
+            else if (eventType == (int)AllEventsType.Speed) // Speed90
             {
                 return MainSettings.EventTypeSpeed;
             }
-            else if (eventType == 132) //Speed105
+            else if (eventType == (int)AllEventsType.SuperSpeed) //Speed105
             {
                 return MainSettings.EventTypeSuperSpeed;
             }
-            else if (eventType == 130) //Periodic
+            else if (eventType == (int)AllEventsType.Periodic) //Periodic
             {
                 return MainSettings.EventTypePeriodic;
             }
-            else if (eventType == 133) // Continuous Recording
+            else if (eventType == (int)AllEventsType.ContinuousRecording) // Continuous Recording
             {
                 return MainSettings.EventTypeContinuousRecording;
             }
-            else if (eventType == 134) //Telematics
+            else if (eventType == (int)AllEventsType.Telematics) //Telematics
             {
                 return MainSettings.EventTypeTelematics;
             }
-            else if (eventType == 135) // SD Card Warning
+            else if (eventType == (int)AllEventsType.Sdw) // SD Card Warning
             {
                 return MainSettings.EventTypeSdw;
             }
-            else if (eventType == 136) // Face Unrecognized
+            else if (eventType == (int)AllEventsType.FaceUnrecognized) // Face Unrecognized
             {
                 return MainSettings.EventTypeFaceUnrecognized;
             }
-            else if (eventType == 137) // Face Recognized
+            else if (eventType == (int)AllEventsType.FaceRecognized) // Face Recognized
             {
                 return MainSettings.EventTypeFaceRecognized;
             }
-            else if (eventType == 138) // Distractions
+            else if (eventType == (int)AllEventsType.Distractions) // Distractions
             {
                 return MainSettings.EventTypeDistractions;
             }
-            else if (eventType == 139) // Covered Camera
+            else if (eventType == (int)AllEventsType.CoveredCamera) // Covered Camera
             {
                 return MainSettings.EventTypeCoveredCamera;
             }
-            else if (eventType == 140) // Seat Belt
+            else if (eventType == (int)AllEventsType.Seatbelt) // Seat Belt
             {
                 return MainSettings.EventTypeSeatbelt;
             }
-            else if (eventType == 100) // DVR_EVENT
+            else if (eventType == (int)AllEventsType.Dvr) // DVR_EVENT
             {
                 return MainSettings.EventTypeDvrEvent;
             }
-            else if (eventType == 101) // DVR_VIDEO
+            else if (eventType == (int)AllEventsType.DvrVideo) // DVR_VIDEO
             {
                 return MainSettings.EventTypeDvrVideo;
             }
-            else if (eventType == 102) //VEDR
+            else if (eventType == (int)AllEventsType.Vedr) //VEDR
             {
                 return MainSettings.EventTypeVedr;
             }
-            else if (eventType == 103) //GPS
+            else if (eventType == (int)AllEventsType.Gps) //GPS
             {
                 return MainSettings.EventTypeGps;
             }
-            else if (eventType == 104) //Incident
+            else if (eventType == (int)AllEventsType.Incident) //Incident
             {
                 return MainSettings.EventTypeIncident;
             }
@@ -282,23 +282,23 @@ namespace telbeZo.Common
         /// </summary>
         public static bool IsBrivedorEvent(int eventType)
         {
-            if (eventType == 1 ||
-                eventType == 2 ||
-                eventType == 8 ||
-                eventType == 32 ||
-                eventType == 16 ||
-                eventType == 4 ||
-                eventType == 130 ||
-                eventType == 131 ||
-                eventType == 132 ||
-                eventType == 133 ||
-                eventType == 134 ||
-                eventType == 135 ||
-                eventType == 136 ||
-                eventType == 137 ||
-                eventType == 138 ||
-                eventType == 139 ||
-                eventType == 140)
+            if (eventType == (int)AllEventsType.Door ||
+                eventType == (int)AllEventsType.Shock ||
+                eventType == (int)AllEventsType.Panic ||
+                eventType == (int)AllEventsType.Alarm ||
+                eventType == (int)AllEventsType.WirePanic ||
+                eventType == (int)AllEventsType.PowerOff ||
+                eventType == (int)AllEventsType.Periodic ||
+                eventType == (int)AllEventsType.Speed ||
+                eventType == (int)AllEventsType.SuperSpeed ||
+                eventType == (int)AllEventsType.ContinuousRecording ||
+                eventType == (int)AllEventsType.Telematics ||
+                eventType == (int)AllEventsType.Sdw ||
+                eventType == (int)AllEventsType.FaceUnrecognized ||
+                eventType == (int)AllEventsType.FaceRecognized ||
+                eventType == (int)AllEventsType.Distractions ||
+                eventType == (int)AllEventsType.CoveredCamera ||
+                eventType == (int)AllEventsType.Seatbelt)
             {
                 return true;
             }

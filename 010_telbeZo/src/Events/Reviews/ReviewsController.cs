@@ -126,9 +126,9 @@ namespace telbeZo.Events.Reviews {
             // shifts the later parameters down one place.
             if (CommonStrings.IsBrivedorEvent(eventType)) {
                 parameters.Add("X1");
-            } else if (eventType == 100) {
+            } else if (eventType == (int)AllEventsType.Dvr) {
                 parameters.Add("D4");
-            } else if (eventType == 102) {
+            } else if (eventType == (int)AllEventsType.Vedr) {
                 parameters.Add("Vedr");
             }
             parameters.Add(MainSettings.UseLocalTime);
@@ -344,7 +344,7 @@ namespace telbeZo.Events.Reviews {
                 formPlayerX1.eventName = EventLine.GetText("event_filename");
                 formPlayerX1.allowExport = PermsAllowExport();
                 formPlayerX1.Show();
-            } else if (eventType == 100) {
+            } else if (eventType == (int)AllEventsType.Dvr) {
                 FormPlayerD4 formPlayerD4 = new FormPlayerD4();
                 formPlayerD4.eventOrVideo = true;
                 formPlayerD4.serialNumber = EventLine.GetText("serial_number");
@@ -353,7 +353,7 @@ namespace telbeZo.Events.Reviews {
                 formPlayerD4.eventName = EventLine.GetText("event_filename");
                 formPlayerD4.eventDate = EventLine.GetValue<DateTime>("record_date").Value;
                 formPlayerD4.Show();
-            } else if (eventType == 102) {
+            } else if (eventType == (int)AllEventsType.Vedr) {
                 PlayerController playerController = new PlayerController();
                 string eventInfo;
                 playerController.LoadEvent_Vedr(EventLine.GetText("event_filename"), out eventInfo);

@@ -297,91 +297,91 @@ namespace telbeZo.Models.Login
                 {
                     // Each type_id is matched to one MainSettings name. Unlisted ids are ignored.
                     // If the same id appears twice, the last row wins.
-                    if (r.GetValue<int>("type_id").Value == 2)
+                    if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Shock)
                     {
                         MainSettings.EventTypeShock = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 1)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Door)
                     {
                         MainSettings.EventTypeDoor = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 4)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.PowerOff)
                     {
                         MainSettings.EventTypePowerOff = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 8)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Panic)
                     {
                         MainSettings.EventTypePanic = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 16)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.WirePanic)
                     {
                         MainSettings.EventTypeWire = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 32)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Alarm)
                     {
                         MainSettings.EventTypeAlarm = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 131)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Speed)
                     {
                         MainSettings.EventTypeSpeed = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 132)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.SuperSpeed)
                     {
                         MainSettings.EventTypeSuperSpeed = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 130)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Periodic)
                     {
                         MainSettings.EventTypePeriodic = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 133)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.ContinuousRecording)
                     {
                         MainSettings.EventTypeContinuousRecording = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 134)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Telematics)
                     {
                         MainSettings.EventTypeTelematics = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 135)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Sdw)
                     {
                         MainSettings.EventTypeSdw = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 136)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.FaceUnrecognized)
                     {
                         MainSettings.EventTypeFaceUnrecognized = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 137)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.FaceRecognized)
                     {
                         MainSettings.EventTypeFaceRecognized = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 138)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Distractions)
                     {
                         MainSettings.EventTypeDistractions = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 139)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.CoveredCamera)
                     {
                         MainSettings.EventTypeCoveredCamera = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 140)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Seatbelt)
                     {
                         MainSettings.EventTypeSeatbelt = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 100)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Dvr)
                     {
                         MainSettings.EventTypeDvrEvent = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 101)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.DvrVideo)
                     {
                         MainSettings.EventTypeDvrVideo = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 102)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Vedr)
                     {
                         MainSettings.EventTypeVedr = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 103)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Gps)
                     {
                         MainSettings.EventTypeGps = r.GetText("type_name");
                     }
-                    else if (r.GetValue<int>("type_id").Value == 104)
+                    else if (r.GetValue<int>("type_id").Value == (int)AllEventsType.Incident)
                     {
                         MainSettings.EventTypeIncident = r.GetText("type_name");
                     }

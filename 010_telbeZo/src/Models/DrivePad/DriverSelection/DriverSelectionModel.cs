@@ -219,22 +219,22 @@ namespace telbeZo.Models.DrivePad.DriverSelection {
 				//	User account type
 				userTypeAccountInt = DriverLine.GetValue<int>("user_accout_type", 7).Value;
 				switch (userTypeAccountInt) {
-					case 2:
+					case (int)UserAccountType.AdminUser:
 						DriverLine["user_accout_type_str"] = "Admin";
 						break;
-					case 3:
+					case (int)UserAccountType.LocationUser:
 						DriverLine["user_accout_type_str"] = "Location";
 						break;
-					case 4:
+					case (int)UserAccountType.DepartmentUser:
 						DriverLine["user_accout_type_str"] = "Group/department";
 						break;
-					case 5:
+					case (int)UserAccountType.DriverUser:
 						DriverLine["user_accout_type_str"] = "Driver";
 						break;
-					case 6:
+					case (int)UserAccountType.CustomUser:
 						DriverLine["user_accout_type_str"] = "Custom";
 						break;
-					case 7:
+					case (int)UserAccountType.NoUser:
 						DriverLine["user_accout_type_str"] = "None";
 						break;
 				}

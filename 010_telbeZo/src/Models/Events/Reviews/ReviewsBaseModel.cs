@@ -62,7 +62,7 @@ namespace telbeZo.Models.Events.Reviews
                     return string.Empty;
 
                 // Continuous recording events are shown as time
-                bool fNotSupported = (int)EventLine.GetValue<int>("event_type_id") == 133;
+                bool fNotSupported = (int)EventLine.GetValue<int>("event_type_id") == (int)AllEventsType.ContinuousRecording;
                 // Type 133 turns the second into a time string through UtilsDateTime; any other
                 // type shows the raw second count, for example 75 stays "75".
                 return !fNotSupported ? playerSecond.Value.ToString() : UtilsDateTime.GetFromTimeSeconds(playerSecond.Value);
@@ -136,11 +136,11 @@ namespace telbeZo.Models.Events.Reviews
             // move up one position.
             if (CommonStrings.IsBrivedorEvent(eventType))
                 parms.Add("X1");
-            else if (eventType == 100)
+            else if (eventType == (int)AllEventsType.Dvr)
                 parms.Add("D4");
-            else if (eventType == 102)
+            else if (eventType == (int)AllEventsType.Vedr)
                 parms.Add("Vedr");
-            else if (eventType == 103)
+            else if (eventType == (int)AllEventsType.Gps)
                 parms.Add("Gps");
 
             parms.Add(MainSettings.UseLocalTime);

@@ -27,7 +27,7 @@ namespace telbeZo.Models.Events.Reviews
         {
             // Type 133 is the continuous recording type, the same one playerSecondFormatted shows
             // as time.
-            get { return eventType == 133; }
+            get { return eventType == (int)AllEventsType.ContinuousRecording; }
         }
         internal DataTable SpeedSource
         {

@@ -152,7 +152,7 @@ namespace telbeZo.Models.Reports.Incidents
 			return (from Events in DataSource.Tables["EventsSource"].AsEnumerable()
 						join Entities in EntitiesSource on Events.GetValue<int>(ReportEntityInfo.EntityFieldID).Value equals Entities.EntityID 
 						select new {Events, Entities})										
-						.Where(c => c.Events.GetValue<int>("event_status").Value == 5 &&
+						.Where(c => c.Events.GetValue<int>("event_status").Value == (int)EventStatus.Incident &&
 									c.Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.StartDateTime) >= 0 &&
 									c.Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.EndDateTime) <= 0)
 						.Select(c => LoadDataRow(

@@ -245,7 +245,7 @@ namespace telbeZo.Models.Reports.RawData {
         private int GetTotalIncidents(int entityID) {
             try {
                 return this.EventsSource.Count(Line => Line.GetValue<int>("entity_id").Value == entityID &&
-                                                         Line.GetValue<int>("event_status").Value == 5);
+                                                         Line.GetValue<int>("event_status").Value == (int)EventStatus.Incident);
             } catch {
                 return 0;
             }

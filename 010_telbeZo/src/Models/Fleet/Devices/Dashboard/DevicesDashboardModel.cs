@@ -199,9 +199,9 @@ namespace telbeZo.Models.Fleet.Devices.Dashboard {
             var View = from Line in Source.AsEnumerable()
                                     where ((searchType == SearchType.All) || ((searchType == SearchType.Installed) && ! Line.IsNullOrDbNull("vehicle_id") && ! Line.IsNullOrDbNull("last_connection"))
                         || ((searchType == SearchType.Assigned) && ! Line.IsNullOrDbNull("vehicle_id"))
-                        || ((searchType == SearchType.Unassigned) && (Line.GetValue<int>("device_status").Value == 3) && Line.IsNullOrDbNull("vehicle_id"))
-                        || ((searchType == SearchType.Unused) && (Line.GetValue<int>("device_status").Value == 2) && Line.IsNullOrDbNull("vehicle_id"))
-                        || ((searchType == SearchType.Rma) && (Line.GetValue<int>("device_status").Value == 4) && Line.IsNullOrDbNull("vehicle_id")))
+                        || ((searchType == SearchType.Unassigned) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unassigned) && Line.IsNullOrDbNull("vehicle_id"))
+                        || ((searchType == SearchType.Unused) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unused) && Line.IsNullOrDbNull("vehicle_id"))
+                        || ((searchType == SearchType.Rma) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.RMA) && Line.IsNullOrDbNull("vehicle_id")))
                         select Line;
             // AsDataView returns a view over the same rows, so edits through it change
             // DevicesSource.
@@ -218,9 +218,9 @@ namespace telbeZo.Models.Fleet.Devices.Dashboard {
             var Totals = (from Line in Source.AsEnumerable()
                                     where ((searchType == SearchType.All) || ((searchType == SearchType.Installed) && ! Line.IsNullOrDbNull("vehicle_id") && ! Line.IsNullOrDbNull("last_connection"))
                         || ((searchType == SearchType.Assigned) && ! Line.IsNullOrDbNull("vehicle_id"))
-                        || ((searchType == SearchType.Unassigned) && (Line.GetValue<int>("device_status").Value == 3) && Line.IsNullOrDbNull("vehicle_id"))
-                        || ((searchType == SearchType.Unused) && (Line.GetValue<int>("device_status").Value == 2) && Line.IsNullOrDbNull("vehicle_id"))
-                        || ((searchType == SearchType.Rma) && (Line.GetValue<int>("device_status").Value == 4) && Line.IsNullOrDbNull("vehicle_id")))
+                        || ((searchType == SearchType.Unassigned) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unassigned) && Line.IsNullOrDbNull("vehicle_id"))
+                        || ((searchType == SearchType.Unused) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unused) && Line.IsNullOrDbNull("vehicle_id"))
+                        || ((searchType == SearchType.Rma) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.RMA) && Line.IsNullOrDbNull("vehicle_id")))
                         select Line).Count();
             return Totals;
 

@@ -203,13 +203,13 @@ namespace telbeZo.Models.Fleet.DevicesD4.Dashboard
 
                 // device_status is read before vehicle_id, so it must hold a value for the
                 // Unassigned, Unused and Rma filters.
-                if (searchType == SearchType.Unassigned && Line.GetValue<int>("device_status").Value == 3 && Line.IsNullOrDbNull("vehicle_id"))
+                if (searchType == SearchType.Unassigned && Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unassigned && Line.IsNullOrDbNull("vehicle_id"))
                     return true;
 
-                if (searchType == SearchType.Unused && Line.GetValue<int>("device_status").Value == 2 && Line.IsNullOrDbNull("vehicle_id"))
+                if (searchType == SearchType.Unused && Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unused && Line.IsNullOrDbNull("vehicle_id"))
                     return true;
 
-                if (searchType == SearchType.Rma && Line.GetValue<int>("device_status").Value == 4 && Line.IsNullOrDbNull("vehicle_id"))
+                if (searchType == SearchType.Rma && Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.RMA && Line.IsNullOrDbNull("vehicle_id"))
                     return true;
 
                 return false;
@@ -235,13 +235,13 @@ namespace telbeZo.Models.Fleet.DevicesD4.Dashboard
                 if (searchType == SearchType.Installed && !Line.IsNullOrDbNull("vehicle_id") && !Line.IsNullOrDbNull("last_connection"))
                     return true;
 
-                if (searchType == SearchType.Unassigned && Line.GetValue<int>("device_status").Value == 3 && Line.IsNullOrDbNull("vehicle_id"))
+                if (searchType == SearchType.Unassigned && Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unassigned && Line.IsNullOrDbNull("vehicle_id"))
                     return true;
 
-                if (searchType == SearchType.Unused && Line.GetValue<int>("device_status").Value == 2 && Line.IsNullOrDbNull("vehicle_id"))
+                if (searchType == SearchType.Unused && Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unused && Line.IsNullOrDbNull("vehicle_id"))
                     return true;
 
-                if (searchType == SearchType.Rma && Line.GetValue<int>("device_status").Value == 4 && Line.IsNullOrDbNull("vehicle_id"))
+                if (searchType == SearchType.Rma && Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.RMA && Line.IsNullOrDbNull("vehicle_id"))
                     return true;
 
                 return false;

@@ -301,22 +301,22 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
                 // unset.
                 switch (mRow.GetValue<int>("user_accout_type", 7).Value)
                 {
-                    case 2:
+                    case (int)UserAccountType.AdminUser:
                         mRow["user_accout_type_str"] = "Admin";
                         break;
-                    case 3:
+                    case (int)UserAccountType.LocationUser:
                         mRow["user_accout_type_str"] = "Location";
                         break;
-                    case 4:
+                    case (int)UserAccountType.DepartmentUser:
                         mRow["user_accout_type_str"] = "Group/department";
                         break;
-                    case 5:
+                    case (int)UserAccountType.DriverUser:
                         mRow["user_accout_type_str"] = "Driver";
                         break;
-                    case 6:
+                    case (int)UserAccountType.CustomUser:
                         mRow["user_accout_type_str"] = "Custom";
                         break;
-                    case 7:
+                    case (int)UserAccountType.NoUser:
                         mRow["user_accout_type_str"] = "None";
                         break;
                 }
@@ -390,7 +390,7 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
                     if (searchType == SearchType.Drivers && !Line.IsNullOrDbNull("user_type"))
                     {
                         int? userType = Line.GetValue<int>("user_type");
-                        if (userType.Value == 2)
+                        if (userType.Value == (int)UserType.Driver)
                         {
                             //ok
                         }
@@ -406,7 +406,7 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
                     }
                     else if (searchType == SearchType.Personnel && !Line.IsNullOrDbNull("user_type")) { 
                         int? userType = Line.GetValue<int>("user_type");
-                        if (userType.Value == 2)
+                        if (userType.Value == (int)UserType.Driver)
                         {
                             return false;
                         }
@@ -441,7 +441,7 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
                     if (searchType == SearchType.Drivers && !Line.IsNullOrDbNull("user_type"))
                     {
                         int? userType = Line.GetValue<int>("user_type");
-                        if (userType.Value == 2)
+                        if (userType.Value == (int)UserType.Driver)
                         {
                             //ok
                         }
@@ -457,7 +457,7 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
                     }
                     else if (searchType == SearchType.Personnel && !Line.IsNullOrDbNull("user_type")) { 
                         int? userType = Line.GetValue<int>("user_type");
-                        if (userType.Value == 2)
+                        if (userType.Value == (int)UserType.Driver)
                         {
                             return false;
                         }

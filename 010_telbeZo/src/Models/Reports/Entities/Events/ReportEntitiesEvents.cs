@@ -163,7 +163,7 @@ namespace telbeZo.Models.Reports.Entities.Events
             string eventName = telbeZo.Common.CommonStrings.GetEventName(eventTypeID, EventLine.GetText("event_type_custom_name"));
 
             // Status 5 marks an incident. This matches the first tier used in GetMaxScoreEvents.
-            if (EventLine.GetValue<int>("event_status").Value == 5)
+            if (EventLine.GetValue<int>("event_status").Value == (int)EventStatus.Incident)
                 eventName += " (Incident)";
 
             DataRow ReportLine = this.ReportEventsSource.NewRow();
@@ -254,7 +254,7 @@ namespace telbeZo.Models.Reports.Entities.Events
         {
             // An incident is an event with event_status 5, the same value that BuildReport tags
             // with "(Incident)".
-            return EventsSource.Where(Line => Line.GetValue<int>("event_status").Value == 5 && Line.GetValue<bool>("deleted") == deleted).OrderByDescending(Line => Line.GetValue<DateTime>("event_date").Value).ToList();
+            return EventsSource.Where(Line => Line.GetValue<int>("event_status").Value == (int)EventStatus.Incident && Line.GetValue<bool>("deleted") == deleted).OrderByDescending(Line => Line.GetValue<DateTime>("event_date").Value).ToList();
         }
 
         private static List<DataRow> GetMaxScoreEvents(List<DataRow> EventsSource, bool deleted)

@@ -70,7 +70,7 @@ namespace telbeZo.Models.Reports.Entities.Incidents {
             return DataSource.Tables["EventsSource"].AsEnumerable()
                 .Join(EntitiesSource, Events => Events.GetValue<int>(ReportEntityInfo.EntityFieldID).Value, Entities => Entities.EntityID,
                 (Events, Entities) => new { Events, Entities })
-                .Where(c => c.Events.GetValue<int>("event_status").Value == 5 && c.Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.StartDateTime) >= 0 && c.Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.EndDateTime) <= 0 )
+                .Where(c => c.Events.GetValue<int>("event_status").Value == (int)EventStatus.Incident && c.Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.StartDateTime) >= 0 && c.Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.EndDateTime) <= 0 )
                 .Select(c => LoadDataRow(IncidentsTable,
                     c.Events[ReportEntityInfo.EntityFieldID],
                     c.Events["event_id"],
