@@ -62,10 +62,10 @@ namespace telbeZo.Models.Events.Reviews
                     return string.Empty;
 
                 // Continuous recording events are shown as time
-                bool fNotSupported = (int)EventLine.GetValue<int>("event_type_id") == (int)AllEventsType.ContinuousRecording;
+                bool showAsTime = (int)EventLine.GetValue<int>("event_type_id") == (int)AllEventsType.ContinuousRecording;
                 // Type 133 turns the second into a time string through UtilsDateTime; any other
                 // type shows the raw second count, for example 75 stays "75".
-                return !fNotSupported ? playerSecond.Value.ToString() : UtilsDateTime.GetFromTimeSeconds(playerSecond.Value);
+                return !showAsTime ? playerSecond.Value.ToString() : UtilsDateTime.GetFromTimeSeconds(playerSecond.Value);
             }
         }
         internal bool hasReviewsOrComments

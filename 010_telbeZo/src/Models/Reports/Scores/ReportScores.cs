@@ -48,45 +48,45 @@ namespace telbeZo.Models.Reports.Scores
 
             CurrentProgress += 1;
 
-            var ListPImarIntervals  = this.PrimaryInterval.IntervalList;
-            var ListSecoIntervals   = this.SecondaryInterval.IntervalList;
-            var ListImarIntervals   = new List<ReportDateInterval>();
+            var ListPrimaryIntervals   = this.PrimaryInterval.IntervalList;
+            var ListSecondaryIntervals = this.SecondaryInterval.IntervalList;
+            var ListPrevIntervals      = new List<ReportDateInterval>();
 
             // The previous-period interval rules are the same as in ReportScoresEntities; the two
             // must be kept in step.
             if (this.PrimaryInterval.IntervalType == IntervalType.Week)
             {
-                foreach (var item in ListPImarIntervals)
+                foreach (var item in ListPrimaryIntervals)
                 {
-                    if (ListSecoIntervals.Count(detailItem => detailItem.StartDate == item.StartDate && detailItem.EndDate == item.EndDate) == 0)
+                    if (ListSecondaryIntervals.Count(detailItem => detailItem.StartDate == item.StartDate && detailItem.EndDate == item.EndDate) == 0)
                     {
-                        ListImarIntervals.Add(item);
+                        ListPrevIntervals.Add(item);
                     }
                 }
             }
             else
             {
-                for (int i = 0; i < ListPImarIntervals.Count - 1; i++)
+                for (int i = 0; i < ListPrimaryIntervals.Count - 1; i++)
                 {
-                    ListImarIntervals.Add(ListPImarIntervals[i]);
+                    ListPrevIntervals.Add(ListPrimaryIntervals[i]);
                 }
             }
 
             // Both period lists must be non-empty before their first and last elements are
             // indexed; otherwise the report is launched with empty tables.
-            if (ListSecoIntervals.Count != 0 && ListImarIntervals.Count != 0)
+            if (ListSecondaryIntervals.Count != 0 && ListPrevIntervals.Count != 0)
             { 
-                var StartDateCurrent    = ListSecoIntervals[0].StartDateTime;
-                var EndDateCurrent      = ListSecoIntervals[ListSecoIntervals.Count - 1].EndDateTime;
-                var StartDatePrev       = ListImarIntervals[0].StartDateTime;
-                var EndDatePrev         = ListImarIntervals[ListImarIntervals.Count - 1].EndDateTime;
+                var StartDateCurrent    = ListSecondaryIntervals[0].StartDateTime;
+                var EndDateCurrent      = ListSecondaryIntervals[ListSecondaryIntervals.Count - 1].EndDateTime;
+                var StartDatePrev       = ListPrevIntervals[0].StartDateTime;
+                var EndDatePrev         = ListPrevIntervals[ListPrevIntervals.Count - 1].EndDateTime;
 
                 ReportScoresSource.BeginLoadData();
                 ReportScorePercentageSource.BeginLoadData();
 
                 // One row is written per primary interval, including intervals that belong to the
                 // current period.
-                this.BuildScoresReport(ListPImarIntervals);
+                this.BuildScoresReport(ListPrimaryIntervals);
 
                 CurrentProgress += 1;
                 this.BuildScoresReportPercentage(StartDateCurrent, EndDateCurrent, StartDatePrev, EndDatePrev);
@@ -145,27 +145,27 @@ namespace telbeZo.Models.Reports.Scores
             var ListSource = ScoresSource.Where(Line => Line.GetValue<DateTime>("event_date").Value.CompareTo(item.StartDateTime) >= 0 && Line.GetValue<DateTime>("event_date").Value.CompareTo(item.EndDateTime) <= 0).ToList();
 
             var totalEvents         = ListSource.Count;
-            var percentageScore4    = 0;
-            var percentageScore3    = 0;
-            var percentageScore2    = 0;
-            var percentageScore1    = 0;
+            var eventsScore4        = 0;
+            var eventsScore3        = 0;
+            var eventsScore2        = 0;
+            var eventsScore1        = 0;
 
             if (totalEvents != 0)
             {
-                percentageScore4    = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 4);
-                percentageScore3    = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 3);
-                percentageScore2    = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 2);
-                percentageScore1    = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 1);
+                eventsScore4        = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 4);
+                eventsScore3        = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 3);
+                eventsScore2        = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 2);
+                eventsScore1        = ListSource.Count(Line => Line.GetValue<int>("event_score").Value == 1);
             }
 
             var reportLine = ReportScoresSource.NewRow();
 
             // Each row is keyed by the interval's end date.
             reportLine["week"]          = item.EndDate;
-            reportLine["score_4"]       = percentageScore4;
-            reportLine["score_3"]       = percentageScore3;
-            reportLine["score_2"]       = percentageScore2;
-            reportLine["score_1"]       = percentageScore1;
+            reportLine["score_4"]       = eventsScore4;
+            reportLine["score_3"]       = eventsScore3;
+            reportLine["score_2"]       = eventsScore2;
+            reportLine["score_1"]       = eventsScore1;
             reportLine["score_total"]   = totalEvents;
 
             ReportScoresSource.Rows.Add(reportLine);

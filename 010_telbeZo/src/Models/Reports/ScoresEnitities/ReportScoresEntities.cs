@@ -59,20 +59,20 @@ namespace telbeZo.Models.Reports.ScoresEnitities
             // entities.
             ReportScoresSource.Clear();
 
-            var ListPImarIntervals  = this.PrimaryInterval.IntervalList;
-            var ListSecoIntervals   = this.SecondaryInterval.IntervalList;
-            var ListImarIntervals   = new List<ReportDateInterval>();
+            var ListPrimaryIntervals   = this.PrimaryInterval.IntervalList;
+            var ListSecondaryIntervals = this.SecondaryInterval.IntervalList;
+            var ListPrevIntervals      = new List<ReportDateInterval>();
 
             // In weekly mode the previous period is every primary interval that has no secondary
             // interval with the same start and end dates. Otherwise it is every primary interval
             // except the last one.
             if (this.PrimaryInterval.IntervalType == IntervalType.Week)
             {
-                foreach (var item in ListPImarIntervals)
+                foreach (var item in ListPrimaryIntervals)
                 {
-                    if (ListSecoIntervals.Count(detailItem => detailItem.StartDate == item.StartDate && detailItem.EndDate == item.EndDate) == 0)
+                    if (ListSecondaryIntervals.Count(detailItem => detailItem.StartDate == item.StartDate && detailItem.EndDate == item.EndDate) == 0)
                     {
-                        ListImarIntervals.Add(item);
+                        ListPrevIntervals.Add(item);
                     }
                 }
             }
@@ -80,22 +80,22 @@ namespace telbeZo.Models.Reports.ScoresEnitities
             {
                 // Count - 1 leaves out the final primary interval; with only one interval, the
                 // previous period is empty and no rows are built.
-                for (int i = 0; i < ListPImarIntervals.Count - 1; i++)
+                for (int i = 0; i < ListPrimaryIntervals.Count - 1; i++)
                 {
-                    ListImarIntervals.Add(ListPImarIntervals[i]);
+                    ListPrevIntervals.Add(ListPrimaryIntervals[i]);
                 }
             }
 
             // Both periods need at least one interval, because the bounds below index the first
             // and last elements.
-            if (ListSecoIntervals.Count != 0 && ListImarIntervals.Count != 0)
+            if (ListSecondaryIntervals.Count != 0 && ListPrevIntervals.Count != 0)
             { 
                 // Each period spans from the start of its first interval to the end of its last,
                 // on the assumption that the lists are in date order.
-                var StartDateCurrent    = ListSecoIntervals[0].StartDateTime;
-                var EndDateCurrent      = ListSecoIntervals[ListSecoIntervals.Count - 1].EndDateTime;
-                var StartDatePrev       = ListImarIntervals[0].StartDateTime;
-                var EndDatePrev         = ListImarIntervals[ListImarIntervals.Count - 1].EndDateTime;
+                var StartDateCurrent    = ListSecondaryIntervals[0].StartDateTime;
+                var EndDateCurrent      = ListSecondaryIntervals[ListSecondaryIntervals.Count - 1].EndDateTime;
+                var StartDatePrev       = ListPrevIntervals[0].StartDateTime;
+                var EndDatePrev         = ListPrevIntervals[ListPrevIntervals.Count - 1].EndDateTime;
 
                 // BeginLoadData suspends notifications and constraint checks while rows are added;
                 // EndLoadData must follow, or the table stays in load mode.
@@ -182,10 +182,10 @@ namespace telbeZo.Models.Reports.ScoresEnitities
         /// </summary>
         private void BuildReportScores(int entityID, int totalEvents, DateTime startDate, DateTime endDate, bool isCurrentWeek, DataRow ReportLine)
         {
-            var percentageScore1 = 0;
-            var percentageScore2 = 0;
-            var percentageScore3 = 0;
-            var percentageScore4 = 0;
+            var eventsScore1 = 0;
+            var eventsScore2 = 0;
+            var eventsScore3 = 0;
+            var eventsScore4 = 0;
             var score1 = 0f;
             var score2 = 0f;
             var score3 = 0f;
@@ -194,27 +194,27 @@ namespace telbeZo.Models.Reports.ScoresEnitities
             // With zero events every column stays 0, which avoids dividing by zero.
             if (totalEvents != 0)
             {
-                percentageScore4 = this.GetTotalEvents(entityID, startDate, endDate, 4);
-                percentageScore3 = this.GetTotalEvents(entityID, startDate, endDate, 3);
-                percentageScore2 = this.GetTotalEvents(entityID, startDate, endDate, 2);
+                eventsScore4 = this.GetTotalEvents(entityID, startDate, endDate, 4);
+                eventsScore3 = this.GetTotalEvents(entityID, startDate, endDate, 3);
+                eventsScore2 = this.GetTotalEvents(entityID, startDate, endDate, 2);
                 // Level 1 is whatever remains after levels 2 to 4, so any score outside 1 to 4 is
                 // counted as level 1. Example: 10 total, 3 at level 4, 2 at level 3, 1 at level 2
                 // gives 4 at level 1.
-                percentageScore1 = totalEvents - (percentageScore4 + percentageScore3 + percentageScore2);
+                eventsScore1 = totalEvents - (eventsScore4 + eventsScore3 + eventsScore2);
 
                 // Percentages are fractions of the period total times 100: 3 of 10 gives 30.0.
-                score4 = ((float)percentageScore4 / (float)totalEvents) * 100;
-                score3 = ((float)percentageScore3 / (float)totalEvents) * 100;
-                score2 = ((float)percentageScore2 / (float)totalEvents) * 100;
-                score1 = ((float)percentageScore1 / (float)totalEvents) * 100;
+                score4 = ((float)eventsScore4 / (float)totalEvents) * 100;
+                score3 = ((float)eventsScore3 / (float)totalEvents) * 100;
+                score2 = ((float)eventsScore2 / (float)totalEvents) * 100;
+                score1 = ((float)eventsScore1 / (float)totalEvents) * 100;
             }
 
             if (isCurrentWeek)
             {
-                ReportLine["score_1_interval_1"]                    = percentageScore1;
-                ReportLine["score_2_interval_1"]                    = percentageScore2;
-                ReportLine["score_3_interval_1"]                    = percentageScore3;
-                ReportLine["score_4_interval_1"]                    = percentageScore4;
+                ReportLine["score_1_interval_1"]                    = eventsScore1;
+                ReportLine["score_2_interval_1"]                    = eventsScore2;
+                ReportLine["score_3_interval_1"]                    = eventsScore3;
+                ReportLine["score_4_interval_1"]                    = eventsScore4;
 
                 ReportLine["score_1_percentage_interval_1"]         = score1;
                 ReportLine["score_2_percentage_interval_1"]         = score2;
@@ -223,10 +223,10 @@ namespace telbeZo.Models.Reports.ScoresEnitities
             }
             else
             {
-                ReportLine["score_1_interval_2"]                    = percentageScore1;
-                ReportLine["score_2_interval_2"]                    = percentageScore2;
-                ReportLine["score_3_interval_2"]                    = percentageScore3;
-                ReportLine["score_4_interval_2"]                    = percentageScore4;
+                ReportLine["score_1_interval_2"]                    = eventsScore1;
+                ReportLine["score_2_interval_2"]                    = eventsScore2;
+                ReportLine["score_3_interval_2"]                    = eventsScore3;
+                ReportLine["score_4_interval_2"]                    = eventsScore4;
 
                 ReportLine["score_1_percentage_interval_2"]         = score1;
                 ReportLine["score_2_percentage_interval_2"]         = score2;

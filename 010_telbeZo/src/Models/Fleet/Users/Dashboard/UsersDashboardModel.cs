@@ -275,13 +275,13 @@ namespace telbeZo.Models.Fleet.Users.Dashboard
                 if (mRow.GetValue<DateTime>("birthdate") != DateTime.MinValue)
                 {
                     // Year interval difference, e.g. born 1990 and now 2024 gives "34 years".
-                    long days_old = UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Year, mRow.GetValue<DateTime>("birthdate").Value, DateTime.Now);
-                    mRow["age"] = days_old.ToString() + " years";
+                    long years_old = UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Year, mRow.GetValue<DateTime>("birthdate").Value, DateTime.Now);
+                    mRow["age"] = years_old.ToString() + " years";
                 }
                 if (mRow.GetValue<DateTime>("license_start_date") != DateTime.MinValue)
                 {
-                    long days_old = UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Year, mRow.GetValue<DateTime>("license_start_date").Value, DateTime.Now);
-                    mRow["license_age"] = days_old.ToString() + " years";
+                    long years_old = UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Year, mRow.GetValue<DateTime>("license_start_date").Value, DateTime.Now);
+                    mRow["license_age"] = years_old.ToString() + " years";
                 }
                 // A missing user_type is read as 2 and labelled as an in-reports driver; values
                 // outside 1 to 3 leave the label unset.
