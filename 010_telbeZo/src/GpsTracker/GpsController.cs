@@ -180,8 +180,7 @@ namespace telbeZo.GpsTracker
                 }
             }
 
-            GpsTrackerResult result = LoadGpsTracker(selectedDate, minTime, maxTime, showIgnition, showEvents, showOnlyValidCoordinates);
-            return result;
+            return LoadGpsTracker(selectedDate, minTime, maxTime, showIgnition, showEvents, showOnlyValidCoordinates);
         }
 
         /// <summary>

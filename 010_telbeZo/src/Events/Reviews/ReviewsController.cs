@@ -243,8 +243,7 @@ namespace telbeZo.Events.Reviews {
             if (EventLine == null) {
                 return UserPermisionType.NoAccess;
             }
-            UserPermisionType userPermission = MainSettings.GetUserPermission(SoftwareModules.Events, EventLine.GetValue<int>("location_id").Value);
-            return userPermission;
+            return MainSettings.GetUserPermission(SoftwareModules.Events, EventLine.GetValue<int>("location_id").Value);
         }
         public bool PermsAllowExport() {
             if (EventLine == null) {

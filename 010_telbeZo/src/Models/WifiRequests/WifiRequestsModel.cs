@@ -603,8 +603,7 @@ namespace telbeZo.Models.WifiRequests {
         }
 
         internal System.Drawing.Image GetEventImage(DataRow RequestLine) {
-            var image = this.thumbnailModel.GetImage(RequestLine);
-            return image;
+            return this.thumbnailModel.GetImage(RequestLine);
         }
         internal void UnsetEventImage(string imageFileName) {
             this.thumbnailModel.UnsetImage(imageFileName);

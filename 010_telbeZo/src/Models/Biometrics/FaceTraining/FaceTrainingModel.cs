@@ -235,8 +235,7 @@ namespace telbeZo.Models.Biometrics.FaceTraining
 
 		internal async Task<bool> ReloadUsers()
 		{
-			bool result = await usersModel.LoadDataAsync();
-			return result;
+			return await usersModel.LoadDataAsync();
 		}
 
 		/// <summary>

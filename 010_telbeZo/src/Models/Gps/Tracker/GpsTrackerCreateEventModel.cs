@@ -224,9 +224,8 @@ namespace telbeZo.Models.Gps.Tracker {
         /// clearing the code in UnlockEvent therefore unlocks it.
         /// </summary>
         internal bool IsLockedEvent(DataRow EventLine) {
-            bool valid = EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty
+            return EventLine.GetValue<bool>("event_locked").Value && EventLine.GetText("event_locked_code") != string.Empty
                 || EventLine.GetValue<bool>("event_locked_vehicle").Value && EventLine.GetText("event_locked_vehicle_code") != string.Empty;
-            return valid;
         }
 
         /// <summary>

@@ -215,14 +215,13 @@ namespace telbeZo.Models.Fleet.Devices.Dashboard {
         /// </summary>
         private static int GetTotals(DataTable Source, SearchType searchType) {
 
-            var Totals = (from Line in Source.AsEnumerable()
+            return (from Line in Source.AsEnumerable()
                                     where ((searchType == SearchType.All) || ((searchType == SearchType.Installed) && ! Line.IsNullOrDbNull("vehicle_id") && ! Line.IsNullOrDbNull("last_connection"))
                         || ((searchType == SearchType.Assigned) && ! Line.IsNullOrDbNull("vehicle_id"))
                         || ((searchType == SearchType.Unassigned) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unassigned) && Line.IsNullOrDbNull("vehicle_id"))
                         || ((searchType == SearchType.Unused) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.Unused) && Line.IsNullOrDbNull("vehicle_id"))
                         || ((searchType == SearchType.Rma) && (Line.GetValue<int>("device_status").Value == (int)DeviceAssignationStatus.RMA) && Line.IsNullOrDbNull("vehicle_id")))
                         select Line).Count();
-            return Totals;
 
         }
 

@@ -11,8 +11,7 @@ namespace telbeZo.Models.Fleet.DevicesD4.Edit
     {
         public static bool LoadDevice(DataTable Table, List<object> DbList)
         {
-            bool Result = BaseDb.Load("CC_Device_D4_View", Table, DbList, true);
-            return Result;
+            return BaseDb.Load("CC_Device_D4_View", Table, DbList, true);
         }
 
         /// <summary>

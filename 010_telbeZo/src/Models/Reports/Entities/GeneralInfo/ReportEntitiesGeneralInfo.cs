@@ -361,8 +361,7 @@ namespace telbeZo.Models.Reports.Entities.GeneralInfo
             if (QueriedEventsNames.Count > 0)
                 eventCustomName = QueriedEventsNames[0].GetText("event_type_custom_name");
 
-            int totalItems = QueriedEventsTypes.Count;
-            return totalItems;
+            return QueriedEventsTypes.Count;
         }
         #endregion
 
