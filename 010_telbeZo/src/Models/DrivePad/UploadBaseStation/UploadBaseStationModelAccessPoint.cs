@@ -74,7 +74,7 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
         {
             // The list raises its changes through the parent control, so the parent must be set
             // before loading, and the list is cleared so a reload never duplicates rows.
-            UploadSource.SyncObject = ParentControl as ISynchronizeInvoke;
+            UploadSource.SyncObject = ParentControl;
             UploadSource.Clear();
 
             bool result = await base.LoadingDataAsync(param);

@@ -53,7 +53,7 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
         #region Base Methods
         protected async override System.Threading.Tasks.Task<bool> LoadingDataAsync(object param = null)
         {
-            UploadSource.SyncObject = ParentControl as ISynchronizeInvoke;
+            UploadSource.SyncObject = ParentControl;
             UploadSource.Clear();
 
             bool result = await base.LoadingDataAsync(param);

@@ -238,38 +238,38 @@ namespace telbeZo.Models.Gps.Tracker {
             EventGpsSource.Rows.Add(EventGpsSource.NewRow());
             DataRow row = EventGpsSource.Rows[0];
             if (gpsEvent.deviceID.HasValue) {
-                row["device_id"] = (object)gpsEvent.deviceID.Value;
+                row["device_id"] = gpsEvent.deviceID.Value;
             } else {
                 row["device_id"] = DBNull.Value;
             }
             if (gpsEvent.vehicleID.HasValue) {
-                row["vehicle_id"] = (object)gpsEvent.vehicleID.Value;
+                row["vehicle_id"] = gpsEvent.vehicleID.Value;
             } else {
                 row["vehicle_id"] = DBNull.Value;
             }
             if (gpsEvent.driverID.HasValue) {
-                row["driver_id"] = (object)gpsEvent.driverID.Value;
+                row["driver_id"] = gpsEvent.driverID.Value;
             } else {
                 row["driver_id"] = DBNull.Value;
             }
-            row["start_time"] = (object)gpsEvent.startDate;
-            row["end_time"] = (object)gpsEvent.endDate;
+            row["start_time"] = gpsEvent.startDate;
+            row["end_time"] = gpsEvent.endDate;
 
             if (gpsEvent.maxSpeed.HasValue) {
-                row["max_speed"] = (object)gpsEvent.maxSpeed.Value;
+                row["max_speed"] = gpsEvent.maxSpeed.Value;
             } else {
                 row["max_speed"] = DBNull.Value;
             }
             if (gpsEvent.avgSpeed.HasValue) {
-                row["avg_speed"] = (object)gpsEvent.avgSpeed.Value;
+                row["avg_speed"] = gpsEvent.avgSpeed.Value;
             } else {
                 row["avg_speed"] = DBNull.Value;
             }
 
             // The lists are stored as objects in the row and read back by SaveEvent as List<int>
             // and List<string>.
-            row["event_list"] = (object)gpsEvent.EventList;
-            row["gps_files"] = (object)gpsEvent.GpsFiles;
+            row["event_list"] = gpsEvent.EventList;
+            row["gps_files"] = gpsEvent.GpsFiles;
         }
         private void LoadGpsEvents() {
             List<object> argsList = this.CreateDbList();

@@ -203,11 +203,11 @@ namespace telbeZo.Models.Reports.Events
             }
 
             DataRow newRow = ReportEventsSource.NewRow();
-            newRow["event_type_report"] = (object)eventType;
-            newRow["total_events_last_week"] = (object)eventsCountCurrentWeek;
-            newRow["percent_events_last_week"] = (object)percentEventsWeek;
-            newRow["total_events_last_two_weeks"] = (object)eventsCountPrevWeek;
-            newRow["percent_events_last_two_weeks"] = (object)percentEventsTW;
+            newRow["event_type_report"] = eventType;
+            newRow["total_events_last_week"] = eventsCountCurrentWeek;
+            newRow["percent_events_last_week"] = percentEventsWeek;
+            newRow["total_events_last_two_weeks"] = eventsCountPrevWeek;
+            newRow["percent_events_last_two_weeks"] = percentEventsTW;
 
             ReportEventsSource.Rows.Add(newRow);
         }
