@@ -59,8 +59,7 @@ namespace telbeZo.Modules.Fleet.Dashboard
         {
             InitTileElements();
 
-            var url = GlobalSettings.C_LINK_WELVOVIA + "/fleet.php";
-            uWebBrowser.Navigate(url);
+            uWebBrowser.Navigate(GlobalSettings.C_LINK_WELVOVIA + "/fleet.php");
 
             // The placeholders and the navigation are set first, so each tile shows "..." until
             // its count arrives; the four counts come back through the model's events, not as a

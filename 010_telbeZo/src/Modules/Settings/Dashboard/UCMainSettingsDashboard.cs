@@ -107,8 +107,7 @@ namespace telbeZo.Modules.Settings.Dashboard
             this.InitTileElements();
 
             //Set URL Web Browser Brivedor
-            string url = quaviVia.Settings.GlobalSettings.C_LINK_WELVOVIA + "/settings.php";
-            this.uWebBrowser.Navigate(url);
+            this.uWebBrowser.Navigate(quaviVia.Settings.GlobalSettings.C_LINK_WELVOVIA + "/settings.php");
 
             // The null argument is passed to the model's load as it stands.
             await this.model.LoadDataAsync(null);
@@ -276,8 +275,7 @@ namespace telbeZo.Modules.Settings.Dashboard
             //Fix tile item double selection (Left and right)
             if (sender is TileItem)
             {
-                TileItem tileItem = sender as TileItem;
-                UnselectTileControl(tileItem);
+                UnselectTileControl(sender as TileItem);
             }
             #endregion
 
@@ -305,13 +303,11 @@ namespace telbeZo.Modules.Settings.Dashboard
             }
             else if (sender.Equals(this.tileItemTransferVehicles))
             {
-                Models.Transfers.LoadParams loadParams = new telbeZo.Models.Transfers.LoadParams(FleetType.Vehicles);
-                base.OpenSubModule(MainModule.TransferActivities, loadParams);
+                base.OpenSubModule(MainModule.TransferActivities, new telbeZo.Models.Transfers.LoadParams(FleetType.Vehicles));
             }
             else if (sender.Equals(this.tileItemTransferDevices))
             {
-                Models.Transfers.LoadParams loadParams = new telbeZo.Models.Transfers.LoadParams(FleetType.Devices);
-                base.OpenSubModule(MainModule.TransferActivities, loadParams);
+                base.OpenSubModule(MainModule.TransferActivities, new telbeZo.Models.Transfers.LoadParams(FleetType.Devices));
             }
             else if (sender.Equals(this.tileItemLoginHistory))
             {

@@ -118,8 +118,7 @@ namespace telbeZo.Modules.Fleet.Devices.Dashboard
         {
             Action update = () =>
             {
-                string text = uDevices.SelectionActivated ? "Hide Selection" : "Show Selection";
-                panelBottom.ChangeText("BtnSelect", text);
+                panelBottom.ChangeText("BtnSelect", uDevices.SelectionActivated ? "Hide Selection" : "Show Selection");
             };
 
             this.SafeInvoke(update, true);

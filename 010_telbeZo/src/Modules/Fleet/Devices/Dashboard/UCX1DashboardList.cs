@@ -88,8 +88,7 @@ namespace telbeZo.Modules.Fleet.Devices.Dashboard
 
         public void LaunchExportPrint()
         {
-            List<DataRow> drl = gridView.GetSelectedDataRows();
-            this.model.LaunchExportPrint(drl);
+            this.model.LaunchExportPrint(gridView.GetSelectedDataRows());
         }
 
         public void SetLineFocus(int rowHandle)

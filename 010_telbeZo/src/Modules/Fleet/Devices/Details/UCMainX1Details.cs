@@ -47,8 +47,7 @@ namespace telbeZo.Modules.Fleet.Devices.Details {
         protected async override void LoadData() {
             Caption = string.Concat("Details for ", model.loadParams.serialNumber);
             WaitManager.ShowForm();
-            var result = await model.LoadDataAsync(null);
-            var hasData = result ? true : false;
+            var hasData = await model.LoadDataAsync(null);
             uDetails.LoadData();
             // The bottom buttons are enabled only when the load reports data, so the launchers
             // never act on a device without results.

@@ -84,8 +84,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
 
         public void LaunchExportPrint()
         {
-            List<DataRow> drl = gridView.GetSelectedDataRows();
-            this.model.LaunchExportPrint(drl);
+            this.model.LaunchExportPrint(gridView.GetSelectedDataRows());
         }
 
         public DataRow GetSelectedLine()

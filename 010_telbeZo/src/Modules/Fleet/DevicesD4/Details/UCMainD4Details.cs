@@ -58,8 +58,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Details
             this.Caption = "Details for " + model.loadParams.serialNumber;
 
             WaitManager.ShowForm();
-            bool b = await model.LoadDataAsync(null);
-            bool success = b;
+            bool success = await model.LoadDataAsync(null);
             // Runs whether or not the load succeeded; the details control reads the same model
             // instance assigned in the constructor.
             uDetails.LoadData();

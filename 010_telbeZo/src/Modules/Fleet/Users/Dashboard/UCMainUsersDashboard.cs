@@ -130,8 +130,7 @@ namespace telbeZo.Modules.Fleet.Users.Dashboard
             {
                 // The caption names the action the next click will take, the opposite of the
                 // current state.
-                string text = (uUsers.SelectionActivated) ? "Hide Selection" : "Show Selection";
-                panelBottom.ChangeText("BtnSelect", text);
+                panelBottom.ChangeText("BtnSelect", (uUsers.SelectionActivated) ? "Hide Selection" : "Show Selection");
             };
 
             this.SafeInvoke(action);

@@ -115,8 +115,7 @@ namespace telbeZo.Modules.Fleet.Users.Dashboard
 
         public void LaunchExportPrint()
         {
-            List<DataRow> lstRows = gridView.GetSelectedDataRows();
-            model.LaunchExportPrint(lstRows);
+            model.LaunchExportPrint(gridView.GetSelectedDataRows());
         }
 
         public void SetLineFocus(int rowHandle)

@@ -115,14 +115,11 @@ namespace telbeZo.Modules.Fleet.Users.Edit
                 // Items 1 to 3 are Admin, Location and Group/department (values 2, 3, 4 in the
                 // designer). Only admin-level signed-in accounts may hand these out. The indexes
                 // depend on the designer's item order, so reordering the radio items breaks this.
-                var item2 = this.radioGroup_bind_user_accout_type.Properties.Items[1];
-                item2.Enabled = false;
+                this.radioGroup_bind_user_accout_type.Properties.Items[1].Enabled = false;
 
-                var item3 = this.radioGroup_bind_user_accout_type.Properties.Items[2];
-                item3.Enabled = false;
+                this.radioGroup_bind_user_accout_type.Properties.Items[2].Enabled = false;
 
-                var item4 = this.radioGroup_bind_user_accout_type.Properties.Items[3];
-                item4.Enabled = false;
+                this.radioGroup_bind_user_accout_type.Properties.Items[3].Enabled = false;
             }
 
             #endregion

@@ -163,8 +163,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Dashboard
         {
             Action action = new Action(() =>
             {
-                string text = (this.uVehicles.SelectionActivated) ? "Hide Selection" : "Show Selection";
-                this.panelBottom.ChangeText("BtnSelect", text);
+                this.panelBottom.ChangeText("BtnSelect", (this.uVehicles.SelectionActivated) ? "Hide Selection" : "Show Selection");
             });
 
             ControlExt.SafeInvoke(this, action, true);

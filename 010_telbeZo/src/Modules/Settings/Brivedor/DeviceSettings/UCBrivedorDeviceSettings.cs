@@ -147,26 +147,22 @@ namespace telbeZo.Modules.Settings.Brivedor.DeviceSettings
                         {
                             case 1:
                                 {
-                                    Image Cog = Resources.cog_green;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_green;
                                     break;
                                 }
                             case 2:
                                 {
-                                    Image Cog = Resources.cog_yellow;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_yellow;
                                     break;
                                 }
                             case 3:
                                 {
-                                    Image Cog = Resources.cog_red;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_red;
                                     break;
                                 }
                             default:
                                 {
-                                    Image Cog = Resources.cog_gray;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_gray;
                                     break;
                                 }
                         }
@@ -193,14 +189,12 @@ namespace telbeZo.Modules.Settings.Brivedor.DeviceSettings
 
                         case (int)SDCardStatus.BadFiles:
                             {
-                                Image Cog = Resources.cog_red;
-                                e.Value = Cog;
+                                e.Value = Resources.cog_red;
                                 break;
                             }
                         case (int)SDCardStatus.FixedFiles:
                             {
-                                Image Cog = Resources.cog_yellow;
-                                e.Value = Cog;
+                                e.Value = Resources.cog_yellow;
                                 break;
                             }
                     }

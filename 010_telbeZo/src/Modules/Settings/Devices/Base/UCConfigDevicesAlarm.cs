@@ -145,8 +145,7 @@ namespace telbeZo.Modules.Settings.Devices.Base
             }
 
             // A missing or unconvertible column value gives false, so transfer is turned off.
-            bool allowTransfer = quaviVia.Settings.Conversion.ToBool(lookUpEdit_bind_alarm_wire_type_id.GetColumnValue("allow_wifi_transfer"), false);
-            checkEdit_bind_alarm_wire_allow_transfer.Checked = allowTransfer;
+            checkEdit_bind_alarm_wire_allow_transfer.Checked = quaviVia.Settings.Conversion.ToBool(lookUpEdit_bind_alarm_wire_type_id.GetColumnValue("allow_wifi_transfer"), false);
         }
 
         /// <summary>
