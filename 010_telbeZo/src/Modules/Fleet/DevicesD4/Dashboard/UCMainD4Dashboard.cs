@@ -84,8 +84,8 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
             panelBottom.EnableButton("BtnExpand");
             panelBottom.EnableButton("BtnColapse");
 
-            int Number = uDevices.GetSelectedLinesNumber();
-            if (Line == null || Number != 1)
+            int selectedLinesCount = uDevices.GetSelectedLinesNumber();
+            if (Line == null || selectedLinesCount != 1)
             {
                 panelBottom.DisableButton("BtnEdit", DisableScope.None);
                 panelBottom.DisableButton("BtnDetails", DisableScope.None);
@@ -95,7 +95,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
                 panelBottom.EnableButton("BtnEdit");
                 panelBottom.EnableButton("BtnDetails");
             }
-            if (Number < 1)
+            if (selectedLinesCount < 1)
             {
                 panelBottom.DisableButton("BtnPrint", DisableScope.None);
             }

@@ -14,7 +14,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Edit
     public class UCMainD4Edit : UCStandard
     {
         internal delegate void OnDeviceSaved(int? deviceID);
-        OnDeviceSaved clr;
+        OnDeviceSaved deviceSaved;
 
         DeviceEditModel model;
         bool commonDataLoaded;
@@ -26,7 +26,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Edit
         {
             add
             {
-                OnDeviceSaved handler = clr;
+                OnDeviceSaved handler = deviceSaved;
                 OnDeviceSaved newhandler;
                 // Lock-free add: retries Delegate.Combine until no other thread replaced the
                 // handler list between the read and the CompareExchange.
@@ -35,13 +35,13 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Edit
                     newhandler = handler;
                     OnDeviceSaved tmp = (OnDeviceSaved)
                         Delegate.Combine(newhandler, value);
-                    handler = Interlocked.CompareExchange(ref clr, tmp, newhandler);
+                    handler = Interlocked.CompareExchange(ref deviceSaved, tmp, newhandler);
 
                 } while (handler != newhandler);
             }
             remove
             {
-                OnDeviceSaved handler = clr;
+                OnDeviceSaved handler = deviceSaved;
                 OnDeviceSaved newhandler;
                 // Same retry loop as add, using Delegate.Remove so concurrent unsubscribes are not
                 // lost.
@@ -50,7 +50,7 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Edit
                     newhandler = handler;
                     OnDeviceSaved tmp = (OnDeviceSaved)
                         Delegate.Remove(newhandler, value);
-                    handler = Interlocked.CompareExchange(ref clr, tmp, newhandler);
+                    handler = Interlocked.CompareExchange(ref deviceSaved, tmp, newhandler);
 
                 } while (handler != newhandler);
             }
@@ -142,8 +142,8 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Edit
             {
                 // Subscribers are notified on every successful save, including one that ends in a
                 // concurrency warning, before any reload or navigation.
-                if (clr != null)
-                    clr(model.loadParams.deviceID);
+                if (deviceSaved != null)
+                    deviceSaved(model.loadParams.deviceID);
 
                 if (status != default(UpdateStatus))
                 {

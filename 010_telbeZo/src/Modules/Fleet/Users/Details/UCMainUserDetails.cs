@@ -45,12 +45,12 @@ namespace telbeZo.Modules.Fleet.Users.Details
 			Caption = "Details for " + model.loadParams.fullName;
 			WaitManager.ShowForm();
 
-			bool hasAlerts = await model.LoadDataAsync();
+			bool loaded = await model.LoadDataAsync();
 
 			// Runs after the await, so uDetails reads the freshly loaded model.
 			uDetails.LoadData();
-			// The bottom buttons are enabled only when the load reports alerts.
-			if (hasAlerts)
+			// The bottom buttons are enabled only when the load succeeds.
+			if (loaded)
 				panelBottom.EnableAll();
 			else
 				panelBottom.DisableAll();

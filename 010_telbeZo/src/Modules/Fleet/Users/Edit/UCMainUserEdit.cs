@@ -294,19 +294,19 @@ namespace telbeZo.Modules.Fleet.Users.Edit
         {
             // The department list is the only one reloaded on return, because this dialog is
             // opened only for departments.
-            UCNomenclator key = new UCNomenclator();
+            UCNomenclator nomenclator = new UCNomenclator();
 
-            key.OnRefreshParentSource += (NomenclatorType nomencatorType) =>
+            nomenclator.OnRefreshParentSource += (NomenclatorType nomenclatorType) =>
             {
-                if (nomencatorType == NomenclatorType.Department)
+                if (nomenclatorType == NomenclatorType.Department)
                     CommonEditors.Set_Departments(SoftwareModules.FleetManager, new LookUpEdit[] { lookUpEdit_bind_department_id }, true);
             };
 
             // An id of 0 opens the nomenclator without a selected entry.
-            key.nomenclatorID = 0;
-            key.nomenclatorType = NomenclatorType.Department;
-            key.OnTransitionCompleted();
-            key.ShowDialog();
+            nomenclator.nomenclatorID = 0;
+            nomenclator.nomenclatorType = NomenclatorType.Department;
+            nomenclator.OnTransitionCompleted();
+            nomenclator.ShowDialog();
         }
 
         private void AssignDriverKey(object sender, EventArgs e)

@@ -248,7 +248,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Dashboard
 		#region - private methods
 		private void SelectLine(object sender, SelectArgs e)
 		{
-			Action l_sl = () =>
+			Action action = () =>
 			{
 				loadingData = true;
 
@@ -288,12 +288,12 @@ namespace telbeZo.Modules.Fleet.Vehicles.Dashboard
 			};
 
 			// Runs on the UI thread, because model events may fire from another thread.
-			this.SafeInvoke(l_sl, true);
+			this.SafeInvoke(action, true);
 		}
 
 		private void SelectLines(object sender, MultipleSelectArgs e)
 		{
-			Action l_sl = () =>
+			Action action = () =>
 			{
 				loadingData = true;
 
@@ -316,7 +316,7 @@ namespace telbeZo.Modules.Fleet.Vehicles.Dashboard
 				loadingData = false;
 			};
 
-			this.SafeInvoke(l_sl, true);
+			this.SafeInvoke(action, true);
 		}
 
 		private void SetViewGroupSort(bool foundLocations, bool foundDepartments)
@@ -362,17 +362,17 @@ namespace telbeZo.Modules.Fleet.Vehicles.Dashboard
 				// id equals MainSettings.LocationID always sorts first, and the other rows sort by
 				// name as text. Example: with LocationID 7, a row with id 7 comes before rows
 				// named "Alpha" and "Beta".
-				int l_value1 = (e.RowObject1 as DataRowView).Row.GetValue<int>("location_id").Value;
-				int l_value2 = (e.RowObject2 as DataRowView).Row.GetValue<int>("location_id").Value;
+				int locationId1 = (e.RowObject1 as DataRowView).Row.GetValue<int>("location_id").Value;
+				int locationId2 = (e.RowObject2 as DataRowView).Row.GetValue<int>("location_id").Value;
 
 				int res;
 				// Equal ids are checked first, so two rows of the current location compare as 0
 				// and do not both claim -1.
-				if (l_value1 == l_value2)
+				if (locationId1 == locationId2)
 					res = 0;
-				else if (l_value1 == MainSettings.LocationID)
+				else if (locationId1 == MainSettings.LocationID)
 					res = -1;
-				else if (l_value2 == MainSettings.LocationID)
+				else if (locationId2 == MainSettings.LocationID)
 					res = 1;
 				else
 					res = Comparer<string>.Default.Compare(Conversion.ToString(e.Value1), Conversion.ToString(e.Value2));
