@@ -128,34 +128,34 @@ namespace telbeZo.Modules.Settings.Devices.Base
         public bool SaveSettings(bool restore = false, bool goBack = false)
         {
             XtraTabPage current = xtraTabControl.SelectedTabPage;
-            Boolean b = false;
+            Boolean saved = false;
 
             if (current == xtraTabPage_GeneralSettings)
-                b = uSettingsGeneral.SaveSettings(restore, goBack);
+                saved = uSettingsGeneral.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_ShockSettings)
-                b = uSettingsShock.SaveSettings(restore, goBack);
+                saved = uSettingsShock.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_DoorSettings)
-                b = uSettingsDoor.SaveSettings(restore, goBack);
+                saved = uSettingsDoor.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_PanicSettings)
-                b = uSettingsPanic.SaveSettings(restore, goBack);
+                saved = uSettingsPanic.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_WirePanicSettings)
-                b = uSettingsWirePanic.SaveSettings(restore, goBack);
+                saved = uSettingsWirePanic.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_AlarmSettings)
-                b = uSettingsAlarm.SaveSettings(restore, goBack);
+                saved = uSettingsAlarm.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_SpeedSettings)
-                b = uSettingsSpeed.SaveSettings(restore, goBack);
+                saved = uSettingsSpeed.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_PeriodicSettings)
-                b = uSettingsPeriod.SaveSettings(restore, goBack);
+                saved = uSettingsPeriod.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_PowerOffSettings)
-                b = uSettingsPowerOff.SaveSettings(restore, goBack);
+                saved = uSettingsPowerOff.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_ContRecordingSettings)
-                b = uSettingsContRecording.SaveSettings(restore, goBack);
+                saved = uSettingsContRecording.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_TelematicsSettings)
-                b = uSettingsTelematics.SaveSettings(restore, goBack);
+                saved = uSettingsTelematics.SaveSettings(restore, goBack);
             else if (current == xtraTabPage_AdvancedEventsSettings)
-                b = uSettingsAdvancedEvents.SaveSettings(restore, goBack);
+                saved = uSettingsAdvancedEvents.SaveSettings(restore, goBack);
 
-            return b;
+            return saved;
         }
 
         #endregion

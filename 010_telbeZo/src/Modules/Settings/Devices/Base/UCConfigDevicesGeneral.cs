@@ -34,7 +34,7 @@ namespace telbeZo.Modules.Settings.Devices.Base
                 layoutControlItem_InsideCamera.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }                        
 
-            btnAssignVehicle.Click += (param0, param1) => AssignVehicles();
+            btnAssignVehicle.Click += (s, e) => AssignVehicles();
 
             layoutControlItem_ResolutionX1.Text = "Resolution" + System.Environment.NewLine + "(X1 / X1-P)";
             // The X2 resolution group has a single item with value 1, so it is preselected here

@@ -85,15 +85,15 @@ namespace telbeZo.Modules.Settings.Devices.Config {
             // Assignment filter code passed to the model: 0 means all devices, 1 assigned only, 2
             // unassigned only. The three radio edits share one group, so at most one branch
             // matches.
-            int SettingsTypeID = 0;
+            int assignation = 0;
 
             if (this.checkEdit_Assigned.Checked) {
-                SettingsTypeID = 1;
+                assignation = 1;
             } else if (this.checkEdit_Unassigned.Checked) {
-                SettingsTypeID = 2;
+                assignation = 2;
             }
 
-            this.model.SearchDevices(this.checkEdit_X1.Checked, this.checkEdit_X1_P.Checked, this.checkEdit_X2.Checked, this.checkEdit_X3.Checked, SettingsTypeID, true);
+            this.model.SearchDevices(this.checkEdit_X1.Checked, this.checkEdit_X1_P.Checked, this.checkEdit_X2.Checked, this.checkEdit_X3.Checked, assignation, true);
 
             WaitManager.CloseForm();
         }

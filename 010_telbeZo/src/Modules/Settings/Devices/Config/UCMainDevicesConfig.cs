@@ -64,11 +64,11 @@ namespace telbeZo.Modules.Settings.Devices.Config
             // loadingData stays true for the whole await so uConfig can tell a programmatic
             // refresh from user edits; it is reset only after uConfig.LoadData has run.
             uConfig.loadingData = true;
-            var foldersResult = await model.LoadDataAsync();
+            var loaded = await model.LoadDataAsync();
 
             // When the load fails every bottom button is disabled, and none is re-enabled until a
             // later successful load or location click runs CheckPermissions.
-            if (foldersResult)
+            if (loaded)
                 CheckPermissions();
             else
                 panelBottom.DisableAll();
@@ -145,8 +145,8 @@ namespace telbeZo.Modules.Settings.Devices.Config
             panelBottom.EnableButton("BtnPrintSelected");
             panelBottom.EnableButton("BtnPrintAll");
 
-            UserPermisionType permision = model.PermsSelectedLocation();
-            if (permision == UserPermisionType.FullPermission || permision == UserPermisionType.ReadWrite)
+            UserPermisionType permission = model.PermsSelectedLocation();
+            if (permission == UserPermisionType.FullPermission || permission == UserPermisionType.ReadWrite)
             {
                 panelBottom.EnableButton("BtnSave");
                 panelBottom.EnableButton("BtnRestore");

@@ -54,22 +54,22 @@ namespace telbeZo.Modules.Settings.Brivedor.EventsTools.CopyEvents
 
 			this.btnRunQuery.Click += RunQuery;
 
-			this.btnQueryIncidents.Click += delegate(object param0, EventArgs param1)
+			this.btnQueryIncidents.Click += delegate(object sender, EventArgs e)
 			{
 				this.memoEdit_Query.Text = this.model.IncidentsQuery;
 			};
 
-			this.btnQueryBitrateCam0.Click += delegate(object param0, EventArgs param1)
+			this.btnQueryBitrateCam0.Click += delegate(object sender, EventArgs e)
 			{
 				this.memoEdit_Query.Text = this.model.HigherBitrateQueryCam0;
 			};
 
-			this.btnQueryBitrateCam1.Click += delegate(object param0, EventArgs param1)
+			this.btnQueryBitrateCam1.Click += delegate(object sender, EventArgs e)
 			{
 				this.memoEdit_Query.Text = this.model.HigherBitrateQueryCam1;
 			};
 
-			this.btnBrowse.Click += delegate (object param0, EventArgs param1)
+			this.btnBrowse.Click += delegate (object sender, EventArgs e)
 			{
 			// A cancelled dialog keeps the folder chosen before.
 			if (this.folderBrowserDialog.ShowDialog() == DialogResult.OK)

@@ -78,7 +78,7 @@ namespace telbeZo.Modules.Settings.Brivedor.EventsTools.RenameEvents
             else
             {
                 // Ask for the files
-                var file = new OpenFileDialog
+                var dialog = new OpenFileDialog
                 {
                     RestoreDirectory = true,
                     Title = "Please select one or more files",
@@ -86,10 +86,10 @@ namespace telbeZo.Modules.Settings.Brivedor.EventsTools.RenameEvents
                 };
 
                 // Check the dialog result
-                if (file.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     // Rename
-                    this.model.Rename(deviceSN, file.FileNames);
+                    this.model.Rename(deviceSN, dialog.FileNames);
                 }
             }
         }
