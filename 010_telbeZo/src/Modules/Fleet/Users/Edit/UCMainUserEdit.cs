@@ -415,7 +415,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
                 // If the stored row lacks a usable "user_accout_type" value, the throw is caught
                 // below and the button stays disabled.
                 UserAccountType accountType =
-                    (UserAccountType) (Int32) model.UserLine.GetValue<Int32>("user_accout_type");
+                    (UserAccountType) model.UserLine.GetValue<Int32>("user_accout_type");
 
                 if (accountType == UserAccountType.NoUser)
                 {
