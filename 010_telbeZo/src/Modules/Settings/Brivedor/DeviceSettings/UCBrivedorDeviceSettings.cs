@@ -303,16 +303,15 @@ namespace telbeZo.Modules.Settings.Brivedor.DeviceSettings
             Common.WaitManager.ShowForm();
 
             string typeName = Conversion.ToString(this.comboBoxEdit_X1.EditValue);
-            // Type 1 is also the fallback when the combo has no value, matching its NullText of
-            // "X1".
-            int type = 1;
+            // X1 is also the fallback when the combo has no value, matching its NullText of "X1".
+            int type = (int)DeviceTypeX.X1;
 
             if (typeName == "X1")
-                type = 1;
+                type = (int)DeviceTypeX.X1;
             else if (typeName == "X1-P")
-                type = 2;
+                type = (int)DeviceTypeX.X1_P;
             else if (typeName == "X2")
-                type = 3;
+                type = (int)DeviceTypeX.X2;
                 
             // The wait form must be closed on both branches, or it stays on screen.
             if (this.model.SaveDeviceX1(this.textEdit_X1.Text.Trim(), type))
