@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.Data;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -179,9 +180,9 @@ namespace telbeZo.Modules.Fleet.Devices.Dashboard
                 if (e.Line != null)
                 {
                     int rh = gridView.FindRowHandleByDataRow(e.Line);
-                    // int.MinValue is the grid's invalid row handle, meaning the requested row is
-                    // not in the current view, so the code falls back to the first row.
-                    if (rh != int.MinValue)
+                    // The grid's invalid row handle means the requested row is not in the current
+                    // view, so the code falls back to the first row.
+                    if (rh != GridControl.InvalidRowHandle)
                     {
                         this.SetLineFocus(rh);
                         if (this.focusedRowChanged != null)

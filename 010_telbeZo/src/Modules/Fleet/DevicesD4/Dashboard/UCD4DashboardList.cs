@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 
 using quaviVia.DevExpressEx;
@@ -145,9 +146,9 @@ namespace telbeZo.Modules.Fleet.DevicesD4.Dashboard
             {
                 this.loadingData = true;
 
-                int rh = e.Line != null ? gridView.FindRowHandleByDataRow(e.Line) : int.MinValue;
-                gridView.SetLineFocus(rh != int.MinValue ? rh : 0);
-                DataRow dr = rh != int.MinValue ? e.Line : gridView.GetSelectedLine(0);
+                int rh = e.Line != null ? gridView.FindRowHandleByDataRow(e.Line) : GridControl.InvalidRowHandle;
+                gridView.SetLineFocus(rh != GridControl.InvalidRowHandle ? rh : 0);
+                DataRow dr = rh != GridControl.InvalidRowHandle ? e.Line : gridView.GetSelectedLine(0);
                 if (dr != null && this.OnFocusedRowChanged != null)
                 {
                     this.OnFocusedRowChanged(dr);

@@ -239,9 +239,9 @@ namespace telbeZo.Modules.Fleet.Users.Dashboard
                 if (e.Line != null)
                 {
                     int rowHandle = gridView.FindRowHandleByDataRow(e.Line);
-                    // Int32.MinValue means the row is not in the current view. Focus then falls
-                    // back to the first row.
-                    if (rowHandle != Int32.MinValue)
+                    // The invalid row handle means the row is not in the current view. Focus then
+                    // falls back to the first row.
+                    if (rowHandle != GridControl.InvalidRowHandle)
                     {
                         SetLineFocus(rowHandle);
 

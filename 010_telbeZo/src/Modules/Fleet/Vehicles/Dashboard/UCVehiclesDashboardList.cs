@@ -11,6 +11,7 @@ using quaviVia.DevExpressEx;
 using telbeZo.Common;
 using telbeZo.Models.Fleet.Vehicles.Dashboard;
 using DevExpress.Utils;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -255,10 +256,10 @@ namespace telbeZo.Modules.Fleet.Vehicles.Dashboard
 				if (e.Line != null)
 				{
 					int rowHandle = gridView.FindRowHandleByDataRow(e.Line);
-					// int.MinValue means the row is not in the view, for example because it was
-					// filtered out. Focus then falls back to the first row, and listeners get that
+					// The invalid row handle means the row is not in the view, for example because it
+					// was filtered out. Focus then falls back to the first row, and listeners get that
 					// row.
-					if (rowHandle != int.MinValue)
+					if (rowHandle != GridControl.InvalidRowHandle)
 					{
 						SetLineFocus(rowHandle);
 
