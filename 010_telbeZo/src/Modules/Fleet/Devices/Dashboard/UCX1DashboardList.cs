@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.Data;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -88,8 +89,7 @@ namespace telbeZo.Modules.Fleet.Devices.Dashboard
 
         public void LaunchExportPrint()
         {
-            List<DataRow> drl = gridView.GetSelectedDataRows();
-            this.model.LaunchExportPrint(drl);
+            this.model.LaunchExportPrint(gridView.GetSelectedDataRows());
         }
 
         public void SetLineFocus(int rowHandle)
@@ -180,9 +180,9 @@ namespace telbeZo.Modules.Fleet.Devices.Dashboard
                 if (e.Line != null)
                 {
                     int rh = gridView.FindRowHandleByDataRow(e.Line);
-                    // int.MinValue is the grid's invalid row handle, meaning the requested row is
-                    // not in the current view, so the code falls back to the first row.
-                    if (rh != int.MinValue)
+                    // The grid's invalid row handle means the requested row is not in the current
+                    // view, so the code falls back to the first row.
+                    if (rh != GridControl.InvalidRowHandle)
                     {
                         this.SetLineFocus(rh);
                         if (this.focusedRowChanged != null)

@@ -115,8 +115,7 @@ namespace telbeZo.Modules.Fleet.Users.Dashboard
 
         public void LaunchExportPrint()
         {
-            List<DataRow> lstRows = gridView.GetSelectedDataRows();
-            model.LaunchExportPrint(lstRows);
+            model.LaunchExportPrint(gridView.GetSelectedDataRows());
         }
 
         public void SetLineFocus(int rowHandle)
@@ -240,9 +239,9 @@ namespace telbeZo.Modules.Fleet.Users.Dashboard
                 if (e.Line != null)
                 {
                     int rowHandle = gridView.FindRowHandleByDataRow(e.Line);
-                    // Int32.MinValue means the row is not in the current view. Focus then falls
-                    // back to the first row.
-                    if (rowHandle != Int32.MinValue)
+                    // The invalid row handle means the row is not in the current view. Focus then
+                    // falls back to the first row.
+                    if (rowHandle != GridControl.InvalidRowHandle)
                     {
                         SetLineFocus(rowHandle);
 

@@ -115,14 +115,11 @@ namespace telbeZo.Modules.Fleet.Users.Edit
                 // Items 1 to 3 are Admin, Location and Group/department (values 2, 3, 4 in the
                 // designer). Only admin-level signed-in accounts may hand these out. The indexes
                 // depend on the designer's item order, so reordering the radio items breaks this.
-                var item2 = this.radioGroup_bind_user_accout_type.Properties.Items[1];
-                item2.Enabled = false;
+                this.radioGroup_bind_user_accout_type.Properties.Items[1].Enabled = false;
 
-                var item3 = this.radioGroup_bind_user_accout_type.Properties.Items[2];
-                item3.Enabled = false;
+                this.radioGroup_bind_user_accout_type.Properties.Items[2].Enabled = false;
 
-                var item4 = this.radioGroup_bind_user_accout_type.Properties.Items[3];
-                item4.Enabled = false;
+                this.radioGroup_bind_user_accout_type.Properties.Items[3].Enabled = false;
             }
 
             #endregion
@@ -297,19 +294,19 @@ namespace telbeZo.Modules.Fleet.Users.Edit
         {
             // The department list is the only one reloaded on return, because this dialog is
             // opened only for departments.
-            UCNomenclator key = new UCNomenclator();
+            UCNomenclator nomenclator = new UCNomenclator();
 
-            key.OnRefreshParentSource += (NomenclatorType nomencatorType) =>
+            nomenclator.OnRefreshParentSource += (NomenclatorType nomenclatorType) =>
             {
-                if (nomencatorType == NomenclatorType.Department)
+                if (nomenclatorType == NomenclatorType.Department)
                     CommonEditors.Set_Departments(SoftwareModules.FleetManager, new LookUpEdit[] { lookUpEdit_bind_department_id }, true);
             };
 
             // An id of 0 opens the nomenclator without a selected entry.
-            key.nomenclatorID = 0;
-            key.nomenclatorType = NomenclatorType.Department;
-            key.OnTransitionCompleted();
-            key.ShowDialog();
+            nomenclator.nomenclatorID = 0;
+            nomenclator.nomenclatorType = NomenclatorType.Department;
+            nomenclator.OnTransitionCompleted();
+            nomenclator.ShowDialog();
         }
 
         private void AssignDriverKey(object sender, EventArgs e)
@@ -418,7 +415,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
                 // If the stored row lacks a usable "user_accout_type" value, the throw is caught
                 // below and the button stays disabled.
                 UserAccountType accountType =
-                    (UserAccountType) (Int32) model.UserLine.GetValue<Int32>("user_accout_type");
+                    (UserAccountType) model.UserLine.GetValue<Int32>("user_accout_type");
 
                 if (accountType == UserAccountType.NoUser)
                 {

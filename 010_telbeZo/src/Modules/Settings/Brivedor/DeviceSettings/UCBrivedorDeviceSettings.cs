@@ -147,26 +147,22 @@ namespace telbeZo.Modules.Settings.Brivedor.DeviceSettings
                         {
                             case 1:
                                 {
-                                    Image Cog = Resources.cog_green;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_green;
                                     break;
                                 }
                             case 2:
                                 {
-                                    Image Cog = Resources.cog_yellow;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_yellow;
                                     break;
                                 }
                             case 3:
                                 {
-                                    Image Cog = Resources.cog_red;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_red;
                                     break;
                                 }
                             default:
                                 {
-                                    Image Cog = Resources.cog_gray;
-                                    e.Value = Cog;
+                                    e.Value = Resources.cog_gray;
                                     break;
                                 }
                         }
@@ -193,14 +189,12 @@ namespace telbeZo.Modules.Settings.Brivedor.DeviceSettings
 
                         case (int)SDCardStatus.BadFiles:
                             {
-                                Image Cog = Resources.cog_red;
-                                e.Value = Cog;
+                                e.Value = Resources.cog_red;
                                 break;
                             }
                         case (int)SDCardStatus.FixedFiles:
                             {
-                                Image Cog = Resources.cog_yellow;
-                                e.Value = Cog;
+                                e.Value = Resources.cog_yellow;
                                 break;
                             }
                     }
@@ -309,16 +303,15 @@ namespace telbeZo.Modules.Settings.Brivedor.DeviceSettings
             Common.WaitManager.ShowForm();
 
             string typeName = Conversion.ToString(this.comboBoxEdit_X1.EditValue);
-            // Type 1 is also the fallback when the combo has no value, matching its NullText of
-            // "X1".
-            int type = 1;
+            // X1 is also the fallback when the combo has no value, matching its NullText of "X1".
+            int type = (int)DeviceTypeX.X1;
 
             if (typeName == "X1")
-                type = 1;
+                type = (int)DeviceTypeX.X1;
             else if (typeName == "X1-P")
-                type = 2;
+                type = (int)DeviceTypeX.X1_P;
             else if (typeName == "X2")
-                type = 3;
+                type = (int)DeviceTypeX.X2;
                 
             // The wait form must be closed on both branches, or it stays on screen.
             if (this.model.SaveDeviceX1(this.textEdit_X1.Text.Trim(), type))
