@@ -292,13 +292,13 @@ namespace InstallBaseStation.Patch
          {
             proc.Start();
 
-            // Standard error is redirected but never read.
+            // Standard error is drained in the background and discarded.
+            proc.BeginErrorReadLine();
             StreamReader sr = proc.StandardOutput;
             
-            proc.WaitForExit();
-
             // The whole output becomes the error text when it is not "OK".
             string result = sr.ReadToEnd().Trim();
+            proc.WaitForExit();
             sr.Close();
 
             if (result != "OK")
