@@ -75,6 +75,8 @@ namespace quaviVia.Biometrics.FacesOld
         private List<NSubject> Subjects = new List<NSubject>();
         private NSubject subject;
         private Boolean cameraStarted;
+        private Boolean cameraStopping;
+        private readonly Object cameraLock = new Object();
 
         /// <summary>
         /// The camera client exists only when useDeviceManager is true; otherwise RunCamera and
@@ -147,7 +149,10 @@ namespace quaviVia.Biometrics.FacesOld
         private void StartCamera(Boolean isRestarting)
         {
             engineCamera.Cancel();
-            if (!isRestarting) {engineCamera.Clear();}
+            if (!isRestarting) {
+                engineCamera.Clear();
+                lock (cameraLock) {cameraStopping = false;}
+            }
 
             NFace face = new NFace();
             face.CaptureOptions = NBiometricCaptureOptions.Stream;
@@ -176,6 +181,7 @@ namespace quaviVia.Biometrics.FacesOld
 
         private void StopCamera()
         {
+            lock (cameraLock) {cameraStopping = true;}
             try {
                 engineCamera.Cancel();
             } catch {}
@@ -185,7 +191,10 @@ namespace quaviVia.Biometrics.FacesOld
 
         private void RestartCamera()
         {
-            StartCamera(true);
+            lock (cameraLock) {
+                if (cameraStopping) {return;}
+                StartCamera(true);
+            }
         }
 
         /// <summary>
