@@ -239,7 +239,7 @@ namespace quaviVia.Settings
         {
             try
             {
-                byte[] bytes = Encoding.Default.GetBytes(value);
+                byte[] bytes = Encoding.UTF8.GetBytes(value);
                 return Encoding.UTF8.GetString(bytes);
             }
             catch
