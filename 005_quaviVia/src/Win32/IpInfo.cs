@@ -102,9 +102,9 @@ namespace quaviVia.Win32
         }
 
         /// <summary>
-        /// Retries about once per second. With timeoutSeconds 3 there is at most one first try plus
-        /// three more, with a one-second sleep after each failure. Zero or a negative value means a
-        /// single try.
+        /// Each try waits up to a second for its reply. With timeoutSeconds 3 there is at most one
+        /// first try plus three more, with a one-second sleep after each failure. Zero or a negative
+        /// value means a single try.
         /// </summary>
         public static bool Ping(IPAddress ipAddress, int timeoutSeconds)
         {
@@ -169,9 +169,8 @@ namespace quaviVia.Win32
                     DontFragment = true,
                 };
 
-                // The timeout is one millisecond, so only very fast replies count as success. The
-                // retry loop in the caller makes up for this.
-                int timeout = 1;
+                // The timeout is one second, matching the retry interval of the caller's loop.
+                int timeout = 1000;
                 PingReply reply = pingSender.Send(ipAddress, timeout, buffer, pingOptions);
 
                 // Any failure status or exception is reported as false.
