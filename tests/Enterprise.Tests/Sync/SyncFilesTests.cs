@@ -73,6 +73,33 @@ namespace Enterprise.Tests.Sync
         }
 
         [Fact]
+        public void FileLeftByADownloadPointForADeviceUnknownHereStaysForALaterPass()
+        {
+            SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT);
+            int lastError = Convert.ToInt32(SyncDb.Local("SELECT IFNULL(MAX(ID), 0) FROM sync_errors"));
+            // A serial the local database does not hold yet: the import fails.
+            string serial = "X1A" + DateTime.UtcNow.Ticks.ToString().Substring(9);
+            string name = serial + "_" + SyncDb.NewUid() + ".GPS";
+            SyncStorage.Put(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "1/" + serial + "/" + name,
+                "03152020|08:00:00|START\n03152020|08:00:00|A|45.00|9.00|0\n");
+            string fileId = SyncDb.Central("CALL CC_DownloadPoint_Add (:p0, :p1, '', 2, :p2, 120, 1, :p3)",
+                "ffffffffffffffffffffffffffffffff", SyncDb.Location, "/1/" + serial + "/" + name, GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT).ToString();
+            try
+            {
+                Assert.True(SyncDb.RunConnectorUntil(() => SyncDb.Local("SELECT error FROM sync_errors WHERE ID > :p0 AND error LIKE 'DownloadPointDownload error%'", lastError) != null));
+
+                string error = (string)SyncDb.Local("SELECT error FROM sync_errors WHERE ID > :p0 AND error LIKE 'DownloadPointDownload error%'", lastError);
+                Assert.Contains("does not exists in the local database", error);
+                Assert.IsType<DBNull>(SyncDb.Central("SELECT download_date FROM download_point_files WHERE file_id = :p0", fileId));
+                Assert.StartsWith("03152020", SyncStorage.Get(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD_POINT, "1/" + serial + "/" + name));
+            }
+            finally
+            {
+                SyncDb.Central("DELETE FROM download_point_files WHERE file_id = :p0", fileId);
+            }
+        }
+
+        [Fact]
         public void NewFirmwareIsDownloadedAndItsVersionSaved()
         {
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_DOWNLOAD);

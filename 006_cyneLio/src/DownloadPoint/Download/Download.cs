@@ -209,9 +209,12 @@ namespace cyneLio.DownloadPoint.Download
                     string errStr = string.Empty;
                     if (!RunTask(TaskSource, j, out errStr))
                     {
-                        // Several tasks can add to this list at the same time. Its contents are
-                        // never read, and DoJob returns true even when a task fails.
-                        TaskErrorList.Add(errStr);
+                        // Several tasks can add to this list at the same time, so each add is
+                        // locked. DoJob reports the collected errors after all tasks finish.
+                        lock (TaskErrorList)
+                        {
+                            TaskErrorList.Add(errStr);
+                        }
                     }
                 }, TaskCreationOptions.LongRunning);
                 tasks.Add(task);
@@ -234,6 +237,12 @@ namespace cyneLio.DownloadPoint.Download
                 catch
                 {
                 }
+            }
+
+            if (TaskErrorList.Count > 0)
+            {
+                lastError = string.Join(Environment.NewLine, TaskErrorList.ToArray());
+                return false;
             }
 
             return true;
@@ -338,8 +347,8 @@ namespace cyneLio.DownloadPoint.Download
                         importRes = false;
                         impErr = errCatch.Message; 
                     }
-                    // The local copy and the remote file are both deleted even when the import
-                    // failed. After a successful download the file is never retried.
+                    // The local copy is always deleted. The remote file is deleted only after a
+                    // successful import, so a failed import can be retried.
                     try
                     {
                         File.Delete(localPath);
@@ -347,17 +356,20 @@ namespace cyneLio.DownloadPoint.Download
                     catch
                     {
                     }
-                    try
+                    if (importRes)
                     {
-                        fTp.DeleteFile(remotePath);
-                    }
-                    catch
-                    {
-                    }
+                        try
+                        {
+                            fTp.DeleteFile(remotePath);
+                        }
+                        catch
+                        {
+                        }
 
-                    // A row is reported to the server whenever its download succeeded, whatever
-                    // the import result.
-                    ServerReportList.Add(new ServerReport(downloadID, duration));
+                        // A row is reported to the server only when its download and import
+                        // both succeeded.
+                        ServerReportList.Add(new ServerReport(downloadID, duration));
+                    }
                 }
                 // Once one row fails, result stays false. Only the first failure's message is kept
                 // in error.
