@@ -371,8 +371,14 @@ namespace cyneLio.FaceExtract
                     {
                         error = "Upload error: " + uploadError;
                     }
+                    else if (registerError != string.Empty)
+                    {
+                        error = "Database error: " + registerError;
+                    }
                 }
             }
+
+            ftp.Dispose();
 
             return (error == string.Empty);
         }
