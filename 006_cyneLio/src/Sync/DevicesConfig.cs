@@ -214,9 +214,12 @@ namespace cyneLio.Sync
             string ParamStr = BuildConfigXml(deviceID, SqlConfigList, ref deviceUID, ref locationUID);
 
             // When there is nothing to send, or either uid is missing, no call is made and the
-            // device counts as a success.
+            // device counts as a success. Without a uid the items are not marked as synced.
             if (ParamStr == string.Empty || deviceUID == string.Empty || locationUID == string.Empty)
+            {
+                SqlConfigList.Clear();
                 return true;
+            }
 
             // Hyphens are removed from both uids before sending. DoMySqlSync sends the uid in the
             // same form.
@@ -854,10 +857,6 @@ namespace cyneLio.Sync
             return xmlString;            
         }
 
-        /// <summary>
-        /// Unlike the other builders, this one never sets deviceUID or locationUID. The uids must
-        /// come from another table for the device to be sent.
-        /// </summary>
         private static string GetAdvancedEventsConfigXml(System.Data.DataRow Line, ref string deviceUID, ref string locationUID)
         {            
             bool faceRecogEvent = Conversion.ToBool(Line["trigger_face_rec_event"], false);
@@ -868,6 +867,11 @@ namespace cyneLio.Sync
             xmlString += "<cfg key = \"trigger_face_recognized_event\" value = \"" + Conversion.ToIntFromBool(faceRecogEvent).ToString() + "\"></cfg>";
             xmlString += "<cfg key = \"trigger_covered_camera_event\" value = \"" + Conversion.ToIntFromBool(coveredCamEvent).ToString() + "\"></cfg>";
             xmlString += "<cfg key = \"advanced_settings_updated\" value = \"" + Conversion.ToIntFromBool(updated).ToString() + "\"></cfg>";
+
+            if (deviceUID == string.Empty)
+                deviceUID = Line.GetText("DeviceUId");
+            if (locationUID == string.Empty)
+                locationUID = Line.GetText("LocationUId");
 
             return xmlString;
         }

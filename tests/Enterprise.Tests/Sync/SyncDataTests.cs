@@ -51,6 +51,21 @@ namespace Enterprise.Tests.Sync
         }
 
         [Fact]
+        public void AdvancedEventsSettingsWaitingLocallyArriveCentrallyAndAreMarkedSent()
+        {
+            string serial = "X1A" + DateTime.UtcNow.Ticks.ToString().Substring(9);
+            SyncDb.Local("INSERT INTO devices (serial_number) VALUES (:p0)", serial);
+            string uid = (string)SyncDb.Local("SELECT uid FROM devices WHERE serial_number = :p0", serial);
+            SyncDb.Local("INSERT INTO sync_devices_config_advanced_events (device_id, trigger_face_rec_event, trigger_covered_camera_event, uploaded) " +
+                "SELECT device_id, 1, 0, 0 FROM devices WHERE serial_number = :p0", serial);
+            string id = SyncDb.Local("SELECT MAX(ID) FROM sync_devices_config_advanced_events").ToString();
+
+            Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM sync_devices_config_advanced_events WHERE ID = :p0", id)) == 1));
+
+            Assert.Equal("0", SyncDb.Central("SELECT config_value FROM devices_configurations WHERE uid = :p0 AND config_key = 'trigger_covered_camera_event'", uid));
+        }
+
+        [Fact]
         public void EventImportedByTheTerminalsIsUploadedToTheEventsStorage()
         {
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS);
