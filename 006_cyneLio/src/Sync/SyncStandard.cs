@@ -290,7 +290,7 @@ namespace cyneLio.Sync
                         error = error1;
                         res = false;
                     }
-                    if (res)
+                    else
                     {
                         List<object> lstParams = new List<object>();
                         lstParams.Add(this.xmlEntityNode);

@@ -66,6 +66,25 @@ namespace Enterprise.Tests.Sync
         }
 
         [Fact]
+        public void CommentTakenCentrallyIsMarkedSentThoughAnotherOfItsBatchIsRefused()
+        {
+            string refusedUid = SyncDb.NewUid(), takenUid = SyncDb.NewUid();
+            // The central server keeps a comment of at most 200 characters: a longer one is refused.
+            SyncDb.Local("INSERT INTO events_comments (comment_date, comment_text, uid) VALUES (NOW(), :p0, :p1), (NOW(), 'Seen', :p2)",
+                new string('x', 250), refusedUid, takenUid);
+            try
+            {
+                Assert.True(SyncDb.RunConnectorUntil(() => Convert.ToInt32(SyncDb.Local("SELECT sent FROM events_comments WHERE uid = :p0", takenUid)) == 1));
+            }
+            finally
+            {
+                SyncDb.Local("DELETE FROM events_comments WHERE uid = :p0", refusedUid);
+            }
+
+            Assert.Equal("Seen", SyncDb.Central("SELECT comment FROM events_reviews_comments WHERE uid = :p0", takenUid));
+        }
+
+        [Fact]
         public void EventImportedByTheTerminalsIsUploadedToTheEventsStorage()
         {
             SyncStorage.CreateBucket(GlobalSettings.C_AMAZON_S3_BUCKET_EVENTS);
