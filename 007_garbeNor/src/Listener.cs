@@ -10,6 +10,7 @@ namespace garbeNor
 
         BackgroundWorker backgroundWorker;
         int listenPort;
+        volatile Socket listenSocket;
 
         #endregion Fields 
 
@@ -39,6 +40,11 @@ namespace garbeNor
         public void StopWorking()
         {
             this.backgroundWorker.CancelAsync();
+            Socket activeSocket = this.listenSocket;
+            if (activeSocket != null)
+            {
+                activeSocket.Close();
+            }
         }
 
         // Private Methods (2) 
@@ -48,6 +54,7 @@ namespace garbeNor
             BackgroundWorker worker = sender as BackgroundWorker;
             IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Any, this.listenPort);
             Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            this.listenSocket = socket;
 
             try
             {
@@ -61,11 +68,20 @@ namespace garbeNor
                 }
             }
             catch
-            {}
+            {
+                if (!worker.CancellationPending)
+                {
+                    throw;
+                }
+            }
         }
 
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                System.Diagnostics.Trace.TraceError(e.Error.ToString());
+            }
         }
 
         #endregion Methods 
