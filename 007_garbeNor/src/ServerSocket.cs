@@ -121,6 +121,10 @@ namespace garbeNor
                         disconnect = true;
                     }
                 }
+                else
+                {
+                    disconnect = true;
+                }
             }
         }
 
@@ -321,6 +325,10 @@ namespace garbeNor
                 {
                     int bytesToRead = Math.Min(this.transferBufferSize, dataLen1);
                     bytesToRead = this.socket.Receive(transferBuffer, bytesToRead, SocketFlags.None);
+                    if (bytesToRead == 0)
+                    {
+                        throw new SocketException((int)SocketError.ConnectionReset);
+                    }
                     binaryWriter.Write(transferBuffer, 0, bytesToRead);
                     dataLen1 -= bytesToRead;
                 }               
@@ -421,7 +429,10 @@ namespace garbeNor
 
             try
             {
-                this.socket.Receive(data, data.Length, SocketFlags.None);
+                if (this.socket.Receive(data, data.Length, SocketFlags.None) == 0)
+                {
+                    return false;
+                }
                 clientCmd.cmd = BitConverter.ToUInt16(data, 0);
                 clientCmd.dataLen = BitConverter.ToInt64(data, Marshal.SizeOf(clientCmd.cmd));
                 clientCmd.data = Encoding.ASCII.GetString(data, Marshal.SizeOf(clientCmd.cmd) + Marshal.SizeOf(clientCmd.dataLen), data.Length - Marshal.SizeOf(clientCmd.cmd) - Marshal.SizeOf(clientCmd.dataLen));
