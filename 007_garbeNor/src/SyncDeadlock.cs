@@ -58,7 +58,7 @@ namespace garbeNor
                 if (syncService.Status != ServiceControllerStatus.Stopped)
                 {
                     syncService.Stop();
-                    Thread.Sleep(1000);
+                    syncService.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                     syncService.Refresh();
                 }
             }
