@@ -1730,11 +1730,17 @@ namespace cyteTec.WiFi
                 // fill the properties
                 if (noError)
                 {
-                    // The run is reported as succeeded whenever no socket or connection failure
-                    // happened. Per-file failures already set internalLogStatus to Interrupted,
-                    // but this line resets it to Ok.
-                    transferObj.transferLog = "transfer succeded";
-                    transferObj.internalLogStatus = (int)Logger.InternalLogStatus.Ok;
+                    // The run is reported as succeeded only when no socket or connection failure
+                    // happened and no per-file failure set internalLogStatus to Interrupted.
+                    if (transferObj.internalLogStatus == (int)Logger.InternalLogStatus.Interrupted)
+                    {
+                        transferObj.transferLog = "transfer interrupted";
+                    }
+                    else
+                    {
+                        transferObj.transferLog = "transfer succeded";
+                        transferObj.internalLogStatus = (int)Logger.InternalLogStatus.Ok;
+                    }
                 }
                 else
                 {
