@@ -1,5 +1,6 @@
 using quaviVia.Settings;
 using DevExpress.XtraBars.Alerter;
+using System.Linq;
 
 namespace telbeZo.Common
 {
@@ -15,7 +16,7 @@ namespace telbeZo.Common
             {
                 if (alertControl.AlertFormList.Count > 0)
                 {
-                    foreach (AlertForm alert in alertControl.AlertFormList)
+                    foreach (AlertForm alert in alertControl.AlertFormList.ToArray())
                     {
                         alert.Close();
                     }
