@@ -489,7 +489,7 @@ namespace telbeZo.Events.Reviews {
                         }
 
                         reviewsComments += "<span " + htmlStyle + ">"
-                            + "- User: <b>" + dataRow.GetText("reviewer") + "</b>"
+                            + "- User: <b>" + System.Net.WebUtility.HtmlEncode(dataRow.GetText("reviewer")) + "</b>"
                             + " | Date: " + reviewDateRow.ToString()
                             + "</span>";
 
@@ -505,14 +505,14 @@ namespace telbeZo.Events.Reviews {
                     if (dataRow.GetValue<bool>("is_review").Value) {
                         if (firstReview) {
                             reviewsComments += "<br><span " + htmlStyle + ">"
-                                + "Reviews: <font color='red'>" + dataRow.GetText("review_name") + "</font>";
+                                + "Reviews: <font color='red'>" + System.Net.WebUtility.HtmlEncode(dataRow.GetText("review_name")) + "</font>";
                             firstReview = false;
                         } else {
-                            reviewsComments += "<font color='red'>, " + dataRow.GetText("review_name") + "</font>";
+                            reviewsComments += "<font color='red'>, " + System.Net.WebUtility.HtmlEncode(dataRow.GetText("review_name")) + "</font>";
                         }
                     } else {
                         reviewsComments += "<br><span " + htmlStyle + ">"
-                            + "Comments: " + dataRow.GetText("review_name")
+                            + "Comments: " + System.Net.WebUtility.HtmlEncode(dataRow.GetText("review_name"))
                             + "</span><br>";
                         firstReview = true;
                     }
