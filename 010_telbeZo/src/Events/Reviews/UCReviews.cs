@@ -41,6 +41,8 @@ namespace telbeZo.Events.Reviews
                 if (CommonStrings.IsBrivedorEvent( value ))
                 {
                     controller.MapReviews = this.mapReviews;
+                    layoutControlItem_MapReviews.Visibility = Layout.Utils.LayoutVisibility.Always;
+                    layoutControlItem_Speed.Visibility = Layout.Utils.LayoutVisibility.Always;
                     controller.OnExtractTriggerAddressX1 += ( triggerAddress ) =>
                     {
                         ControlExt.SafeInvoke( this, () =>
