@@ -204,20 +204,20 @@ namespace telbeZo.GpsTracker
                 {
                     this.Cursor = Cursors.Hand;
 
-                    // Clamps to 1..Count so that point - 1 is always a valid index into the
+                    // Clamps to 0..Count-1 so that point is always a valid index into the
                     // graphic series, even when the mouse is dragged past either end of the chart.
-                    if (point < 1) point = 1;
-                    else { if (point > ser.Points.Count) point = ser.Points.Count; }
+                    if (point < 0) point = 0;
+                    else { if (point > ser.Points.Count - 1) point = ser.Points.Count - 1; }
 
-                    // The marker series' argument is the index, but graphic points store argument
-                    // = index, so the chart X value maps to index point-1 after clamping; e.g. X
-                    // 0.4 rounds to 0, clamps to 1, and reads point 0.
-                    double speed = ser.Points[point - 1].Values[0];
+                    // The marker series' argument is the index, and graphic points store argument
+                    // = index, so the chart X value maps to index point after clamping; e.g. X
+                    // 0.4 rounds to 0 and reads point 0.
+                    double speed = ser.Points[point].Values[0];
                     // The Tag of every graphic point is the GPS date set in AddPoint; this cast
                     // throws if a point is ever added without a DateTime tag.
-                    draggingDateTime = (DateTime)ser.Points[point - 1].Tag;
+                    draggingDateTime = (DateTime)ser.Points[point].Tag;
 
-                    this.AddPoint(SeriesType.Current, point - 1, speed, draggingDateTime);
+                    this.AddPoint(SeriesType.Current, point, speed, draggingDateTime);
                     isDragging = true;
                 }
             }
