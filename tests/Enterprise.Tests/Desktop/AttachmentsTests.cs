@@ -54,5 +54,45 @@ namespace Enterprise.Tests.Desktop
                 try { Directory.Delete(folder, true); } catch { }
             }
         }
+
+        [Fact]
+        public void DeletingAllOfAVehiclesAttachmentsRemovesEveryStoredFile()
+        {
+            const int vehicleId = 31032;
+            string folder = Path.Combine(Path.GetTempPath(), "attach-" + Guid.NewGuid().ToString("N"));
+            string savedFolder = PathSettingsExt.DataFolder;
+            decimal savedFile = MainSettings.AttachmentMaxSizePerFileMB, savedTotal = MainSettings.AttachmentMaxSizeTotalMB;
+            Database.SetConnString();
+            try
+            {
+                Directory.CreateDirectory(folder);
+                PathSettingsExt.DataFolder = folder;
+                MainSettings.UserID = 1;
+                MainSettings.AttachmentMaxSizePerFileMB = 10;
+                MainSettings.AttachmentMaxSizeTotalMB = 50;
+                string first = Path.Combine(folder, "first.bin"), second = Path.Combine(folder, "second.bin");
+                File.WriteAllBytes(first, new byte[1024]);
+                File.WriteAllBytes(second, new byte[1024]);
+                var model = new AttachmentModel(vehicleId, EntityAttachmentType.Vehicles);
+                Assert.True(model.LoadData());
+                Assert.True(model.InsertAttachment(false, first), model.LastError);
+                Assert.True(model.InsertAttachment(false, second), model.LastError);
+                string stored = PathSettingsExt.GetSettings(PathSettings.DocumentsFolder);
+                Assert.Equal(2, Directory.GetFiles(stored).Length);
+
+                // As the vehicle editor does when it deletes the vehicle.
+                model.DeleteAllAtachments();
+
+                Assert.Empty(Directory.GetFiles(stored));
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM attachments WHERE entity_type = {(int)EntityAttachmentType.Vehicles} AND entity_id = {vehicleId}"));
+                MainSettings.AttachmentMaxSizePerFileMB = savedFile;
+                MainSettings.AttachmentMaxSizeTotalMB = savedTotal;
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
+            }
+        }
     }
 }

@@ -208,9 +208,8 @@ namespace telbeZo.Models.Attachments
             //Reading the attachment
             try
             {
-                // Only the first row is read, so the list never holds more than one file name even
-                // when several attachments are deleted.
-                if (reader.Read())
+                // Every row is read, so the list holds one file name for each deleted attachment.
+                while (reader.Read())
                 {
                     string removedFile = reader.GetValue(0).ToString();
                     if (removedFile != string.Empty)
