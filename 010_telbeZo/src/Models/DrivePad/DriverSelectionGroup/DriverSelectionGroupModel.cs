@@ -186,6 +186,7 @@ namespace telbeZo.Models.DrivePad.DriverSelectionGroup {
 		/// <param name="Categories">Categories DataTable</param>
 		private void BuildSourceData(DataTable Drivers, DataTable Faces, DataTable Categories) {
 			DataRow SourceLine;
+			Source.Rows.Clear();
 			foreach (DataRow DriverLine in Drivers.Rows) {
 				SourceLine = Source.NewRow();
 				SourceLine["user_id"] = DriverLine["user_id"];
@@ -269,9 +270,9 @@ namespace telbeZo.Models.DrivePad.DriverSelectionGroup {
 			// Writes done by the loop below raise this event again; the counter makes those nested
 			// calls return at once.
 			if (columnChanging > 0) return;
-			if (columnName == "selected") {
+			if (columnName == "selected" && Equals(newValue, true)) {
 				columnChanging++;
-				// Any write to selected, true or false, clears every other row, keeping at most
+				// Writing true to selected clears every other row, keeping at most
 				// one driver selected.
 				Source.AsEnumerable().Where(dataRow => !dataRow.Equals(selectedRow)).ToList().ForEach(dataRow => { dataRow["selected"] = false; });
 				columnChanging--;
