@@ -28,8 +28,7 @@ namespace telbeZo.Models.DrivePad.FaceUpload
         }
 
         /// <summary>
-        /// Set by CancelUpload and never reset here, so after a cancel any later DoUpload on this
-        /// instance uploads nothing.
+        /// Set by CancelUpload and cleared by Upload when a new upload starts.
         /// </summary>
         private bool cancelUpload = false;
 
@@ -160,6 +159,7 @@ namespace telbeZo.Models.DrivePad.FaceUpload
 
             // Uploading is set before the task starts so callers see it true as soon as Upload
             // returns.
+            cancelUpload = false;
             uploading = true;
             UploadStarted?.Invoke(this, EventArgs.Empty);
 
