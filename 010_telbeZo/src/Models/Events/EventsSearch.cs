@@ -555,8 +555,8 @@ namespace telbeZo.Models.Events
             }
             else if (searchEventType == SearchEventType.D4Event || searchEventType == SearchEventType.D4Video)
             {
-                // D4 searches here always pass true for event_video_d4.
-                dbList.Add(true);
+                // D4 searches here pass true for events and false for videos in event_video_d4.
+                dbList.Add(searchEventType == SearchEventType.D4Event);
             }
             else if (searchEventType == SearchEventType.Gps)
             {
