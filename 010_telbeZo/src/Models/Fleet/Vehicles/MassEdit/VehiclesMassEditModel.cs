@@ -219,7 +219,7 @@ namespace telbeZo.Models.Fleet.Vehicles.MassEdit
                     }
                 }
             }
-            return true;
+            return isSave;
         }
         #endregion
 
