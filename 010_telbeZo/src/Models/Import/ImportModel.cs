@@ -69,11 +69,14 @@ namespace telbeZo.Models.Import
                     if (OnImportStarted != null)
                         OnImportStarted(importType);
 
-                    // Any exception thrown here is swallowed, so a failed import still reaches the
-                    // continuation and raises OnImportFinished.
+                    // Any exception thrown here is written to the log, and a failed import still
+                    // reaches the continuation and raises OnImportFinished.
                     DoImport(importType, files, vehicleID);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    WriteLog(Environment.NewLine + "Error - " + ex.Message + Environment.NewLine);
+                }
             }, TaskCreationOptions.LongRunning).ContinueWith(task =>
             {
                 ImportFinished();
