@@ -117,7 +117,15 @@ namespace telbeZo.Models.ImportViewer
                         ItemSource source = ItemSource.Create(ii);
                         if (source != null)
                         {
-                            ItemsList.Add(source);
+                            lock (ItemsList)
+                            {
+                                if (disposing)
+                                {
+                                    source.Dispose();
+                                    throw new Exception();
+                                }
+                                ItemsList.Add(source);
+                            }
 
                             // Serials and driver keys are deduplicated so each is sent to the
                             // database only once, however many files share it.
@@ -223,11 +231,14 @@ namespace telbeZo.Models.ImportViewer
         /// </summary>
         public void Dispose()
         {
-            disposing = true;
-
-            foreach (var ii in ItemsList)
+            lock (ItemsList)
             {
-                ii.Dispose();
+                disposing = true;
+
+                foreach (var ii in ItemsList)
+                {
+                    ii.Dispose();
+                }
             }
         }
 
