@@ -81,7 +81,7 @@ namespace Enterprise.Tests.Desktop
             model.OnErrorReport += (s, e) => error = e.error;
             model.OnAfterPrint += (s, e) => done.Set();
             model.OnErrorReport += (s, e) => done.Set();
-            // The model tells its errors to a Brivedor user only.
+            // The model tells the message of an error to a Brivedor user only.
             var accountType = MainSettings.UserAccountType;
             MainSettings.UserAccountType = UserAccountType.BrivedorUser;
             try

@@ -67,6 +67,35 @@ namespace Enterprise.Tests.Desktop
             }
         }
 
+        [Fact]
+        public void FailedLoadEndsTheWaitOfAnAdminWithAnErrorInsteadOfTheReport()
+        {
+            Database.SetConnString();
+            MainSettings.UserID = 1;
+            var model = new ReportModel();
+            model.fleetType = FleetType.Vehicles;
+            // A section that fails while it takes its data.
+            model.OnLaunchReport += (s, e) => throw new InvalidOperationException("section failed");
+
+            var done = new ManualResetEventSlim();
+            string error = null;
+            bool printed = false;
+            model.OnErrorReport += (s, e) => { error = e.error; done.Set(); };
+            model.OnAfterPrint += (s, e) => { printed = true; done.Set(); };
+            var accountType = MainSettings.UserAccountType;
+            MainSettings.UserAccountType = UserAccountType.AdminUser;
+            try
+            {
+                model.LoadReport(new ReportLoader { reportType = ReportType.Incidents, loadDataType = LoadDataType.Local,
+                                                    selectedDate = DateTime.Today, months = 1 });
+                Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
+            }
+            finally { MainSettings.UserAccountType = accountType; }
+            // The screen is told that the report failed, without the exception's message, and shows no half-filled report.
+            Assert.False(printed);
+            Assert.Equal(string.Empty, error);
+        }
+
         // Bars of a printed chart: runs of pixel columns holding the bars' green.
         private static int Bars(Bitmap chart)
         {

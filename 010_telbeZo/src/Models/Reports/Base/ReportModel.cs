@@ -185,10 +185,12 @@ namespace telbeZo.Models.Reports.Base
                     }
                     catch (Exception ex)
                     {
-                        // Exceptions reach listeners only for BrivedorUser accounts. For every
-                        // other account they are swallowed silently.
+                        // Every account is told that the report failed, but only BrivedorUser
+                        // accounts get the exception's message.
                         if (MainSettings.UserAccountType == UserAccountType.BrivedorUser)
                             WriteError(ex.Message);
+                        else
+                            WriteError(string.Empty);
                     }
                 });
             }
