@@ -63,14 +63,16 @@ namespace Enterprise.Tests.Desktop
             return RunReport(reportType, new LoadParams(vehicleId, vehicleName, FleetType.Vehicles), DateTime.Today, extraData);
         }
 
-        private string RunReport(ReportType reportType, LoadParams loadParams, DateTime selectedDate, object extraData, LoadDataType loadDataType = LoadDataType.Local)
+        private string RunReport(ReportType reportType, LoadParams loadParams, DateTime selectedDate, object extraData, LoadDataType loadDataType = LoadDataType.Local,
+                                 bool showOnlyReviewedEvents = false)
         {
             Database.SetConnString();
             MainSettings.UserID = 1;
             var model = new ReportModel();
             model.loadParams = loadParams;
             var loader = new ReportLoader { reportType = reportType, loadDataType = loadDataType, selectedDate = selectedDate,
-                                            reportStartDate = selectedDate.AddDays(-6), reportEndDate = selectedDate, months = 1, extraData = extraData };
+                                            reportStartDate = selectedDate.AddDays(-6), reportEndDate = selectedDate, months = 1, extraData = extraData,
+                                            showOnlyReviewedEventsInEventsReport = showOnlyReviewedEvents };
             var report = new XRReport();
             report.Model = model;
             report.LoadReport(loader);
@@ -126,6 +128,29 @@ namespace Enterprise.Tests.Desktop
                 Assert.Contains("Panic\n1\n33.33%", text);
             }
             finally { DeleteVehicle(vehicleId); }
+        }
+
+        [Fact]
+        public void EventsReportOfReviewedEventsCountsAnEventWithTwoReviewsOnce()
+        {
+            int vehicleId = CreateVehicle("Reviewed Truck", (2, 4, 4), (8, 3, 4));
+            // The Shock reviewed as Speeding and as Harsh braking, the Panic as Speeding.
+            Scalar("INSERT INTO events_reviews (event_id, review_id, user_id, review_date) " +
+                   "SELECT event_id, 1, 1, record_date FROM events_x1 WHERE vehicle_id = " + vehicleId);
+            Scalar("INSERT INTO events_reviews (event_id, review_id, user_id, review_date) " +
+                   "SELECT event_id, 2, 1, record_date FROM events_x1 WHERE vehicle_id = " + vehicleId + " AND event_type = 2");
+            try
+            {
+                string text = RunReport(ReportType.Reviews, new LoadParams(vehicleId, "Reviewed Truck", FleetType.Vehicles), DateTime.Today, null,
+                                        showOnlyReviewedEvents: true);
+                Assert.Contains("Shock\n1\n50.00%", text);
+                Assert.Contains("Panic\n1\n50.00%", text);
+            }
+            finally
+            {
+                Scalar("DELETE FROM events_reviews WHERE event_id IN (SELECT event_id FROM events_x1 WHERE vehicle_id = " + vehicleId + ")");
+                DeleteVehicle(vehicleId);
+            }
         }
 
         [Fact]

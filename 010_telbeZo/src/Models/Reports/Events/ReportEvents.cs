@@ -128,10 +128,10 @@ namespace telbeZo.Models.Reports.Events
 
             if (onlyReviewed)
             {
-                // The LINQ join yields one row per matching review, so an event with several
-                // reviews appears more than once.
+                // The LINQ join yields one row per matching review; Distinct keeps an event with
+                // several reviews once.
                 result =
-                    from Events in DataSource.Tables["EventsSource"].AsEnumerable()
+                    (from Events in DataSource.Tables["EventsSource"].AsEnumerable()
                         join Entities in this.EntitiesSource
                             on Events.GetValue<int>(this.ReportEntityInfo.EntityFieldID).Value equals Entities.EntityID
                         join EventsReviews in DataSource.Tables["EventsReviewsSource"].AsEnumerable()
@@ -140,11 +140,11 @@ namespace telbeZo.Models.Reports.Events
                             on EventsReviews.GetValue<int>("review_id") equals Reviews.GetValue<int>("review_id").Value
                         where Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.StartDateTime) >= 0 &&
                             Events.GetValue<DateTime>("event_date").Value.CompareTo(PrimaryInterval.EndDateTime) <= 0
-                        select LoadDataRow(EventsTable, new object[] 
+                        select Events).Distinct().Select(Events => LoadDataRow(EventsTable, new object[] 
                     { 
                         CommonStrings.GetEventName(Events.GetValue<int>("event_type_id").Value, Events.GetText("event_type_custom_name")),
                         Events["event_date"]
-                    });
+                    }));
             }
             else
             {
