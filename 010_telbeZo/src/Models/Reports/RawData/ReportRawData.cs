@@ -85,10 +85,12 @@ namespace telbeZo.Models.Reports.RawData {
                 report["distance"] = GetTotalDistance(item.EntityID);
                 report["max_speed"] = GetMaxSpeed(item.EntityID);
 
-                // Every ID in DistinctReviewsList is written as an R column, one count per review
-                // kind.
+                // Every ID in DistinctReviewsList that has an R column is written to it, one count
+                // per review kind.
                 foreach (int reviewID in DistinctReviewsList) {
-                    report["R" + reviewID] = GetTotalReviews(item.EntityID, reviewID);
+                    if (ReportSource.Columns.Contains("R" + reviewID)) {
+                        report["R" + reviewID] = GetTotalReviews(item.EntityID, reviewID);
+                    }
                 }
                 ReportSource.Rows.Add(report);
             }
