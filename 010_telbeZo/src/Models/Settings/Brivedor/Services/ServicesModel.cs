@@ -455,9 +455,10 @@ namespace telbeZo.Models.Settings.Brivedor.Services
                 if ( Service.Status != System.ServiceProcess.ServiceControllerStatus.Stopped )
                 {
                     Service.Stop();
-                    // After Stop or Start the code waits a fixed second and refreshes, without
-                    // waiting for the target state, so the status may still be pending.
-                    System.Threading.Thread.Sleep( 1000 );
+                    // After Stop the code waits up to 30 seconds for the Stopped state; after Start
+                    // it waits a fixed second and refreshes, without waiting for the target state,
+                    // so the status may still be pending.
+                    Service.WaitForStatus( System.ServiceProcess.ServiceControllerStatus.Stopped, TimeSpan.FromSeconds( 30 ) );
                     Service.Refresh();
                 }
             }
