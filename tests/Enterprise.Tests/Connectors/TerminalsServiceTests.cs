@@ -3,7 +3,10 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using Enterprise.Tests.Extract;
 using MySqlConnector;
 using quaviVia.DatabaseSql;
@@ -125,6 +128,44 @@ namespace Enterprise.Tests.Connectors
             Assert.False(client.SendEventFile(local, "no-folder.2"));
             Assert.Equal("the base station is unable to create a folder for the requested file", client.LastError);
             client.Disconnect();
+        }
+
+        [Fact]
+        public void DownloadCutShortByTheBaseStationFailsInsteadOfHanging()
+        {
+            // A base station that announces 100 bytes of the file, sends 10 and closes the connection.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var station = new Thread(() =>
+            {
+                using (Socket peer = listener.AcceptSocket())
+                {
+                    peer.Receive(new byte[1024]);
+                    var header = new byte[16];
+                    BitConverter.GetBytes(100L).CopyTo(header, 2);
+                    peer.Send(header);
+                    peer.Send(new byte[10]);
+                    peer.Shutdown(SocketShutdown.Send);
+                }
+            });
+            station.Start();
+            string local = Path.GetTempFileName();
+            try
+            {
+                var client = new ClientSocket { Port = ((IPEndPoint)listener.LocalEndpoint).Port };
+                Assert.True(client.Connect(), client.LastError);
+
+                var download = Task.Run(() => client.GetEventFile(Serial + "\\cut.2", local));
+                Assert.True(download.Wait(10000), "the download did not end");
+                Assert.False(download.Result);
+                Assert.Equal("the connection was closed by the base station", client.LastError);
+                Assert.False(File.Exists(local));
+            }
+            finally
+            {
+                listener.Stop();
+                File.Delete(local);
+            }
         }
 
         [Fact]

@@ -491,6 +491,8 @@ namespace telbeZo.Models.Terminal.BaseStation {
 					// exactly dataLen bytes have arrived, so no reply bytes are left unread on the
 					// socket.
 					readData = socket.Receive(buffer, readData, SocketFlags.None);
+					if (readData == 0)
+						throw new IOException("the connection was closed by the base station");
 					br.Write(buffer, 0, readData);
 					dataLeft -= readData;
 					// The arguments are (transferred, total), which is the reverse of the
@@ -555,6 +557,8 @@ namespace telbeZo.Models.Terminal.BaseStation {
 					while (dataLeft > 0) {
 						readData = Math.Min(transferBufferSize, dataLeft);
 						readData = socket.Receive(buffer, readData, SocketFlags.None);
+						if (readData == 0)
+							throw new IOException("the connection was closed by the base station");
 						br.Write(buffer, 0, readData);
 						dataLeft -= readData;
 						Progress?.Invoke(totalFileSize - dataLeft, totalFileSize);
