@@ -135,5 +135,37 @@ namespace Enterprise.Tests.Desktop
                 Execute($"DELETE FROM routers WHERE router_id = {routerId}");
             }
         }
+
+        [Fact]
+        public void EachRoutersReportViewListsOnlyItsOwnAccessPointsDays()
+        {
+            int firstId = Convert.ToInt32(Execute("INSERT INTO routers (mac_address, router_name) VALUES ('02:00:00:00:0A:02', 'Report AP 1') RETURNING router_id"));
+            int secondId = Convert.ToInt32(Execute("INSERT INTO routers (mac_address, router_name) VALUES ('02:00:00:00:0A:03', 'Report AP 2') RETURNING router_id"));
+            Execute("INSERT INTO transfer_logs (serial_number, router_id, start_date, end_date, total_events, total_events_transferred) VALUES " +
+                    $"('RPT-3', {firstId}, '2025-04-03 08:00:00', '2025-04-03 08:10:00', 3, 3), ('RPT-4', {secondId}, '2025-04-05 07:00:00', '2025-04-05 07:10:00', 2, 2)");
+            try
+            {
+                Database.SetConnString();
+                MainSettings.UserID = 1;
+                var loadParams = new telbeZo.Models.Transfers.LoadParams(FleetType.Devices);
+                loadParams.intervalParams.SetInterval(new DateTime(2025, 4, 1), new DateTime(2025, 4, 30));
+                var model = new RoutersReportModel { Parameter = loadParams };
+                List<RouterReport> reports = null;
+                model.OnRefreshRouterReport += list => reports = list;
+                Assert.True(model.LoadData(), telbeZo.Models.BaseDb.LastError);
+
+                RouterReport first = reports.Single(report => report.RouterName == "Report AP 1");
+                // A sort change filters the view again.
+                first.RouterView.Sort = "date DESC";
+                Assert.Equal(new[] { new DateTime(2025, 4, 3) }, first.RouterView.Cast<DataRowView>().Select(line => (DateTime)line["date"]));
+                RouterReport second = reports.Single(report => report.RouterName == "Report AP 2");
+                Assert.Equal(new[] { new DateTime(2025, 4, 5) }, second.RouterView.Cast<DataRowView>().Select(line => (DateTime)line["date"]));
+            }
+            finally
+            {
+                Execute($"DELETE FROM transfer_logs WHERE router_id IN ({firstId}, {secondId})");
+                Execute($"DELETE FROM routers WHERE router_id IN ({firstId}, {secondId})");
+            }
+        }
     }
 }

@@ -117,7 +117,7 @@ namespace telbeZo.Models.Transfers.RoutersReport
                     string routerName = CurrentLine.GetText("router_name");
                     // The query is deferred, so the view built from it reads the table as it
                     // stands when it is built.
-                    EnumerableRowCollection<DataRow> RowCollectionList = this.RoutersSource.AsEnumerable().Where(Line => Line.GetValue<int>("router_id") == currentRouterID);
+                    EnumerableRowCollection<DataRow> RowCollectionList = this.RoutersSource.AsEnumerable().Where(Line => Line.GetValue<int>("router_id") == routerID);
                     DateTime minDate;
                     DateTime maxDate;
                     int maxConnections;
