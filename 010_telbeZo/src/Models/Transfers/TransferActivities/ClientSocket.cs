@@ -129,9 +129,17 @@ namespace telbeZo.Models.Transfers.TransferActivities
             count = 0;
             try
             {
-                // Only one Receive call is made for the length, so a read that returns fewer than
-                // 4 bytes leaves the rest of the buffer at zero.
-                this.socket.Receive(data, data.Length, SocketFlags.None);
+                // Receive is repeated until all 4 bytes of the length have arrived.
+                int lengthReceived = 0;
+                while (lengthReceived < data.Length)
+                {
+                    int received = this.socket.Receive(data, lengthReceived, data.Length - lengthReceived, SocketFlags.None);
+                    if (received == 0)
+                    {
+                        throw new SocketException((int)SocketError.ConnectionReset);
+                    }
+                    lengthReceived += received;
+                }
                 // BitConverter uses the machine's byte order, which must match the server's.
                 count = BitConverter.ToInt32(data, 0);
             }
