@@ -279,13 +279,20 @@ namespace telbeZo.Models.VideosD4.CreateEvents
 						catch { };
 					}
 
+					bool eventCreated = task.Status == TaskStatus.RanToCompletion && task.Result;
+					if (task.IsFaulted)
+					{
+						WriteLog("Error: " + task.Exception.GetBaseException().Message + System.Environment.NewLine);
+						creatingEvent = false;
+					}
+
 					// The row is added only if the copied file exists.
-					if (task.Result)
+					if (eventCreated)
 						AddEvent2Source(eventID, eventName, startDateEvent, durationEvent);
 
 					//Will mark an end of the creating process
 					if (OnCreateEventFinished != null)
-						OnCreateEventFinished(task.Result);
+						OnCreateEventFinished(eventCreated);
 				});
 		}
 
