@@ -274,10 +274,11 @@ namespace telbeZo.Models.Attachments
         /// Cannot delete from the grid as some bugs happened, also it reloads the grid and does not allows it
         /// to be in edit state at the same time that is deleting.
         /// </summary>
-        internal void DeleteAttachment(int attachmentID)
+        internal bool DeleteAttachment(int attachmentID)
         {
             //Delete the database
             string attachmentFileName = DbAttachments.DeleteAttachment(attachmentID);
+            this.lastError = attachmentFileName == string.Empty ? BaseDb.LastError : string.Empty;
             // An empty name means the database deleted nothing or could not be read, so no file
             // removal is attempted.
             if (attachmentFileName != string.Empty)
@@ -296,6 +297,7 @@ namespace telbeZo.Models.Attachments
                     this.DeleteLocalAttachment(attachmentFileName);
                 }
             }
+            return attachmentFileName != string.Empty;
         }
 
         /// <summary>

@@ -265,11 +265,13 @@ namespace telbeZo.Modules.Attachments {
 
                 WaitManager.ShowForm();
                 // The list and the space figures are reloaded whatever DeleteAttachment returns.
-                model.DeleteAttachment(attachmentID);
+                bool deleted = model.DeleteAttachment(attachmentID);
+                string deleteError = model.LastError;
                 LoadData();
                 WaitManager.CloseForm();
 
-                WaitManager.ShowForm("The attachment has been deleted !");
+                if (deleted) WaitManager.ShowForm("The attachment has been deleted !");
+                else if (deleteError != string.Empty) MessageBox.Show("Error: " + deleteError, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             #endregion
         }
