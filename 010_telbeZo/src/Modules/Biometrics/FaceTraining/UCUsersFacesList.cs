@@ -366,7 +366,7 @@ namespace telbeZo.Modules.Biometrics.FaceTraining
 
         protected override void OnDisposing()
         {
-            if (usersModel != null)
+            if (model != null && usersModel != null)
             {
                 // The handlers are removed with new delegates. This works because delegate
                 // equality compares the target and method, not the instance.
