@@ -38,6 +38,7 @@ namespace telbeZo.Modules.Fleet.Users.Edit
             }
             set
             {
+                bool wasShown = _showFaces;
                 _showFaces = value;
 
                 // Faces replace the single photo in the same slot, and the two are never visible
@@ -57,14 +58,24 @@ namespace telbeZo.Modules.Fleet.Users.Edit
                     // Contact info gives back the same 10 px (250 becomes 240), so the middle
                     // column keeps its total height. The new size is computed from the current
                     // MinSize, so it is relative to whatever was set before.
-                    layoutControlItem_GroupContactInfo.MinSize = new Size(layoutControlItem_GroupContactInfo.MinSize.Width,
-                                                                          layoutControlItem_GroupContactInfo.MinSize.Height-10);
-                    layoutControlItem_GroupContactInfo.MaxSize = layoutControlItem_GroupContactInfo.MinSize;
+                    if (!wasShown)
+                    {
+                        layoutControlItem_GroupContactInfo.MinSize = new Size(layoutControlItem_GroupContactInfo.MinSize.Width,
+                                                                              layoutControlItem_GroupContactInfo.MinSize.Height-10);
+                        layoutControlItem_GroupContactInfo.MaxSize = layoutControlItem_GroupContactInfo.MinSize;
+                    }
                 }
                 else
                 {
                     layoutControlItem_GroupFaces.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                     layoutControlItem_GroupImage.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+
+                    if (wasShown)
+                    {
+                        layoutControlItem_GroupContactInfo.MinSize = new Size(layoutControlItem_GroupContactInfo.MinSize.Width,
+                                                                              layoutControlItem_GroupContactInfo.MinSize.Height+10);
+                        layoutControlItem_GroupContactInfo.MaxSize = layoutControlItem_GroupContactInfo.MinSize;
+                    }
                 }
             }
         }
