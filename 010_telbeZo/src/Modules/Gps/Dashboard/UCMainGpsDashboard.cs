@@ -63,8 +63,8 @@ namespace telbeZo.Modules.Gps.Dashboard
             // await. If LoadDataAsync throws, the exception escapes this async void handler, so
             // the wait form stays open and the controls stay disabled.
             await model.LoadDataAsync();
-            // Any exception from refreshing the fleet lists is swallowed. In that case the tab
-            // control and totals stay disabled, but the wait form still closes.
+            // Any exception from refreshing the fleet lists is swallowed. The tab control and
+            // totals are enabled again and the wait form closes either way.
             try
             {
                 uVehicles.LoadData();
@@ -72,10 +72,10 @@ namespace telbeZo.Modules.Gps.Dashboard
                 // Buttons follow the focused row of the visible tab only, so an empty selection
                 // there disables the tracker button.
                 CheckPermissions(uFleet.GetSelectedLine());
-                uTotals.EnableAll();
-                xtraTabControl.Enabled = true;
             }
             catch { }
+            uTotals.EnableAll();
+            xtraTabControl.Enabled = true;
             WaitManager.CloseForm();
         }
 
