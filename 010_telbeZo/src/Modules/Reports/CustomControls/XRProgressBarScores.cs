@@ -149,7 +149,10 @@ namespace telbeZo.Modules.Reports.CustomControls
             base.OnSizeChanged(e);
 
             // Rebuilds the bands from the stored shares so they track the panel's new width.
-            ArrangeScores();
+            if (pbScore1 != null)
+            {
+                ArrangeScores();
+            }
         }
 
 
