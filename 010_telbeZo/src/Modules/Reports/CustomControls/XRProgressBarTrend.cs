@@ -181,6 +181,8 @@ namespace telbeZo.Modules.Reports.CustomControls
         protected override void OnSizeChanged(ChangeEventArgs e)
         {
             base.OnSizeChanged(e);
+            if (lbTrend == null)
+                return;
             Arrange(totalCurrent, totalPrevious);
         }
     }
