@@ -179,7 +179,7 @@ namespace telbeZo.Modules.Reports.CustomControls
 
             if (reportName == string.Empty)
             {
-                reportName = model.languageDictionary.GetTranslation("Brivedor_Report", "Brivedor Report");
+                reportName = model != null ? model.languageDictionary.GetTranslation("Brivedor_Report", "Brivedor Report") : "Brivedor Report";
             }
 
             return reportName;
