@@ -115,6 +115,7 @@ namespace telbeZo.Modules.Reports.Entities
                     // Entity numbers are shown only when a single report type is chosen; the All
                     // report lists entities unnumbered.
                     showEntityNumber = this.reportType != ReportTypeEntity.All;
+                    entityNumber = 0;
                     base.LaunchReport(sender, e);
                 }
             }
