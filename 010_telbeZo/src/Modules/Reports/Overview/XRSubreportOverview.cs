@@ -192,7 +192,7 @@ namespace telbeZo.Modules.Reports.Overview
             // A row without entity_name counts as no data: its detail band is cancelled and the
             // report footer with the no-data label is shown instead. Rows that do have a name hide
             // that footer again.
-            if (GetCurrentColumnValue("entity_name") != null)
+            if (GetCurrentColumnValue("entity_name") != null && !(GetCurrentColumnValue("entity_name") is System.DBNull))
             {
                 this.ReportFooter.Visible = false;
             }
