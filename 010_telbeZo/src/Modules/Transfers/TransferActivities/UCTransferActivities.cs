@@ -217,8 +217,14 @@ namespace telbeZo.Modules.Transfers.TransferActivities
                     // Batching the model update between BeginDataUpdate and EndDataUpdate makes
                     // the grid redraw once per refresh instead of once per changed row.
                     gridView.BeginDataUpdate();
-                    model.ProcessTransfer(WiFiConnections);
-                    gridView.EndDataUpdate();
+                    try
+                    {
+                        model.ProcessTransfer(WiFiConnections);
+                    }
+                    finally
+                    {
+                        gridView.EndDataUpdate();
+                    }
 
                     this.gridView.FocusedRowHandle = focusedRowHandle;
                     this.gridView.TopRowIndex = topRowIndex;
