@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -87,6 +88,41 @@ namespace Enterprise.Tests.Desktop
 
             Assert.True(Find("btnBrowse").Enabled);
             Assert.True(Find("BtnPlay").Enabled);
+        }
+
+        [Fact]
+        public void CheckDvrPathWithACutOffRecordingGivesTheButtonsBack()
+        {
+            Recording("20261210_080000", 5);
+            // A recording cut off inside its main header, as when the recorder loses power while starting one.
+            using (var writer = new BinaryWriter(File.Create(Path.Combine(folder, "disk", Serial + "_20261210_081000.avi"))))
+            {
+                writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+                writer.Write(0);
+                writer.Write(Encoding.ASCII.GetBytes("AVI "));
+                // A padding chunk, then the main header's id and size, with the header itself missing.
+                writer.Write(Encoding.ASCII.GetBytes("JUNK"));
+                writer.Write(40);
+                writer.Write(new byte[40]);
+                writer.Write(Encoding.ASCII.GetBytes("avih"));
+                writer.Write(56);
+            }
+            // Dvr › the DVR path chosen › Check DVR Path.
+            var screen = new UCMainD4Import();
+            ModelHelper.EnsureModule(screen, new object());
+            screen.OnTransitionCompleted();
+            screen.CreateControl();
+            Control Find(string name) => screen.Controls.Find(name, true).Single();
+            Find("textEdit_Path").Text = Path.Combine(folder, "disk");
+            var messages = new Messages();
+            SynchronizationContext.SetSynchronizationContext(messages);
+            ((Button)Find("BtnPreview")).PerformClick();
+            Action message;
+            for (int i = 0; i < 300 && !Find("btnBrowse").Enabled; i++)
+                if (messages.Queue.TryTake(out message, 100)) message();
+
+            Assert.True(Find("btnBrowse").Enabled);
+            Assert.True(Find("BtnPreview").Enabled);
         }
 
         [Fact]

@@ -143,8 +143,13 @@ namespace telbeZo.Modules.VideosD4.Import
             btnBrowse.Enabled = false;
 
             // The await returns to the UI thread, so the layout and buttons below can be changed
-            // directly.
-            await model.InspectDvr(textEdit_Path.Text);
+            // directly. An exception from the inspection, such as an unreadable recording, is
+            // swallowed, so the buttons are still restored and the wait form is still closed.
+            try
+            {
+                await model.InspectDvr(textEdit_Path.Text);
+            }
+            catch { }
 
             layoutControlItem_SerialNumber.Visibility = LayoutVisibility.Always;
             layoutControlItem_Vehicle.Visibility = LayoutVisibility.Always;
