@@ -8,13 +8,8 @@ namespace telbeZo.Settings.Admin.WiFi
     {
         public static void LoadSettings(DataSet dataSet, object[] DbParams)
         {
-            try
-            {
-                // Any load error is swallowed, leaving the data set as the failed call left it.
-                Database.LoadDataSet(dataSet, new string[] { "settings", "devices" }, "CC_Device_X1_Configuration_All_View", DbParams);
-            }
-            catch
-            { }
+            // Any load error is passed on to the caller, so defaults are not taken for stored settings.
+            Database.LoadDataSet(dataSet, new string[] { "settings", "devices" }, "CC_Device_X1_Configuration_All_View", DbParams);
         }
 
         /// <summary>
