@@ -88,7 +88,7 @@ namespace telbeZo.Models.Events.Reviews
                         }
 
                         reviewsComments = reviewsComments +
-                            "<span " + htmlStyle + ">- User: <b>" + dataRow.GetText(fieldReviewerName) + "</b>" +
+                            "<span " + htmlStyle + ">- User: <b>" + System.Net.WebUtility.HtmlEncode(dataRow.GetText(fieldReviewerName)) + "</b>" +
                              " | Date: " + dataRowReviewDate + "</span>";
 
                         if (reviewerID != dataRowReviewerID)
@@ -106,20 +106,20 @@ namespace telbeZo.Models.Events.Reviews
                         if (firstReview)
                         {
                             reviewsComments = reviewsComments + "<br>" +
-                            "<span " + htmlStyle + ">Reviews: <font color='red'>" + dataRow.GetText(fieldReviewName) + "</font>";
+                            "<span " + htmlStyle + ">Reviews: <font color='red'>" + System.Net.WebUtility.HtmlEncode(dataRow.GetText(fieldReviewName)) + "</font>";
 
                             firstReview = false;
                         }
                         else
                             reviewsComments = reviewsComments +
-                            "<font color='red'>, " + dataRow.GetText(fieldReviewName) + "</font>";
+                            "<font color='red'>, " + System.Net.WebUtility.HtmlEncode(dataRow.GetText(fieldReviewName)) + "</font>";
                     }
                     else
                     {
                         // Comments close their own span at once, and setting firstReview to true
                         // makes any later review row open a new span.
                         reviewsComments = reviewsComments + "<br>" +
-                        "<span " + htmlStyle + ">Comments: " + dataRow.GetText(fieldReviewName) + "</span><br>";
+                        "<span " + htmlStyle + ">Comments: " + System.Net.WebUtility.HtmlEncode(dataRow.GetText(fieldReviewName)) + "</span><br>";
 
                         firstReview = true;
                     }
