@@ -120,6 +120,7 @@ namespace telbeZo.Models.DrivePad.UploadBaseStation
             }
             #endregion
             #region Upload Files
+            cancelUpload = false;
             OnUploadStarted();
             // The upload runs off the UI thread; uploading is reset and the parent refreshed only
             // after every file has been tried or the loop was cancelled.
