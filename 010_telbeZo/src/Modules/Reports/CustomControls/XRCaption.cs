@@ -109,8 +109,9 @@ namespace telbeZo.Modules.Reports.CustomControls
       
 
             // Keeps the label size in step when the panel is resized by the designer or by a
-            // parent layout.
-            xrLabel.SizeF = this.SizeF;
+            // parent layout. The constructor sets the height before the label exists.
+            if (xrLabel != null)
+                xrLabel.SizeF = this.SizeF;
         }
 
 
