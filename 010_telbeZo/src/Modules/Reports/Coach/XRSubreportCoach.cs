@@ -211,7 +211,7 @@ namespace telbeZo.Modules.Reports.Coach
             // A row with no entity name marks an empty result. It shows the "no data" footer and
             // cancels printing of the row. A row with a name hides the footer again, so the
             // footer's final visibility follows the last row processed.
-            if (this.GetCurrentColumnValue("entity_name") != null)
+            if (this.GetCurrentColumnValue("entity_name") != null && !(this.GetCurrentColumnValue("entity_name") is DBNull))
             {
                 this.ReportFooter.Visible = false;
             }
