@@ -14,10 +14,10 @@ namespace Enterprise.Tests.Desktop
     // Needs the databases of scripts/create-databases.sh.
     public class AttachmentsTests
     {
-        [Fact]
-        public void ASecondFileWithinTheMbLimitIsAttachedAndBothAreListedInMb()
+        // Runs body with a fresh data folder (its path given), user 1 and the limits as login reads them from the seeded
+        // settings, then deletes the entity's attachments and puts the folder and limits back.
+        private static void WithDataFolder(EntityAttachmentType entityType, int entityId, Action<string> body)
         {
-            const int eventId = 31031;
             string folder = Path.Combine(Path.GetTempPath(), "attach-" + Guid.NewGuid().ToString("N"));
             string savedFolder = PathSettingsExt.DataFolder;
             decimal savedFile = MainSettings.AttachmentMaxSizePerFileMB, savedTotal = MainSettings.AttachmentMaxSizeTotalMB;
@@ -27,9 +27,26 @@ namespace Enterprise.Tests.Desktop
                 Directory.CreateDirectory(folder);
                 PathSettingsExt.DataFolder = folder;
                 MainSettings.UserID = 1;
-                // The limits as login reads them from the seeded settings.
                 MainSettings.AttachmentMaxSizePerFileMB = 10;
                 MainSettings.AttachmentMaxSizeTotalMB = 50;
+                body(folder);
+            }
+            finally
+            {
+                Database.ExecuteNonQuery(new Query($"DELETE FROM attachments WHERE entity_type = {(int)entityType} AND entity_id = {entityId}"));
+                MainSettings.AttachmentMaxSizePerFileMB = savedFile;
+                MainSettings.AttachmentMaxSizeTotalMB = savedTotal;
+                PathSettingsExt.DataFolder = savedFolder;
+                try { Directory.Delete(folder, true); } catch { }
+            }
+        }
+
+        [Fact]
+        public void ASecondFileWithinTheMbLimitIsAttachedAndBothAreListedInMb()
+        {
+            const int eventId = 31031;
+            WithDataFolder(EntityAttachmentType.Events, eventId, folder =>
+            {
                 string first = Path.Combine(folder, "first.bin"), second = Path.Combine(folder, "second.bin");
                 File.WriteAllBytes(first, new byte[1024 * 1024]);
                 File.WriteAllBytes(second, new byte[2 * 1024 * 1024]);
@@ -44,32 +61,15 @@ namespace Enterprise.Tests.Desktop
 
                 Assert.Equal(new[] { 1m, 2m }, model.AttachmentSource.Rows.Cast<DataRow>().Select(r => r.GetValue<decimal>("file_size").Value).OrderBy(v => v));
                 Assert.Equal(47m, model.remainingSpace);
-            }
-            finally
-            {
-                Database.ExecuteNonQuery(new Query($"DELETE FROM attachments WHERE entity_type = {(int)EntityAttachmentType.Events} AND entity_id = {eventId}"));
-                MainSettings.AttachmentMaxSizePerFileMB = savedFile;
-                MainSettings.AttachmentMaxSizeTotalMB = savedTotal;
-                PathSettingsExt.DataFolder = savedFolder;
-                try { Directory.Delete(folder, true); } catch { }
-            }
+            });
         }
 
         [Fact]
         public void DeletingAllOfAVehiclesAttachmentsRemovesEveryStoredFile()
         {
             const int vehicleId = 31032;
-            string folder = Path.Combine(Path.GetTempPath(), "attach-" + Guid.NewGuid().ToString("N"));
-            string savedFolder = PathSettingsExt.DataFolder;
-            decimal savedFile = MainSettings.AttachmentMaxSizePerFileMB, savedTotal = MainSettings.AttachmentMaxSizeTotalMB;
-            Database.SetConnString();
-            try
+            WithDataFolder(EntityAttachmentType.Vehicles, vehicleId, folder =>
             {
-                Directory.CreateDirectory(folder);
-                PathSettingsExt.DataFolder = folder;
-                MainSettings.UserID = 1;
-                MainSettings.AttachmentMaxSizePerFileMB = 10;
-                MainSettings.AttachmentMaxSizeTotalMB = 50;
                 string first = Path.Combine(folder, "first.bin"), second = Path.Combine(folder, "second.bin");
                 File.WriteAllBytes(first, new byte[1024]);
                 File.WriteAllBytes(second, new byte[1024]);
@@ -84,15 +84,7 @@ namespace Enterprise.Tests.Desktop
                 model.DeleteAllAtachments();
 
                 Assert.Empty(Directory.GetFiles(stored));
-            }
-            finally
-            {
-                Database.ExecuteNonQuery(new Query($"DELETE FROM attachments WHERE entity_type = {(int)EntityAttachmentType.Vehicles} AND entity_id = {vehicleId}"));
-                MainSettings.AttachmentMaxSizePerFileMB = savedFile;
-                MainSettings.AttachmentMaxSizeTotalMB = savedTotal;
-                PathSettingsExt.DataFolder = savedFolder;
-                try { Directory.Delete(folder, true); } catch { }
-            }
+            });
         }
     }
 }

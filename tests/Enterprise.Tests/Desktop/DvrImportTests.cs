@@ -67,12 +67,9 @@ namespace Enterprise.Tests.Desktop
             public override void Post(SendOrPostCallback callback, object state) => Queue.Add(() => callback(state));
         }
 
-        [Fact]
-        public void CheckDvrPathLetsTheFirstRecordingBePlayed()
+        // Dvr › the DVR path chosen › Check DVR Path, the screen's thread run until the buttons come back.
+        private Func<string, Control> CheckDvrPath()
         {
-            Recording("20261210_080000", 5);
-            Recording("20261210_081000", 5);
-            // Dvr › the DVR path chosen › Check DVR Path.
             var screen = new UCMainD4Import();
             ModelHelper.EnsureModule(screen, new object());
             screen.OnTransitionCompleted();
@@ -85,6 +82,15 @@ namespace Enterprise.Tests.Desktop
             Action message;
             for (int i = 0; i < 300 && !Find("btnBrowse").Enabled; i++)
                 if (messages.Queue.TryTake(out message, 100)) message();
+            return Find;
+        }
+
+        [Fact]
+        public void CheckDvrPathLetsTheFirstRecordingBePlayed()
+        {
+            Recording("20261210_080000", 5);
+            Recording("20261210_081000", 5);
+            Func<string, Control> Find = CheckDvrPath();
 
             Assert.True(Find("btnBrowse").Enabled);
             Assert.True(Find("BtnPlay").Enabled);
@@ -107,19 +113,7 @@ namespace Enterprise.Tests.Desktop
                 writer.Write(Encoding.ASCII.GetBytes("avih"));
                 writer.Write(56);
             }
-            // Dvr › the DVR path chosen › Check DVR Path.
-            var screen = new UCMainD4Import();
-            ModelHelper.EnsureModule(screen, new object());
-            screen.OnTransitionCompleted();
-            screen.CreateControl();
-            Control Find(string name) => screen.Controls.Find(name, true).Single();
-            Find("textEdit_Path").Text = Path.Combine(folder, "disk");
-            var messages = new Messages();
-            SynchronizationContext.SetSynchronizationContext(messages);
-            ((Button)Find("BtnPreview")).PerformClick();
-            Action message;
-            for (int i = 0; i < 300 && !Find("btnBrowse").Enabled; i++)
-                if (messages.Queue.TryTake(out message, 100)) message();
+            Func<string, Control> Find = CheckDvrPath();
 
             Assert.True(Find("btnBrowse").Enabled);
             Assert.True(Find("BtnPreview").Enabled);
